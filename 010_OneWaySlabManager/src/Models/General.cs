@@ -1,0 +1,9 @@
+namespace OneWaySlabManager.Models
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class General
+    {
+    }
+}
