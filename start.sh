@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Builds and starts the program (under Xvfb when no display is present).
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build 006_EntryPage/EntryPage.csproj -nologo -v q
+export MONO_IOMAP=all
+if [ -n "${DISPLAY:-}" ]; then exec mono 006_EntryPage/bin/Debug/EntryPage.exe; fi
+exec xvfb-run -a mono 006_EntryPage/bin/Debug/EntryPage.exe
