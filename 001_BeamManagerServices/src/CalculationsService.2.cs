@@ -22,7 +22,7 @@ public partial class CalculationsService
             // interaction reads them to pick the section.
             interaction.Location = location;
             interaction.Span = e;
-            _beamModel.OutputVariables.K_P0[location, e] = interaction.FindK(0.002, 0.5);
+            _beamModel.OutputVariables.K_P0[location, e] = interaction.FindK(0.002, 0.5, 0, 1);
             // InteractionPoint fills the per-bar and summed arrays read below, so it must run
             // before any of the copies.
             interaction.InteractionPoint(_beamModel.OutputVariables.K_P0[location, e]);

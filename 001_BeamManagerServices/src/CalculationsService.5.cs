@@ -64,7 +64,7 @@ namespace BeamManager.Services
                         _beamModel.OutputVariables.AsMinCodePos = 2.4 * Math.Sqrt(_beamModel.Materials.Fc * 1000.0) / 1000.0 * _beamModel.Calculations.Bt_Pos * _beamModel.Geometry.TotalHeight / _beamModel.Materials.Fy;
                         _beamModel.OutputVariables.AsMinCodeNeg = 2.4 * Math.Sqrt(_beamModel.Materials.Fc * 1000.0) / 1000.0 * _beamModel.Calculations.Bt_Neg * _beamModel.Geometry.TotalHeight / _beamModel.Materials.Fy;
                     }
-                    else if (_beamModel.Geometry.BeamType == "inv-T")
+                    else if (_beamModel.Geometry.BeamType == "invT")
                     {
                         // The inverted T has its flange at the bottom. The 2.5 factor therefore
                         // moves to positive moment, and negative moment uses the web alone.
@@ -139,7 +139,7 @@ namespace BeamManager.Services
                         _beamModel.OutputVariables.AsMinCodePos = 0.2 * Math.Sqrt(_beamModel.Materials.Fc) * _beamModel.Calculations.Bt_Pos * _beamModel.Geometry.TotalHeight / _beamModel.Materials.Fy;
                         _beamModel.OutputVariables.AsMinCodeNeg = 0.2 * Math.Sqrt(_beamModel.Materials.Fc) * _beamModel.Calculations.Bt_Neg * _beamModel.Geometry.TotalHeight / _beamModel.Materials.Fy;
                     }
-                    else if (_beamModel.Geometry.BeamType == "inv-T")
+                    else if (_beamModel.Geometry.BeamType == "invT")
                     {
                         _beamModel.Calculations.Bt_Pos = 2.5 * _beamModel.Geometry.BeamWidth;
                         _beamModel.Calculations.Bt_Neg = _beamModel.Geometry.BeamWidth;
@@ -197,7 +197,7 @@ namespace BeamManager.Services
                         _beamModel.OutputVariables.AsMinCodePos = 0.64 * Math.Sqrt(_beamModel.Materials.Fc) * _beamModel.Calculations.Bt_Pos * _beamModel.Geometry.TotalHeight / _beamModel.Materials.Fy;
                         _beamModel.OutputVariables.AsMinCodeNeg = 0.64 * Math.Sqrt(_beamModel.Materials.Fc) * _beamModel.Calculations.Bt_Neg * _beamModel.Geometry.TotalHeight / _beamModel.Materials.Fy;
                     }
-                    else if (_beamModel.Geometry.BeamType == "inv-T")
+                    else if (_beamModel.Geometry.BeamType == "invT")
                     {
                         _beamModel.Calculations.Bt_Pos = 2.5 * _beamModel.Geometry.BeamWidth;
                         _beamModel.Calculations.Bt_Neg = _beamModel.Geometry.BeamWidth;

@@ -5,7 +5,7 @@ using BeamManager.Models;
 namespace BeamManager.Services
 {
  
-   public class CalculationsService
+   public partial class CalculationsService
     {
         /// <summary>
         /// Computes, for one beam model, effective moments of inertia per load case, averages them

@@ -4,7 +4,7 @@ using System.Drawing.Printing;
 
 namespace BeamManager.Services
 {
-    public class CondensedReportService : ReportService
+    public partial class CondensedReportService : ReportService
     {
         /// <summary>
         /// Draws one report row for load combination j. Deflection columns 1 to 5 are the spans

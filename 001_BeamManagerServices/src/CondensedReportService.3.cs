@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 using BeamManager.Models;
 namespace BeamManager.Services
 {
-    public class CondensedReportService : ReportService
+    public partial class CondensedReportService : ReportService
     {
         /// <summary>
         /// Draws the third page of the condensed report. All positions are in page units, relative

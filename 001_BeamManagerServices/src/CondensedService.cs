@@ -1,14 +1,4 @@
-using BeamManager.Data;
-using BeamManager.Data.UserInput.Analysis;
-using BeamManager.Data.UserInput.Bending;
-using BeamManager.Data.UserInput.Combinations;
-using BeamManager.Data.UserInput.General;
-using BeamManager.Data.UserInput.Poured;
-using BeamManager.Data.UserInput.Printing;
-using BeamManager.Data.UserInput.Shear;
-using BeamManager.Data.UserInput.Stls.Free;
 using BeamManager.Models;
-using BeamManager.UserInput.Beamline;
 using BeamManager.Services;
 using System.CodeDom;
 using System.Windows.Forms;

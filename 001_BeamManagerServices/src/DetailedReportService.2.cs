@@ -5,7 +5,7 @@ using BeamManager.Models;
 
 namespace BeamManager.Services
 {
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
         #region Developer methods
 

@@ -515,11 +515,11 @@ namespace BeamManager.Services
                 if (_beamModel.UnitsVariables.Units == "us")
                 {
 
-                    e.Graphics.DrawString("√((Vc * 1000 / (b * d))² + (Tu * 1000 * 12 * Ph / (1.7 * Aoh²)²)", arialItalicFont, Brushes.Black, 115, 260);
+                    e.Graphics.DrawString("√((Vu * 1000 / (b * d))² + (Tu * 1000 * 12 * Ph / (1.7 * Aoh²)²)", arialItalicFont, Brushes.Black, 115, 260);
 
                     // The torsion term uses Tu_Use (after any reduction), not the raw TuLeft shown
                     // in the heading.
-                    e.Graphics.DrawString("= √((" + _beamModel.OutputVariables.Vc_Left[_beamModel.Calculations.K_TmaxPos].ToString("F1") + " * 1000 / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + "))² + (" + _beamModel.Calculations.Tu_Use_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + " * 1000 * 12 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²)²) = " + _beamModel.Calculations.CombinedStress_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
+                    e.Graphics.DrawString("= √((" + System.Math.Abs(_beamModel.OutputVariables._Vu[60, _beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos]).ToString("F1") + " * 1000 / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + "))² + (" + _beamModel.Calculations.Tu_Use_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + " * 1000 * 12 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²)²) = " + _beamModel.Calculations.CombinedStress_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
 
 
                     // The verdict comes from the stored ratio, not from comparing the two printed
@@ -542,9 +542,9 @@ namespace BeamManager.Services
                 else if (_beamModel.UnitsVariables.Units == "si")
                 {
 
-                    e.Graphics.DrawString("√((Vc / (b * d) * 10)² + (Tu * 100 * Ph / (1.7 * Aoh² * 10)²)", arialItalicFont, Brushes.Black, 115, 260);
+                    e.Graphics.DrawString("√((Vu / (b * d) * 10)² + (Tu * 100 * Ph / (1.7 * Aoh²) * 10)²)", arialItalicFont, Brushes.Black, 115, 260);
 
-                    e.Graphics.DrawString("= √((" + _beamModel.OutputVariables.Vc_Left[_beamModel.Calculations.K_TmaxPos].ToString("F1") + " / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + ") * 10)² + (" + _beamModel.Calculations.Tu_Use_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + " * 100 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "² * 10)²) = " + _beamModel.Calculations.CombinedStress_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
+                    e.Graphics.DrawString("= √((" + System.Math.Abs(_beamModel.OutputVariables._Vu[60, _beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos]).ToString("F1") + " / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + ") * 10)² + (" + _beamModel.Calculations.Tu_Use_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + " * 100 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²) * 10)²) = " + _beamModel.Calculations.CombinedStress_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
 
 
                     if (_beamModel.Calculations.CombinedStress_Left_Ratio[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos] > 1)
@@ -565,9 +565,9 @@ namespace BeamManager.Services
                 else
                 {
 
-                    e.Graphics.DrawString("√((Vc * 1000 / (b * d))² + (Tu * 100000 * Ph / (1.7 * Aoh²)²)", arialItalicFont, Brushes.Black, 115, 260);
+                    e.Graphics.DrawString("√((Vu * 1000 / (b * d))² + (Tu * 100000 * Ph / (1.7 * Aoh²)²)", arialItalicFont, Brushes.Black, 115, 260);
 
-                    e.Graphics.DrawString("= √((" + _beamModel.OutputVariables.Vc_Left[_beamModel.Calculations.K_TmaxPos].ToString("F1") + " * 1000 / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + "))² + (" + _beamModel.Calculations.Tu_Use_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + " * 100000 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²)²) = " + _beamModel.Calculations.CombinedStress_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
+                    e.Graphics.DrawString("= √((" + System.Math.Abs(_beamModel.OutputVariables._Vu[60, _beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos]).ToString("F1") + " * 1000 / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + "))² + (" + _beamModel.Calculations.Tu_Use_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + " * 100000 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²)²) = " + _beamModel.Calculations.CombinedStress_Left[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
 
 
                     if (_beamModel.Calculations.CombinedStress_Left_Ratio[_beamModel.Calculations.J_TmaxPos[_beamModel.Calculations.K_TmaxPos], _beamModel.Calculations.K_TmaxPos] > 1)
@@ -1177,9 +1177,9 @@ namespace BeamManager.Services
                 if (_beamModel.UnitsVariables.Units == "us")
                 {
 
-                    e.Graphics.DrawString("√((Vc * 1000 / (b * d))² + (Tu * 1000 * 12 * Ph / (1.7 * Aoh²)²)", arialItalicFont, Brushes.Black, 115, 260);
+                    e.Graphics.DrawString("√((Vu * 1000 / (b * d))² + (Tu * 1000 * 12 * Ph / (1.7 * Aoh²)²)", arialItalicFont, Brushes.Black, 115, 260);
 
-                    e.Graphics.DrawString("= √((" + _beamModel.OutputVariables.Vc_Right[_beamModel.Calculations.K_TmaxNeg].ToString("F1") + " * 1000 / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + "))² + (" + _beamModel.Calculations.Tu_Use_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + " * 1000 * 12 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²)²) = " + _beamModel.Calculations.CombinedStress_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
+                    e.Graphics.DrawString("= √((" + System.Math.Abs(_beamModel.OutputVariables._Vu[61, _beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg]).ToString("F1") + " * 1000 / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + "))² + (" + _beamModel.Calculations.Tu_Use_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + " * 1000 * 12 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²)²) = " + _beamModel.Calculations.CombinedStress_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
 
 
                     if (_beamModel.Calculations.CombinedStress_Right_Ratio[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg] > 1)
@@ -1200,9 +1200,9 @@ namespace BeamManager.Services
                 else if (_beamModel.UnitsVariables.Units == "si")
                 {
 
-                    e.Graphics.DrawString("√((Vc / (b * d) * 10)² + (Tu * 100 * Ph / (1.7 * Aoh² * 10)²)", arialItalicFont, Brushes.Black, 115, 260);
+                    e.Graphics.DrawString("√((Vu / (b * d) * 10)² + (Tu * 100 * Ph / (1.7 * Aoh²) * 10)²)", arialItalicFont, Brushes.Black, 115, 260);
 
-                    e.Graphics.DrawString("= √((" + _beamModel.OutputVariables.Vc_Right[_beamModel.Calculations.K_TmaxNeg].ToString("F1") + " / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + ") * 10)² + (" + _beamModel.Calculations.Tu_Use_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + " * 100 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "² * 10)²) = " + _beamModel.Calculations.CombinedStress_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
+                    e.Graphics.DrawString("= √((" + System.Math.Abs(_beamModel.OutputVariables._Vu[61, _beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg]).ToString("F1") + " / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + ") * 10)² + (" + _beamModel.Calculations.Tu_Use_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + " * 100 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²) * 10)²) = " + _beamModel.Calculations.CombinedStress_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
 
 
                     if (_beamModel.Calculations.CombinedStress_Right_Ratio[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg] > 1)
@@ -1223,9 +1223,9 @@ namespace BeamManager.Services
                 else
                 {
 
-                    e.Graphics.DrawString("√((Vc * 1000 / (b * d))² + (Tu * 100000 * Ph / (1.7 * Aoh²)²)", arialItalicFont, Brushes.Black, 115, 260);
+                    e.Graphics.DrawString("√((Vu * 1000 / (b * d))² + (Tu * 100000 * Ph / (1.7 * Aoh²)²)", arialItalicFont, Brushes.Black, 115, 260);
 
-                    e.Graphics.DrawString("= √((" + _beamModel.OutputVariables.Vc_Right[_beamModel.Calculations.K_TmaxNeg].ToString("F1") + " * 1000 / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + "))² + (" + _beamModel.Calculations.Tu_Use_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + " * 100000 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²)²) = " + _beamModel.Calculations.CombinedStress_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
+                    e.Graphics.DrawString("= √((" + System.Math.Abs(_beamModel.OutputVariables._Vu[61, _beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg]).ToString("F1") + " * 1000 / (" + _beamModel.Geometry.BeamWidth.ToString("F1") + " * " + _beamModel.OutputVariables.D.ToString("F1") + "))² + (" + _beamModel.Calculations.Tu_Use_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + " * 100000 * " + _beamModel.Calculations.Ph.ToString("F1") + " / (1.7 * " + _beamModel.Calculations.Aoh.ToString("F1") + "²)²) = " + _beamModel.Calculations.CombinedStress_Right[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg].ToString("F1") + "  " + _beamModel.UnitsVariables.Psi, arialFont, Brushes.Black, 30, 280);
 
 
                     if (_beamModel.Calculations.CombinedStress_Right_Ratio[_beamModel.Calculations.J_TmaxNeg[_beamModel.Calculations.K_TmaxNeg], _beamModel.Calculations.K_TmaxNeg] > 1)

@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 
 namespace BeamManager.Services
 {
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
         /// <summary>
         /// Draws one report page of fixed GDI+ text and lines onto e.Graphics, ending with the

@@ -4,7 +4,7 @@ using Rebar;
 
 namespace BeamManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         public Image Graph18()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Rebar;
-using BeamManager._7_Max_Moment_Location;
 using Combinations;
 using BeamManager.Services;
 using System.Drawing.Drawing2D;

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using BeamManager.Properties;
 using System.Resources;
 
 

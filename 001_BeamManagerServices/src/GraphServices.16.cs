@@ -1,12 +1,10 @@
 using BeamManager.Models;
 using BeamManager.Services;
-using BeamManager.Tools;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using static System.Math;
-using static BeamManager.Tools.Tools;
 
 namespace BeamManager.Services
 {
@@ -16,7 +14,7 @@ namespace BeamManager.Services
     /// times factorM. Screen y grows downward, so a moment subtracted from zeroLine plots above the
     /// line and one added plots below. The caller owns and disposes each returned GraphicsPath.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Traces the moment curve of combination CombInDiagramsIndex over the 58 stations 0 to 57

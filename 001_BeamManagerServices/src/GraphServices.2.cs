@@ -5,7 +5,7 @@ using System.Drawing.Imaging;
 
 namespace BeamManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Four spans, five supports and two cantilevers on a 420 px girder (cant 40, span 85).

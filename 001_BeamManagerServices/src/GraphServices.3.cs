@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 
 namespace BeamManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Returns a 17 × 17 bitmap with a hexagon outlined in black. The caller owns the image and

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace BeamManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         public Image Graph10a()
         {

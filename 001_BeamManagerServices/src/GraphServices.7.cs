@@ -1,5 +1,4 @@
 using BeamManager.Models;
-using BeamManager.PresentationModels;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

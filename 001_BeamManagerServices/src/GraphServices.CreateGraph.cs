@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using System.Windows;
 
 namespace BeamManager.Services
 {
@@ -10,7 +9,7 @@ namespace BeamManager.Services
     /// the same shape, with the outline only. Graph3b adds a blue arrow and an et dimension. Every
     /// call builds a new Bitmap and keeps no state, so calls are independent.
     /// </summary>
-    public class GraphServices 
+    public partial class GraphServices 
     {
         /// <summary>
         /// T-section with the flange centred over a narrower web. Widths are dimensioned above, the

@@ -10,7 +10,7 @@ namespace BeamManager.Services
     /// new bitmap with the same picture every time. The caller owns the bitmap and must dispose it.
     /// The Graphics is disposed before return, and the drawing stays in the bitmap.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Draws a 160x120 T-section with the flange at the bottom. It adds dimension marks for the

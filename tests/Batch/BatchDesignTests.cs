@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using System.IO;
+using BusinessManager;
+using ClosedXML.Excel;
+using Xunit;
+
+namespace Tests.Batch
+{
+    public class BatchDesignTests
+    {
+        private static string WriteSheet(string name, params object[][] rows)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name + ".xlsx");
+            using (XLWorkbook workbook = new XLWorkbook())
+            {
+                IXLWorksheet sheet = workbook.Worksheets.Add("Columns");
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        sheet.Cell(r + 1, c + 1).Value = XLCellValue.FromObject(rows[r][c]);
+                workbook.SaveAs(path);
+            }
+            return path;
+        }
+
+        [Fact]
+        public void EtabsModel_EachColumnGetsItsBars()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "batch_model.txt");
+            File.WriteAllText(path, string.Join("\n",
+                "units kip inch F", "story Base 0", "story Story1 144",
+                "point 1 0 0 0", "point 2 0 0 144", "point 3 240 0 0", "point 4 240 0 144",
+                "material C4 Concrete 4", "section C22 Rectangle C4 22 22 Column", "section C24 Circle C4 24 Column",
+                "section B18 Rectangle C4 24 18 Beam",
+                "frame 1 C1 1 2 C22", "frame 2 C2 3 4 C24", "frame 3 B1 2 4 B18",
+                "case Dead Dead", "case Live Live", "case WindX Wind",
+                "force 1 Dead 0 -100 0 0 0 12 60", "force 1 Dead 144 -100 0 0 0 -6 -36",
+                "force 1 Live 0 -30 0 0 0 0 24", "force 1 Live 144 -30 0 0 0 0 -12",
+                "force 1 WindX 0 -5 0 0 0 0 120", "force 1 WindX 144 -5 0 0 0 0 -120",
+                "force 2 Dead 0 -80 0 0 0 0 0", "force 2 Dead 144 -80 0 0 0 0 0",
+                "force 3 Dead 0 0 -20 0 0 0 -900", "force 3 Dead 240 0 20 0 0 0 -900"));
+
+            List<BatchDesign.Row> rows = BatchDesign.FromEtabs(path, "us", out var beams);
+
+            Assert.Equal(new[] { "Story1 C1", "Story1 C2" }, new[] { rows[0].Name, rows[1].Name });
+            Column.CalculationResult c1 = rows[0].Result;
+            // kip and kip-in from the model become kip (compression positive), kip-ft and ft.
+            Assert.Equal(new[] { 100, 5, -3, 1, -0.5, 30, 12 }, new[] { c1.P_Dead1, c1.BotMx_Dead, c1.TopMx_Dead, c1.BotMy_Dead, c1.TopMy_Dead, c1.P_Live1, c1.length });
+            Assert.Equal(new[] { 5.0, 10 }, new[] { c1.P_WindImport[0], c1.BotMx_WindImport[0] });
+            Assert.Equal("y", c1.demo);
+            Assert.Null(c1.key);
+            // Light loads: the starting layouts (22x22 in: 8 bars split 3 + 2 per face = 10; 24 in
+            // circle: 1% of 452 in2 with #10 bars is 4.6, raised to the minimum of 6) hold.
+            Assert.Equal("10-#8", rows[0].Bars);
+            Assert.Equal("6-#10", rows[1].Bars);
+            Assert.Equal("Circular", rows[1].Result.colType);
+            Assert.Equal("B1", Assert.Single(beams).Label);
+            Assert.Equal(24, beams[0].FrameSection.Depth);
+        }
+
+        [Fact]
+        public void ExcelSheet_HandCheckedColumnNeedsMoreThanTheStartingBars()
+        {
+            // 22x22 in tied, fc 4 ksi, fy 60 ksi, #8 bars (0.79 in2), rectangular stress block,
+            // first-order moments, D = 800 kip: 1.4D = 1120 kip must not exceed
+            // phi 0.8 Po = 0.65 * 0.8 * (0.85 * 4 * 484 + (60 - 3.4) As) = 855.7 + 29.43 As,
+            // so As >= 8.98 in2. The start (10 bars, 7.90 in2: 1088 kip) fails; 12 bars
+            // (9.48 in2: 1134.7 kip) hold. Moments of 1 kip-ft are far below phi Mn there.
+            string path = WriteSheet("batch_columns",
+                new object[] { "calcName", "width", "height", "length", "concDistribution", "secondOrder", "P_Dead1", "BotMx_Dead", "TopMx_Dead" },
+                new object[] { "", "in", "in", "ft", "", "", "kip", "kip-ft", "kip-ft" },
+                new object[] { "A1", 22, 22, 10, 2, "y", 800, 1, 1 });
+
+            BatchDesign.Row row = Assert.Single(BatchDesign.FromExcel(path));
+
+            Assert.Equal("A1", row.Name);
+            Assert.Equal("", row.Message);
+            Assert.Equal("12-#8", row.Bars);
+            Assert.Equal(new[] { 4, 2 }, new[] { row.Result.longBarCountTop, row.Result.longBarCountRight });
+        }
+
+        [Fact]
+        public void TrialCapOnLength_GivesTheMessageOfAutomaticDesign()
+        {
+            string path = WriteSheet("batch_trial",
+                new object[] { "calcName", "length", "P_Dead1" }, new object[] { "", "ft", "kip" }, new object[] { "Long", 14, 100 });
+
+            BatchDesign.Row row = Assert.Single(BatchDesign.FromExcel(path));
+
+            Assert.Equal("Column columnResult.length cannot be greater than 12.0 ft in the trial version", row.Message);
+            Assert.Null(row.Bars);
+        }
+    }
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Drawing.Printing;
+using Xunit;
+using Record = ShearWall.CalculationResult;
+using ShearWallForm = ShearWall.ShearWall;
+
+namespace Tests.ShearWall
+{
+    // The shear wall window opened as EntryForm opens it: a new trial record handed in, Load reads
+    // it into the model and runs the check, closing writes the record back. US units (kip, in, ft).
+    public class ShearWallTests
+    {
+        static ShearWallForm Open(Record record)
+        {
+            var form = new ShearWallForm { calcResult = record };
+            form.Show();
+            return form;
+        }
+
+        // A 20 ft x 12 in wall without boundary elements, hw/lw = 30/20 = 1.5, f'c = 5 ksi, fy = 60 ksi.
+        static Record PlainWall() => new Record
+        {
+            demo = "y", WallLength = 20, WallThickness = 12, WallHeight = 30, BoundaryLength = 0,
+            HorBarSize = "#5", HorBarSpacing = 12, Curtains = 2, Fc = 5, Fy = 60,
+        };
+
+        [Fact]
+        public void NominalShearStrength_MatchesAci318_18_10_4()
+        {
+            Record r = PlainWall();
+            r.BotVy_Dead = 100;
+            using (ShearWallForm f = Open(r))
+            {
+                var c = f._shearWallModel.Calculations;
+                // hw/lw <= 1.5: alpha_c = 3; rho_t = 2 x 0.31 / (12 x 12); Acv = 240 x 12.
+                double acv = 240 * 12, rhoT = 2 * 0.31 / 144.0;
+                Assert.Equal(3, c.Alpha_c, 9);
+                Assert.Equal((3 * Math.Sqrt(5000) / 1000 + rhoT * 60) * acv, c.Vn, 6);
+                Assert.Equal(0.75 * 8 * Math.Sqrt(5000) / 1000 * acv, c.PhiVn_Max, 6);
+                // hw/lw = 1.5: no amplification, Ve = Vu of 1.4D.
+                Assert.Equal(140, f._shearWallModel.OutputVariables.Ve[c.ShearIndex], 6);
+            }
+        }
+
+        [Fact]
+        public void BoundaryElements_RequiredWhenExtremeFiberStressPassesPoint2Fc()
+        {
+            Record r = PlainWall();
+            r.PreCombined = "y";
+            r.P_Factored = 1000;
+            r.BotMx_Gravity_Factored = 4000;
+            using (ShearWallForm f = Open(r))
+            {
+                var c = f._shearWallModel.Calculations;
+                // fcu = Pu/A + Mu c / I with A = 2880 in², I = 12 x 240³ / 12, c = 120 in.
+                double a = 2880, i = 12 * Math.Pow(240, 3) / 12;
+                Assert.Equal(1000 / a + 4000 * 12 * 120 / i, c.Fcu[0], 9);
+                Assert.Equal(0, c.BoundaryRequired);
+
+                r.P_Factored = 1500;
+                r.BotMx_Gravity_Factored = 5000;
+                f.Refreshing();
+                Assert.True(c.Fcu[0] > 0.2 * 5);
+                Assert.Equal(1, c.BoundaryRequired);
+                // hw/lw < 2: required width hu/16 = 9.5 ft x 12 / 16.
+                Assert.Equal(9.5 * 12 / 16, c.BoundaryWidthReqd, 9);
+            }
+        }
+
+        [Fact]
+        public void TrialRecord_CapsLoads_AndHandsTheCappedRecordBack()
+        {
+            var r = new Record { demo = "y", BotMx_Dead = 3000, BotVy_Dead = 150 };
+            ShearWallForm f = Open(r);
+            var o = f._shearWallModel.OutputVariables;
+            Assert.Equal(1.4 * 2000, o.Mux[1, 0], 9);
+            Assert.Equal(1.4 * 100, o.Vuy[1, 0], 9);
+            f.Close();
+            Assert.Equal(2000, r.BotMx_Dead);
+            Assert.Equal(100, r.BotVy_Dead);
+            Assert.Equal("y", r.demo);
+        }
+
+        [Fact]
+        public void CombinationsDialog_SeismicProvisionsSdsRho_ReachTheFactoredLoads()
+        {
+            var r = new Record { demo = "y", P_Dead = 500 };
+            r.BotMx_SeismicImport[0] = 1000;
+            using (ShearWallForm f = Open(r))
+            {
+                var dlg = f._shearWallModel.Calculations.CombDlg;
+                dlg.CombinationsCode = "ASCE 7-10/16";
+                dlg.SeismicProvisions = "y";
+                dlg.Sds = 1.0;
+                dlg.Rho = 1.3;
+                f.CombinationsAccepted(dlg);
+                Assert.Equal(1.0, r.Sds);
+                Assert.Equal(1.3, r.Redundancy_Rho);
+                // Row 10, (1.2 + 0.2 Sds) D + rho QE (ASCE 7 12.4.2.3).
+                var o = f._shearWallModel.OutputVariables;
+                Assert.Equal(1.4 * 500, o.Pu[10, 0], 9);
+                Assert.Equal(1.3 * 1000, o.Mux[10, 0], 9);
+            }
+        }
+
+        [Fact]
+        public void PrintPreview_RendersCondensedAndDetailedReports()
+        {
+            using (ShearWallForm f = Open(new Record { demo = "y", P_Dead = 800, BotMx_Dead = 1500, BotVy_Dead = 80 }))
+            {
+                foreach (var (condensed, reportPages, pages) in new[] { (true, false, 2), (false, false, 3), (true, true, 2), (false, true, 3) })
+                {
+                    f.PrepareReport(condensed, reportPages);
+                    var controller = new PreviewPrintController();
+                    f.printDocument1.PrintController = controller;
+                    f.printDocument1.Print();
+                    Assert.Equal(pages, controller.GetPreviewPageInfo().Length);
+                }
+            }
+        }
+
+        [Fact]
+        public void PerBarResults_KeptForEveryCombination()
+        {
+            using (ShearWallForm f = Open(new Record { demo = "y", P_Dead = 800, BotMx_Dead = 1500, P_Live = 300, BotMx_Live = 900 }))
+            {
+                var o = f._shearWallModel.OutputVariables;
+                Assert.True(f._shearWallModel.Calculations.NumberOfCombs > 2);
+                Assert.NotEqual(0, o.D[0, 1]);
+                Assert.NotEqual(0, o.SteelStrain[0, 1]);
+                Assert.NotEqual(0, o.SteelStrain[0, 2]);
+            }
+        }
+
+        [Fact]
+        public void TieDiameterAndWebBarArea_UsedOnTheFirstRun()
+        {
+            using (ShearWallForm f = Open(new Record { demo = "y" }))
+            {
+                var o = f._shearWallModel.OutputVariables;
+                // Default wall: cover 1.5 + #5 tie 0.625 + #11 bar 1.41 / 2.
+                Assert.Equal(1.5 + 0.625 + 1.41 / 2, o.DPrimeBoundary, 9);
+                // 0.15 lw = 42.3 in > 36 in boundary: 28 #11 plus 2 x 2 #7 web bars over the
+                // boundary and a 6.3 in web strip.
+                Assert.Equal((28 * 1.56 + 4 * 0.60) / (36 * 36 + 24 * 6.3), f._shearWallModel.Calculations.RhoEnd, 6);
+            }
+        }
+    }
+}
