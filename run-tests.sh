@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 dotnet build Concrete.slnx -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/tests.dll -noshadow 2>&1 | tee tests/bin/result.txt
+MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/tests.dll -noshadow -parallel none 2>&1 | tee tests/bin/result.txt
 set -e
 summary=$(grep -E "Total: [0-9]+" tests/bin/result.txt | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")

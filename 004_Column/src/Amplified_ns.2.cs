@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using static System.Math;
-using static ColumnAmplOK.My;
-using static CMLib.Globals;
 
 namespace Column
 {

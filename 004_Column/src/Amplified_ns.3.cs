@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Units;
 using Rebar;
-using Column2d3d;
 using Combinations;
 
 namespace Column

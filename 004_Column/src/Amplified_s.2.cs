@@ -1,9 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using CommonLoad;
-using Units;
-using ColumnGeometry;
-using Lateral;
 using CoreModel;
 
 namespace Column

@@ -4,7 +4,6 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using Rebar;
 using Column;
-using Units;
 using ColumnManager;
 using Super2d3dGraphLibrary;
 using CoreModel;

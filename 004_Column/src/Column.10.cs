@@ -1,4 +1,3 @@
-using Column.Dialogs;
 
 namespace Column
 {

@@ -1,5 +1,4 @@
 using ColumnManager.Models;
-using Element.Forms;
 using System.Drawing;
 using System.Windows.Forms;
 

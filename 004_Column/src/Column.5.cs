@@ -1,6 +1,5 @@
 using CoreModel;
 using ColumnManager.Models;
-using Combinations.Models;
 using System.Windows.Forms;
 
 namespace Column

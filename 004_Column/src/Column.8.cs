@@ -27,7 +27,7 @@ namespace Column
             _columnModel.Geometry.LongBarCountRight = calcResult.longBarCountRight;
             _columnModel.Geometry.LongBarSizeCirc = calcResult.longBarSizeCirc;
             _columnModel.Geometry.TransvBarSizeCirc = calcResult.transvBarSizeCirc;
-            _columnModel.Geometry.TransvBarSizeCirc = calcResult.transvBarSizeCirc;
+            _columnModel.Geometry.SpiralPitch = calcResult.spiralPitch;
             _columnModel.Geometry.TiesSpacingCirc = calcResult.tiesSpacingCirc;
             _columnModel.Geometry.LongBarSizeRect = calcResult.longBarSizeRect;
             _columnModel.Geometry.TiesSizeRect = calcResult.transvBarSizeRect;
@@ -204,8 +204,8 @@ namespace Column
                 {
                     for (int j = 0; j < 6; j++)
                     {
-                        _columnModel.CombinationsVariables.ServiceFactors_UserDefined[j, j] = 0.0;
-                        _columnModel.CombinationsVariables.FactoredFactors_UserDefined[j, j] = 0.0;
+                        _columnModel.CombinationsVariables.ServiceFactors_UserDefined[i, j] = 0.0;
+                        _columnModel.CombinationsVariables.FactoredFactors_UserDefined[i, j] = 0.0;
                     }
                 }
             }
@@ -410,8 +410,8 @@ namespace Column
                 _columnModel.Geometry.LongBarCountTop = Convert.ToInt32(reader.ReadLine(), CultureInfo.CurrentCulture);
                 _columnModel.Geometry.LongBarCountRight = Convert.ToInt32(reader.ReadLine(), CultureInfo.CurrentCulture);
                 _columnModel.Geometry.LongBarSizeCirc = reader.ReadLine();
-                _columnModel.Geometry.TransvBarSizeCirc = reader.ReadLine();
                 _columnModel.Geometry.LongBarSizeRect = reader.ReadLine();
+                _columnModel.Geometry.TransvBarSizeCirc = reader.ReadLine();
                 _columnModel.Geometry.TiesSizeRect = reader.ReadLine();
                 _columnModel.Geometry.TransvType = reader.ReadLine();
                 _columnModel.Geometry.ClearCoverCirc = double.Parse(reader.ReadLine(), CultureInfo.CurrentCulture);

@@ -200,6 +200,7 @@ namespace Column
             var graphics = panel_Detailed.CreateGraphics();
             _detailedService.Detailed(_columnModel, graphics, panel_Detailed.AutoScrollPosition.X, panel_Detailed.AutoScrollPosition.Y,
                 currentDPI, controllingComb, ref minPage1);
+            panel_Detailed.AutoScrollMinSize = new Size(panel_Detailed.AutoScrollMinSize.Width, Math.Max(panel_Detailed.AutoScrollMinSize.Height, minPage1));
         }
         /// <summary>
         /// Graphs are rebuilt at the current DPI and stored on the model before being drawn.
@@ -505,8 +506,8 @@ namespace Column
             loadEvent = "n";
             Refreshing();
 
-            ((ToolStrip)dlgPrintPreview.Controls[1]).Items.RemoveAt(0);
-            ((ToolStrip)printPreviewDialog1.Controls[1]).Items.RemoveAt(0);
+            RemovePrintButton(dlgPrintPreview);
+            RemovePrintButton(printPreviewDialog1);
         }
         private void textBox16_Enter(object sender, EventArgs e)
         {
@@ -795,7 +796,7 @@ namespace Column
         }
         private void textBox3_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (textInControl != textBox2.Text)
+            if (textInControl != textBox3.Text)
             {
                 Refreshing();
                 SaveUndo();

@@ -1,19 +1,14 @@
 using Column.Properties;
 using ColumnManager.Models;
 using ColumnManager.Services;
-using ColumnReport;
-using ColumnReport.Services;
 using Combinations;
 using Rebar;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using static ColumnModel.Globals;
 using static CustomMessageBox.CustomMessageBox;
-using static Rebar.Globals;
 using static SettingsManager.SettingsServices;
-using Drawing = ColumnManager.Services.Drawing;
 
 namespace Column
 {

@@ -119,9 +119,7 @@ public partial class Column : Form
             amplifiedDlg_s_single.Vus_X = _columnModel.Amplified_s_single.Vus_X;
             amplifiedDlg_s_single.delta_X = _columnModel.Amplified_s_single.Delta_X;
             amplifiedDlg_s_single.magnifierMethod = _columnModel.Amplified_s.MagnifierMethod;
-            // Here the code setting is written to amplifiedDlg_s, not to amplifiedDlg_s_single,
-            // which is the dialog whose Calcs runs below.
-            amplifiedDlg_s.concreteCode = _columnModel.CriteriaVariables.ConcreteCode;
+            amplifiedDlg_s_single.concreteCode = _columnModel.CriteriaVariables.ConcreteCode;
             amplifiedDlg_s_single.secondOrder = _columnModel.Loads.SecondOrder;
             amplifiedDlg_s_single.biaxialColumn = _columnModel.Loads.BiaxialColumn;
             amplifiedDlg_s_single.P_Factored = _columnModel.Loads.P_Factored;

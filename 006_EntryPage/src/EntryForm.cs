@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using BusinessManager;
 
 namespace EntryPage
 {
@@ -14,6 +16,10 @@ namespace EntryPage
         public static string companyName = "";
         internal string units = "us";
         internal readonly List<Beam.CalculationResult> beamResults = new List<Beam.CalculationResult>();
+        internal readonly List<Column.CalculationResult> columnResults = new List<Column.CalculationResult>();
+        internal readonly List<ShearWall.CalculationResult> shearWallResults = new List<ShearWall.CalculationResult>();
+        /// <summary>The columns of the last import, each with its automatic bar design.</summary>
+        internal List<BatchDesign.Row> importedColumns = new List<BatchDesign.Row>();
 
         public EntryForm()
         {
@@ -34,6 +40,79 @@ namespace EntryPage
         {
             using (Beam_Schedule schedule = OpenBeamSchedule())
                 schedule.ShowDialog(this);
+        }
+
+        private void button_Column_Click(object sender, EventArgs e)
+        {
+            columnResults.Add(OpenColumn(new Column.CalculationResult { demo = "y" }));
+        }
+
+        private Column.CalculationResult OpenColumn(Column.CalculationResult record)
+        {
+            using (Column.Column form = new Column.Column())
+            {
+                form.calcResult = record;
+                form.ShowDialog(this);
+                return form.calcResult;
+            }
+        }
+
+        private void button_ShearWall_Click(object sender, EventArgs e)
+        {
+            using (ShearWall.ShearWall form = new ShearWall.ShearWall())
+            {
+                form.calcResult = new ShearWall.CalculationResult { demo = "y" };
+                form.ShowDialog(this);
+                shearWallResults.Add(form.calcResult);
+            }
+        }
+
+        /// <summary>
+        /// Lists the imported columns with their bars or the message of the automatic design,
+        /// then the beams with their sections and forces.
+        /// </summary>
+        internal void ShowImport(List<BatchDesign.Row> rows, List<ETABS_Api.Models.Beam> beams)
+        {
+            importedColumns = rows;
+            listBox_Import.Items.Clear();
+            foreach (BatchDesign.Row row in rows)
+                listBox_Import.Items.Add(row.Name + ":  " + (row.Bars ?? row.Message));
+            foreach (ETABS_Api.Models.Beam beam in beams ?? new List<ETABS_Api.Models.Beam>())
+            {
+                ETABS_Api.Models.FrameForce force = beam.FrameForces == null ? null
+                    : beam.FrameForces.OrderByDescending(f => Math.Abs(f.M3)).FirstOrDefault();
+                listBox_Import.Items.Add("Beam " + beam.Story + " " + beam.Label + ":  " + beam.FrameSection?.Name
+                    + " " + beam.FrameSection?.Width + " x " + beam.FrameSection?.Depth
+                    + (force == null ? "" : ",  M3 " + force.M3.ToString("F1") + " (" + force.LoadCase + "), V2 " + force.V2.ToString("F1")));
+            }
+        }
+
+        private void button_ImportEtabs_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                List<BatchDesign.Row> rows = BatchDesign.FromEtabs(dialog.FileName, units, out List<ETABS_Api.Models.Beam> beams);
+                ShowImport(rows, beams);
+            }
+        }
+
+        private void button_ImportExcel_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Excel files|*.xlsx;*.xls" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                ShowImport(BatchDesign.FromExcel(dialog.FileName), null);
+            }
+        }
+
+        /// <summary>A listed column opens in the column form.</summary>
+        private void listBox_Import_DoubleClick(object sender, EventArgs e)
+        {
+            int index = listBox_Import.SelectedIndex;
+            if (index < 0 || index >= importedColumns.Count) return;
+            importedColumns[index].Result = OpenColumn(importedColumns[index].Result);
+            columnResults.Add(importedColumns[index].Result);
         }
     }
 }

@@ -29,14 +29,14 @@ namespace ETABS_Api
         private readonly string ETABSFolder = direcCommon + @"\ASDIP Structural Software\ETABS\Analysis";
         /// <summary>
         /// Unit system of the caller; read by GetLengthMultiplicationFactor to scale lengths and
-        /// moments. This constructor leaves it at "US", which matches the kip_ft_F units it sets.
+        /// moments. This constructor leaves it at "US", which matches the kip_in_F units it sets.
         /// </summary>
         private readonly string m_ALNORIO_Unit = "US";
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         #endregion
         #region Constructor 
         /// <summary>
-        /// Attaches to ETABS through the host-based helper, opens the file in kip-ft units and
+        /// Attaches to ETABS through the host-based helper, opens the file in kip-in units and
         /// builds the analysis model without running any analysis. Results are read only if they
         /// already exist in the file.
         /// </summary>
@@ -52,6 +52,7 @@ namespace ETABS_Api
             // the opened file then replaces the empty model.
             SapModel.InitializeNewModel(eUnits.kip_ft_F);
             SapModel.File.OpenFile(etabsFilePath);
+            SapModel.SetPresentUnits(eUnits.kip_in_F);
             SapModel.Analyze.CreateAnalysisModel();
             AnalysisResults = SapModel.Results;
         }
@@ -112,16 +113,17 @@ namespace ETABS_Api
             NumErrors = SapModel.InitializeNewModel(eUnits.kip_ft_F);
             NumErrors = SapModel.File.OpenFile(etabsFilePath);
 
-            // Maps the caller's system to ETABS present units: "SI" gives N-m, "MKS" or "ME" gives
-            // kgf-cm, and anything else stays kip-ft. The comparison ignores case.
-            eUnits ETABS_Unit = eUnits.kip_ft_F;
+            // Maps the caller's system to ETABS present units: "SI" gives N-cm, "MKS" or "ME" gives
+            // kgf-cm, and anything else kip-in, the lengths GetLengthMultiplicationFactor turns into
+            // metres or feet. The comparison ignores case.
+            eUnits ETABS_Unit = eUnits.kip_in_F;
             if (ALNORIO_Unit.ToUpper() == "SI")
             {
-                ETABS_Unit = eUnits.N_m_C;
+                ETABS_Unit = eUnits.N_cm_C;
             }
             else if (ALNORIO_Unit.ToUpper() == "MKS" || ALNORIO_Unit.ToUpper() == "ME")
             {
-                ETABS_Unit = eUnits.Kgf_cm_C;
+                ETABS_Unit = eUnits.kgf_cm_C;
             }
             m_ALNORIO_Unit = ALNORIO_Unit.ToUpper();
             // Present units apply only to values read after this call, so they must be set before
@@ -149,9 +151,10 @@ namespace ETABS_Api
                 // analysis then runs against the copy, leaving the caller's file untouched.
                 File.Copy(ETABSFilePath, ETABSFolder + Path.DirectorySeparatorChar + ETABSFileNameOnly, true);
                 etabsFilePath = ETABSFolder + Path.DirectorySeparatorChar + ETABSFileNameOnly;
-                // Reopening resets the present units to those stored in the file, so units set
-                // earlier may not carry over into the analysis results.
+                // Reopening resets the present units to those stored in the file, so they are set
+                // again.
                 NumErrors = SapModel.File.OpenFile(etabsFilePath);
+                NumErrors = SapModel.SetPresentUnits(ETABS_Unit);
                 NumErrors = SapModel.Analyze.RunAnalysis();
                 // The results object is fetched again after reopening, so it refers to the model
                 // now loaded.

@@ -69,7 +69,7 @@ namespace ShearWall
         public string ShowRegions { get; set; } = "y";
         public string ShowLoads { get; set; } = "y";
         public string ConcreteCode { get; set; } = "ACI 318-19";
-        public string CombinationsCode { get; set; } = "ASCE 7-10";
+        public string CombinationsCode { get; set; } = "ASCE 7-10/16";
         public string F1 { get; set; } = "0.5";
         /// <summary>
         /// These are internal, so same-assembly code can reach the arrays directly. The public

@@ -411,13 +411,13 @@ namespace ShearWall
 
                 if (_shearWallModel.Loads.PreCombined == "n")
                 {
-                    // Both ASCE 7-10 and the later edition print under one label. Any other value
+                    // ASCE 7-10 and the later edition share the key "ASCE 7-10/16". Any other value
                     // prints as user-defined.
                     if (_shearWallModel.CriteriaVariables.CombinationsCode == "ASCE 7-05")
                     {
                         e.Graphics.DrawString("ASCE 7-05", font, Brushes.Blue, 320, 60);
                     }
-                    else if (_shearWallModel.CriteriaVariables.CombinationsCode == "ASCE 7-10")
+                    else if (_shearWallModel.CriteriaVariables.CombinationsCode == "ASCE 7-10/16")
                     {
                         e.Graphics.DrawString("ASCE 7-10/16", font, Brushes.Blue, 320, 60);
                     }

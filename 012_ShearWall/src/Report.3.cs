@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using CoreModel;
 
 using ShearWallManager;
-using SeismicParameters;
 
 namespace ShearWall
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using _shearWallModel;
 namespace ShearWall
 {
  
@@ -12,6 +11,10 @@ namespace ShearWall
         /// page.
         /// </summary>
         internal int totalPages;
+        /// <summary>
+        /// The header and footer read the project and trial texts of the form's model.
+        /// </summary>
+        ShearWallManager.Models.GlobalVariables GlobalVariables => _shearWallModel.GlobalVariables;
         public void Header(PrintPageEventArgs e)
         {
             System.Drawing.StringFormat drawFormatCenter = new System.Drawing.StringFormat();

@@ -447,9 +447,9 @@ namespace ShearWall
                     {
                         e.Graphics.DrawString("ASCE 7-05", myFont, Brushes.Blue, 320, 60);
                     }
-                    else if (_shearWallModel.CriteriaVariables.CombinationsCode == "ASCE 7-10")
+                    else if (_shearWallModel.CriteriaVariables.CombinationsCode == "ASCE 7-10/16")
                     {
-                        // The single key "ASCE 7-10" is printed as covering both 7-10 and 7-16.
+                        // The key "ASCE 7-10/16" is printed as covering both 7-10 and 7-16.
                         e.Graphics.DrawString("ASCE 7-10/16", myFont, Brushes.Blue, 320, 60);
                     }
                     else

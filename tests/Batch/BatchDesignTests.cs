@@ -26,35 +26,38 @@ namespace Tests.Batch
         public void EtabsModel_EachColumnGetsItsBars()
         {
             string path = Path.Combine(Path.GetTempPath(), "batch_model.txt");
+            // In kip and ft; the Snow case has no results, so the provider has it analysed again.
             File.WriteAllText(path, string.Join("\n",
-                "units kip inch F", "story Base 0", "story Story1 144",
-                "point 1 0 0 0", "point 2 0 0 144", "point 3 240 0 0", "point 4 240 0 144",
-                "material C4 Concrete 4", "section C22 Rectangle C4 22 22 Column", "section C24 Circle C4 24 Column",
-                "section B18 Rectangle C4 24 18 Beam",
-                "frame 1 C1 1 2 C22", "frame 2 C2 3 4 C24", "frame 3 B1 2 4 B18",
-                "case Dead Dead", "case Live Live", "case WindX Wind",
-                "force 1 Dead 0 -100 0 0 0 12 60", "force 1 Dead 144 -100 0 0 0 -6 -36",
-                "force 1 Live 0 -30 0 0 0 0 24", "force 1 Live 144 -30 0 0 0 0 -12",
-                "force 1 WindX 0 -5 0 0 0 0 120", "force 1 WindX 144 -5 0 0 0 0 -120",
-                "force 2 Dead 0 -80 0 0 0 0 0", "force 2 Dead 144 -80 0 0 0 0 0",
-                "force 3 Dead 0 0 -20 0 0 0 -900", "force 3 Dead 240 0 20 0 0 0 -900"));
+                "units kip ft F", "story Base 0", "story Story1 12",
+                "point 1 0 0 0", "point 2 0 0 12", "point 3 20 0 0", "point 4 20 0 12",
+                "material C4 Concrete 576", "section C24 Rectangle C4 2 2 Column", "section D24 Circle C4 2 Column",
+                "section B24 Rectangle C4 2 1.5 Beam",
+                "frame 1 C1 1 2 C24", "frame 2 C2 3 4 D24", "frame 3 B1 2 4 B24",
+                "case Dead Dead", "case Live Live", "case WindX Wind", "case Snow Snow",
+                "force 1 Dead 0 -100 0 0 0 1 5", "force 1 Dead 12 -100 0 0 0 -0.5 -3",
+                "force 1 Live 0 -30 0 0 0 0 2", "force 1 Live 12 -30 0 0 0 0 -1",
+                "force 1 WindX 0 -5 0 0 0 0 10", "force 1 WindX 12 -5 0 0 0 0 -10",
+                "force 2 Dead 0 -80 0 0 0 0 0", "force 2 Dead 12 -80 0 0 0 0 0",
+                "force 3 Dead 0 0 -20 0 0 0 -75", "force 3 Dead 20 0 20 0 0 0 -75"));
 
             List<BatchDesign.Row> rows = BatchDesign.FromEtabs(path, "us", out var beams);
 
             Assert.Equal(new[] { "Story1 C1", "Story1 C2" }, new[] { rows[0].Name, rows[1].Name });
             Column.CalculationResult c1 = rows[0].Result;
-            // kip and kip-in from the model become kip (compression positive), kip-ft and ft.
+            // Compression becomes positive; moments stay kip-ft, sections come in inches.
             Assert.Equal(new[] { 100, 5, -3, 1, -0.5, 30, 12 }, new[] { c1.P_Dead1, c1.BotMx_Dead, c1.TopMx_Dead, c1.BotMy_Dead, c1.TopMy_Dead, c1.P_Live1, c1.length });
             Assert.Equal(new[] { 5.0, 10 }, new[] { c1.P_WindImport[0], c1.BotMx_WindImport[0] });
             Assert.Equal("y", c1.demo);
             Assert.Null(c1.key);
-            // Light loads: the starting layouts (22x22 in: 8 bars split 3 + 2 per face = 10; 24 in
+            // Light loads: the starting layouts (24x24 in: 8 bars split 3 + 2 per face = 10; 24 in
             // circle: 1% of 452 in2 with #10 bars is 4.6, raised to the minimum of 6) hold.
             Assert.Equal("10-#8", rows[0].Bars);
             Assert.Equal("6-#10", rows[1].Bars);
+            Assert.Equal(24, c1.width, 9);
+            Assert.Equal(4, c1.fc, 9);
             Assert.Equal("Circular", rows[1].Result.colType);
             Assert.Equal("B1", Assert.Single(beams).Label);
-            Assert.Equal(24, beams[0].FrameSection.Depth);
+            Assert.Equal(24, beams[0].FrameSection.Depth, 9);
         }
 
         [Fact]

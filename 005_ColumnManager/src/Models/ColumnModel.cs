@@ -1,4 +1,3 @@
-using ColumnManager.Helpers;
 
 namespace ColumnManager.Models
 {

@@ -1,5 +1,4 @@
 using ColumnManager.Models;
-using Stresses.CalcModules;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

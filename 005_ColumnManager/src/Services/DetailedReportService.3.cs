@@ -1,6 +1,4 @@
-using ColumnManager.Libraries;
 using ColumnManager.Models;
-using ColumnManager.Properties;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 using Rebar;
 using Stresses;
 
-using Super2d3dGraphLibrary.PanelGraph;
-using Super2d3dGraphLibrary.Geometry3d;
 using ColumnManager.Models;
 
 namespace ColumnManager.Services

@@ -9,7 +9,7 @@ namespace ColumnManager.Services
     /// <summary>
     /// An UI graph services providing graph specific methods.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         #region Graph8a
         /// <summary>

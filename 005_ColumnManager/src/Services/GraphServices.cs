@@ -8,7 +8,7 @@ namespace ColumnManager.Services
   using ColumnManager.Models;
   using Stresses;
 
-  public class GraphServices
+  public partial class GraphServices
   {
     /// <summary>
     /// Draws a 280 x 180 chart of concrete stress against strain and returns it; the caller owns

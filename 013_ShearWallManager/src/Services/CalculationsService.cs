@@ -164,6 +164,9 @@ namespace ShearWallManager.Services
                 rebarModel.BarProperties(_shearWallModel.Geometry.LongBarSize);
                 _shearWallModel.OutputVariables.LongBarDiameter = rebarModel.barDiameter;
                 _shearWallModel.OutputVariables.LongBarArea = rebarModel.barArea;
+                rebarModel.BarProperties(_shearWallModel.Geometry.TiesSize);
+                _shearWallModel.OutputVariables.TransvBarDiameter = rebarModel.barDiameter;
+                _shearWallModel.OutputVariables.TransvBarArea = rebarModel.barArea;
 
                 // The perimeter count assumes the TB rows hold the corner bars, top and bottom,
                 // and the LR rows hold only the bars between them on each side. Example: TB = 3
@@ -183,10 +186,6 @@ namespace ShearWallManager.Services
                 // The 0.1 floor avoids dividing by zero when BoundaryLength is 0.
                 _shearWallModel.OutputVariables.BoundaryRho = _shearWallModel.OutputVariables.BoundaryAs / Math.Max(0.1, _shearWallModel.OutputVariables.BoundaryArea);
                 _shearWallModel.OutputVariables.DPrimeBoundary = _shearWallModel.Geometry.ClearCoverBoundary + _shearWallModel.OutputVariables.TransvBarDiameter + _shearWallModel.OutputVariables.LongBarDiameter / 2;
-
-                rebarModel.BarProperties(_shearWallModel.Geometry.TiesSize);
-                _shearWallModel.OutputVariables.TransvBarDiameter = rebarModel.barDiameter;
-                _shearWallModel.OutputVariables.TransvBarArea = rebarModel.barArea;
 
                 // The number of tie legs crossing X: every TB bar, or every other bar counting
                 // both ends. With integer division, 5 bars give 3 legs and 4 bars give (4 + 2) / 2
@@ -423,7 +422,7 @@ namespace ShearWallManager.Services
                     // When 0.15·lw goes past the boundary, the web bars within the extra length
                     // are added to the whole boundary. The area is then the boundary plus the web
                     // strip.
-                    _shearWallModel.Calculations.RhoEnd = (_shearWallModel.OutputVariables.BoundaryAs + 2 * Convert.ToInt32((_shearWallModel.Calculations.LengthEnd - _shearWallModel.Geometry.BoundaryLength) / _shearWallModel.Calculations.VertBarSpacingUse + 1) * _shearWallModel.OutputVariables.LongBarArea) / (_shearWallModel.OutputVariables.BoundaryArea + _shearWallModel.Geometry.WallThickness * (_shearWallModel.Calculations.LengthEnd - _shearWallModel.Geometry.BoundaryLength));
+                    _shearWallModel.Calculations.RhoEnd = (_shearWallModel.OutputVariables.BoundaryAs + 2 * Convert.ToInt32((_shearWallModel.Calculations.LengthEnd - _shearWallModel.Geometry.BoundaryLength) / _shearWallModel.Calculations.VertBarSpacingUse + 1) * _shearWallModel.OutputVariables.VertBarArea) / (_shearWallModel.OutputVariables.BoundaryArea + _shearWallModel.Geometry.WallThickness * (_shearWallModel.Calculations.LengthEnd - _shearWallModel.Geometry.BoundaryLength));
                 }
                 // 2*Re-bar required at ends, per: 11.9.9.2, 18.10.2.2, 18.10.2.3 & 18.10.2.4 (assume exp. pt. is at end of boundary), END
             }
@@ -473,6 +472,14 @@ namespace ShearWallManager.Services
                 // Nominal Strengths are used for design
 
                 MomentRatioMax = 0;
+
+                _shearWallModel.OutputVariables.D = new double[_shearWallModel.Calculations.VertBarCount, 14];
+                _shearWallModel.OutputVariables.SteelStrain = new double[_shearWallModel.Calculations.VertBarCount, 14];
+                _shearWallModel.OutputVariables.SteelStress = new double[_shearWallModel.Calculations.VertBarCount, 14];
+                _shearWallModel.OutputVariables.ConcStress = new double[_shearWallModel.Calculations.VertBarCount, 14];
+                _shearWallModel.OutputVariables.SteelForce = new double[_shearWallModel.Calculations.VertBarCount, 14];
+                _shearWallModel.OutputVariables.SteelMoment = new double[_shearWallModel.Calculations.VertBarCount, 14];
+                _shearWallModel.OutputVariables.SteelInertia = new double[_shearWallModel.Calculations.VertBarCount, 14];
 
                 // Row 0 is always included, even when loads are not pre-combined. In that case row
                 // 0 keeps whatever Pu and Mux it already held. Every combination is evaluated at
@@ -533,14 +540,6 @@ namespace ShearWallManager.Services
                         _shearWallModel.OutputVariables.Pn_atPu[CombNum] = interactionModel.Force;
                         _shearWallModel.OutputVariables.Mn_atPu[CombNum] = interactionModel.Moment;
                         _shearWallModel.OutputVariables.Is_atPu[CombNum] = interactionModel.SteelInertiaSum;
-
-                        _shearWallModel.OutputVariables.D = new double[_shearWallModel.Calculations.VertBarCount, 14];
-                        _shearWallModel.OutputVariables.SteelStrain = new double[_shearWallModel.Calculations.VertBarCount, 14];
-                        _shearWallModel.OutputVariables.SteelStress = new double[_shearWallModel.Calculations.VertBarCount, 14];
-                        _shearWallModel.OutputVariables.ConcStress = new double[_shearWallModel.Calculations.VertBarCount, 14];
-                        _shearWallModel.OutputVariables.SteelForce = new double[_shearWallModel.Calculations.VertBarCount, 14];
-                        _shearWallModel.OutputVariables.SteelMoment = new double[_shearWallModel.Calculations.VertBarCount, 14];
-                        _shearWallModel.OutputVariables.SteelInertia = new double[_shearWallModel.Calculations.VertBarCount, 14];
 
                         for (int i = 0; i < _shearWallModel.Calculations.VertBarCount; i++)
                         {

@@ -770,7 +770,7 @@ namespace ShearWallManager.Services
             detail.ResetTransform();
             // Page counts are written on every render, so they are set as a side effect of drawing
             // this page.
-            _shearWallModel.OutputVariables.TotalPagesCondensed = 3;
+            _shearWallModel.OutputVariables.TotalPagesCondensed = 2;
             _shearWallModel.OutputVariables.TotalPagesDetailed = 3;
         }
     }
