@@ -436,173 +436,178 @@ namespace EntryPage {
 				using (var ofd = new SaveFileDialog()) {
 					ofd.Filter = "Excel file (*.xlsx)|*.xlsx";
 					if (ofd.ShowDialog() == DialogResult.OK) {
-						DataTable dt = new DataTable();
-						// These names are the keys used by dr[...] below and become the sheet's
-						// header row. Their order matches table columns 0 to 14.
-						dt.Columns.Add("Beam Mark");
-						dt.Columns.Add("Width");
-						dt.Columns.Add("Height");
-						dt.Columns.Add("A");
-						dt.Columns.Add("B");
-						dt.Columns.Add("C");
-						dt.Columns.Add("D");
-						dt.Columns.Add("E");
-						dt.Columns.Add("F");
-						dt.Columns.Add("G");
-						dt.Columns.Add("H");
-						dt.Columns.Add("J");
-						dt.Columns.Add("Zone A");
-						dt.Columns.Add("Zone B");
-						dt.Columns.Add("Zone C");
-
-						// Rows are rebuilt straight from beamResults with the same rules as
-						// AddRow, so export works before Generate is pressed. A change to either
-						// method must be matched in the other.
-						for (int i = 0; i < beamCount; i++) {
-							if (beamResults[i].LeftCantExists == "y") {
-
-								DataRow dr = dt.NewRow();
-
-								dr["Beam Mark"] = beamResults[i].description + "." + 1;
-								dr["Width"] = beamResults[i].BeamWidth.ToString("F1");
-								dr["Height"] = beamResults[i].TotalHeight.ToString("F1");
-								dr["A"] = beamResults[i].BottomContBarCount[6] + " " + beamResults[i].BottomContBarSize[6];
-								dr["H"] = beamResults[i].TopContBarCount[6] + " " + beamResults[i].TopContBarSize[6];
-
-								if (beamResults[i].TopRightBarCount[6] != 0)
-									dr["J"] = beamResults[i].TopRightBarCount[6] + " " + beamResults[i].TopRightBarSize[6];
-
-								dr["Zone A"] = beamResults[i].StirrupsBarSizeRight[6] + " @ " + beamResults[i].StirrupsBarSpacingRight[6];
-								dr["Zone B"] = beamResults[i].StirrupsBarSizeCenter[6] + " @ " + beamResults[i].StirrupsBarSpacingCenter[6];
-
-								dt.Rows.Add(dr);
-							}
-
-							for (int j = 1; j < beamResults[i].NumberOfSupports; j++) {
-
-								DataRow dr = dt.NewRow();
-
-								if (beamResults[i].LeftCantExists == "y") {
-									dr["Beam Mark"] = beamResults[i].description + "." + (j + 1);
-								} else {
-									dr["Beam Mark"] = beamResults[i].description + "." + j;
-								}
-								dr["Width"] = beamResults[i].BeamWidth.ToString("F1");
-								dr["Height"] = beamResults[i].TotalHeight.ToString("F1");
-								dr["A"] = beamResults[i].BottomContBarCount[j] + " " + beamResults[i].BottomContBarSize[j];
-								if (beamResults[i].BottomCenterBarCount[j] != 0)
-									dr["B"] = beamResults[i].BottomCenterBarCount[j] + " " + beamResults[i].BottomCenterBarSize[j];
-								if (beamResults[i].NumberOfSupports != 2 || beamResults[i].LeftCantExists == "y" || beamResults[i].RightCantExists == "y") {
-									dr["C"] = beamResults[i].TopContBarCount[j] + " " + beamResults[i].TopContBarSize[j];
-									if (beamResults[i].TopLeftBarCount[j] != 0 && j != 1)
-										dr["D"] = beamResults[i].TopLeftBarCount[j] + " " + beamResults[i].TopLeftBarSize[j];
-									if (beamResults[i].TopRightBarCount[j] != 0 && j != (beamResults[i].NumberOfSupports - 1))
-										dr["E"] = beamResults[i].TopRightBarCount[j] + " " + beamResults[i].TopRightBarSize[j];
-								}
-
-								if (j == 1 && beamResults[i].LeftCantExists == "n") {
-									dr["F"] = beamResults[i].TopContBarCount[j] + " " + beamResults[i].TopContBarSize[j];
-									if (beamResults[i].TopLeftBarCount[j] != 0)
-										dr["G"] = beamResults[i].TopLeftBarCount[j] + " " + beamResults[i].TopLeftBarSize[j];
-								} else if (j == beamResults[i].NumberOfSupports - 1 && beamResults[i].RightCantExists == "n") {
-									dr["F"] = beamResults[i].TopContBarCount[j] + " " + beamResults[i].TopContBarSize[j];
-									if (beamResults[i].TopRightBarCount[j] != 0)
-										dr["G"] = beamResults[i].TopRightBarCount[j] + " " + beamResults[i].TopRightBarSize[j];
-								}
-								dr["Zone A"] = beamResults[i].StirrupsBarSizeLeft[j] + " @ " + beamResults[i].StirrupsBarSpacingLeft[j];
-								dr["Zone B"] = beamResults[i].StirrupsBarSizeCenter[j] + " @ " + beamResults[i].StirrupsBarSpacingCenter[j];
-								dr["Zone C"] = beamResults[i].StirrupsBarSizeRight[j] + " @ " + beamResults[i].StirrupsBarSpacingRight[j];
-
-
-								dt.Rows.Add(dr);
-							}
-
-							if (beamResults[i].RightCantExists == "y") {
-
-								DataRow dr = dt.NewRow();
-
-								if (beamResults[i].LeftCantExists == "y") {
-									dr["Beam Mark"] = beamResults[i].description + "." + (beamResults[i].NumberOfSupports + 1);
-								} else {
-									dr["Beam Mark"] = beamResults[i].description + "." + beamResults[i].NumberOfSupports;
-								}
-								dr["Width"] = beamResults[i].BeamWidth.ToString("F1");
-								dr["Height"] = beamResults[i].TotalHeight.ToString("F1");
-								dr["A"] = beamResults[i].BottomContBarCount[7] + " " + beamResults[i].BottomContBarSize[7];
-								dr["H"] = beamResults[i].TopContBarCount[7] + " " + beamResults[i].TopContBarSize[7];
-								if (beamResults[i].TopLeftBarCount[7] != 0)
-									dr["J"] = beamResults[i].TopLeftBarCount[7] + " " + beamResults[i].TopLeftBarSize[7];
-								dr["Zone A"] = beamResults[i].StirrupsBarSizeLeft[7] + " @ " + beamResults[i].StirrupsBarSpacingLeft[7];
-								dr["Zone B"] = beamResults[i].StirrupsBarSizeCenter[7] + " @ " + beamResults[i].StirrupsBarSpacingCenter[7];
-
-								dt.Rows.Add(dr);
-							}
-						}
-
-						dt.AcceptChanges();
-
-						var wb = new XLWorkbook();
-						var ws = wb.Worksheets.Add("Beam Schedule");
-
-						// The empty cell is set only so it can join the "Titles" range and take
-						// the band style.
-						ws.Cell(1, 1).Value = "";
-						ws.Cell(1, 1).AsRange().AddToNamed("Titles");
-
-						String size;
-						String stirrups;
-
-						if (units == "us") {
-							size = "Beam Size (in)";
-							stirrups = "Stirrups (in)";
-						} else {
-							size = "Beam Size (cm)";
-							stirrups = "Stirrups (cm)";
-						}
-
-						ws.Cell(1, 2).Value = size;
-						// Band widths 2, 9 and 3 match the column spans of the header labels on
-						// the form: B to C for size, D to L for the nine bar columns, and M to O
-						// for the three zones.
-						ws.Range(1, 2, 1, 3).Merge().AddToNamed("Titles");
-						ws.Cell(1, 4).Value = "Longitude Reinforcement";
-						ws.Range(1, 4, 1, 12).Merge().AddToNamed("Titles");
-						ws.Cell(1, 13).Value = stirrups;
-						ws.Range(1, 13, 1, 15).Merge().AddToNamed("Titles");
-
-						// The table starts at row 2 so its own header row sits under the merged
-						// bands.
-						ws.Cell(2, 1).InsertTable(dt);
-
-						// Prepare the style for the titles
-						var titlesStyle = wb.Style;
-						titlesStyle.Font.Bold = true;
-						titlesStyle.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
-						titlesStyle.Fill.BackgroundColor = XLColor.Cyan;
-
-						// Format all titles in one shot
-						wb.NamedRanges.NamedRange("Titles").Ranges.Style = titlesStyle;
-
-						// Right borders close each band after columns A, C, L and O.
-						ws.Cell(1, 1).Style.Border.RightBorder = XLBorderStyleValues.Thin;
-						ws.Cell(1, 1).Style.Border.RightBorderColor = XLColor.Black;
-						ws.Cell(1, 3).Style.Border.RightBorder = XLBorderStyleValues.Thin;
-						ws.Cell(1, 3).Style.Border.RightBorderColor = XLColor.Black;
-						ws.Cell(1, 12).Style.Border.RightBorder = XLBorderStyleValues.Thin;
-						ws.Cell(1, 12).Style.Border.RightBorderColor = XLColor.Black;
-						ws.Cell(1, 15).Style.Border.RightBorder = XLBorderStyleValues.Thin;
-						ws.Cell(1, 15).Style.Border.RightBorderColor = XLColor.Black;
-
-						ws.Tables.FirstOrDefault().ShowAutoFilter = false;
-						ws.Columns().AdjustToContents();
-
-						wb.SaveAs(ofd.FileName);
+						ExportToExcel(ofd.FileName);
 						MessageBox.Show("File Exported", "Successful", MessageBoxButtons.OK);
 					}
 				}
 			} catch (Exception ex) {
 				MessageBox.Show("Export error:" + ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
+		}
+
+		/// <summary>Writes the schedule of beamResults to an .xlsx file.</summary>
+		internal void ExportToExcel(string fileName) {
+			DataTable dt = new DataTable();
+			// These names are the keys used by dr[...] below and become the sheet's
+			// header row. Their order matches table columns 0 to 14.
+			dt.Columns.Add("Beam Mark");
+			dt.Columns.Add("Width");
+			dt.Columns.Add("Height");
+			dt.Columns.Add("A");
+			dt.Columns.Add("B");
+			dt.Columns.Add("C");
+			dt.Columns.Add("D");
+			dt.Columns.Add("E");
+			dt.Columns.Add("F");
+			dt.Columns.Add("G");
+			dt.Columns.Add("H");
+			dt.Columns.Add("J");
+			dt.Columns.Add("Zone A");
+			dt.Columns.Add("Zone B");
+			dt.Columns.Add("Zone C");
+
+			// Rows are rebuilt straight from beamResults with the same rules as
+			// AddRow, so export works before Generate is pressed. A change to either
+			// method must be matched in the other.
+			for (int i = 0; i < beamCount; i++) {
+				if (beamResults[i].LeftCantExists == "y") {
+
+					DataRow dr = dt.NewRow();
+
+					dr["Beam Mark"] = beamResults[i].description + "." + 1;
+					dr["Width"] = beamResults[i].BeamWidth.ToString("F1");
+					dr["Height"] = beamResults[i].TotalHeight.ToString("F1");
+					dr["A"] = beamResults[i].BottomContBarCount[6] + " " + beamResults[i].BottomContBarSize[6];
+					dr["H"] = beamResults[i].TopContBarCount[6] + " " + beamResults[i].TopContBarSize[6];
+
+					if (beamResults[i].TopRightBarCount[6] != 0)
+						dr["J"] = beamResults[i].TopRightBarCount[6] + " " + beamResults[i].TopRightBarSize[6];
+
+					dr["Zone A"] = beamResults[i].StirrupsBarSizeRight[6] + " @ " + beamResults[i].StirrupsBarSpacingRight[6];
+					dr["Zone B"] = beamResults[i].StirrupsBarSizeCenter[6] + " @ " + beamResults[i].StirrupsBarSpacingCenter[6];
+
+					dt.Rows.Add(dr);
+				}
+
+				for (int j = 1; j < beamResults[i].NumberOfSupports; j++) {
+
+					DataRow dr = dt.NewRow();
+
+					if (beamResults[i].LeftCantExists == "y") {
+						dr["Beam Mark"] = beamResults[i].description + "." + (j + 1);
+					} else {
+						dr["Beam Mark"] = beamResults[i].description + "." + j;
+					}
+					dr["Width"] = beamResults[i].BeamWidth.ToString("F1");
+					dr["Height"] = beamResults[i].TotalHeight.ToString("F1");
+					dr["A"] = beamResults[i].BottomContBarCount[j] + " " + beamResults[i].BottomContBarSize[j];
+					if (beamResults[i].BottomCenterBarCount[j] != 0)
+						dr["B"] = beamResults[i].BottomCenterBarCount[j] + " " + beamResults[i].BottomCenterBarSize[j];
+					if (beamResults[i].NumberOfSupports != 2 || beamResults[i].LeftCantExists == "y" || beamResults[i].RightCantExists == "y") {
+						dr["C"] = beamResults[i].TopContBarCount[j] + " " + beamResults[i].TopContBarSize[j];
+						if (beamResults[i].TopLeftBarCount[j] != 0 && j != 1)
+							dr["D"] = beamResults[i].TopLeftBarCount[j] + " " + beamResults[i].TopLeftBarSize[j];
+						if (beamResults[i].TopRightBarCount[j] != 0 && j != (beamResults[i].NumberOfSupports - 1))
+							dr["E"] = beamResults[i].TopRightBarCount[j] + " " + beamResults[i].TopRightBarSize[j];
+					}
+
+					if (j == 1 && beamResults[i].LeftCantExists == "n") {
+						dr["F"] = beamResults[i].TopContBarCount[j] + " " + beamResults[i].TopContBarSize[j];
+						if (beamResults[i].TopLeftBarCount[j] != 0)
+							dr["G"] = beamResults[i].TopLeftBarCount[j] + " " + beamResults[i].TopLeftBarSize[j];
+					} else if (j == beamResults[i].NumberOfSupports - 1 && beamResults[i].RightCantExists == "n") {
+						dr["F"] = beamResults[i].TopContBarCount[j] + " " + beamResults[i].TopContBarSize[j];
+						if (beamResults[i].TopRightBarCount[j] != 0)
+							dr["G"] = beamResults[i].TopRightBarCount[j] + " " + beamResults[i].TopRightBarSize[j];
+					}
+					dr["Zone A"] = beamResults[i].StirrupsBarSizeLeft[j] + " @ " + beamResults[i].StirrupsBarSpacingLeft[j];
+					dr["Zone B"] = beamResults[i].StirrupsBarSizeCenter[j] + " @ " + beamResults[i].StirrupsBarSpacingCenter[j];
+					dr["Zone C"] = beamResults[i].StirrupsBarSizeRight[j] + " @ " + beamResults[i].StirrupsBarSpacingRight[j];
+
+
+					dt.Rows.Add(dr);
+				}
+
+				if (beamResults[i].RightCantExists == "y") {
+
+					DataRow dr = dt.NewRow();
+
+					if (beamResults[i].LeftCantExists == "y") {
+						dr["Beam Mark"] = beamResults[i].description + "." + (beamResults[i].NumberOfSupports + 1);
+					} else {
+						dr["Beam Mark"] = beamResults[i].description + "." + beamResults[i].NumberOfSupports;
+					}
+					dr["Width"] = beamResults[i].BeamWidth.ToString("F1");
+					dr["Height"] = beamResults[i].TotalHeight.ToString("F1");
+					dr["A"] = beamResults[i].BottomContBarCount[7] + " " + beamResults[i].BottomContBarSize[7];
+					dr["H"] = beamResults[i].TopContBarCount[7] + " " + beamResults[i].TopContBarSize[7];
+					if (beamResults[i].TopLeftBarCount[7] != 0)
+						dr["J"] = beamResults[i].TopLeftBarCount[7] + " " + beamResults[i].TopLeftBarSize[7];
+					dr["Zone A"] = beamResults[i].StirrupsBarSizeLeft[7] + " @ " + beamResults[i].StirrupsBarSpacingLeft[7];
+					dr["Zone B"] = beamResults[i].StirrupsBarSizeCenter[7] + " @ " + beamResults[i].StirrupsBarSpacingCenter[7];
+
+					dt.Rows.Add(dr);
+				}
+			}
+
+			dt.AcceptChanges();
+
+			var wb = new XLWorkbook();
+			var ws = wb.Worksheets.Add("Beam Schedule");
+
+			// The empty cell is set only so it can join the "Titles" range and take
+			// the band style.
+			ws.Cell(1, 1).Value = "";
+			ws.Cell(1, 1).AsRange().AddToNamed("Titles");
+
+			String size;
+			String stirrups;
+
+			if (units == "us") {
+				size = "Beam Size (in)";
+				stirrups = "Stirrups (in)";
+			} else {
+				size = "Beam Size (cm)";
+				stirrups = "Stirrups (cm)";
+			}
+
+			ws.Cell(1, 2).Value = size;
+			// Band widths 2, 9 and 3 match the column spans of the header labels on
+			// the form: B to C for size, D to L for the nine bar columns, and M to O
+			// for the three zones.
+			ws.Range(1, 2, 1, 3).Merge().AddToNamed("Titles");
+			ws.Cell(1, 4).Value = "Longitude Reinforcement";
+			ws.Range(1, 4, 1, 12).Merge().AddToNamed("Titles");
+			ws.Cell(1, 13).Value = stirrups;
+			ws.Range(1, 13, 1, 15).Merge().AddToNamed("Titles");
+
+			// The table starts at row 2 so its own header row sits under the merged
+			// bands.
+			ws.Cell(2, 1).InsertTable(dt);
+
+			// Prepare the style for the titles
+			var titlesStyle = wb.Style;
+			titlesStyle.Font.Bold = true;
+			titlesStyle.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
+			titlesStyle.Fill.BackgroundColor = XLColor.Cyan;
+
+			// Format all titles in one shot
+			wb.NamedRanges.NamedRange("Titles").Ranges.Style = titlesStyle;
+
+			// Right borders close each band after columns A, C, L and O.
+			ws.Cell(1, 1).Style.Border.RightBorder = XLBorderStyleValues.Thin;
+			ws.Cell(1, 1).Style.Border.RightBorderColor = XLColor.Black;
+			ws.Cell(1, 3).Style.Border.RightBorder = XLBorderStyleValues.Thin;
+			ws.Cell(1, 3).Style.Border.RightBorderColor = XLColor.Black;
+			ws.Cell(1, 12).Style.Border.RightBorder = XLBorderStyleValues.Thin;
+			ws.Cell(1, 12).Style.Border.RightBorderColor = XLColor.Black;
+			ws.Cell(1, 15).Style.Border.RightBorder = XLBorderStyleValues.Thin;
+			ws.Cell(1, 15).Style.Border.RightBorderColor = XLColor.Black;
+
+			ws.Tables.FirstOrDefault().ShowAutoFilter = false;
+			ws.Columns().AdjustToContents();
+
+			wb.SaveAs(fileName);
 		}
 
 		private void button_Close_Click(object sender, EventArgs e) {

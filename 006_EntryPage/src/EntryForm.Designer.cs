@@ -14,6 +14,7 @@ namespace EntryPage
         private void InitializeComponent()
         {
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.button_Beam = new System.Windows.Forms.Button();
             this.button_Column = new System.Windows.Forms.Button();
             this.button_ShearWall = new System.Windows.Forms.Button();
             this.button_BeamSchedule = new System.Windows.Forms.Button();
@@ -25,6 +26,7 @@ namespace EntryPage
             // 
             // flowLayoutPanel1
             // 
+            this.flowLayoutPanel1.Controls.Add(this.button_Beam);
             this.flowLayoutPanel1.Controls.Add(this.button_Column);
             this.flowLayoutPanel1.Controls.Add(this.button_ShearWall);
             this.flowLayoutPanel1.Controls.Add(this.button_BeamSchedule);
@@ -35,6 +37,13 @@ namespace EntryPage
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Padding = new System.Windows.Forms.Padding(12);
             this.flowLayoutPanel1.Size = new System.Drawing.Size(230, 420);
+            // 
+            // button_Beam
+            // 
+            this.button_Beam.Name = "button_Beam";
+            this.button_Beam.Size = new System.Drawing.Size(200, 30);
+            this.button_Beam.Text = "Beam";
+            this.button_Beam.Click += new System.EventHandler(this.button_Beam_Click);
             // 
             // button_Column
             // 
@@ -90,6 +99,7 @@ namespace EntryPage
         }
 
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.Button button_Beam;
         private System.Windows.Forms.Button button_Column;
         private System.Windows.Forms.Button button_ShearWall;
         private System.Windows.Forms.Button button_BeamSchedule;

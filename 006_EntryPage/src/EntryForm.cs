@@ -42,6 +42,16 @@ namespace EntryPage
                 schedule.ShowDialog(this);
         }
 
+        private void button_Beam_Click(object sender, EventArgs e)
+        {
+            using (Beam.Beam form = new Beam.Beam())
+            {
+                form.calcResult = new Beam.CalculationResult { demo = "y", companyName = companyName };
+                form.ShowDialog(this);
+                beamResults.Add(form.calcResult);
+            }
+        }
+
         private void button_Column_Click(object sender, EventArgs e)
         {
             columnResults.Add(OpenColumn(new Column.CalculationResult { demo = "y" }));

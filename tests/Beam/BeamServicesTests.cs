@@ -5,7 +5,7 @@ using BeamManager.Models;
 using BeamManager.Services;
 using Xunit;
 
-namespace Tests.Beam
+namespace Tests.BeamServices
 {
     /// <summary>
     /// The beam services through the driver, as the beam form calls them: LoadCombinations, then

@@ -10,7 +10,7 @@ namespace Tests.Foundation
         {
             using (var entry = new EntryPage.EntryForm())
             {
-                entry.beamResults.Add(new global::Beam.CalculationResult { demo = "y" });
+                entry.beamResults.Add(new Beam.CalculationResult { demo = "y" });
                 using (var schedule = entry.OpenBeamSchedule())
                 {
                     Assert.Equal(1, schedule.beamCount);
