@@ -17,6 +17,7 @@ namespace EntryPage
             this.button_Beam = new System.Windows.Forms.Button();
             this.button_Column = new System.Windows.Forms.Button();
             this.button_ShearWall = new System.Windows.Forms.Button();
+            this.button_Wall = new System.Windows.Forms.Button();
             this.button_BeamSchedule = new System.Windows.Forms.Button();
             this.button_ImportEtabs = new System.Windows.Forms.Button();
             this.button_ImportExcel = new System.Windows.Forms.Button();
@@ -29,6 +30,7 @@ namespace EntryPage
             this.flowLayoutPanel1.Controls.Add(this.button_Beam);
             this.flowLayoutPanel1.Controls.Add(this.button_Column);
             this.flowLayoutPanel1.Controls.Add(this.button_ShearWall);
+            this.flowLayoutPanel1.Controls.Add(this.button_Wall);
             this.flowLayoutPanel1.Controls.Add(this.button_BeamSchedule);
             this.flowLayoutPanel1.Controls.Add(this.button_ImportEtabs);
             this.flowLayoutPanel1.Controls.Add(this.button_ImportExcel);
@@ -58,6 +60,13 @@ namespace EntryPage
             this.button_ShearWall.Size = new System.Drawing.Size(200, 30);
             this.button_ShearWall.Text = "Shear wall";
             this.button_ShearWall.Click += new System.EventHandler(this.button_ShearWall_Click);
+            // 
+            // button_Wall
+            // 
+            this.button_Wall.Name = "button_Wall";
+            this.button_Wall.Size = new System.Drawing.Size(200, 30);
+            this.button_Wall.Text = "Bearing wall";
+            this.button_Wall.Click += new System.EventHandler(this.button_Wall_Click);
             // 
             // button_BeamSchedule
             // 
@@ -102,6 +111,7 @@ namespace EntryPage
         private System.Windows.Forms.Button button_Beam;
         private System.Windows.Forms.Button button_Column;
         private System.Windows.Forms.Button button_ShearWall;
+        private System.Windows.Forms.Button button_Wall;
         private System.Windows.Forms.Button button_BeamSchedule;
         private System.Windows.Forms.Button button_ImportEtabs;
         private System.Windows.Forms.Button button_ImportExcel;

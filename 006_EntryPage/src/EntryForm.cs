@@ -18,6 +18,7 @@ namespace EntryPage
         internal readonly List<Beam.CalculationResult> beamResults = new List<Beam.CalculationResult>();
         internal readonly List<Column.CalculationResult> columnResults = new List<Column.CalculationResult>();
         internal readonly List<ShearWall.CalculationResult> shearWallResults = new List<ShearWall.CalculationResult>();
+        internal readonly List<Wall.CalculationResult> wallResults = new List<Wall.CalculationResult>();
         /// <summary>The columns of the last import, each with its automatic bar design.</summary>
         internal List<BatchDesign.Row> importedColumns = new List<BatchDesign.Row>();
 
@@ -74,6 +75,16 @@ namespace EntryPage
                 form.calcResult = new ShearWall.CalculationResult { demo = "y" };
                 form.ShowDialog(this);
                 shearWallResults.Add(form.calcResult);
+            }
+        }
+
+        private void button_Wall_Click(object sender, EventArgs e)
+        {
+            using (Wall.Wall form = new Wall.Wall())
+            {
+                form.calcResult = new Wall.CalculationResult { demo = "y", unitsGlobal = units };
+                form.ShowDialog(this);
+                wallResults.Add(form.calcResult);
             }
         }
 

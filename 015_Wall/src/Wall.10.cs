@@ -3,13 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using static System.Math;
 
-using Units;
-using CodeNumerics;
-using MaterialProperties;
-using CrSections;
 
 using WallManager.Models;
-using Analysis_Shared;
 
 namespace Wall
 {

@@ -4,10 +4,6 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using Block;
 using Analysis;
-using Analysis_Stresses;
-using Analysis_Bending;
-using Concrete_Rebar_Info;
-using Concrete_Rebar_Info_Imperial;
 
 using System.Globalization;
 using CheckState = System.Windows.Forms.CheckState;
@@ -412,8 +408,8 @@ namespace Wall
 			// rather than part of loading.
 			Refreshing();
 
-			((ToolStrip) dlgPrintPreview.Controls[1]).Items.RemoveAt(0);//Remove "Print Document" button from toolbar
-			((ToolStrip) printPreviewDialog1.Controls[1]).Items.RemoveAt(0);//Remove "Print Document" button from toolbar
+			RemovePrintButton(dlgPrintPreview);//Remove "Print Document" button from toolbar
+			RemovePrintButton(printPreviewDialog1);//Remove "Print Document" button from toolbar
 
 		}		// Wall_Load method
 
@@ -787,8 +783,7 @@ namespace Wall
 
 		private void textBox3_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// This compares against textBox2.Text, not textBox3.Text.
-			if (textInControl != textBox2.Text)
+			if (textInControl != textBox3.Text)
 			{
 				Refreshing();
 				SaveUndo();

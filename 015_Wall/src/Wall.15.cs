@@ -181,6 +181,9 @@ namespace Wall
                 if (_wallModel.Openings.Jambs.Count > 3) { comboBox_JambMaterial_3.Visible = textBox_JambThick_3.Visible = textBox_JambCells_3.Visible = comboBox_JambBarSize_3.Visible = true; }
 
             }
+            graphicsOpenings.Dispose();
+            graphicsLintels.Dispose();
+            graphicsJambs.Dispose();
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Web;
 using System.Drawing.Drawing2D;
 using Microsoft.Win32;
 using WallManager;
@@ -14,7 +13,6 @@ using Rebar;
 using Block;
 using Bending;
 using CoreModel;
-using Units;
 using Combinations;
 
 namespace Wall
@@ -181,6 +179,7 @@ namespace Wall
 				e.Graphics.DrawPolygon(thickRedPen, lintel.ToArray());
 				e.Graphics.DrawString((_wallModel.Openings.Lintels.IndexOf(lintel) + 1).ToString(), textFont, Brushes.Black, (lintel[0].X + lintel[1].X) / 2 - 4, lintel[0].Y - 12);
 			}
+			formGraphics.Dispose();
 	
 			TablesOfElements();
 		}

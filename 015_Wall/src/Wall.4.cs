@@ -1164,9 +1164,10 @@ namespace Wall
             // Second Story wall top
             if (_wallModel.Geometry.TwoStory == "y")
             {
-                // The effective height Kx·h is passed in. Axial load is taken at mid-height of the
-                // storey, so it includes the parapet plus half the storey self-weight.
-                amplifiedDlg_ns.secondStoryHeight = _wallModel.Geometry.Kx * _wallModel.Geometry.SecondStoryHeight;
+                // The storey height is passed in; the dialog applies kx itself. Axial load is taken
+                // at mid-height of the storey, so it includes the parapet plus half the storey
+                // self-weight.
+                amplifiedDlg_ns.secondStoryHeight = _wallModel.Geometry.SecondStoryHeight;
                 amplifiedDlg_ns.P_Dead_Second = _wallModel.Calculations.Uniform_Dead_Roof + (_wallModel.Geometry.SecondStoryHeight / 2 + _wallModel.Geometry.ParapetHeight) * _wallModel.Calculations.WallSelfweight;
                 amplifiedDlg_ns.topMx_Dead_Second = _wallModel.Calculations.M_Dead_Roof;
                 amplifiedDlg_ns.botMx_Dead_Second = _wallModel.Calculations.WallMoment[5, 1, 2];
@@ -1212,7 +1213,7 @@ namespace Wall
 
                 // First Story
 
-                amplifiedDlg_ns.firstStoryHeight = _wallModel.Geometry.Kx * _wallModel.Geometry.FirstStoryHeight;
+                amplifiedDlg_ns.firstStoryHeight = _wallModel.Geometry.FirstStoryHeight;
                 // The first-storey axial load includes both floor reactions, the whole upper
                 // storey and parapet, and half the first storey.
                 amplifiedDlg_ns.P_Dead = _wallModel.Calculations.Uniform_Dead_Second + _wallModel.Calculations.Uniform_Dead_Roof + (_wallModel.Geometry.SecondStoryHeight + _wallModel.Geometry.ParapetHeight + _wallModel.Geometry.FirstStoryHeight / 2) * _wallModel.Calculations.WallSelfweight;
@@ -1261,7 +1262,7 @@ namespace Wall
             // Single story
             if (_wallModel.Geometry.TwoStory == "n")
             {
-                amplifiedDlg_ns.wallHeight = _wallModel.Geometry.Kx * _wallModel.Geometry.WallHeight;
+                amplifiedDlg_ns.wallHeight = _wallModel.Geometry.WallHeight;
                 amplifiedDlg_ns.P_Dead = _wallModel.Calculations.Uniform_Dead_Roof + (_wallModel.Geometry.WallHeight / 2 + _wallModel.Geometry.ParapetHeight) * _wallModel.Calculations.WallSelfweight;
                 amplifiedDlg_ns.topMx_Dead = _wallModel.Calculations.M_Dead_Roof;
                 // On a single pinned-pinned span, an end moment alone varies linearly, so the
@@ -2313,7 +2314,7 @@ namespace Wall
                     else
                     {
                         _wallModel.OutputVariables.Phi_atPu_Second[j] = 0.9;
-                        theblock.PnMn(_wallModel.AmplifiedVariables.Pu_Second[j] / _wallModel.OutputVariables.Phi_atPu_Second[j], _wallModel.OutputVariables.VertBarArea_Masonry, _wallModel.Geometry.VertBarSpacing_Masonry, _wallModel.OutputVariables.Bw, _wallModel.OutputVariables.FaceShell, _wallModel.OutputVariables.BarDepth_Masonry, _wallModel.Materials.Fm, _wallModel.Materials.Fy, _wallModel.Geometry.SolidGrouted);
+                        theblock.PnMn(_wallModel.AmplifiedVariables.Pu_Second[j] / _wallModel.OutputVariables.Phi_atPu_Second[j] * _wallModel.Geometry.VertBarSpacing_Masonry / _wallModel.UnitsVariables.UnitDivider, _wallModel.OutputVariables.VertBarArea_Masonry, _wallModel.Geometry.VertBarSpacing_Masonry, _wallModel.OutputVariables.Bw, _wallModel.OutputVariables.FaceShell, _wallModel.OutputVariables.BarDepth_Masonry, _wallModel.Materials.Fm, _wallModel.Materials.Fy, _wallModel.Geometry.SolidGrouted);
                         _wallModel.OutputVariables.Mn_atPu_Second[j] = theblock.Mn;
 
                         if ( _wallModel.UnitsVariables.Units == "us")

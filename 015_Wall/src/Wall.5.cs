@@ -1,7 +1,4 @@
 using Combinations;
-using Common;
-using Common.Functions;
-using Common.Models;
 using System;
 using System.Windows.Forms;
 

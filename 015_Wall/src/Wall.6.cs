@@ -246,7 +246,7 @@ namespace Wall
                 _wallModel.Openings.JambThick = new[] { 8, 8, 8, 8 };
                 _wallModel.Openings.JambWidth = new[] { 16, 16, 16, 16 };
                 _wallModel.Openings.JambCells = new[] { 2, 2, 2, 2 };
-                _wallModel.Openings.JambMaterial = new[] { "C", "C", "C", "C" };
+                _wallModel.Openings.JambMaterial = new[] { "Concrete", "Concrete", "Concrete", "Concrete" };
                 _wallModel.Openings.JambBarCount = new[] { 2, 2, 2, 2 };
                 _wallModel.Openings.JambBarSize = new[] { "#4", "#4", "#4", "#4" };
             }

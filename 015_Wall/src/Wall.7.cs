@@ -59,6 +59,7 @@ namespace Wall
             // with the scrollbars.
             Graphics g = panel_Condensed.CreateGraphics();
             _condensedService.Condensed(_wallModel, g, panel_Condensed.AutoScrollPosition.X, panel_Condensed.AutoScrollPosition.Y, currentDPI);
+            g.Dispose();
 
             // The scroll height is set after drawing, so a size change first takes effect on the
             // next paint. The base height assumes 12 combinations, and each missing one removes
@@ -88,6 +89,7 @@ namespace Wall
         {
             Graphics g = panel_Detailed.CreateGraphics();
             _detailedService.Detailed(_wallModel, g, panel_Detailed.AutoScrollPosition.X, panel_Detailed.AutoScrollPosition.Y, currentDPI);
+            g.Dispose();
 
             // Concrete walls get a fixed report height. Other materials grow with the openings.
             if (_wallModel.Geometry.TwoStory == "n")

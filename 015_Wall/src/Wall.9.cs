@@ -13,7 +13,6 @@ using Block;
 using Combinations;
 using CustomMessageBox;
 using Rebar;
-using Units;
 using Drawing = System.Drawing;
 using Control = System.Windows.Forms.Control;
 using File = System.IO.File;

@@ -641,14 +641,16 @@ namespace Wall
         }
         private void printDocument1_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            // Printing always restarts at page 1. TotalPages is set to 3 here.
+            // Printing always restarts at page 1. The detailed report prints Page10 to Page40.
             page = 1;
-            _wallModel.OutputVariables.TotalPages = 3;
+            _wallModel.OutputVariables.TotalPages = 4;
         }
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Page dispatch depends on `page`, which each PageNN method advances by ref along with
-            // endCoord. Any value other than 2, 3 or 4 prints page 1.
+            // endCoord. Any value other than 2, 3 or 4 prints page 1. Every page starts from the
+            // right margin x = 750, which Page20 and Page30 shift by their 80-unit x offset.
+            endCoord = 750;
             if (page == 4)
             {
                 // The header is drawn before the body on every page.

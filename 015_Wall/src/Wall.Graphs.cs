@@ -416,6 +416,12 @@ namespace Wall
             {
                 wallGraph_Plan_Interaction_2.DrawImage(_wallModel.GraphImages.GraphImage5b, 0, 0, _wallModel.GraphImages.GraphImage5b.Width, _wallModel.GraphImages.GraphImage5b.Height);
             }
+
+            // Releasing the surfaces sends the drawing to the screen (Mono flushes on dispose).
+            foreach (Graphics surface in new[] { plateGraph, hangerGraph, wallGraph_Interaction_Full, wallGraph_Interaction_Partial,
+                wallGraph_Elevation_Interaction, wallGraph_Elevation_Diagrams, wallGraph_AxialDiagram, wallGraph_ShearDiagram,
+                wallGraph_MomentDiagram, wallGraph_Plan_Interaction, wallGraph_Plan_Interaction_2 })
+                surface.Dispose();
         }
     }
 }

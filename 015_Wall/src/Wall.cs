@@ -179,6 +179,10 @@ namespace Wall
             _wallModel.GlobalVariables.Engineer = textBox2.Text;
             _wallModel.GlobalVariables.Description = textBox3.Text;
             _wallModel.GlobalVariables.Notes = textBox4.Text;
+
+            // Report watermarks, drawn by the report footer for a trial or academic licence
+            _wallModel.GlobalVariables.Watermark = Properties.Resources.Trial_version;
+            _wallModel.GlobalVariables.WatermarkEdu = Properties.Resources.Academic_version;
         }
 
         #endregion Private Methods

@@ -396,12 +396,15 @@ namespace Wall
                 Render();
             }
 
-            // The underline font, the tiny font, the pen, the StringFormats and both Graphics
-            // objects are not disposed here.
+            // The underline font, the tiny font, the pen and the StringFormats are not disposed
+            // here. Releasing both Graphics sends the drawing to the screen (Mono flushes on
+            // dispose).
             drawFont.Dispose();
             drawFontTitle.Dispose();
             drawFontItalic.Dispose();
             drawFontItalicArrow.Dispose();
+            g_AllCombs.Dispose();
+            g.Dispose();
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using Combinations;
-using CoreModel.Args;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using WallManager.Models;
-using Combinations.Models;
 
 namespace WallManager.Services
 {

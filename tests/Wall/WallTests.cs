@@ -1,0 +1,172 @@
+using System;
+using System.Drawing.Printing;
+using System.Reflection;
+using System.Windows.Forms;
+using WallManager.Models;
+using Xunit;
+
+namespace Tests.Wall
+{
+    public class WallTests
+    {
+        /// <summary>Opens the wall form on a record as the program's Bearing wall button does (Show runs Load).</summary>
+        private static global::Wall.Wall Open(global::Wall.CalculationResult record)
+        {
+            global::Wall.Wall form = new global::Wall.Wall { calcResult = record };
+            form.Show();
+            return form;
+        }
+
+        private static T Get<T>(global::Wall.Wall form, string name)
+        {
+            return (T)typeof(global::Wall.Wall).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static WallModel Model(global::Wall.Wall form) => Get<WallModel>(form, "_wallModel");
+
+        /// <summary>Raises a control's event as the user's action does (OnLeave, OnMouseDown, ...).</summary>
+        private static void Raise(Control control, string on, EventArgs e)
+        {
+            control.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Types a value into a box and leaves it.</summary>
+        private static void Enter(global::Wall.Wall form, string box, string text)
+        {
+            TextBox textBox = Get<TextBox>(form, box);
+            textBox.Text = text;
+            Raise(textBox, "OnLeave", EventArgs.Empty);
+        }
+
+        private static void Click(global::Wall.Wall form, string canvasName, int x, int y)
+        {
+            Control canvas = Get<Control>(form, canvasName);
+            Raise(canvas, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        [Fact]
+        public void EditedConcreteWallIsRecalculatedWithItsAxialStrength()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y", concDistribution = 2 }))
+            {
+                Enter(form, "textBox_Thickness", "8");
+                // 8 in wall, one curtain #4 @ 12 in (0.2 in²/ft), Whitney block 0.85 f'c = 3.4 ksi:
+                // Po = 3.4 * 96 + (60 - 3.4) * 0.2 = 337.72 kip/ft
+                Assert.InRange(Model(form).OutputVariables.Po, 337.6, 337.8);
+                Assert.Equal("337.7", Get<Label>(form, "label_Po").Text);
+                ComboBox graphCombination = Get<ComboBox>(form, "comboBox_CombinationInGraph");
+                Assert.Equal(13, graphCombination.Items.Count);
+                Assert.Equal("1.4D", graphCombination.Items[1]);
+            }
+        }
+
+        [Fact]
+        public void MagnifiedMomentUsesTheEffectiveLengthOnce()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y", wallHeight = 6 }))
+            {
+                TextBox k = Get<TextBox>(form, "textBox_K");
+                k.Text = "2";
+                Raise(k, "OnValidating", new System.ComponentModel.CancelEventArgs());
+                AmplifiedVariables amplified = Model(form).AmplifiedVariables;
+                // Pc = π² EI / (k lu)² with k lu = 2 * 6 ft * 12 = 144 in
+                Assert.Equal(2.0, Model(form).Geometry.Kx);
+                Assert.InRange(amplified.Pc[1] / (Math.PI * Math.PI * amplified.EI[1] / (144.0 * 144.0)), 0.999, 1.001);
+            }
+        }
+
+        [Fact]
+        public void MasonryWallTakesItsFlexuralStrengthFromTheBlock()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y" }))
+            {
+                Get<ComboBox>(form, "comboBox_WallMaterial").SelectedIndex = 1;
+                ComboBox block = Get<ComboBox>(form, "comboBox_CMUThickness");
+                block.SelectedIndex = 2;
+                Raise(block, "OnSelectionChangeCommitted", EventArgs.Empty);
+                // 8 in CMU, #4 @ 16 in at the centre (d = 3.81 in), f'm 1.5 ksi: a = 0.2 * 60 / (0.8 * 1.5 * 16) = 0.625 in
+                // within the 1.25 in face shell, Mn = 12 * (3.81 - 0.3125) * 12 / 16 = 31.48 k-in/ft
+                Assert.Equal("Masonry", Model(form).Materials.WallMaterial);
+                Assert.InRange(Model(form).OutputVariables.Mn_P0, 31.47, 31.49);
+                Assert.Equal("31.5", Get<Label>(form, "label_Mn0").Text);
+            }
+        }
+
+        [Fact]
+        public void OpeningDrawnOnTheCanvasGetsADesignedLintel()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y", P_Dead = 0 }))
+            {
+                Get<ComboBox>(form, "comboBox_WallMaterial").SelectedIndex = 1;
+                Control canvas = Get<Control>(form, "picCanvas");
+                Click(form, "picCanvas", 96, 40);
+                Raise(canvas, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 200, 112, 0));
+                Click(form, "picCanvas", 200, 112);
+                Click(form, "picCanvas", 140, 40);
+                Openings openings = Model(form).Openings;
+                Assert.Single(openings.Polygons);
+                Assert.Single(openings.Lintels);
+                // 104 in opening, 112 in lintel span; no arching (40 in above < 16 + 56 + 8), so the lintel carries
+                // its own weight (8 x 16 in at 150 pcf) and 4 ft of wall (40 + 24 - 16 in): Mu = 1.4 w L² / 8
+                double w = 8 * 16 / 144.0 * 0.150 + Model(form).Calculations.WallSelfweight * 48 / 12.0;
+                Assert.Equal(112, openings.LintelSpan[0]);
+                Assert.InRange(openings.LintelGravity_Mu[0, 1] / (1.4 * w * Math.Pow(112 / 12.0, 2) / 8), 0.999, 1.001);
+            }
+        }
+
+        [Fact]
+        public void TrialCapsTheHeightAndPreviewShowsTheFourPageReport()
+        {
+            global::Wall.CalculationResult record = new global::Wall.CalculationResult { demo = "y" };
+            using (global::Wall.Wall form = Open(record))
+            {
+                // The trial's "Trial Limitations" message is answered as a user would.
+                Timer answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Text == "Trial Limitations") { open.Close(); break; } };
+                answer.Start();
+                Enter(form, "textBox_H", "20");
+                answer.Stop();
+                Assert.Equal(12.0, Model(form).Geometry.WallHeight);
+                Assert.Equal("12.00", Get<TextBox>(form, "textBox_H").Text);
+
+                PrintDocument detailed = Get<PrintDocument>(form, "printDocument1");
+                PreviewPrintController preview = new PreviewPrintController();
+                detailed.PrintController = preview;
+                detailed.Print();
+                Assert.Equal(4, preview.GetPreviewPageInfo().Length);
+                Assert.Equal(4, Model(form).OutputVariables.TotalPages);
+                form.Close();
+            }
+            Assert.Equal(12.0, record.wallHeight);
+            Assert.Equal("y", record.demo);
+        }
+
+        [Fact]
+        public void UndoAndRedoRestoreTheThickness()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y" }))
+            {
+                Enter(form, "textBox_Thickness", "8");
+                Get<ToolStripMenuItem>(form, "undoToolStripMenuItem").PerformClick();
+                Assert.Equal(6.5, Model(form).Geometry.WallThickness);
+                Assert.Equal("6.5", Get<TextBox>(form, "textBox_Thickness").Text);
+                Get<ToolStripMenuItem>(form, "redoToolStripMenuItem").PerformClick();
+                Assert.Equal(8.0, Model(form).Geometry.WallThickness);
+            }
+        }
+
+        [Fact]
+        public void NewRecordOpensInTheGlobalUnits()
+        {
+            double poUs, poSi;
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y" }))
+                poUs = Model(form).OutputVariables.Po;
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y", unitsGlobal = "si" }))
+            {
+                Assert.Equal("si", Model(form).UnitsVariables.Units);
+                // kip/ft to kN/m: 4.448222 / 0.3048
+                Assert.InRange(Model(form).OutputVariables.Po / (poUs * 4.448222 / 0.3048), 0.995, 1.005);
+            }
+        }
+    }
+}
