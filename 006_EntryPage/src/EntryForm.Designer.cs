@@ -16,6 +16,7 @@ namespace EntryPage
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.button_Beam = new System.Windows.Forms.Button();
             this.button_Column = new System.Windows.Forms.Button();
+            this.button_OneWaySlab = new System.Windows.Forms.Button();
             this.button_ShearWall = new System.Windows.Forms.Button();
             this.button_Wall = new System.Windows.Forms.Button();
             this.button_BeamSchedule = new System.Windows.Forms.Button();
@@ -29,6 +30,7 @@ namespace EntryPage
             // 
             this.flowLayoutPanel1.Controls.Add(this.button_Beam);
             this.flowLayoutPanel1.Controls.Add(this.button_Column);
+            this.flowLayoutPanel1.Controls.Add(this.button_OneWaySlab);
             this.flowLayoutPanel1.Controls.Add(this.button_ShearWall);
             this.flowLayoutPanel1.Controls.Add(this.button_Wall);
             this.flowLayoutPanel1.Controls.Add(this.button_BeamSchedule);
@@ -53,6 +55,13 @@ namespace EntryPage
             this.button_Column.Size = new System.Drawing.Size(200, 30);
             this.button_Column.Text = "Column";
             this.button_Column.Click += new System.EventHandler(this.button_Column_Click);
+            // 
+            // button_OneWaySlab
+            // 
+            this.button_OneWaySlab.Name = "button_OneWaySlab";
+            this.button_OneWaySlab.Size = new System.Drawing.Size(200, 30);
+            this.button_OneWaySlab.Text = "One-way slab";
+            this.button_OneWaySlab.Click += new System.EventHandler(this.button_OneWaySlab_Click);
             // 
             // button_ShearWall
             // 
@@ -110,6 +119,7 @@ namespace EntryPage
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
         private System.Windows.Forms.Button button_Beam;
         private System.Windows.Forms.Button button_Column;
+        private System.Windows.Forms.Button button_OneWaySlab;
         private System.Windows.Forms.Button button_ShearWall;
         private System.Windows.Forms.Button button_Wall;
         private System.Windows.Forms.Button button_BeamSchedule;

@@ -17,6 +17,7 @@ namespace EntryPage
         internal string units = "us";
         internal readonly List<Beam.CalculationResult> beamResults = new List<Beam.CalculationResult>();
         internal readonly List<Column.CalculationResult> columnResults = new List<Column.CalculationResult>();
+        internal readonly List<OneWaySlab.CalculationResult> slabResults = new List<OneWaySlab.CalculationResult>();
         internal readonly List<ShearWall.CalculationResult> shearWallResults = new List<ShearWall.CalculationResult>();
         internal readonly List<Wall.CalculationResult> wallResults = new List<Wall.CalculationResult>();
         /// <summary>The columns of the last import, each with its automatic bar design.</summary>
@@ -65,6 +66,16 @@ namespace EntryPage
                 form.calcResult = record;
                 form.ShowDialog(this);
                 return form.calcResult;
+            }
+        }
+
+        private void button_OneWaySlab_Click(object sender, EventArgs e)
+        {
+            using (OneWaySlab.OneWaySlab form = new OneWaySlab.OneWaySlab())
+            {
+                form.calcResult = new OneWaySlab.CalculationResult { demo = "y" };
+                form.ShowDialog(this);
+                slabResults.Add(form.calcResult);
             }
         }
 

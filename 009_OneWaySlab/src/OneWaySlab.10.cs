@@ -3,7 +3,6 @@ namespace OneWaySlab
     using AboutBoxConcrete;
     using Combinations;
     using CoreModel;
-    using CustomMessageBox;
     using OneWaySlabManager;
     using Print_Preview;
     using Rebar;
@@ -14,10 +13,6 @@ namespace OneWaySlab
     using System.Linq;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using Units;
-    using UnitsManagement;
-    using Utilities;
-    using static CombinationList;
 
     public partial class OneWaySlab : Form
     {

@@ -8,16 +8,12 @@ using System.Security.Policy;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using ConcreteReport;
 using CustomMessageBox;
-using CoreModelDataService;
 using static System.Net.Mime.MediaTypeNames;
 using Font = System.Drawing.Font;
 using Color = System.Drawing.Color;
 using System.Drawing.Imaging;
 using OneWaySlabManager.Models;
-using OneWaySlabManager.ViewModel;
-using OneWaySlabManager.Validators;
 using OneWaySlabManager.Services;
 using Point = System.Drawing.Point;
 

@@ -3,10 +3,8 @@ using OneWaySlabManager.Models;
 
 namespace OneWaySlab
 {
-  public class OneWaySlab : Form
+  public partial class OneWaySlab : Form
   {
-    private readonly OneWaySlabModel _oneWaySlabModel;
-
     /// <summary>
     /// Clears every load on span k, but only in the set picked by PreCombined. When PreCombined is
     /// "n", the separate-case arrays are reset. Any other value resets the _Precomb arrays instead.

@@ -9,7 +9,6 @@ using System.Resources;
 using System.Windows.Forms;
 using AboutBoxConcrete;
 using CustomMessageBox;
-using Units;
 using OneWaySlabManager.Models;
 using OneWaySlabManager.Services;
 
@@ -207,7 +206,7 @@ namespace OneWaySlab
             }
 
             // Distribution of Point Loads
-            if (this.calcResult.UniformPre != null)
+            if (this.calcResult.DistPre != null)
                 this._oneWaySlabModel.Loads.Dist_Precomb = (double[,])this.calcResult.DistPre.Clone();
 
             // Variable Load
@@ -409,8 +408,8 @@ namespace OneWaySlab
                 {
                     for (int jjCounter = 0; jjCounter <= 5; jjCounter++)
                     {
-                        this._oneWaySlabModel.CombinationsVariables.ServiceFactors_UserDefined[jjCounter, jjCounter] = 0.0d;
-                        this._oneWaySlabModel.CombinationsVariables.FactoredFactors_UserDefined[jjCounter, jjCounter] = 0.0d;
+                        this._oneWaySlabModel.CombinationsVariables.ServiceFactors_UserDefined[iiCounter, jjCounter] = 0.0d;
+                        this._oneWaySlabModel.CombinationsVariables.FactoredFactors_UserDefined[iiCounter, jjCounter] = 0.0d;
                     }
                 }
             }
@@ -438,6 +437,8 @@ namespace OneWaySlab
             this._oneWaySlabModel.GlobalVariables.CompanyName = this.calcResult.companyName;
             this._oneWaySlabModel.GlobalVariables.Key = this.calcResult.key;
             this._oneWaySlabModel.GlobalVariables.Demo = this.calcResult.demo;
+            this._oneWaySlabModel.GlobalVariables.Watermark = Properties.Resources.Trial_version;
+            this._oneWaySlabModel.GlobalVariables.WatermarkEdu = Properties.Resources.Academic_version;
             this._oneWaySlabModel.GlobalVariables.Address = this.calcResult.address;
             this._oneWaySlabModel.GlobalVariables.City = this.calcResult.city;
 
@@ -587,7 +588,7 @@ namespace OneWaySlab
         private void Condensed()
         {
             Graphics condensedGraphics = panel_Condensed.CreateGraphics();
-            this._condensedService.Condensed(this._oneWaySlabModel, condensedGraphics, panel_Condensed.AutoScrollPosition.X, panel_Condensed.AutoScrollPosition.Y, currentDPI, this._graphServices);
+            int drawnHeight = this._condensedService.Condensed(this._oneWaySlabModel, condensedGraphics, panel_Condensed.AutoScrollPosition.X, panel_Condensed.AutoScrollPosition.Y, currentDPI, this._graphServices);
             int auto_size;
             if (this._oneWaySlabModel.Geometry.NumberOfSupports < 4)
                 auto_size = 1800;
@@ -607,6 +608,8 @@ namespace OneWaySlab
                 panel_Condensed.AutoScrollMinSize = new Size(570, auto_size - 3 * (11 - this._oneWaySlabModel.Calculations.NumberOfFactoredCombs) * 20);
             else
                 panel_Condensed.AutoScrollMinSize = new Size(570, auto_size - 3 * (11 - this._oneWaySlabModel.Calculations.NumberOfFactoredCombs) * 20 - 200);
+            // The drawing is the report pages, so the scroll area takes their height where it is larger.
+            panel_Condensed.AutoScrollMinSize = new Size(640, Math.Max(panel_Condensed.AutoScrollMinSize.Height, drawnHeight));
             condensedGraphics.ResetTransform();
         }
 
@@ -617,7 +620,7 @@ namespace OneWaySlab
             endCoord = 565;
 
             Graphics g = this.panel_Detailed.CreateGraphics();
-            this._detailedService.Detailed(this._oneWaySlabModel, g, this.panel_Detailed.AutoScrollPosition.X, this.panel_Detailed.AutoScrollPosition.Y, currentDPI, ref endCoord, ref deflectionPoints);
+            int drawnHeight = this._detailedService.Detailed(this._oneWaySlabModel, g, this.panel_Detailed.AutoScrollPosition.X, this.panel_Detailed.AutoScrollPosition.Y, currentDPI, ref endCoord, ref deflectionPoints);
 
             int auto_size = 0;
 
@@ -629,6 +632,7 @@ namespace OneWaySlab
                 this.panel_Detailed.AutoScrollMinSize = new Size(590, 3500 + 100 * auto_size);
             else
                 this.panel_Detailed.AutoScrollMinSize = new Size(590, 3900 + 100 * auto_size);
+            this.panel_Detailed.AutoScrollMinSize = new Size(640, Math.Max(this.panel_Detailed.AutoScrollMinSize.Height, drawnHeight));
         }
 
         private void Render()

@@ -3,14 +3,10 @@ using System.Drawing;
 using System.IO.Compression;
 using System.Windows.Forms;
 using AboutBoxConcrete;
-using ACI318_15_UnitsService;
-using CommonCalculationLibrary;
 using CustomMessageBox;
 using Microsoft.Win32;
 using OneWaySlabManager;
-using Reinforcement;
 using Print_Preview;
-using CoreModel.Grids;
 
 namespace OneWaySlab;
 
@@ -32,7 +28,7 @@ public partial class OneWaySlab : Form
         // First is set to "n" before the conversion so that this path runs only once per project.
         if (_oneWaySlabModel.GlobalVariables.First == "y")
         {
-            ReadInitial();
+            if (System.IO.File.Exists(fileInitial)) ReadInitial();
             // Units is forced to "us" before UpdateInput and Refreshing so the initial values are
             // read and shown in US units. The real unit system is put back on the next line but
             // one.
@@ -349,6 +345,8 @@ public partial class OneWaySlab : Form
         }
         // Each combo is selected by item value. If the saved segment is not in the list just
         // rebuilt, for example a cantilever that no longer exists, no item changes selection.
+        comboBox_SegmentInConst.Items.Clear();
+        foreach (object item in comboBox_SegmentInGraph.Items) comboBox_SegmentInConst.Items.Add(item);
         comboBox_SegmentInLoads.SelectedItem = _oneWaySlabModel.Loads.SegmentInLoads;
         comboBox_ReinfSegment.SelectedItem = _oneWaySlabModel.Reinforcement.SegmentInReinf;
         comboBox_SegmentInGraph.SelectedItem = "ALL";
@@ -447,8 +445,12 @@ public partial class OneWaySlab : Form
         LoadCombinations();
         loadEvent = "n";
         Refreshing();
-        ((ToolStrip)dlgPrintPreview.Controls[1]).Items.RemoveAt(0);
-        ((ToolStrip)printPreviewDialog1.Controls[1]).Items.RemoveAt(0);
+        // The session starts with the present state in the redo file, the source of the first
+        // undo copy.
+        filename = fileredo;
+        SaveFile();
+        RemovePrintButton(dlgPrintPreview);
+        RemovePrintButton(printPreviewDialog1);
     }
 
     /// <summary>

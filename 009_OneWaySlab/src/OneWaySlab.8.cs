@@ -12,7 +12,6 @@ using CustomMessageBox;
 using OneWaySlabManager.Models;
 using OneWaySlabManager.Services;
 using Print_Preview;
-using Steel_Rebar;
 using UnitSystem;
 
 namespace OneWaySlab;

@@ -10,8 +10,6 @@ namespace OneWaySlab
     public partial class OneWaySlab : Form
 
     {
-        // Create a local variable to reference the C# class methods and global variables and restore last time settings for next session
-        readonly private OneWaySlabModel _oneWaySlabModel;
         /// <summary>
         /// Copies the saved design from the model into every input control of the form. It first
         /// sets the model's unit labels and divider, then the project details, geometry, supports

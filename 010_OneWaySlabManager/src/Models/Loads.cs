@@ -9,7 +9,7 @@ namespace OneWaySlabManager.Models
     public class Loads
     {
         public double DeflectionFactor { get; set; }
-        public int LiveContinuousPercent { get; set; }
+        public double LiveContinuousPercent { get; set; }
         public string PreCombined { get; set; } = "y";
         public string SegmentInLoads { get; set; } = "Span 1";
         public string SelfWeightCalc { get; set; } = "y";
@@ -44,7 +44,7 @@ namespace OneWaySlabManager.Models
         /// <summary>
         /// Together with LivePercent the two defaults sum to 100.
         /// </summary>
-        public int DeadPercent { get; set; } = 65;
-        public int LivePercent { get; set; } = 35;
+        public double DeadPercent { get; set; } = 65;
+        public double LivePercent { get; set; } = 35;
     }
 }

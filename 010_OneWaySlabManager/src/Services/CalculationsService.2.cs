@@ -1,17 +1,6 @@
 using Bending;
-using Bending.BendingCoefficientsSpace;
-using Bending.CrackSpace;
-using Bending.DeflectionSpace;
-using Bending.InertiaSpace;
-using Bending.StrainStressSpace;
 using Combinations;
 using Interaction;
-using OneWaySlabManager.Schemes;
-using OneWaySlabManager.Schemes.CalculationsControllerProperties;
-using OneWaySlabManager.Schemes.SecondaryClasses;
-using OneWaySlabManager.Services.CalculationsControllerMethods;
-using Rebar.Rebar.Bar;
-using Rebar.Rebar.FibreDiameter;
 using System;
 using OneWaySlabManager.Models;
 

@@ -8,7 +8,7 @@ namespace OneWaySlabManager.Services
     /// properties, moments and stiffness-free deflections already stored on the model and writes
     /// its results back onto the same model.
     /// </summary>
-    public class CalculationsService
+    public partial class CalculationsService
     {
         #region Deflections
 

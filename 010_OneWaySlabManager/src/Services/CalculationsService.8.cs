@@ -1,6 +1,4 @@
 using Bending;
-using Bending.GUI.Model;
-using OneWaySlabManager.UI;
 using Rebar;
 
 namespace OneWaySlabManager.Services

@@ -16,7 +16,13 @@ namespace OneWaySlabManager.Services
         /// TranslateTransform, so the shifts add up. Moving or removing one shift moves every
         /// section drawn after it. The transform is reset before the footer.
         /// </summary>
-        public void Page3(PrintPageEventArgs e, OneWaySlabModel _oneWaySlabModel, ref int page, StringFormat sf, int currentDPI)
+        /// <remarks>
+        /// With part 2 it draws page 2 instead: the deflection block that page 3 leaves out (fewer
+        /// than eight combinations, or three supports or fewer) and, with three supports or fewer,
+        /// the reinforcement, deflection limit, materials and code blocks (page 1 already holds
+        /// their load combinations); page 3 follows.
+        /// </remarks>
+        public void Page3(PrintPageEventArgs e, OneWaySlabModel _oneWaySlabModel, ref int page, StringFormat sf, int currentDPI, int part = 3)
         {
             var sfc = new StringFormat();
             sfc.Alignment = StringAlignment.Center;
@@ -31,9 +37,9 @@ namespace OneWaySlabManager.Services
 
             var pWidths = new Pen(Color.Black);
 
-            if (_oneWaySlabModel.Geometry.NumberOfSupports > 3)
+            if (part == 2 || _oneWaySlabModel.Geometry.NumberOfSupports > 3)
             {
-                if (_oneWaySlabModel.Calculations.NumberOfFactoredCombs > 7)
+                if (part == 2 ? (_oneWaySlabModel.Geometry.NumberOfSupports < 4 || _oneWaySlabModel.Calculations.NumberOfFactoredCombs < 8) : _oneWaySlabModel.Calculations.NumberOfFactoredCombs > 7)
                 {
                     // This first shift applies only when the deflection block is drawn. Together
                     // with the -60 at the end of the block and the +220 before REINFORCEMENT, it
@@ -659,6 +665,7 @@ namespace OneWaySlabManager.Services
                     e.Graphics.TranslateTransform(0, -60);
                 }
 
+                if (part == 2 && _oneWaySlabModel.Geometry.NumberOfSupports > 3) goto footer;
                 // Every section from here down uses the coordinates set by this shift.
                 e.Graphics.TranslateTransform(0, 220);
 
@@ -1042,6 +1049,7 @@ namespace OneWaySlabManager.Services
                     e.Graphics.DrawString("Pre-combined", printFont, Brushes.Blue, 320, 60);
                 }
 
+                if (part == 2) goto footer;
                 // This shift and the one below set the position of LOAD COMBINATIONS relative to
                 // the second column.
                 e.Graphics.TranslateTransform(0, -100);
@@ -1288,6 +1296,7 @@ namespace OneWaySlabManager.Services
 
             }
 
+            footer:
             // The footer must be drawn in plain page coordinates.
             e.Graphics.ResetTransform();
 
@@ -1295,6 +1304,13 @@ namespace OneWaySlabManager.Services
             Footer(e, _oneWaySlabModel, ref page, sf);
 
 
+            if (part == 2)
+            {
+                e.HasMorePages = true;
+                page = 3;
+                e.Graphics.Dispose();
+                return;
+            }
             // Slabs with more than three supports continue on page 4. Slabs with three or fewer
             // end the document here.
             if (_oneWaySlabModel.Geometry.NumberOfSupports > 3)

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace OneWaySlabManager.Services
 {
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
         /// <summary>
         /// Prints one report page. It covers the rest of the positive-moment check at span

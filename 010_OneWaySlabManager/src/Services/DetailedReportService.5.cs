@@ -1,6 +1,5 @@
 using System.Drawing.Printing;
 using System.Drawing;
-using OneWaySlabManager.Drawings;
 using OneWaySlabManager.Models;
 using System;
 
@@ -9,7 +8,7 @@ namespace OneWaySlabManager.Services
     /// <summary>
     /// Servicio de generación de reportes detallados para losas de un sentido.
     /// </summary>
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
         /// <summary>
         /// Prints the deflection section of the detailed report for the span picked by
@@ -22,7 +21,7 @@ namespace OneWaySlabManager.Services
         /// section printed, and page is overwritten at the end.
         /// </summary>
         public void Page50(PrintPageEventArgs e, OneWaySlabModel _oneWaySlabModel, ref int endCoord,
-            ref int deflectionPoints, ref int page, StringFormat sf)
+            ref int deflectionPoints, ref int page, StringFormat sf, int firstSection = 1)
         {
             // Despite its name, this format centres text, so the title is centred between x = 20
             // and endCoord + 50.
@@ -68,6 +67,10 @@ namespace OneWaySlabManager.Services
             // After this shift the running offset is 40 px. The section blocks below add to this
             // value and take away from it.
             e.Graphics.TranslateTransform(0, 20);
+            // A page holds one 420 px section block: firstSection brings the section wanted up to
+            // the first block, and the clip hides the blocks above and below it.
+            e.Graphics.SetClip(new Rectangle(-60, 235, 910, 420));
+            e.Graphics.TranslateTransform(0, -420 * (firstSection - 1));
 
             // The left support is printed only when the span is not index 6 and its left-end
             // dead-load support moment (column 1) is at least 0.01 in magnitude. A support with
@@ -1781,6 +1784,7 @@ namespace OneWaySlabManager.Services
             // ResetTransform removes every translation, so the footer is drawn in page
             // coordinates.
             e.Graphics.ResetTransform();
+            e.Graphics.ResetClip();
             Footer(e, _oneWaySlabModel, ref page, sf);
             // The section always asks for another page. Which page comes next is set through page
             // below.

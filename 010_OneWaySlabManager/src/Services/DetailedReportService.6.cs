@@ -12,7 +12,7 @@ namespace OneWaySlabManager.Services
     /// Prints the two detailed-report pages that carry the result graphs and the applied-load
     /// tables, each drawn through a PrintPageEventArgs and finished by the base footer.
     /// </summary>
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
         #region PageCoding
         /// <summary>

@@ -1,7 +1,4 @@
-using OneWaySlabManager.ExtensionMethods;
 using OneWaySlabManager.Models;
-using OneWaySlabManager.Shared;
-using OneWaySlabManager.Views;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;

@@ -9,7 +9,7 @@ namespace OneWaySlabManager.Services
 	/// Image and must dispose it. All sizes are fixed pixel constants, so there are no inputs to
 	/// check.
 	/// </summary>
-	public class GraphServices
+	public partial class GraphServices
 	{
 		/// <summary>
 		/// Section with flanges on both sides, with dimension marks for bfl, b, bfr, h and tf on a

@@ -11,7 +11,7 @@ namespace OneWaySlabManager.Services
     /// Builds the small strip images of the one-way slab: a thin filled bar for the slab with
     /// upward support arrows under it. The caller owns each returned image and must dispose of it.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Draws a 510 x 17 strip. The slab length grows with the support count and the arrow

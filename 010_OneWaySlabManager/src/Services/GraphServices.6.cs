@@ -8,7 +8,7 @@ using OneWaySlabManager.Models;
 
 namespace OneWaySlabManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Builds the 32x32 toolbar icon. Shapes are laid out on a 60-unit grid centred at (30,30),

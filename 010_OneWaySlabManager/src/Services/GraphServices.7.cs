@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace OneWaySlabManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Returns one closed outline of the phi-scaled nominal shear strength for span SpanTest.

@@ -5,7 +5,7 @@ using OneWaySlabManager.Models;
 
 namespace OneWaySlabManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Builds a closed outline of design moment strength along the span chosen by

@@ -8,7 +8,7 @@ namespace OneWaySlabManager.Services
     /// must dispose it. All coordinates are fixed pixel values, so the pictures do not scale with
     /// the user's input.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Creates the thumbnail for the T beam cross section

@@ -1,0 +1,148 @@
+using System;
+using System.Drawing.Printing;
+using System.Reflection;
+using System.Windows.Forms;
+using OneWaySlabManager.Models;
+using Xunit;
+using Record = OneWaySlab.CalculationResult;
+using SlabForm = OneWaySlab.OneWaySlab;
+
+namespace Tests.Slab
+{
+    // The one-way slab window opened as EntryForm opens it: a new trial record handed in, Load reads
+    // it into the model and calculates, closing writes the record back. US units (kip, ft, in); the
+    // slab is designed per foot of width, 8 in thick (self-weight 0.1 k/ft), f'c 4 ksi, fy 60 ksi.
+    public class OneWaySlabTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
+        static OneWaySlabModel Model(SlabForm f) => Get<OneWaySlabModel>(f, "_oneWaySlabModel");
+
+        static SlabForm Open(Record record)
+        {
+            var form = new SlabForm { calcResult = record };
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        // Types into a load-table box and commits it with Enter, as the user does.
+        static void Enter(SlabForm f, string box, string text)
+        {
+            var t = Get<TextBox>(f, box);
+            t.Text = text;
+            Call(f, "loadBox_KeyPress", t, new KeyPressEventArgs('\r'));
+        }
+
+        [Fact]
+        public void SimpleSpan_UniformLoad_MidspanMomentAndRequiredSteel()
+        {
+            using (SlabForm f = Open(new Record { demo = "y" }))
+            {
+                Get<CheckBox>(f, "checkBox_w1Full").Checked = true;
+                Enter(f, "textBox_w1Live", "100");
+                var o = Model(f).OutputVariables;
+                // 1.2D + 1.6L with D = 0.1 k/ft (8 in x 150 pcf) and L = 0.1 k/ft over 6 ft: wL²/8.
+                double wu = 1.2 * 0.1 + 1.6 * 0.1, mu = wu * 6 * 6 / 8;
+                Assert.Equal(mu, o.Mu_MaxPos[2, 1], 2);
+                // As for Mu with b = 12 in, d = 8 - 1 = 7 in (Whitney block, phi 0.9).
+                double rn = mu * 12 / (0.9 * 12 * 7 * 7), rho = 0.85 * 4 / 60 * (1 - Math.Sqrt(1 - 2 * rn / (0.85 * 4)));
+                Assert.Equal(rho * 12 * 7, o.AsReqPos[1], 3);
+            }
+        }
+
+        [Fact]
+        public void TwoEqualSpans_SupportMomentIsWLSquaredOver8()
+        {
+            var r = new Record { demo = "y", NumberOfSupports = 3 };
+            r.SpanLength[2] = 6;
+            using (SlabForm f = Open(r))
+            {
+                // Dead load (self-weight 0.1 k/ft) on two 6 ft spans: M = wL²/8 = 0.45 k-ft at the middle support.
+                Assert.Equal(0.45, Math.Abs(Model(f).OutputVariables.M_Support[2, 1]), 2);
+                Assert.Equal(0, Model(f).OutputVariables.M_Support[1, 1], 3);
+            }
+        }
+
+        [Fact]
+        public void Trial_CapsSpanLengthAt6ft()
+        {
+            var r = new Record { demo = "y" };
+            r.SpanLength[1] = 10;
+            // The trial message box is closed as soon as it shows.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (!(open is SlabForm)) { open.Close(); break; }
+            };
+            closer.Start();
+            using (SlabForm f = Open(r))
+            {
+                closer.Stop();
+                Assert.Equal(6.0, Model(f).Geometry.SpanLength[1], 6);
+                f.Close();
+                Assert.Equal(6.0, f.calcResult.SpanLength[1], 6);
+            }
+        }
+
+        [Fact]
+        public void DesignManager_SpacesBarsForTheRequiredSteel()
+        {
+            using (SlabForm f = Open(new Record { demo = "y" }))
+            {
+                Get<CheckBox>(f, "checkBox_w1Full").Checked = true;
+                Enter(f, "textBox_w1Live", "150");
+                var design = new OneWaySlab.Design_Manager("us");
+                Call(f, "RunDesign", design);
+                var m = Model(f);
+                // #4 bars (0.20 in²) carry the shrinkage steel 0.0018 b h = 0.1728 in²/ft at
+                // s = 0.20 x 12 / 0.1728 = 13.9 -> 13.5 in, more than Mu = 1.62 k-ft needs.
+                Assert.Equal(13.5, m.Reinforcement.BottomContBarSpacing[1], 6);
+                Assert.Equal(13.5, m.Reinforcement.TopLeftBarSpacing[1], 6);
+                Assert.False(design.addBottomCenterBars[1]);
+                // Top bars reach a quarter of the span, extra bottom bars run from L/6 to 3L/4.
+                Assert.Equal(1.5, m.Reinforcement.TopLeftBarLength[1], 6);
+                Assert.Equal(1.0, m.Reinforcement.BottomCenterBarStart[1], 6);
+            }
+        }
+
+        [Fact]
+        public void Reports_PrintPreviewRendersBothReports_PrintBlockedInTrial()
+        {
+            using (SlabForm f = Open(new Record { demo = "y" }))
+            {
+                foreach (string name in new[] { "printDocument", "printDocument1" })
+                {
+                    var doc = Get<PrintDocument>(f, name);
+                    var preview = new PreviewPrintController();
+                    doc.PrintController = preview;
+                    doc.Print();
+                    Assert.Equal(Model(f).OutputVariables.TotalPages, preview.GetPreviewPageInfo().Length);
+                }
+                // The trial preview has no Print button: the first button left is not Print.
+                var dialog = Get<PrintPreviewDialog>(f, "dlgPrintPreview");
+                foreach (Control c in dialog.Controls)
+                    if (c is ToolBar bar) Assert.NotEqual("Print", bar.Buttons[0].ToolTipText);
+            }
+        }
+
+        [Fact]
+        public void UndoRedo_RestoresTheSlabThickness()
+        {
+            using (SlabForm f = Open(new Record { demo = "y" }))
+            {
+                var thickness = Get<TextBox>(f, "textBox_slabThickness");
+                thickness.Text = "10";
+                Call(f, "textBox1_Leave", thickness, EventArgs.Empty);
+                Assert.Equal(10, Model(f).Geometry.SlabThickness, 6);
+                Call(f, "undoToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(8, Model(f).Geometry.SlabThickness, 6);
+                Call(f, "redoToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(10, Model(f).Geometry.SlabThickness, 6);
+            }
+        }
+    }
+}
