@@ -58,6 +58,8 @@ namespace Column
         public Column()
         {
             InitializeComponent();
+            // The undo, redo and default files live in the common data folder, made here when missing.
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileredo.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
 
             // The DPI is read once here, at construction, and every font below depends on it.
             // Moving the window to a screen with a different DPI later does not update these
