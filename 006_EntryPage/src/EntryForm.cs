@@ -22,6 +22,7 @@ namespace EntryPage
         internal readonly List<Wall.CalculationResult> wallResults = new List<Wall.CalculationResult>();
         /// <summary>The columns of the last import, each with its automatic bar design.</summary>
         internal List<BatchDesign.Row> importedColumns = new List<BatchDesign.Row>();
+        internal List<ETABS_Api.Models.Beam> importedBeams = new List<ETABS_Api.Models.Beam>();
 
         public EntryForm()
         {
@@ -106,10 +107,11 @@ namespace EntryPage
         internal void ShowImport(List<BatchDesign.Row> rows, List<ETABS_Api.Models.Beam> beams)
         {
             importedColumns = rows;
+            importedBeams = beams ?? new List<ETABS_Api.Models.Beam>();
             listBox_Import.Items.Clear();
             foreach (BatchDesign.Row row in rows)
                 listBox_Import.Items.Add(row.Name + ":  " + (row.Bars ?? row.Message));
-            foreach (ETABS_Api.Models.Beam beam in beams ?? new List<ETABS_Api.Models.Beam>())
+            foreach (ETABS_Api.Models.Beam beam in importedBeams)
             {
                 ETABS_Api.Models.FrameForce force = beam.FrameForces == null ? null
                     : beam.FrameForces.OrderByDescending(f => Math.Abs(f.M3)).FirstOrDefault();
@@ -123,19 +125,31 @@ namespace EntryPage
         {
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                if (dialog.ShowDialog(this) != DialogResult.OK) return;
-                List<BatchDesign.Row> rows = BatchDesign.FromEtabs(dialog.FileName, units, out List<ETABS_Api.Models.Beam> beams);
-                ShowImport(rows, beams);
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    ImportEtabs(dialog.FileName);
             }
+        }
+
+        /// <summary>Designs the columns of an ETABS model; the provider is disposed before the design runs.</summary>
+        internal void ImportEtabs(string fileName)
+        {
+            List<BatchDesign.Row> rows = BatchDesign.FromEtabs(fileName, units, out List<ETABS_Api.Models.Beam> beams);
+            ShowImport(rows, beams);
         }
 
         private void button_ImportExcel_Click(object sender, EventArgs e)
         {
             using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Excel files|*.xlsx;*.xls" })
             {
-                if (dialog.ShowDialog(this) != DialogResult.OK) return;
-                ShowImport(BatchDesign.FromExcel(dialog.FileName), null);
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    ImportExcel(dialog.FileName);
             }
+        }
+
+        /// <summary>Designs the columns of the sheet "Columns" of an Excel workbook.</summary>
+        internal void ImportExcel(string fileName)
+        {
+            ShowImport(BatchDesign.FromExcel(fileName), null);
         }
 
         /// <summary>A listed column opens in the column form.</summary>

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using BusinessManager;
 using ClosedXML.Excel;
 using Xunit;
@@ -8,6 +10,18 @@ namespace Tests.Batch
 {
     public class BatchDesignTests
     {
+        /// <summary>Imports through the program's main window, as its Import buttons do after the file dialog.</summary>
+        private static List<BatchDesign.Row> Import(string path, bool etabs, out List<ETABS_Api.Models.Beam> beams, out string[] listed)
+        {
+            using (EntryPage.EntryForm entry = new EntryPage.EntryForm())
+            {
+                if (etabs) entry.ImportEtabs(path); else entry.ImportExcel(path);
+                beams = entry.importedBeams;
+                listed = ((ListBox)entry.Controls.Find("listBox_Import", true)[0]).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                return entry.importedColumns;
+            }
+        }
+
         private static string WriteSheet(string name, params object[][] rows)
         {
             string path = Path.Combine(Path.GetTempPath(), name + ".xlsx");
@@ -40,7 +54,7 @@ namespace Tests.Batch
                 "force 2 Dead 0 -80 0 0 0 0 0", "force 2 Dead 12 -80 0 0 0 0 0",
                 "force 3 Dead 0 0 -20 0 0 0 -75", "force 3 Dead 20 0 20 0 0 0 -75"));
 
-            List<BatchDesign.Row> rows = BatchDesign.FromEtabs(path, "us", out var beams);
+            List<BatchDesign.Row> rows = Import(path, true, out var beams, out string[] listed);
 
             Assert.Equal(new[] { "Story1 C1", "Story1 C2" }, new[] { rows[0].Name, rows[1].Name });
             Column.CalculationResult c1 = rows[0].Result;
@@ -58,6 +72,8 @@ namespace Tests.Batch
             Assert.Equal("Circular", rows[1].Result.colType);
             Assert.Equal("B1", Assert.Single(beams).Label);
             Assert.Equal(24, beams[0].FrameSection.Depth, 9);
+            Assert.Equal("Story1 C1:  10-#8", listed[0]);
+            Assert.StartsWith("Beam Story1 B1:  B24 18 x 24,  M3 -75.0 (Dead)", listed[2]);
         }
 
         [Fact]
@@ -73,7 +89,7 @@ namespace Tests.Batch
                 new object[] { "", "in", "in", "ft", "", "", "kip", "kip-ft", "kip-ft" },
                 new object[] { "A1", 22, 22, 10, 2, "y", 800, 1, 1 });
 
-            BatchDesign.Row row = Assert.Single(BatchDesign.FromExcel(path));
+            BatchDesign.Row row = Assert.Single(Import(path, false, out _, out _));
 
             Assert.Equal("A1", row.Name);
             Assert.Equal("", row.Message);
@@ -87,8 +103,9 @@ namespace Tests.Batch
             string path = WriteSheet("batch_trial",
                 new object[] { "calcName", "length", "P_Dead1" }, new object[] { "", "ft", "kip" }, new object[] { "Long", 14, 100 });
 
-            BatchDesign.Row row = Assert.Single(BatchDesign.FromExcel(path));
+            BatchDesign.Row row = Assert.Single(Import(path, false, out _, out string[] listed));
 
+            Assert.Equal("Long:  " + row.Message, Assert.Single(listed));
             Assert.Equal("Column columnResult.length cannot be greater than 12.0 ft in the trial version", row.Message);
             Assert.Null(row.Bars);
         }
