@@ -147,7 +147,7 @@ namespace BeamManager.Services
         }
 
         /// <summary>True for the spans 1 to NumberOfSupports - 1 and for a cantilever that exists.</summary>
-        private static bool SpanExists(BeamModel _beamModel, int i)
+        public static bool SpanExists(BeamModel _beamModel, int i)
         {
             return i < _beamModel.Geometry.NumberOfSupports && _beamModel.Geometry.SpanLength[i] > 0
                 || i == 6 && _beamModel.Geometry.LeftCantExists == "y"

@@ -82,20 +82,19 @@ namespace BeamManager.Services
                     else analysis.CantileverM(L - X, -C, L - a, a);
                     add(1);
                 };
-                // Torque: internal torque at X (positive like the shear of a downward load), from a
-                // torque Tq at a, or from a torque t per unit length over the whole member.
-                Action<double, double, double> torque = (Tq, a, t) =>
+                // Internal torque at X from a torque t per unit length over the whole member,
+                // positive like the shear of a downward load.
+                Action<double> torque = t =>
                 {
-                    double past = X > a ? Tq : 0.0;
-                    if (simple) o.T[loc, v, span] += Tq * (L - a) / Math.Max(L, 1e-9) - past + t * (L / 2 - X);
-                    else if (left) o.T[loc, v, span] += -past - t * X;
-                    else o.T[loc, v, span] += Tq - past + t * (L - X);
+                    if (simple) o.T[loc, v, span] += t * (L / 2 - X);
+                    else if (left) o.T[loc, v, span] -= t * X;
+                    else o.T[loc, v, span] += t * (L - X);
                 };
 
                 if (loads.PreCombined == "n")
                 {
                     segment(_beamModel.Calculations.W_SW[v], _beamModel.Calculations.W_SW[v], 0, L);
-                    torque(0, 0, loads.UniformTorsion[v, span]);
+                    torque(loads.UniformTorsion[v, span]);
                     for (int u = 1; u <= 6; u++)
                     {
                         double w = loads.TribWidth[u, span] * loads.Uniform[u, v, span] / psf;
@@ -103,13 +102,12 @@ namespace BeamManager.Services
                         segment(loads.TribWidthVariable[u, span] * loads.Variable[u, 1, v, span] / psf, loads.TribWidthVariable[u, span] * loads.Variable[u, 2, v, span] / psf, loads.StartEndVariable[u, 1, span], loads.StartEndVariable[u, 2, span]);
                         point(loads.Concentrated[u, v, span], loads.Dist[u, span]);
                         couple(loads.Moment[u, v, span], loads.DistMoment[u, span]);
-                        torque(loads.Torsion[u, v, span], loads.DistTorsion[u, span], 0);
                     }
                 }
                 else
                 {
                     // The pre-combined loads carry no case index, so every case gets the same set.
-                    torque(0, 0, loads.UniformTorsion_Precomb[span]);
+                    torque(loads.UniformTorsion_Precomb[span]);
                     for (int u = 1; u <= 6; u++)
                     {
                         double w = loads.TribWidth_Precomb[u, span] * loads.Uniform_Precomb[u, span] / psf;
@@ -117,7 +115,6 @@ namespace BeamManager.Services
                         segment(loads.TribWidthVariable_Precomb[u, span] * loads.Variable_Precomb[u, 1, span] / psf, loads.TribWidthVariable_Precomb[u, span] * loads.Variable_Precomb[u, 2, span] / psf, loads.StartEndVariable_Precomb[u, 1, span], loads.StartEndVariable_Precomb[u, 2, span]);
                         point(loads.Concentrated_Precomb[u, span], loads.Dist_Precomb[u, span]);
                         couple(loads.Moment_Precomb[u, span], loads.DistMoment_Precomb[u, span]);
-                        torque(loads.Torsion_Precomb[u, span], loads.DistTorsion_Precomb[u, span], 0);
                     }
                 }
 

@@ -11,25 +11,17 @@ namespace BeamManager.Services
     /// </summary>
     public partial class DetailedService
     {
-        private readonly GraphServices _graphServices = new GraphServices();
-
         /// <summary>
         /// Draws Page10 (geometry and properties), Page20 and Page30 (bending), Page40 (shear),
         /// Page45 (torsion), Page80 (deflection), Page90 (diagrams) and Page100 (loads) at the
-        /// panel's scroll position, with the diagram images made first where the form has not made
-        /// them yet. endCoord is the right edge of the clause references (565 on screen in the
-        /// sibling forms). Returns the height drawn.
+        /// panel's scroll position, from the diagram images the form keeps in GraphImages. Returns
+        /// the height drawn.
         /// </summary>
-        public int Detailed(BeamModel _beamModel, Graphics g, int scrollX, int scrollY, int currentDPI, ref int endCoord, string[] segment)
+        public int Detailed(BeamModel _beamModel, Graphics g, int scrollX, int scrollY, string[] segment)
         {
             DetailedReportService report = new DetailedReportService();
             StringFormat sf = new StringFormat { Alignment = StringAlignment.Far };
-            GraphImages images = _beamModel.GraphImages;
-            images.GraphImage12 = images.GraphImage12 ?? _graphServices.Graph12(_beamModel, currentDPI);
-            images.GraphImage13 = images.GraphImage13 ?? _graphServices.Graph13(_beamModel, currentDPI);
-            images.GraphImage14 = images.GraphImage14 ?? _graphServices.Graph14(_beamModel, currentDPI);
-            images.GraphImage15 = images.GraphImage15 ?? _graphServices.Graph15(_beamModel, currentDPI);
-            int coord = endCoord;
+            int coord = 0;
             int page = 1;
             Action<PrintPageEventArgs>[] pages =
             {
@@ -43,10 +35,10 @@ namespace BeamManager.Services
                 e => report.Page100(_beamModel, e, ref page),
             };
             int top = 0;
-            foreach (Action<PrintPageEventArgs> draw in pages)
+            for (int i = 0; i < pages.Length; i++)
             {
-                page = Array.IndexOf(pages, draw) + 1;
-                using (Bitmap bitmap = report.RenderPage(_beamModel, draw))
+                page = i + 1;
+                using (Bitmap bitmap = report.RenderPage(_beamModel, pages[i]))
                 {
                     g.DrawImageUnscaled(bitmap, scrollX, scrollY + top);
                 }
@@ -54,7 +46,6 @@ namespace BeamManager.Services
                 top += 1100;
             }
 
-            endCoord = coord;
             return top;
         }
     }

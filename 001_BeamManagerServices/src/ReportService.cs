@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using BeamManager.Models;
 
@@ -107,34 +106,17 @@ namespace BeamManager.Services
         }
 
         /// <summary>
-        /// Page number at the foot of the page, and the trial (Demo "y") and academic watermarks
-        /// over the body. The transform is reset first so the footer lands at page coordinates.
+        /// Page number at the foot of the page, and the trial mark (Demo "y") over the body. The
+        /// transform is reset first so the footer lands at page coordinates.
         /// </summary>
         public void Footer(BeamModel _beamModel, PrintPageEventArgs e, int page)
         {
             StringFormat far = new StringFormat { Alignment = StringAlignment.Far };
             e.Graphics.ResetTransform();
             e.Graphics.DrawString("Page " + page, new Font("Arial", 8f), Brushes.Black, 750f, 1000f, far);
-            Image watermark = _beamModel.GlobalVariables.Watermark;
             if (_beamModel.GlobalVariables.Demo == "y")
             {
-                // Without a watermark image the trial mark is drawn as text.
-                if (watermark == null)
-                {
-                    e.Graphics.DrawString("TRIAL VERSION", new Font("Arial", 48f, FontStyle.Bold), new SolidBrush(Color.FromArgb(60, Color.Red)), 200f, 450f);
-                }
-                else
-                {
-                    e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    e.Graphics.DrawImage(watermark, new Rectangle(200, 300, (int)Math.Max(watermark.Width * 1.5, 1.0), (int)Math.Max(watermark.Height * 1.5, 1.0)), new Rectangle(0, 0, watermark.Width, watermark.Height), GraphicsUnit.Pixel);
-                }
-            }
-
-            Image watermarkEdu = _beamModel.GlobalVariables.WatermarkEdu;
-            if (CoreModel.GlobalVariables.IsAcademicVersion && watermarkEdu != null)
-            {
-                e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                e.Graphics.DrawImage(watermarkEdu, new Rectangle(110, 250, (int)Math.Max(watermarkEdu.Width * 1.7, 1.0), (int)Math.Max(watermarkEdu.Height * 1.7, 1.0)), new Rectangle(0, 0, watermarkEdu.Width, watermarkEdu.Height), GraphicsUnit.Pixel);
+                e.Graphics.DrawString("TRIAL VERSION", new Font("Arial", 48f, FontStyle.Bold), new SolidBrush(Color.FromArgb(60, Color.Red)), 200f, 450f);
             }
         }
     }

@@ -116,7 +116,7 @@ namespace Column
         /// Picks M2 as the end with the larger total moment, splits both ends into gravity (ns)
         /// and lateral (s) parts, and signs M1 by curvature (positive single, negative double).
         /// </summary>
-        private static void EndMoments(double botG, double botL, double topG, double topL, double[] M1ns, double[,] M1s,
+        internal static void EndMoments(double botG, double botL, double topG, double topL, double[] M1ns, double[,] M1s,
             double[] M2ns, double[,] M2s, double[,] M1, double[,] M2, double[,] ratio)
         {
             const int i = 1, j = 0;

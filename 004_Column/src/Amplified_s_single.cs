@@ -82,8 +82,9 @@ namespace Column
             lc = length + (units == "us" ? 1.0 : 0.3);
             Pu[i, j] = P_Factored;
 
-            EndMoments(botMx_Gravity, botMx_Lateral, topMx_Gravity, topMx_Lateral, M1x_ns, M1x_s, M2x_ns, M2x_s, M1x, M2x);
-            EndMoments(botMy_Gravity, botMy_Lateral, topMy_Gravity, topMy_Lateral, M1y_ns, M1y_s, M2y_ns, M2y_s, M1y, M2y);
+            // The end moments are split and signed as in the non-sway dialog; the M1/M2 ratios are not kept.
+            Amplified_ns_single.EndMoments(botMx_Gravity, botMx_Lateral, topMx_Gravity, topMx_Lateral, M1x_ns, M1x_s, M2x_ns, M2x_s, M1x, M2x, new double[14, 12]);
+            Amplified_ns_single.EndMoments(botMy_Gravity, botMy_Lateral, topMy_Gravity, topMy_Lateral, M1y_ns, M1y_s, M2y_ns, M2y_s, M1y, M2y, new double[14, 12]);
 
             double scale = units == "us" ? 1 : units == "si" ? 10 : 1000;
             EIx[i] = 0.2 * Ec / scale * inertiaGross_x + Es / scale * steelInertiaSum_x;
@@ -114,22 +115,6 @@ namespace Column
             Mcy[i, j] = Math.Abs(M2y_ns[i] + delta_sy[i, j] * M2y_s[i, j]);
             McM2x[i] = M2x[i, j] == 0 ? 1.0 : Mcx[i, j] / M2x[i, j];
             McM2y[i] = M2y[i, j] == 0 ? 1.0 : Mcy[i, j] / M2y[i, j];
-        }
-
-        private static void EndMoments(double botG, double botL, double topG, double topL, double[] M1ns, double[,] M1s,
-            double[] M2ns, double[,] M2s, double[,] M1, double[,] M2)
-        {
-            const int i = 1, j = 0;
-            bool bottomGoverns = Math.Abs(botG + botL) > Math.Abs(topG + topL);
-            M1ns[i] = bottomGoverns ? topG : botG;
-            M1s[i, j] = bottomGoverns ? topL : botL;
-            M2ns[i] = bottomGoverns ? botG : topG;
-            M2s[i, j] = bottomGoverns ? botL : topL;
-            M1[i, j] = M1ns[i] + M1s[i, j];
-            M2[i, j] = M2ns[i] + M2s[i, j];
-            double ratio = M2[i, j] == 0 ? 0.1 : M1[i, j] / M2[i, j];
-            M1[i, j] = ratio / Math.Max(0.1, Math.Abs(ratio)) * Math.Abs(M1[i, j]);
-            M2[i, j] = Math.Abs(M2[i, j]);
         }
 
         private bool loading;

@@ -196,11 +196,6 @@ namespace Column
             }
         }
 
-        private void notes_Enter(object sender, EventArgs e)
-        {
-            textInControl = textBox4.Text;
-        }
-
         private void notes_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (textInControl != textBox4.Text)

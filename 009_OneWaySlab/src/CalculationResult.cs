@@ -11,7 +11,7 @@ namespace OneWaySlab
     /// Arrays left null here are filled with defaults by ReadInput.
     /// </summary>
     [Serializable]
-    public class CalculationResult : ICloneable
+    public class CalculationResult
     {
         // Geometry
         public string BeamType = "Rect";
@@ -122,13 +122,5 @@ namespace OneWaySlab
         public string version = "5";
         public string key { get; set; }
         public string demo { get; set; }
-
-        /// <summary>
-        /// Shallow copy: the arrays are shared with the original.
-        /// </summary>
-        public object Clone()
-        {
-            return MemberwiseClone();
-        }
     }
 }

@@ -45,25 +45,21 @@ namespace OneWaySlab
         public string contBarSize
         {
             get { return comboBox_contBarSize.SelectedItem.ToString(); }
-            set { comboBox_contBarSize.SelectedItem = value; }
         }
 
         public string topSupportBarSize
         {
             get { return comboBox_topSupportBarSize.SelectedItem.ToString(); }
-            set { comboBox_topSupportBarSize.SelectedItem = value; }
         }
 
         public string bottomCenterBarSize
         {
             get { return comboBox_bottomCenterBarSize.SelectedItem.ToString(); }
-            set { comboBox_bottomCenterBarSize.SelectedItem = value; }
         }
 
         public string transverseBarSize
         {
             get { return comboBox_transverseBarSize.SelectedItem.ToString(); }
-            set { comboBox_transverseBarSize.SelectedItem = value; }
         }
 
         /// <summary>

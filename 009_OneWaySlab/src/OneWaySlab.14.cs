@@ -27,8 +27,9 @@ namespace OneWaySlab
         private int deflectionPoints;
 
         /// <summary>
-        /// Undo keeps one step in two files; fileInitial holds the saved default criteria. All of
-        /// them live in the common application-data folder shared by the design programs.
+        /// Undo keeps one step in two files; fileInitial holds the saved default criteria. These
+        /// live in the common application-data folder shared by the design programs, the update
+        /// checker fileTwuX beside the program.
         /// </summary>
         private string filename;
         private string fileredo = Path.Combine(SettingsServices.direcCommon, "oneway_slab_fileredo.dat");

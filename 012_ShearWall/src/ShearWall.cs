@@ -231,18 +231,14 @@ namespace ShearWall
             v.Project = r.project;
             v.Engineer = r.engineer;
             v.Description = r.description;
-            v.CalcName = r.calcName;
             v.Logo = r.logo;
             v.IncludeLogo = r.includeLogo;
             v.IncludeCompanyName = r.includeCompanyName;
             v.CompanyName = r.companyName;
-            v.Key = r.key;
             v.Demo = r.demo;
             v.Address = r.address;
             v.City = r.city;
-            v.WideScreen = r.wideScreen;
             v.First = r.first;
-            v.UnitsGlobal = r.unitsGlobal;
             v.Version = r.version;
             v.Watermark = Resources.Trial_version;
             v.WatermarkEdu = Resources.Academic_version;
@@ -421,42 +417,20 @@ namespace ShearWall
             propertyGrid1.Refresh();
         }
 
+        /// <summary>
+        /// The Design Manager returns a bar size; it becomes the boundary elements' longitudinal
+        /// bar size and the wall is recalculated.
+        /// </summary>
         internal void designManagerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Design_Manager design = new Design_Manager(_shearWallModel.UnitsVariables.Units);
             design.ColumnBarSize = calcResult.LongBarSize;
             if (design.ShowDialog() == DialogResult.OK)
             {
-                PreliminaryDesign(design.ColumnBarSize);
-            }
-        }
-
-        /// <summary>
-        /// Preliminary design of the boundary elements with the chosen bar size: starting from
-        /// the corner rows only, bars are added on the long faces until the governing moment ratio
-        /// is at most 1 or the clear spacing would fall below 1.5 db and 1.5 in (ACI 318-19
-        /// 25.2.3). Returns false when no such design fits the boundary element.
-        /// </summary>
-        internal bool PreliminaryDesign(string barSize)
-        {
-            calcResult.LongBarSize = barSize;
-            calcResult.LongBarCountLR = 0;
-            Refreshing();
-            while (_shearWallModel.Calculations.MomentRatio[_shearWallModel.OutputVariables.MomentIndex] > 1)
-            {
-                calcResult.LongBarCountLR++;
+                calcResult.LongBarSize = design.ColumnBarSize;
                 Refreshing();
-                if (_shearWallModel.Calculations.LongBarLR_ClearSpacing < Math.Max(1.5 * _shearWallModel.OutputVariables.LongBarDiameter, 1.5 * _shearWallModel.Calculations.InchConverter))
-                {
-                    calcResult.LongBarCountLR--;
-                    Refreshing();
-                    propertyGrid1.Refresh();
-                    MessageBox.Show("No design found with this bar size. Please enlarge the boundary element or choose a larger bar.", "Design Manager");
-                    return false;
-                }
+                propertyGrid1.Refresh();
             }
-            propertyGrid1.Refresh();
-            return true;
         }
 
         internal void SaveInitial()

@@ -19,11 +19,10 @@ namespace Wall
         readonly DetailedReportService _detailedReportService = new DetailedReportService();
 
         /// <summary>
-        /// The default, undo and redo files sit in one folder under the shared common directory,
-        /// so all users of the machine share them. The folder is created with the form.
+        /// The default, undo and redo files sit in the shared common directory, as the shear
+        /// wall's and the one-way slab's do, so all users of the machine share them.
         /// </summary>
-        static readonly string dataFolder = Path.Combine(direcCommon, "Structural Software", "Concrete5");
-        string fileInitial = Path.Combine(dataFolder, "wall_default.def");
+        string fileInitial = Path.Combine(direcCommon, "wall_default.def");
         string fileTwuX = Path.Combine(appPath, "twux32.exe");
         Default initial = new Default();
         CalculationResult calculationResult = new CalculationResult();
@@ -59,9 +58,8 @@ namespace Wall
             _wallModel = new WallModel();
             _condensedService = new CondensedService();
             _detailedService = new DetailedService();
-            Directory.CreateDirectory(dataFolder);
-            fileredo = Path.Combine(dataFolder, "wall_fileredo.dat");
-            fileundo = Path.Combine(dataFolder, "wall_fileundo.dat");
+            fileredo = Path.Combine(direcCommon, "wall_fileredo.dat");
+            fileundo = Path.Combine(direcCommon, "wall_fileundo.dat");
 
             InitializeComponent();
 

@@ -40,11 +40,9 @@ namespace Beam
             this.label_Project = new Label();
             this.label_Engineer = new Label();
             this.label_Description = new Label();
-            this.label_Notes = new Label();
             this.textBox_Project = new TextBox();
             this.textBox_Engineer = new TextBox();
             this.textBox_Description = new TextBox();
-            this.textBox_Notes = new TextBox();
             this.propertyGrid_Geometry = new PropertyGrid();
             this.propertyGrid_Materials = new PropertyGrid();
             this.propertyGrid_Loads = new PropertyGrid();
@@ -88,9 +86,9 @@ namespace Beam
             this.combinationsToolStripMenuItem.Click += new System.EventHandler(this.combinationsToolStripMenuItem_Click);
 
             // general texts
-            Label[] labels = { this.label_Project, this.label_Engineer, this.label_Description, this.label_Notes };
-            TextBox[] texts = { this.textBox_Project, this.textBox_Engineer, this.textBox_Description, this.textBox_Notes };
-            string[] captions = { "Project", "Engineer", "Description (beam mark)", "Notes" };
+            Label[] labels = { this.label_Project, this.label_Engineer, this.label_Description };
+            TextBox[] texts = { this.textBox_Project, this.textBox_Engineer, this.textBox_Description };
+            string[] captions = { "Project", "Engineer", "Description (beam mark)" };
             for (int i = 0; i < labels.Length; i++)
             {
                 labels[i].Text = captions[i];
@@ -224,11 +222,9 @@ namespace Beam
         private Label label_Project;
         private Label label_Engineer;
         private Label label_Description;
-        private Label label_Notes;
         internal TextBox textBox_Project;
         internal TextBox textBox_Engineer;
         internal TextBox textBox_Description;
-        internal TextBox textBox_Notes;
         internal PropertyGrid propertyGrid_Geometry;
         internal PropertyGrid propertyGrid_Materials;
         internal PropertyGrid propertyGrid_Loads;

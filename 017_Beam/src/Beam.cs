@@ -63,7 +63,6 @@ namespace Beam
             textBox_Project.Text = _beamModel.GlobalVariables.Project;
             textBox_Engineer.Text = _beamModel.GlobalVariables.Engineer;
             textBox_Description.Text = _beamModel.GlobalVariables.Description;
-            textBox_Notes.Text = _beamModel.GlobalVariables.Notes;
             loadEvent = "n";
             Refreshing();
             RemovePrintButton(printPreviewDialog1);
@@ -101,16 +100,13 @@ namespace Beam
             g.Project = r.project;
             g.Engineer = r.engineer;
             g.Description = r.description;
-            g.Notes = r.notes;
             g.Logo = r.logo;
             g.IncludeLogo = r.includeLogo;
             g.IncludeCompanyName = r.includeCompanyName;
             g.CompanyName = r.companyName;
             g.Address = r.address;
             g.City = r.city;
-            g.UnitsGlobal = r.unitsGlobal;
             g.Version = r.version;
-            g.Key = r.key;
             g.Demo = r.demo;
         }
 
@@ -122,7 +118,6 @@ namespace Beam
             calculationResult.project = _beamModel.GlobalVariables.Project;
             calculationResult.engineer = _beamModel.GlobalVariables.Engineer;
             calculationResult.description = _beamModel.GlobalVariables.Description;
-            calculationResult.notes = _beamModel.GlobalVariables.Notes;
         }
 
         /// <summary>
@@ -152,14 +147,6 @@ namespace Beam
             return (member as FieldInfo)?.FieldType ?? ((member as PropertyInfo)?.GetIndexParameters().Length == 0 ? ((PropertyInfo)member).PropertyType : null);
         }
 
-        /// <summary>A span up to NumberOfSupports - 1, or a cantilever that exists.</summary>
-        private bool SegmentExists(int i)
-        {
-            if (i < 6)
-                return i >= 1 && i < _beamModel.Geometry.NumberOfSupports;
-            return (i == 6 ? _beamModel.Geometry.LeftCantExists : _beamModel.Geometry.RightCantExists) == "y";
-        }
-
         /// <summary>
         /// Designs the beam again from the inputs: the load combinations (which refill
         /// comboBox_CombinationInGraph, keeping the chosen row), the segments the diagrams offer,
@@ -175,7 +162,7 @@ namespace Beam
             _calculationsService.LoadCombinations(_beamModel, comboBox_CombinationInGraph);
             comboBox_CombinationInGraph.SelectedIndex = Math.Min(Math.Max(combination, 0), comboBox_CombinationInGraph.Items.Count - 1);
             comboBox_SegmentInGraph.Items.Clear();
-            comboBox_SegmentInGraph.Items.AddRange(segment.Where((name, i) => i == 0 || SegmentExists(i)).ToArray());
+            comboBox_SegmentInGraph.Items.AddRange(segment.Where((name, i) => i == 0 || CalculationsService.SpanExists(_beamModel, i)).ToArray());
             comboBox_SegmentInGraph.SelectedItem = shown != null && comboBox_SegmentInGraph.Items.Contains(shown) ? shown : segment[0];
             loadEvent = "n";
 
@@ -194,7 +181,7 @@ namespace Beam
             StringBuilder text = new StringBuilder();
             for (int k = 1; k < 8; k++)
             {
-                if (!SegmentExists(k))
+                if (!CalculationsService.SpanExists(_beamModel, k))
                     continue;
                 text.AppendLine($"{segment[k]}:  L = {_beamModel.Geometry.SpanLength[k]:F2} {u.Feet}");
                 text.AppendLine($"   Mu+ = {combs.Max(c => o.Mu_MaxPos[c, k]):F1} {u.K_ft}   phiMn+ = {o.PhiM * Math.Max(o.Mn_P0[1, k], Math.Max(o.Mn_P0[2, k], o.Mn_P0[3, k])):F1} {u.K_ft}   As req = {o.AsReqPos[k]:F2}, As prov = {o.AsProvPos[k]:F2} {u.In2}");
@@ -263,8 +250,7 @@ namespace Beam
             bool detailed = tabControl_Output.SelectedTab == tabDetailed;
             using (Image page = condensed ? DrawReport(4, g => _condensedService.Condensed(_beamModel, g, 0, 0, currentDPI)) : null)
                 Show(pictureBox_Condensed, page);
-            endCoord = 565;
-            using (Image page = detailed ? DrawReport(8, g => _detailedService.Detailed(_beamModel, g, 0, 0, currentDPI, ref endCoord, segment)) : null)
+            using (Image page = detailed ? DrawReport(8, g => _detailedService.Detailed(_beamModel, g, 0, 0, segment)) : null)
                 Show(pictureBox_Detailed, page);
         }
 
@@ -301,7 +287,6 @@ namespace Beam
             _beamModel.GlobalVariables.Project = textBox_Project.Text;
             _beamModel.GlobalVariables.Engineer = textBox_Engineer.Text;
             _beamModel.GlobalVariables.Description = textBox_Description.Text;
-            _beamModel.GlobalVariables.Notes = textBox_Notes.Text;
         }
 
         private void diagramChoice_Changed(object sender, EventArgs e)

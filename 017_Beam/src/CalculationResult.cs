@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 
 namespace Beam
@@ -8,8 +7,7 @@ namespace Beam
     /// position (spans 1 to NumberOfSupports - 1, slot 6 the left cantilever, slot 7 the right
     /// one) and the report header. The beam schedule lists these records.
     /// </summary>
-    [Serializable]
-    public class CalculationResult : ICloneable
+    public class CalculationResult
     {
         public string LeftCantExists = "n";
         public string RightCantExists = "n";
@@ -81,11 +79,7 @@ namespace Beam
         public double DeadPercent;
         public double LivePercent;
         public string TorsionReduced;
-        public double[,,] Torsion;
-        public double[,] DistTorsion;
         public double[,] UniformTorsion;
-        public double[,] Torsion_Precomb;
-        public double[,] DistTorsion_Precomb;
         public double[] UniformTorsion_Precomb;
         // Reinforcement
         public double[] TopContDPrime;
@@ -134,21 +128,13 @@ namespace Beam
         public string project = "";
         public string engineer = "";
         public string description = "B1";
-        public string notes = "";
         public Image logo;
         public string includeLogo = "n";
         public string includeCompanyName = "n";
         public string companyName = "";
         public string address = "";
         public string city = "";
-        public string unitsGlobal = "us";
         public string version = "5";
-        public string key { get; set; }
         public string demo { get; set; }
-
-        public object Clone()
-        {
-            return MemberwiseClone();
-        }
     }
 }

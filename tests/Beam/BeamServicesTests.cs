@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using BeamManager.Models;
 using BeamManager.Services;
@@ -144,22 +143,6 @@ namespace Tests.BeamServices
             // CSA 10.5.1.2: the tension flange of positive moment is at the bottom, bt = 2.5 bw.
             Assert.Equal(2.5 * 12.0, model.Calculations.Bt_Pos, 6);
             Assert.Equal(12.0, model.Calculations.Bt_Neg, 6);
-        }
-
-        [Fact]
-        public void CondensedView_TrialBeam_DrawsThePrintedPages()
-        {
-            BeamModel model = Beam(2, 20.0);
-            DeadLoad(model, 1.0);
-            model.GlobalVariables.Demo = "y";
-            Run(model);
-
-            using (Bitmap screen = new Bitmap(850, 4000))
-            using (Graphics graphics = Graphics.FromImage(screen))
-            {
-                // Page1 (geometry, reactions), Page3 (torsion for up to three supports), Page4 (graphs).
-                Assert.Equal(3 * 1100, new CondensedService().Condensed(model, graphics, 0, 0, 96));
-            }
         }
     }
 }

@@ -59,6 +59,9 @@ namespace Tests.BeamForm
                 Assert.Equal(690, form.pictureBox_Moment.Image.Width);
                 Assert.True(PreviewPages(form.printDocument_Condensed) >= 3);
                 Assert.True(PreviewPages(form.printDocument_Detailed) >= 7);
+                // On screen: Page1, Page3 (torsion for up to three supports) and Page4 (graphs).
+                form.tabControl_Output.SelectedTab = form.tabCondensed;
+                Assert.Equal(3 * 1100, form.pictureBox_Condensed.Image.Height);
             }
         }
 

@@ -83,6 +83,28 @@ namespace Tests.ColumnForm
         }
 
         [Fact]
+        public void GraphsAreRedrawnForTheEditedSection()
+        {
+            PreCombined("300", "60", "100");
+            GraphImages g = form.Model.GraphImages;
+            Func<string[]> pictures = () => new[] { g.GraphImage, g.GraphImage3, g.GraphImage3a, g.GraphImage5a }.Select(image =>
+            {
+                var png = new MemoryStream();
+                image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                return Convert.ToBase64String(png.ToArray());
+            }).ToArray();
+            string[] before = pictures();
+
+            // Stress-strain, interaction diagram, 3-D surface and section all follow f'c and the bars.
+            Enter("textBox_fc", "5");
+            Enter("textBox_TopBottom", "4");
+            form.Refreshing();
+            string[] after = pictures();
+            for (int i = 0; i < before.Length; i++)
+                Assert.NotEqual(before[i], after[i]);
+        }
+
+        [Fact]
         public void UnitConversionRoundTripKeepsEveryInputAndResult()
         {
             Enter("textBox_Lu", "10");   // under the trial's 3.6 m cap once in metres

@@ -1,8 +1,10 @@
 using System;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
 using OneWaySlabManager.Models;
+using OneWaySlabManager.Services;
 using Xunit;
 using Record = OneWaySlab.CalculationResult;
 using SlabForm = OneWaySlab.OneWaySlab;
@@ -103,9 +105,35 @@ namespace Tests.Slab
                 Assert.Equal(13.5, m.Reinforcement.BottomContBarSpacing[1], 6);
                 Assert.Equal(13.5, m.Reinforcement.TopLeftBarSpacing[1], 6);
                 Assert.False(design.addBottomCenterBars[1]);
-                // Top bars reach a quarter of the span, extra bottom bars run from L/6 to 3L/4.
+                // Top bars reach a quarter of the span; in the first span extra bottom bars start at L/6.
                 Assert.Equal(1.5, m.Reinforcement.TopLeftBarLength[1], 6);
                 Assert.Equal(1.0, m.Reinforcement.BottomCenterBarStart[1], 6);
+            }
+        }
+
+        [Fact]
+        public void Views_DiagramsAndOnScreenReportsAreDrawn()
+        {
+            var r = new Record { demo = "y", NumberOfSupports = 3 };
+            r.SpanLength[2] = 6;
+            using (SlabForm f = Open(r))
+            {
+                var m = Model(f);
+                // The shear and moment diagrams are filled in red.
+                foreach (Bitmap diagram in new[] { m.GraphImages.GraphImage12, m.GraphImages.GraphImage13 })
+                {
+                    int red = 0;
+                    for (int x = 0; x < diagram.Width; x += 5)
+                        for (int y = 0; y < diagram.Height; y += 5)
+                            if (diagram.GetPixel(x, y).ToArgb() == Color.Red.ToArgb()) red++;
+                    Assert.True(red > 100);
+                }
+                // The detailed view works out the deflection at mid-span and at the continuous support.
+                Assert.Equal(2, Get<int>(f, "deflectionPoints"));
+                // The condensed view stacks its two text pages.
+                using (var sheet = new Bitmap(10, 10))
+                using (var g = Graphics.FromImage(sheet))
+                    Assert.True(Get<CondensedService>(f, "_condensedService").Condensed(m, g, 0, 0, 96, null) > 1100);
             }
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Windows.Forms;
 
 namespace Combinations
@@ -55,7 +54,6 @@ namespace Combinations
 
         private static void ShowTable(DataGridView grid, double[,] table, bool editable)
         {
-            if (grid.Rows.Count < table.GetLength(0)) return;
             for (int i = 0; i < table.GetLength(0); i++)
             {
                 grid.Rows[i].Cells[0].Value = Label(table, i);
@@ -94,8 +92,7 @@ namespace Combinations
         {
             if (populating) return;
             double f1;
-            if (!double.TryParse(comboBox_F1.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out f1) &&
-                !double.TryParse(comboBox_F1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out f1))
+            if (!TryNumber(comboBox_F1.Text, out f1))
                 return;
             F1 = comboBox_F1.Text.Trim();
             AssignValues();
@@ -109,8 +106,7 @@ namespace Combinations
             double[,] table = grid == dataGridView_Factored ? FactoredFactors_UserDefined : ServiceFactors_UserDefined;
             double value;
             string text = Convert.ToString(grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-            if (double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out value) ||
-                double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+            if (TryNumber(text, out value))
                 table[e.RowIndex, e.ColumnIndex - 1] = value;
             else
                 CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");

@@ -45,12 +45,16 @@ namespace Combinations
             get
             {
                 double f1;
-                string text = (F1 ?? "").Trim();
-                if (double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out f1) ||
-                    double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out f1))
-                    return f1;
-                return 0.5;
+                return TryNumber(F1, out f1) ? f1 : 0.5;
             }
+        }
+
+        /// <summary>Reads a number typed in the user's or the invariant culture.</summary>
+        private static bool TryNumber(string text, out double value)
+        {
+            text = (text ?? "").Trim();
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out value) ||
+                double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
         }
 
         /// <summary>Rebuilds FactoredFactors and ServiceFactors from the current inputs.</summary>

@@ -20,16 +20,6 @@ namespace BeamManager.Models
         public string Description { get; set; }
 
         /// <summary>
-        /// Calculation Notes
-        /// </summary>
-        public string Notes { get; set; }
-
-        /// <summary>
-        /// Calculation name
-        /// </summary>
-        public string CalcName { get; set; }
-
-        /// <summary>
         /// Logo
         /// </summary>
         public Image Logo { get; set; }
@@ -50,11 +40,6 @@ namespace BeamManager.Models
         public string CompanyName { get; set; }
 
         /// <summary>
-        /// Key from registration
-        /// </summary>
-        public string Key { get; set; }
-
-        /// <summary>
         /// Specifies if it is a trial version
         /// </summary>
         public string Demo { get; set; }
@@ -70,34 +55,8 @@ namespace BeamManager.Models
         public string City { get; set; }
 
         /// <summary>
-        /// Window size
-        /// </summary>
-        public string WideScreen { get; set; }
-
-        /// <summary>
-        /// Checks for first run of the calculator
-        /// </summary>
-        public string First { get; set; }
-
-        /// <summary>
-        /// Units of measure for the system: English or SI
-        /// </summary>
-        public string UnitsGlobal { get; set; }
-
-        /// <summary>
         /// Version Number
         /// </summary>
         public string Version { get; set; }
-
-        /// <summary>
-        /// Must be set whenever Demo is "y", because Footer reads its size without a null check.
-        /// </summary>
-        public Image Watermark { get; set; }
-
-        /// <summary>
-        /// Must be set whenever the academic flag is on, because Footer reads its size without a
-        /// null check.
-        /// </summary>
-        public Image WatermarkEdu { get; set; }
     }
 }

@@ -34,16 +34,11 @@ namespace BeamManager.Models
         public double LivePercent { get; set; } = 30.0;
         public string TorsionReduced { get; set; } = "n";
         /// <summary>
-        /// Torsional loads, read by CalculationsService.ShearMoment_atX: concentrated torques [row, case,
-        /// span] at DistTorsion [row, span] (from the left end of the span, in span units) and a torque
-        /// per unit length over the whole span [case, span]; the _Precomb forms drop the case index.
-        /// Each span is held against twist at its supports; a cantilever at its support.
+        /// Torque per unit length over the whole span [case, span], read by
+        /// CalculationsService.ShearMoment_atX; the _Precomb form drops the case index. Each span is
+        /// held against twist at its supports, a cantilever at its support.
         /// </summary>
-        public double[,,] Torsion { get; set; } = new double[7, 7, 8];
-        public double[,] DistTorsion { get; set; } = new double[7, 8];
         public double[,] UniformTorsion { get; set; } = new double[7, 8];
-        public double[,] Torsion_Precomb { get; set; } = new double[7, 8];
-        public double[,] DistTorsion_Precomb { get; set; } = new double[7, 8];
         public double[] UniformTorsion_Precomb { get; set; } = new double[8];
 
         /// <summary>Tributary widths start at 1, so a load entered per unit length acts as given.</summary>

@@ -1,5 +1,4 @@
 using OneWaySlabManager.Models;
-using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -36,23 +35,18 @@ namespace OneWaySlabManager.Services
         /// </summary>
         private void ShearForces(PrintPageEventArgs e, OneWaySlabModel _oneWaySlabModel, StringFormat sf, int currentDPI)
         {
-            const int scale = 1, height = 3300;
-            using (Bitmap sheet = new Bitmap(850 * scale, height * scale, PixelFormat.Format24bppRgb))
+            using (Bitmap sheet = new Bitmap(850, 3300, PixelFormat.Format24bppRgb))
             {
-                sheet.SetResolution(100 * scale, 100 * scale);
+                sheet.SetResolution(100, 100);
                 Graphics g = Graphics.FromImage(sheet);
                 g.Clear(Color.White);
                 int page = 1;
-                int totalPages = _oneWaySlabModel.OutputVariables.TotalPages;
                 Page1(new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings), _oneWaySlabModel, ref page, new StringFormat(sf), currentDPI);
-                _oneWaySlabModel.OutputVariables.TotalPages = totalPages;
                 int top, bottom;
-                ScreenPages.ContentRows(sheet, 1025 * scale, height * scale - 1, out top, out bottom);
-                top /= scale;
-                bottom /= scale;
+                ScreenPages.ContentRows(sheet, 1025, sheet.Height - 1, out top, out bottom);
                 if (bottom <= top) return;
                 e.Graphics.DrawImage(sheet, new Rectangle(0, 200, 850, bottom - top + 6),
-                    new Rectangle(0, (top - 3) * scale, 850 * scale, (bottom - top + 6) * scale), GraphicsUnit.Pixel);
+                    new Rectangle(0, top - 3, 850, bottom - top + 6), GraphicsUnit.Pixel);
             }
         }
     }

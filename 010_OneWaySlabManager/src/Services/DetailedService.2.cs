@@ -1,6 +1,4 @@
-using System;
 using System.Drawing;
-using System.Drawing.Printing;
 using OneWaySlabManager.Models;
 
 namespace OneWaySlabManager.Services
@@ -9,7 +7,7 @@ namespace OneWaySlabManager.Services
     {
         private readonly DetailedReportService _detailedReportService = new DetailedReportService();
         private readonly ScreenPages _screenPages = new ScreenPages();
-        private int lastEndCoord = 565, lastDeflectionPoints;
+        private int lastDeflectionPoints;
 
         /// <summary>
         /// The on-screen detailed report: the text pages of the printed detailed report in the
@@ -41,13 +39,10 @@ namespace OneWaySlabManager.Services
                 }
                 return e.HasMorePages && page != number;
             });
-            // Pages drawn again keep the values the last printing left.
-            if (points > 0)
-            {
-                lastEndCoord = coord;
-                lastDeflectionPoints = points;
-            }
-            endCoord = lastEndCoord;
+            // Pages shown again from the stack are not printed anew: the count of the last
+            // printing stands.
+            if (points > 0) lastDeflectionPoints = points;
+            endCoord = coord;
             deflectionPoints = lastDeflectionPoints;
             return height;
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using OneWaySlabManager.Models;
 
 namespace OneWaySlabManager.Services

@@ -11,18 +11,14 @@ namespace ShearWallManager.Models
         public string Engineer { get; set; }
         public string Description { get; set; }
         public string Notes { get; set; }
-        public string CalcName { get; set; }
         public string IncludeLogo { get; set; }
         public string IncludeCompanyName { get; set; }
         public string CompanyName { get; set; }
         public System.Drawing.Image Logo { get; set; }
         public string Address { get; set; }
         public string City { get; set; }
-        public string Key { get; set; }
         public string Demo { get; set; }
-        public string UnitsGlobal { get; set; }
         public System.Drawing.Image Watermark { get; set; }
         public System.Drawing.Image WatermarkEdu { get; set; }
-        public string WideScreen { get; set; }
     }
 }

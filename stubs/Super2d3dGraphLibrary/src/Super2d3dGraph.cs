@@ -2,6 +2,8 @@
 // Own code, holding only the members the column part calls: a WinForms control that draws the
 // point series it is given (SeriesFactory) in a box with back walls, dividers and axis titles,
 // projected with a plain orthographic view, and fills the surface between neighbouring series.
+// Settings the column gives one fixed value (style, scale modes, surface gradient, legend, values,
+// data table) are kept as plain properties; the drawing is the one those values ask for.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -10,17 +12,17 @@ using System.Windows.Forms;
 
 namespace Super2d3dGraphLibrary
 {
-    /// <summary>Chart style: a flat front view or the 3-D surface view.</summary>
-    public enum STYLE2D3D { Flat2D = 0, Surface3D = 0x7B }
+    /// <summary>Chart style: the 3-D surface view.</summary>
+    public enum STYLE2D3D { Surface3D = 0x7B }
 
-    /// <summary>Axis scaling: Auto spans the data; FromZero also takes in the origin.</summary>
-    public enum SCALEMODE { Auto = 0, FromZero = 1 }
+    /// <summary>Axis scaling: Auto spans the data.</summary>
+    public enum SCALEMODE { Auto = 0 }
 
     /// <summary>Back-wall fill: none, solid principal colour, or a gradient from it to white.</summary>
     public enum STYLEWALLBACKGROUND { None = 0, Solid = 1, Gradient = 5 }
 
-    /// <summary>Surface fill: the surface brush as given, or shaded by height (Y).</summary>
-    public enum SURFACE_GRADIENT_TYPE { None = 0, ByHeight = 1 }
+    /// <summary>Surface fill: the surface brush as given.</summary>
+    public enum SURFACE_GRADIENT_TYPE { None = 0 }
 
     /// <summary>Collects points into series; ApplyTo hands them to a chart.</summary>
     public class SeriesFactory
@@ -102,20 +104,13 @@ namespace Super2d3dGraphLibrary
         }
 
         /// <summary>The chart as last drawn by RefreshChart.</summary>
-        public Image Image
-        {
-            get
-            {
-                if (picture == null) RefreshChart();
-                return picture;
-            }
-        }
+        public Image Image => picture;
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (var bmp = Draw(Math.Max(ClientSize.Width, 1), Math.Max(ClientSize.Height, 1)))
-                e.Graphics.DrawImage(bmp, 0, 0);
+            if (picture != null)
+                e.Graphics.DrawImage(picture, 0, 0);
         }
 
         // ---- drawing -------------------------------------------------------------------------
@@ -126,7 +121,6 @@ namespace Super2d3dGraphLibrary
 
         private void Bounds3()
         {
-            SCALEMODE[] modes = { XAxisScaleMode, YAxisScaleMode, ZAxisScaleMode };
             for (int a = 0; a < 3; a++)
             {
                 min[a] = float.MaxValue; max[a] = float.MinValue;
@@ -137,7 +131,6 @@ namespace Super2d3dGraphLibrary
                         min[a] = Math.Min(min[a], p[a]); max[a] = Math.Max(max[a], p[a]);
                     }
                 if (min[a] > max[a]) { min[a] = 0; max[a] = 1; }
-                if (modes[a] == SCALEMODE.FromZero) { min[a] = Math.Min(min[a], 0); max[a] = Math.Max(max[a], 0); }
                 if (max[a] - min[a] < 1e-6f) { max[a] += 1; min[a] -= 1; }
             }
         }
@@ -186,9 +179,8 @@ namespace Super2d3dGraphLibrary
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 g.Clear(BackColor);
                 Bounds3();
-                bool flat = Style == STYLE2D3D.Flat2D;
-                yaw = flat ? 0 : Math.PI / 6 + (XAxisRotationEnabled ? XAxisAngle : 0);
-                pitch = flat ? 0 : (YAxisRotationEnabled ? YAxisAngle : 0.35);
+                yaw = Math.PI / 6 + (XAxisRotationEnabled ? XAxisAngle : 0);
+                pitch = YAxisRotationEnabled ? YAxisAngle : 0.35;
                 scale = Math.Min(width, height) * 0.55;
                 centre = new PointF(width / 2f, height / 2f);
 
@@ -201,7 +193,7 @@ namespace Super2d3dGraphLibrary
                     new[] { P(wx, -0.5, -0.5), P(wx, 0.5, -0.5), P(wx, 0.5, 0.5), P(wx, -0.5, 0.5) },
                     new[] { P(-0.5, -0.5, wz), P(0.5, -0.5, wz), P(0.5, 0.5, wz), P(-0.5, 0.5, wz) },
                 };
-                if (!flat && WallsBackStyle != STYLEWALLBACKGROUND.None)
+                if (WallsBackStyle != STYLEWALLBACKGROUND.None)
                     foreach (var w in walls)
                     {
                         Brush b = WallsBackStyle == STYLEWALLBACKGROUND.Gradient
@@ -259,35 +251,17 @@ namespace Super2d3dGraphLibrary
                     }
                 }
                 quads.Sort((a, b) => b.Key.CompareTo(a.Key));
-                foreach (var q in quads)
-                {
-                    if (SurfaceGradientType == SURFACE_GRADIENT_TYPE.ByHeight)
-                    {
-                        float top = Math.Min(Math.Min(q.Value[0].Y, q.Value[1].Y), Math.Min(q.Value[2].Y, q.Value[3].Y));
-                        int shade = Math.Max(0, Math.Min(255, (int)(255 * top / height)));
-                        using (var b = new SolidBrush(Color.FromArgb(80, 0, 255 - shade, shade))) g.FillPolygon(b, q.Value);
-                    }
-                    else if (SurfaceBrushStyle != null)
+                if (SurfaceBrushStyle != null)
+                    foreach (var q in quads)
                         g.FillPolygon(SurfaceBrushStyle, q.Value);
-                }
 
-                // The series lines and, when asked, their values.
-                int index = 0;
+                // The series lines.
                 foreach (var s in Series)
                 {
                     var pts = new PointF[s.Count];
                     for (int k = 0; k < s.Count; k++)
-                    {
                         pts[k] = Project(Unit(s[k][0], s[k][1], s[k][2]), out _);
-                        if (ShowValues) g.DrawString(s[k][1].ToString("0.#"), font, Brushes.Black, pts[k]);
-                    }
                     if (pts.Length > 1) g.DrawLines(seriesPen, pts);
-                    if (ShowLegend)
-                    {
-                        g.DrawLine(seriesPen, 5, 5 + 12 * index + 6, 25, 5 + 12 * index + 6);
-                        g.DrawString("Series " + (index + 1), font, Brushes.Black, 28, 5 + 12 * index);
-                    }
-                    index++;
                 }
 
                 // Axis titles: X and Z below the middle of their front floor edges, Y above its top.
