@@ -98,21 +98,6 @@ namespace Column
                 _detailedReportService.Page10(_columnModel, e, ref page, ref totalPages);
         }
 
-        /// <summary>
-        /// Takes the print button (the first tool item) off a preview dialog, so a preview never
-        /// prints. The .NET dialog holds a ToolStrip, Mono's a ToolBar.
-        /// </summary>
-        private static void RemovePrintButton(PrintPreviewDialog dialog)
-        {
-            foreach (Control control in dialog.Controls)
-            {
-                if (control is ToolStrip toolStrip)
-                    toolStrip.Items.RemoveAt(0);
-                else if (control is ToolBar toolBar)
-                    toolBar.Buttons.RemoveAt(0);
-            }
-        }
-
         private void panel_Condensed_Paint(object sender, PaintEventArgs e)
         {
             if (loadEvent == "n")

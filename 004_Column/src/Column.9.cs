@@ -506,8 +506,8 @@ namespace Column
             loadEvent = "n";
             Refreshing();
 
-            RemovePrintButton(dlgPrintPreview);
-            RemovePrintButton(printPreviewDialog1);
+            Print_Preview.Print_Preview.RemovePrintButton(dlgPrintPreview);
+            Print_Preview.Print_Preview.RemovePrintButton(printPreviewDialog1);
         }
         private void textBox16_Enter(object sender, EventArgs e)
         {

@@ -264,28 +264,6 @@ namespace OneWaySlab
             _calculationsService.LoadCombinations(_oneWaySlabModel, comboBox_CombinationInGraph);
         }
 
-        /// <summary>
-        /// Takes the Print button (the first one) off a preview dialog's tool bar, so a preview
-        /// cannot be printed past the trial check. The tool bar is a ToolStrip in .NET and a
-        /// ToolBar under Mono.
-        /// </summary>
-        private static void RemovePrintButton(PrintPreviewDialog dialog)
-        {
-            foreach (Control c in dialog.Controls)
-            {
-                if (c is ToolStrip strip && strip.Items.Count > 0)
-                {
-                    strip.Items.RemoveAt(0);
-                    return;
-                }
-                if (c is ToolBar bar && bar.Buttons.Count > 0)
-                {
-                    bar.Buttons.RemoveAt(0);
-                    return;
-                }
-            }
-        }
-
         #region Spans
 
         private void spanBox_Leave(object sender, EventArgs e)

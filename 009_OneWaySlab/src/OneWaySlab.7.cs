@@ -449,8 +449,8 @@ public partial class OneWaySlab : Form
         // undo copy.
         filename = fileredo;
         SaveFile();
-        RemovePrintButton(dlgPrintPreview);
-        RemovePrintButton(printPreviewDialog1);
+        Print_Preview.Print_Preview.RemovePrintButton(dlgPrintPreview);
+        Print_Preview.Print_Preview.RemovePrintButton(printPreviewDialog1);
     }
 
     /// <summary>

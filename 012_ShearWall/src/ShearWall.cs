@@ -10,7 +10,6 @@ using ShearWallManager.Models;
 using ShearWallManager.Services;
 using static SettingsManager.SettingsServices;
 
-
 namespace ShearWall
 {
     /// <summary>
@@ -53,23 +52,7 @@ namespace ShearWall
             {
                 currentDPI = (int)g.DpiX;
             }
-            RemovePrintButton(printPreviewDialog1);
-        }
-
-        /// <summary>
-        /// Takes the print button (the first tool item) off the preview dialog, so a preview never
-        /// prints: printing goes through File, Print, which is blocked in the trial. The .NET
-        /// dialog holds a ToolStrip, Mono's a ToolBar.
-        /// </summary>
-        static void RemovePrintButton(PrintPreviewDialog dialog)
-        {
-            foreach (Control control in dialog.Controls)
-            {
-                if (control is ToolStrip toolStrip)
-                    toolStrip.Items.RemoveAt(0);
-                else if (control is ToolBar toolBar)
-                    toolBar.Buttons.RemoveAt(0);
-            }
+            Print_Preview.Print_Preview.RemovePrintButton(printPreviewDialog1);
         }
 
         public CalculationResult calcResult

@@ -408,8 +408,8 @@ namespace Wall
 			// rather than part of loading.
 			Refreshing();
 
-			RemovePrintButton(dlgPrintPreview);//Remove "Print Document" button from toolbar
-			RemovePrintButton(printPreviewDialog1);//Remove "Print Document" button from toolbar
+			Print_Preview.Print_Preview.RemovePrintButton(dlgPrintPreview);//Remove "Print Document" button from toolbar
+			Print_Preview.Print_Preview.RemovePrintButton(printPreviewDialog1);//Remove "Print Document" button from toolbar
 
 		}		// Wall_Load method
 

@@ -193,20 +193,5 @@ namespace Wall
                 throw new SerializationException("Unexpected type in settings file.");
             }
         }
-
-        /// <summary>
-        /// Removes the "Print Document" button, the first one of the preview toolbar: a ToolStrip
-        /// in .NET, a ToolBar under Mono.
-        /// </summary>
-        private static void RemovePrintButton(PrintPreviewDialog preview)
-        {
-            foreach (Control control in preview.Controls)
-            {
-                if (control is ToolStrip toolStrip)
-                    toolStrip.Items.RemoveAt(0);
-                else if (control is ToolBar toolBar)
-                    toolBar.Buttons.RemoveAt(0);
-            }
-        }
     }
 }

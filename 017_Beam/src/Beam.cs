@@ -65,23 +65,7 @@ namespace Beam
             textBox_Description.Text = _beamModel.GlobalVariables.Description;
             loadEvent = "n";
             Refreshing();
-            RemovePrintButton(printPreviewDialog1);
-        }
-
-        /// <summary>
-        /// Takes the print button (the first tool item) off the preview dialog, so a preview never
-        /// prints: printing goes through OnFilePrint and its trial check. The .NET dialog holds a
-        /// ToolStrip, Mono's a ToolBar.
-        /// </summary>
-        private static void RemovePrintButton(PrintPreviewDialog dialog)
-        {
-            foreach (Control control in dialog.Controls)
-            {
-                if (control is ToolStrip toolStrip && toolStrip.Items.Count > 0)
-                    toolStrip.Items.RemoveAt(0);
-                else if (control is ToolBar toolBar && toolBar.Buttons.Count > 0)
-                    toolBar.Buttons.RemoveAt(0);
-            }
+            Print_Preview.Print_Preview.RemovePrintButton(printPreviewDialog1);
         }
 
         /// <summary>

@@ -50,5 +50,21 @@ namespace Print_Preview
             StartPosition = FormStartPosition.CenterParent;
             Text = "Print Preview";
         }
+
+        /// <summary>
+        /// Takes the print button (the first tool item) off a preview dialog, so a preview never
+        /// prints: printing goes through the forms' Print, which the trial blocks. The .NET dialog
+        /// holds a ToolStrip, Mono's a ToolBar.
+        /// </summary>
+        public static void RemovePrintButton(PrintPreviewDialog dialog)
+        {
+            foreach (Control control in dialog.Controls)
+            {
+                if (control is ToolStrip toolStrip && toolStrip.Items.Count > 0)
+                    toolStrip.Items.RemoveAt(0);
+                else if (control is ToolBar toolBar && toolBar.Buttons.Count > 0)
+                    toolBar.Buttons.RemoveAt(0);
+            }
+        }
     }
 }
