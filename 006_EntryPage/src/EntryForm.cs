@@ -116,7 +116,7 @@ namespace EntryPage
                 ETABS_Api.Models.FrameForce force = beam.FrameForces == null ? null
                     : beam.FrameForces.OrderByDescending(f => Math.Abs(f.M3)).FirstOrDefault();
                 listBox_Import.Items.Add("Beam " + beam.Story + " " + beam.Label + ":  " + beam.FrameSection?.Name
-                    + " " + beam.FrameSection?.Width + " x " + beam.FrameSection?.Depth
+                    + " " + beam.FrameSection?.Width.ToString("F1") + " x " + beam.FrameSection?.Depth.ToString("F1")
                     + (force == null ? "" : ",  M3 " + force.M3.ToString("F1") + " (" + force.LoadCase + "), V2 " + force.V2.ToString("F1")));
             }
         }

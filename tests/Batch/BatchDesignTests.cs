@@ -73,7 +73,7 @@ namespace Tests.Batch
             Assert.Equal("B1", Assert.Single(beams).Label);
             Assert.Equal(24, beams[0].FrameSection.Depth, 9);
             Assert.Equal("Story1 C1:  10-#8", listed[0]);
-            Assert.StartsWith("Beam Story1 B1:  B24 18 x 24,  M3 -75.0 (Dead)", listed[2]);
+            Assert.StartsWith("Beam Story1 B1:  B24 18.0 x 24.0,  M3 -75.0 (Dead)", listed[2]);
         }
 
         [Fact]
