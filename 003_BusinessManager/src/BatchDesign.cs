@@ -108,7 +108,8 @@ namespace BusinessManager
             List<Row> rows = new List<Row>();
             foreach (Dictionary<string, string> values in new ExcelUtility().ReadExcelData(path, sheetName, inputs.Select(m => m.Name).ToArray()))
             {
-                Column.CalculationResult record = NewRecord(values.First(v => v.Key.ToLower() == "units").Value ?? "us");
+                string units = values.First(v => v.Key.ToLower() == "units").Value;
+                Column.CalculationResult record = NewRecord(String.IsNullOrEmpty(units) ? "us" : units);
                 foreach (MemberInfo input in inputs.Where(m => !String.IsNullOrEmpty(values[m.Name]) && m.Name.ToLower() != "units"))
                 {
                     object value = Convert.ChangeType(values[input.Name], Type(input));

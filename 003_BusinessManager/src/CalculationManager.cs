@@ -275,10 +275,10 @@ namespace BusinessManager
                     }
                 }
 
-                // Minimum spiral ratio 0.45 (Ag/Ach - 1) fc/fy written with diameters; the core
-                // diameter is the outer diameter less two covers. If the cover reaches half the
-                // diameter this divides by zero or turns negative.
-                rho_s = 0.45 * (columnResult.diameter / (columnResult.diameter - 2 * columnResult.clearCoverCirc) - 1) * columnResult.fc / columnResult.fy;
+                // Minimum spiral ratio 0.45 (Ag/Ach - 1) fc/fy with Ag/Ach the square of the
+                // diameter ratio; the core diameter is the outer diameter less two covers. If the
+                // cover reaches half the diameter this divides by zero.
+                rho_s = 0.45 * (System.Math.Pow(columnResult.diameter / (columnResult.diameter - 2 * columnResult.clearCoverCirc), 2) - 1) * columnResult.fc / columnResult.fy;
                 if (columnResult.units == "us")
                 {
                     // Pitch is clamped to 1 to 3 in (2.54 to 7.62 cm in the other branch); the

@@ -98,6 +98,18 @@ namespace Tests.Batch
         }
 
         [Fact]
+        public void ExcelSheet_EmptyUnitsCellKeepsUsUnits()
+        {
+            string path = WriteSheet("batch_empty_units",
+                new object[] { "calcName", "units", "length", "P_Dead1" }, new object[] { "", "", "ft", "kip" }, new object[] { "A1", "", 10, 100 });
+
+            BatchDesign.Row row = Assert.Single(Import(path, false, out _, out _));
+
+            Assert.Equal("us", row.Result.units);
+            Assert.Equal("", row.Message);
+        }
+
+        [Fact]
         public void TrialCapOnLength_GivesTheMessageOfAutomaticDesign()
         {
             string path = WriteSheet("batch_trial",

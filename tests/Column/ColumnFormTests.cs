@@ -105,6 +105,19 @@ namespace Tests.ColumnForm
         }
 
         [Fact]
+        public void SpiralRatioUsesTheAreasOfTheGrossAndCoreSections()
+        {
+            Get<TabControl>("tabControl_ColumnType").SelectedIndex = 1;
+            Get<RadioButton>("radioButton_Spiral").Checked = true;
+            Enter("textBox_Diameter", "20");
+            form.Refreshing();
+
+            // ρs = 0.45 ((20 / 17)² - 1) 4 / 60 = 0.0115; #3 spiral: s = 4 (0.11) (17 - 0.375) / (17² x 0.0115) = 2.2 in
+            Assert.Equal(0.0115, form.Model.OutputVariables.Rho_s, 4);
+            Assert.Equal(2.2, form.Model.OutputVariables.SpiralPitchMax, 1);
+        }
+
+        [Fact]
         public void UnitConversionRoundTripKeepsEveryInputAndResult()
         {
             Enter("textBox_Lu", "10");   // under the trial's 3.6 m cap once in metres

@@ -88,9 +88,10 @@ namespace ColumnManager.Services
                         _columnModel.OutputVariables.TiesDiameterMin = 0.9525;
                     }
                 }
-                // The required spiral ratio scales with Fc / Fy and with how much the gross
-                // diameter exceeds the core diameter, which is the diameter minus twice the cover.
-                _columnModel.OutputVariables.Rho_s = 0.45 * (_columnModel.Geometry.Diameter / (_columnModel.Geometry.Diameter - 2.0 * _columnModel.Geometry.ClearCoverCirc) - 1.0) * _columnModel.Materials.Fc / _columnModel.Materials.Fy;
+                // The required spiral ratio scales with Fc / Fy and with how much the gross area
+                // exceeds the core area, the square of the diameter over the core diameter, which
+                // is the diameter minus twice the cover.
+                _columnModel.OutputVariables.Rho_s = 0.45 * (Math.Pow(_columnModel.Geometry.Diameter / (_columnModel.Geometry.Diameter - 2.0 * _columnModel.Geometry.ClearCoverCirc), 2.0) - 1.0) * _columnModel.Materials.Fc / _columnModel.Materials.Fy;
                 if (_columnModel.UnitsVariables.Units == "us")
                 {
                     // The spiral pitch is found from the required ratio and then held between 1
