@@ -30,6 +30,8 @@ namespace Beam
         private readonly string[] segment = { "ALL", "Span 1", "Span 2", "Span 3", "Span 4", "Span 5", "L Cant", "R Cant" };
         // "y" while the form fills its controls, so that their events do not recalculate.
         private string loadEvent = "y";
+        // The span lengths as last accepted, which a refused length goes back to.
+        private double[] spanLength;
         private int page;
         private int endCoord;
         private int currentDPI = 96;
@@ -134,12 +136,13 @@ namespace Beam
         /// <summary>
         /// Designs the beam again from the inputs: the load combinations (which refill
         /// comboBox_CombinationInGraph, keeping the chosen row), the segments the diagrams offer,
-        /// the driver, then the results and the diagrams.
+        /// then, once every span has a length, the driver, the results and the diagrams.
         /// </summary>
         internal void Refreshing()
         {
             if (loadEvent != "n")
                 return;
+            spanLength = (double[])_beamModel.Geometry.SpanLength.Clone();
             loadEvent = "y";
             int combination = comboBox_CombinationInGraph.SelectedIndex;
             object shown = comboBox_SegmentInGraph.SelectedItem;
@@ -149,6 +152,9 @@ namespace Beam
             comboBox_SegmentInGraph.Items.AddRange(segment.Where((name, i) => i == 0 || CalculationsService.SpanExists(_beamModel, i)).ToArray());
             comboBox_SegmentInGraph.SelectedItem = shown != null && comboBox_SegmentInGraph.Items.Contains(shown) ? shown : segment[0];
             loadEvent = "n";
+            // A span or cantilever just added has no length yet: the results wait for it.
+            if (!SpansHaveLength)
+                return;
 
             _calculationsService.Calcs(_beamModel, segment);
             UpdateOutput();
@@ -156,7 +162,10 @@ namespace Beam
             ShowReport();
         }
 
-        /// <summary>The design of each segment, the reactions and the governing deflection, as text.</summary>
+        /// <summary>Every span and cantilever of the beam has a length.</summary>
+        private bool SpansHaveLength => Enumerable.Range(1, 7).Where(i => i < _beamModel.Geometry.NumberOfSupports || CalculationsService.SpanExists(_beamModel, i)).All(i => _beamModel.Geometry.SpanLength[i] > 0);
+
+        /// <summary>The design of each segment, the reaction and negative steel of each support and the governing deflection, as text.</summary>
         private void UpdateOutput()
         {
             OutputVariables o = _beamModel.OutputVariables;
@@ -169,13 +178,13 @@ namespace Beam
                     continue;
                 text.AppendLine($"{segment[k]}:  L = {_beamModel.Geometry.SpanLength[k]:F2} {u.Feet}");
                 text.AppendLine($"   Mu+ = {combs.Max(c => o.Mu_MaxPos[c, k]):F1} {u.K_ft}   phiMn+ = {o.PhiM * Math.Max(o.Mn_P0[1, k], Math.Max(o.Mn_P0[2, k], o.Mn_P0[3, k])):F1} {u.K_ft}   As req = {o.AsReqPos[k]:F2}, As prov = {o.AsProvPos[k]:F2} {u.In2}");
-                text.AppendLine($"   Mu- = {combs.Min(c => o.Mu_MaxNeg[c, k]):F1} {u.K_ft}   phiMn- = {o.PhiM * Math.Max(o.Mn_P0[4, k], Math.Max(o.Mn_P0[5, k], o.Mn_P0[6, k])):F1} {u.K_ft}   As req = {o.AsReqNeg[k]:F2}, As prov = {o.AsProvNeg[k]:F2} {u.In2}");
+                text.AppendLine($"   Mu- = {combs.Min(c => o.Mu_MaxNeg[c, k]):F1} {u.K_ft}   phiMn- = {o.PhiM * Math.Max(o.Mn_P0[4, k], Math.Max(o.Mn_P0[5, k], o.Mn_P0[6, k])):F1} {u.K_ft}");
                 text.AppendLine($"   Vu = {combs.Max(c => o.Vu_MaxAbs[c, k]):F1} {u.Kip}   phiVn left = {o.PhiVn_Left[k]:F1}, right = {o.PhiVn_Right[k]:F1} {u.Kip}   Tu = {o.TuMaxAbs[k]:F1} {u.K_ft}");
                 text.AppendLine($"   Deflection D = {o.Deflection[1, k]:F2}, L = {o.Deflection[2, k]:F2}, long-term = {o.Deflection[8, k]:F2} {u.Inches}");
             }
             text.AppendLine();
             for (int s = 1; s <= _beamModel.Geometry.NumberOfSupports; s++)
-                text.AppendLine($"Support {s}:  Ru = {combs.Max(c => o.Ru[s, c]):F1} {u.Kip}");
+                text.AppendLine($"Support {s}:  Ru = {combs.Max(c => o.Ru[s, c]):F1} {u.Kip}   Mu- = {o._Mu_SupportUse[s, o.J_MmaxNeg]:F1} {u.K_ft}   As req = {o.AsReqNeg[s]:F2}, As prov = {o.AsProvNeg[s]:F2} {u.In2}");
             text.AppendLine($"Largest long-term deflection: {o.MaxDeflectionLT:F2} {u.Inches} ({o.Segment_MmaxDeflection})");
             textBox_Results.Text = text.ToString();
         }
@@ -257,12 +266,19 @@ namespace Beam
 
         private void tabControl_Output_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (loadEvent == "n")
+            if (loadEvent == "n" && SpansHaveLength)
                 ShowReport();
         }
 
         private void propertyGrid_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
+            if (e.ChangedItem.Parent?.Label == "SpanLength" && !((double)e.ChangedItem.Value > 0))
+            {
+                CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");
+                spanLength.CopyTo(_beamModel.Geometry.SpanLength, 0);
+                ((PropertyGrid)s).Refresh();
+                return;
+            }
             Refreshing();
         }
 
@@ -275,7 +291,7 @@ namespace Beam
 
         private void diagramChoice_Changed(object sender, EventArgs e)
         {
-            if (loadEvent == "n")
+            if (loadEvent == "n" && SpansHaveLength)
             {
                 Render();
                 ShowReport();
