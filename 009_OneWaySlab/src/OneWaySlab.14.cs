@@ -132,7 +132,8 @@ namespace OneWaySlab
         /// Copies every input box into the model, the inverse of UpdateInput: the input handlers
         /// check or clamp the text and leave the storing to this. The report texts, geometry,
         /// materials, long-term load data, self-weight, the load tables of the segment shown
-        /// (blank magnitudes are zero, a blank position keeps an unused row unused) and the bars
+        /// (blank magnitudes are zero, a blank position keeps an unused row unused, a row marked
+        /// "Full" runs from 0 to the span's current length) and the bars
         /// of the reinforcement segment shown. Span lengths, bar sizes and support types are stored
         /// by their own handlers.
         /// </summary>
@@ -158,12 +159,13 @@ namespace OneWaySlab
 
             int n = SegmentIndex(_oneWaySlabModel.Loads.SegmentInLoads);
             Loads loads = _oneWaySlabModel.Loads;
+            double span = _oneWaySlabModel.Geometry.SpanLength[n];
             for (int r = 1; r <= 6; r++)
             {
                 if (loads.PreCombined == "n")
                 {
-                    loads.StartEnd[r, 1, n] = Position(Box("w", r, "Start"), loads.StartEnd[r, 1, n]);
-                    loads.StartEnd[r, 2, n] = Position(Box("w", r, "End"), loads.StartEnd[r, 2, n]);
+                    loads.StartEnd[r, 1, n] = Full("w" + r, "") ? 0.0 : Position(Box("w", r, "Start"), loads.StartEnd[r, 1, n]);
+                    loads.StartEnd[r, 2, n] = Full("w" + r, "") ? span : Position(Box("w", r, "End"), loads.StartEnd[r, 2, n]);
                     loads.Dist[r, n] = Position(Box("P", r, "Dist"), loads.Dist[r, n]);
                     loads.DistMoment[r, n] = Position(Box("M", r, "Dist"), loads.DistMoment[r, n]);
                     for (int c = 1; c <= 6; c++)
@@ -175,8 +177,8 @@ namespace OneWaySlab
                 }
                 else
                 {
-                    loads.StartEnd_Precomb[r, 1, n] = Position(Box("w", r, "Start_Precombined"), loads.StartEnd_Precomb[r, 1, n]);
-                    loads.StartEnd_Precomb[r, 2, n] = Position(Box("w", r, "End_Precombined"), loads.StartEnd_Precomb[r, 2, n]);
+                    loads.StartEnd_Precomb[r, 1, n] = Full("w" + r, "_Precombined") ? 0.0 : Position(Box("w", r, "Start_Precombined"), loads.StartEnd_Precomb[r, 1, n]);
+                    loads.StartEnd_Precomb[r, 2, n] = Full("w" + r, "_Precombined") ? span : Position(Box("w", r, "End_Precombined"), loads.StartEnd_Precomb[r, 2, n]);
                     loads.Uniform_Precomb[r, n] = Number(Box("w", r, "_Precombined"));
                     loads.Dist_Precomb[r, n] = Position(Box("P", r, "Dist_Precombined"), loads.Dist_Precomb[r, n]);
                     loads.Concentrated_Precomb[r, n] = Number(Box("P", r, "_Precombined"));
@@ -188,8 +190,8 @@ namespace OneWaySlab
             {
                 if (loads.PreCombined == "n")
                 {
-                    loads.StartEndVariable[r, 1, n] = Position(Box("s", r, "Start"), loads.StartEndVariable[r, 1, n]);
-                    loads.StartEndVariable[r, 2, n] = Position(Box("s", r, "End"), loads.StartEndVariable[r, 2, n]);
+                    loads.StartEndVariable[r, 1, n] = Full("s" + r, "") ? 0.0 : Position(Box("s", r, "Start"), loads.StartEndVariable[r, 1, n]);
+                    loads.StartEndVariable[r, 2, n] = Full("s" + r, "") ? span : Position(Box("s", r, "End"), loads.StartEndVariable[r, 2, n]);
                     for (int c = 1; c <= 6; c++)
                     {
                         loads.Variable[r, 1, c, n] = Number(Box("s", r, "Start" + loadCases[c]));
@@ -198,8 +200,8 @@ namespace OneWaySlab
                 }
                 else
                 {
-                    loads.StartEndVariable_Precomb[r, 1, n] = Position(Box("s", r, "Start_Precombined"), loads.StartEndVariable_Precomb[r, 1, n]);
-                    loads.StartEndVariable_Precomb[r, 2, n] = Position(Box("s", r, "End_Precombined"), loads.StartEndVariable_Precomb[r, 2, n]);
+                    loads.StartEndVariable_Precomb[r, 1, n] = Full("s" + r, "_Precombined") ? 0.0 : Position(Box("s", r, "Start_Precombined"), loads.StartEndVariable_Precomb[r, 1, n]);
+                    loads.StartEndVariable_Precomb[r, 2, n] = Full("s" + r, "_Precombined") ? span : Position(Box("s", r, "End_Precombined"), loads.StartEndVariable_Precomb[r, 2, n]);
                     loads.Variable_Precomb[r, 1, n] = Number(Box("s", r, "StartLoad_Precombined"));
                     loads.Variable_Precomb[r, 2, n] = Number(Box("s", r, "EndLoad_Precombined"));
                 }
@@ -234,6 +236,11 @@ namespace OneWaySlab
         private TextBox Box(string kind, int row, string part)
         {
             return loadBoxes["textBox_" + kind + row + part];
+        }
+
+        private bool Full(string row, string suffix)
+        {
+            return ((CheckBox)Controls.Find("checkBox_" + row + "Full" + suffix, true)[0]).Checked;
         }
 
         private static double Number(TextBox box)
@@ -281,9 +288,9 @@ namespace OneWaySlab
         }
 
         /// <summary>
-        /// Spans 3 to 5 and the cantilevers (6, 7), stored as the span 1 and 2 boxes store theirs:
-        /// the bars of the segment are kept inside the new length (top bars at most half of it)
-        /// and the stirrup counts to what fits at their spacing.
+        /// Spans 3 to 5, the cantilevers (6, 7) and Enter in span 2, stored as the span 1 and 2
+        /// boxes store theirs: the bars of the segment are kept inside the new length (top bars at
+        /// most half of it) and the stirrup counts to what fits at their spacing.
         /// </summary>
         private void StoreSpan(TextBox box)
         {

@@ -3266,6 +3266,7 @@ namespace OneWaySlab
             this.textBox_Span1.KeyPress += this.textBox53_KeyPress;
             this.textBox_Span2.Enter += this.textBox52_Enter;
             this.textBox_Span2.Leave += this.textBox52_Leave;
+            this.textBox_Span2.KeyPress += this.spanBox_KeyPress;
             this.textBox_M3_Precombined.Enter += this.loadBox_Enter;
             this.textBox_M4_Precombined.Enter += this.loadBox_Enter;
             this.textBox_M5_Precombined.Enter += this.loadBox_Enter;

@@ -38,6 +38,15 @@ namespace Tests.Slab
             Call(f, "loadBox_KeyPress", t, new KeyPressEventArgs('\r'));
         }
 
+        // Types a span length and commits it with Enter in its box, as the user does.
+        static void Span(SlabForm f, string text)
+        {
+            var t = Get<TextBox>(f, "textBox_Span1");
+            f.ActiveControl = t;
+            t.Text = text;
+            Call(t, "OnKeyPress", new KeyPressEventArgs('\r'));
+        }
+
         [Fact]
         public void SimpleSpan_UniformLoad_MidspanMomentAndRequiredSteel()
         {
@@ -52,6 +61,28 @@ namespace Tests.Slab
                 // As for Mu with b = 12 in, d = 8 - 1 = 7 in (Whitney block, phi 0.9).
                 double rn = mu * 12 / (0.9 * 12 * 7 * 7), rho = 0.85 * 4 / 60 * (1 - Math.Sqrt(1 - 2 * rn / (0.85 * 4)));
                 Assert.Equal(rho * 12 * 7, o.AsReqPos[1], 3);
+            }
+        }
+
+        [Fact]
+        public void FullLoadRows_FollowEveryChangeOfTheSpan()
+        {
+            using (SlabForm f = Open(new Record { demo = "y" }))
+            {
+                // A uniform row and a varying row ticked Full, each 100 psf live.
+                foreach (string row in new[] { "w1", "s1" }) Get<CheckBox>(f, "checkBox_" + row + "Full").Checked = true;
+                foreach (string box in new[] { "w1Live", "s1StartLive", "s1EndLive" }) Enter(f, "textBox_" + box, "100");
+                foreach (string span in new[] { "4", "0", "6" }) Span(f, span);
+                // 1.2D + 1.6L with D = 0.1 k/ft and L = 0.2 k/ft over the whole 6 ft: wL²/8.
+                Assert.Equal((1.2 * 0.1 + 1.6 * 0.2) * 6 * 6 / 8, Model(f).OutputVariables.Mu_MaxPos[2, 1], 2);
+
+                // The same rows in the pre-combined tables.
+                Get<RadioButton>(f, "radioButton_PreCombined").Checked = true;
+                foreach (string row in new[] { "w1", "s1" }) Get<CheckBox>(f, "checkBox_" + row + "Full_Precombined").Checked = true;
+                foreach (string box in new[] { "w1_Precombined", "s1StartLoad_Precombined", "s1EndLoad_Precombined" }) Enter(f, "textBox_" + box, "100");
+                foreach (string span in new[] { "0", "4" }) Span(f, span);
+                // Pre-combined loads are taken as entered, without self-weight: 0.2 k/ft over 4 ft.
+                Assert.Equal(0.2 * 4 * 4 / 8, Model(f).OutputVariables.Mu_MaxPos[2, 1], 2);
             }
         }
 
