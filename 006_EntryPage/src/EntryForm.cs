@@ -84,7 +84,7 @@ namespace EntryPage
         {
             using (ShearWall.ShearWall form = new ShearWall.ShearWall())
             {
-                form.calcResult = new ShearWall.CalculationResult { demo = "y" };
+                form.calcResult = new ShearWall.CalculationResult { demo = "y", first = "y" };
                 form.ShowDialog(this);
                 shearWallResults.Add(form.calcResult);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -38,6 +39,11 @@ namespace ShearWall
         string loadEvent = "y";
         string fileInitial = Path.Combine(direcCommon, "shearwall_default.def");
         CalculationResult calculationResult = new CalculationResult();
+        // The record as the last refresh took it, with its own load-step arrays: a grid edit the
+        // wall cannot take is put back from it. The inputs below must be greater than zero.
+        CalculationResult lastGood;
+        static readonly string[] positive = { "WallLength", "WallThickness", "WallHeight", "UnsupportedHeight", "TiesSpacing",
+            "VertBarSpacing", "HorBarSpacing", "Fc", "Fy", "LongBarCountTB", "EndBarCount" };
 
         // What the print document prints: the condensed or the detailed report, through the 013
         // report services or through the Report pages.
@@ -109,6 +115,9 @@ namespace ShearWall
                 + "   Boundary elements " + (c.BoundaryRequired > 0 ? "required" : "not required");
             panel_Condensed.Invalidate();
             panel_Detailed.Invalidate();
+            lastGood = (CalculationResult)calcResult.Clone();
+            foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(lastGood))
+                if (p.PropertyType == typeof(double[])) p.SetValue(lastGood, ((double[])p.GetValue(lastGood)).Clone());
         }
 
         /// <summary>
@@ -126,14 +135,19 @@ namespace ShearWall
         {
             try
             {
+                if (Array.IndexOf(positive, e.ChangedItem.Label) >= 0 && Convert.ToDouble(e.ChangedItem.Value) <= 0)
+                    throw new ArgumentOutOfRangeException(e.ChangedItem.Label);
                 Refreshing();
             }
-            catch (Exception ex) when (ex is ArithmeticException || ex is IndexOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentOutOfRangeException || ex is ArithmeticException || ex is IndexOutOfRangeException)
             {
-                // A value the calculation cannot take (e.g. a zero spacing) is undone.
+                // A zero or negative size, spacing, strength or bar count, or a value the calculation
+                // cannot take, is put back from lastGood (Mono's grid passes the new value as OldValue).
                 MessageBox.Show("Please enter a valid number", "Shear Wall");
                 GridItem parent = e.ChangedItem.Parent;
-                e.ChangedItem.PropertyDescriptor.SetValue(parent != null && parent.Value is Array ? parent.Value : calcResult, e.OldValue);
+                bool step = parent != null && parent.Value is Array;
+                e.ChangedItem.PropertyDescriptor.SetValue(step ? parent.Value : calcResult,
+                    e.ChangedItem.PropertyDescriptor.GetValue(step ? parent.PropertyDescriptor.GetValue(lastGood) : lastGood));
                 Refreshing();
                 propertyGrid1.Refresh();
             }

@@ -1,5 +1,8 @@
 using System;
 using System.Drawing.Printing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 using Record = ShearWall.CalculationResult;
 using ShearWallForm = ShearWall.ShearWall;
@@ -15,6 +18,28 @@ namespace Tests.ShearWall
             var form = new ShearWallForm { calcResult = record };
             form.Show();
             return form;
+        }
+
+        // Answers each modal window that opens (a message box, a dialog) while the returned timer runs.
+        static Timer Answer(Action<Form> answer)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { answer(open); break; } };
+            timer.Start();
+            return timer;
+        }
+
+        // Types a text into a row of the property grid as the user does: the row is selected and the
+        // grid's row entry takes the text (Mono's grid then raises PropertyValueChanged).
+        static void Enter(ShearWallForm f, string row, string text, int step = -1)
+        {
+            GridItem item = f.propertyGrid1.SelectedGridItem;
+            while (item.Parent != null) item = item.Parent;
+            foreach (GridItem category in item.GridItems)
+                foreach (GridItem i in category.GridItems)
+                    if (i.Label == row) item = step < 0 ? i : i.GridItems[step];
+            f.propertyGrid1.SelectedGridItem = item;
+            item.GetType().GetMethod("SetValue", new[] { typeof(object), typeof(string).MakeByRefType() }).Invoke(item, new object[] { text, null });
         }
 
         // A 20 ft x 12 in wall without boundary elements, hw/lw = 30/20 = 1.5, f'c = 5 ksi, fy = 60 ksi.
@@ -143,6 +168,69 @@ namespace Tests.ShearWall
                 // 0.15 lw = 42.3 in > 36 in boundary: 28 #11 plus 2 x 2 #7 web bars over the
                 // boundary and a 6.3 in web strip.
                 Assert.Equal((28 * 1.56 + 4 * 0.60) / (36 * 36 + 24 * 6.3), f._shearWallModel.Calculations.RhoEnd, 6);
+            }
+        }
+
+        // A zero length or thickness, or a load step the calculation cannot take: the message shows,
+        // the value before the edit is back in the record and the wall goes on with it.
+        [Fact]
+        public void ZeroLengthOrThicknessOrAnImpossibleStep_ShowTheMessageAndArePutBack()
+        {
+            var r = new Record { demo = "y" };
+            using (ShearWallForm f = Open(r))
+            {
+                // Mono's message box keeps its text in msgbox_text.
+                string message = null;
+                using (Answer(box => { message = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box); box.Close(); }))
+                {
+                    Enter(f, "WallLength", "20");
+                    Enter(f, "WallLength", "0");
+                    Assert.Equal("Please enter a valid number", message);
+                    Assert.Equal(20, r.WallLength);
+                    message = null;
+                    Enter(f, "WallThickness", "0");
+                    Assert.Equal("Please enter a valid number", message);
+                    Assert.Equal(24, r.WallThickness);
+                    Assert.DoesNotContain("NaN", f.toolStripStatusLabel1.Text);
+                    message = null;
+                    Enter(f, "P_WindImport", "1e12", 0);
+                    Assert.Equal("Please enter a valid number", message);
+                    Assert.Equal(0, r.P_WindImport[0]);
+                }
+                Assert.Equal(20, f._shearWallModel.Geometry.WallLength);
+            }
+        }
+
+        // Criteria with ACI 318-14 and Save as Default, then a new wall from the main window's button.
+        // The defaults file is put back as it was.
+        [Fact]
+        public void SaveAsDefault_NextWallFromTheMainWindowOpensWithTheSavedCode()
+        {
+            string file = Path.Combine(SettingsManager.SettingsServices.direcCommon, "shearwall_default.def");
+            byte[] kept = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            try
+            {
+                using (ShearWallForm f = Open(new Record { demo = "y" }))
+                using (Answer(criteria =>
+                {
+                    ((RadioButton)criteria.Controls.Find("radioButton_ACI318_14", true)[0]).Checked = true;
+                    ((CheckBox)criteria.Controls.Find("checkBox_SaveAsDefault", true)[0]).Checked = true;
+                    ((Button)criteria.Controls.Find("OKbutton", true)[0]).PerformClick();
+                }))
+                    f.criteriaToolStripMenuItem_Click(null, EventArgs.Empty);
+
+                using (var entry = new EntryPage.EntryForm())
+                using (Answer(wall => wall.Close()))
+                {
+                    entry.Show();
+                    ((Button)entry.Controls.Find("button_ShearWall", true)[0]).PerformClick();
+                    Assert.Equal("ACI 318-14", entry.shearWallResults[0].ConcreteCode);
+                }
+            }
+            finally
+            {
+                if (kept != null) File.WriteAllBytes(file, kept);
+                else File.Delete(file);
             }
         }
     }
