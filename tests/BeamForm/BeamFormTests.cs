@@ -33,25 +33,6 @@ namespace Tests.BeamForm
             form.Refreshing();
         }
 
-        /// <summary>
-        /// A value typed into a grid row and entered, as the user does it: the grid's own row
-        /// (by its labels, e.g. "SpanLength", "[1]") takes the text and raises PropertyValueChanged.
-        /// </summary>
-        private static GridItem Type(PropertyGrid grid, string text, params string[] labels)
-        {
-            GridItem item = grid.SelectedGridItem;
-            while (item.Parent != null)
-                item = item.Parent;
-            foreach (string label in labels)
-            {
-                item.Expanded = true;
-                item = item.GridItems.Cast<GridItem>().First(i => i.Label == label);
-            }
-            object[] args = { text, null };
-            item.GetType().GetMethod("SetValue").Invoke(item, args);
-            return item;
-        }
-
         private static double Result(Beam.Beam form, string name)
         {
             return double.Parse(Regex.Match(form.textBox_Results.Text, Regex.Escape(name) + " = (-?[0-9.]+)").Groups[1].Value);
@@ -128,17 +109,15 @@ namespace Tests.BeamForm
             using (Beam.Beam form = Open(new Beam.CalculationResult { demo = "y" }))
             {
                 // A third support before the new span's length: the results wait for the length.
-                Type(form.propertyGrid_Geometry, "3", "NumberOfSupports");
-                Type(form.propertyGrid_Geometry, "24", "SpanLength", "[2]");
+                FormInput.Type(form.propertyGrid_Geometry, "3", "NumberOfSupports");
+                FormInput.Type(form.propertyGrid_Geometry, "24", "SpanLength", "[2]");
                 Assert.Contains("Span 2:  L = 24.00", form.textBox_Results.Text);
 
                 // A zero length is refused with the message, and the span keeps its length.
                 string message = null;
-                Timer answer = new Timer { Interval = 200 };
-                answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open != form) { message = open.Controls.OfType<Label>().First().Text; open.Close(); break; } };
-                answer.Start();
-                GridItem span = Type(form.propertyGrid_Geometry, "0", "SpanLength", "[1]");
-                answer.Stop();
+                GridItem span;
+                using (FormInput.Answer(open => open != form, box => { message = box.Controls.OfType<Label>().First().Text; box.Close(); }))
+                    span = FormInput.Type(form.propertyGrid_Geometry, "0", "SpanLength", "[1]");
                 Assert.Equal("Please enter a valid number", message);
                 Assert.Equal(20.0, span.Value);
             }
@@ -152,10 +131,10 @@ namespace Tests.BeamForm
                 // 6 ft left cantilever + 20 ft + 24 ft under 1.4 x self weight 0.3 k/ft: support 1
                 // takes 0.42 * 6² / 2 = 7.6 k-ft, support 2 by three moments
                 // (-7.56 * 20 + 0.105 * (20³ + 24³)) / 88 = 24.3 k-ft, which needs 0.25 in² at d = 21.5 in.
-                Type(form.propertyGrid_Geometry, "24", "SpanLength", "[2]");
-                Type(form.propertyGrid_Geometry, "3", "NumberOfSupports");
-                Type(form.propertyGrid_Geometry, "6", "SpanLength", "[6]");
-                Type(form.propertyGrid_Geometry, "y", "LeftCantExists");
+                FormInput.Type(form.propertyGrid_Geometry, "24", "SpanLength", "[2]");
+                FormInput.Type(form.propertyGrid_Geometry, "3", "NumberOfSupports");
+                FormInput.Type(form.propertyGrid_Geometry, "6", "SpanLength", "[6]");
+                FormInput.Type(form.propertyGrid_Geometry, "y", "LeftCantExists");
                 string text = form.textBox_Results.Text;
                 Assert.Matches(@"Support 1: .* Mu- = -7\.6 k-ft   As req = 0\.08,", text);
                 Assert.Matches(@"Support 2: .* Mu- = -24\.3 k-ft   As req = 0\.25,", text);

@@ -145,16 +145,11 @@ namespace Tests.ColumnForm
         public void TrialCapsLengthAndBlocksPrintingButPreviewRendersTheDetailedReport()
         {
             // The trial shows a message box when the length is capped; close it as a user would.
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
+            using (FormInput.Answer(open => open != form, open => open.Close()))
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                    if (open != form) open.Close();
-            };
-            timer.Start();
-            Enter("textBox_Lu", "20");
-            form.Refreshing();
-            timer.Stop();
+                Enter("textBox_Lu", "20");
+                form.Refreshing();
+            }
             Assert.Equal(12.0, form.Model.Geometry.Length);
             Assert.Equal("12.00", Get<TextBox>("textBox_Lu").Text);
 

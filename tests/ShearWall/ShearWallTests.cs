@@ -20,28 +20,6 @@ namespace Tests.ShearWall
             return form;
         }
 
-        // Answers each modal window that opens (a message box, a dialog) while the returned timer runs.
-        static Timer Answer(Action<Form> answer)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Modal) { answer(open); break; } };
-            timer.Start();
-            return timer;
-        }
-
-        // Types a text into a row of the property grid as the user does: the row is selected and the
-        // grid's row entry takes the text (Mono's grid then raises PropertyValueChanged).
-        static void Enter(ShearWallForm f, string row, string text, int step = -1)
-        {
-            GridItem item = f.propertyGrid1.SelectedGridItem;
-            while (item.Parent != null) item = item.Parent;
-            foreach (GridItem category in item.GridItems)
-                foreach (GridItem i in category.GridItems)
-                    if (i.Label == row) item = step < 0 ? i : i.GridItems[step];
-            f.propertyGrid1.SelectedGridItem = item;
-            item.GetType().GetMethod("SetValue", new[] { typeof(object), typeof(string).MakeByRefType() }).Invoke(item, new object[] { text, null });
-        }
-
         // A 20 ft x 12 in wall without boundary elements, hw/lw = 30/20 = 1.5, f'c = 5 ksi, fy = 60 ksi.
         static Record PlainWall() => new Record
         {
@@ -181,19 +159,19 @@ namespace Tests.ShearWall
             {
                 // Mono's message box keeps its text in msgbox_text.
                 string message = null;
-                using (Answer(box => { message = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box); box.Close(); }))
+                using (FormInput.Answer(open => open.Modal, box => { message = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box); box.Close(); }))
                 {
-                    Enter(f, "WallLength", "20");
-                    Enter(f, "WallLength", "0");
+                    FormInput.Type(f.propertyGrid1, "20", "WallLength");
+                    FormInput.Type(f.propertyGrid1, "0", "WallLength");
                     Assert.Equal("Please enter a valid number", message);
                     Assert.Equal(20, r.WallLength);
                     message = null;
-                    Enter(f, "WallThickness", "0");
+                    FormInput.Type(f.propertyGrid1, "0", "WallThickness");
                     Assert.Equal("Please enter a valid number", message);
                     Assert.Equal(24, r.WallThickness);
                     Assert.DoesNotContain("NaN", f.toolStripStatusLabel1.Text);
                     message = null;
-                    Enter(f, "P_WindImport", "1e12", 0);
+                    FormInput.Type(f.propertyGrid1, "1e12", "P_WindImport", "[0]");
                     Assert.Equal("Please enter a valid number", message);
                     Assert.Equal(0, r.P_WindImport[0]);
                 }
@@ -211,7 +189,7 @@ namespace Tests.ShearWall
             try
             {
                 using (ShearWallForm f = Open(new Record { demo = "y" }))
-                using (Answer(criteria =>
+                using (FormInput.Answer(open => open.Modal, criteria =>
                 {
                     ((RadioButton)criteria.Controls.Find("radioButton_ACI318_14", true)[0]).Checked = true;
                     ((CheckBox)criteria.Controls.Find("checkBox_SaveAsDefault", true)[0]).Checked = true;
@@ -220,7 +198,7 @@ namespace Tests.ShearWall
                     f.criteriaToolStripMenuItem_Click(null, EventArgs.Empty);
 
                 using (var entry = new EntryPage.EntryForm())
-                using (Answer(wall => wall.Close()))
+                using (FormInput.Answer(open => open.Modal, wall => wall.Close()))
                 {
                     entry.Show();
                     ((Button)entry.Controls.Find("button_ShearWall", true)[0]).PerformClick();

@@ -105,13 +105,7 @@ namespace Tests.Slab
             var r = new Record { demo = "y" };
             r.SpanLength[1] = 10;
             // The trial message box is closed as soon as it shows.
-            var closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                    if (!(open is SlabForm)) { open.Close(); break; }
-            };
-            closer.Start();
+            var closer = FormInput.Answer(open => !(open is SlabForm), open => open.Close());
             using (SlabForm f = Open(r))
             {
                 closer.Stop();

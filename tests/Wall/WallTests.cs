@@ -121,11 +121,8 @@ namespace Tests.Wall
             using (global::Wall.Wall form = Open(record))
             {
                 // The trial's "Trial Limitations" message is answered as a user would.
-                Timer answer = new Timer { Interval = 200 };
-                answer.Tick += (s, e) => { foreach (Form open in Application.OpenForms) if (open.Text == "Trial Limitations") { open.Close(); break; } };
-                answer.Start();
-                Enter(form, "textBox_H", "20");
-                answer.Stop();
+                using (FormInput.Answer(open => open.Text == "Trial Limitations", open => open.Close()))
+                    Enter(form, "textBox_H", "20");
                 Assert.Equal(12.0, Model(form).Geometry.WallHeight);
                 Assert.Equal("12.00", Get<TextBox>(form, "textBox_H").Text);
 
