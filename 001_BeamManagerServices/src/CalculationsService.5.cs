@@ -663,12 +663,6 @@ namespace BeamManager.Services
                             _beamModel.OutputVariables.Mu_MaxPos[j, i] = _beamModel.OutputVariables._Mu[k, j, i];  // only the envelope Maximum value for each loading case for all span
                         }
 
-                        // envelope values for each span   ( For deflection/stress, Serviceibllity/Fractured )
-                        if (_beamModel.OutputVariables.MmaxPosService[j, i] < _beamModel.OutputVariables._Ms[k, j, i])
-                        {
-                            _beamModel.OutputVariables.MmaxPosService[j, i] = _beamModel.OutputVariables._Ms[k, j, i];
-                        }
-
                         // envelope values for each span Mu_MaxPosNeg
                         if (_beamModel.OutputVariables.Mu_MaxPosAllSpans[j] < _beamModel.OutputVariables._Mu[k, j, i])
                         {
@@ -714,11 +708,11 @@ namespace BeamManager.Services
                     // _Mu_SupportUse
                     if (i == 1)  // figures out the minimum resulting moment (negtive) at support
                     {
-                        _beamModel.OutputVariables._Mu_SupportUse[i, j] = Math.Min(Math.Min(_beamModel.OutputVariables._Mu_Support[i, j], _beamModel.OutputVariables.Mu_MaxNegLeft[j, i]), _beamModel.OutputVariables.Mu_MaxNegRight[j, 6]);
+                        _beamModel.OutputVariables._Mu_SupportUse[i, j] = Math.Min(Math.Min(_beamModel.OutputVariables._Mu_Support[i, j], _beamModel.OutputVariables.Mu_MaxNegLeft[j, i]), MinNegHalfOfSpan(_beamModel, j, 6, false));
                     }
                     else if (i == _beamModel.Geometry.NumberOfSupports)
                     {
-                        _beamModel.OutputVariables._Mu_SupportUse[i, j] = Math.Min(Math.Min(_beamModel.OutputVariables._Mu_Support[i, j], _beamModel.OutputVariables.Mu_MaxNegRight[j, i - 1]), _beamModel.OutputVariables.Mu_MaxNegLeft[j, 7]);
+                        _beamModel.OutputVariables._Mu_SupportUse[i, j] = Math.Min(Math.Min(_beamModel.OutputVariables._Mu_Support[i, j], _beamModel.OutputVariables.Mu_MaxNegRight[j, i - 1]), MinNegHalfOfSpan(_beamModel, j, 7, true));
                     }
                     else
                     {
@@ -765,7 +759,8 @@ namespace BeamManager.Services
 
                 // 5.1 Deciding Tension As needed at supports
                 // 'store the values of AsReqPos for output
-                temp = Math.Max(_beamModel.OutputVariables.Mu_MaxPos[_beamModel.OutputVariables.J_MmaxPos, i], _beamModel.OutputVariables.Mu_MaxPos[_beamModel.OutputVariables.J_MmaxPos, i]);  // figured out the AsReqPos positive moment
+                temp = 0;  // figured out the AsReqPos positive moment: the largest of any combination in this span
+                for (j = 1; j < 13; j++) temp = Math.Max(temp, _beamModel.OutputVariables.Mu_MaxPos[j, i]);
                 // For positive moment, d is taken as h minus the average cover of the span-1
                 // continuous and centre bottom bars.
                 _beamModel.OutputVariables.AsReqPos[i] = e.BendingAs(temp, _beamModel.Geometry.BeamWidth, _beamModel.Geometry.TotalHeight - (_beamModel.Reinforcement.BottomContDPrime[1] + _beamModel.Reinforcement.BottomCenterDPrime[1]) / 2
@@ -861,6 +856,32 @@ namespace BeamManager.Services
                         }
                     }
             }
+
+            // envelope values of service positive moment for each span ( For deflection/stress, Serviceibllity )
+            for (i = 1; i < 8; i++)
+                for (j = 1; j < 13; j++)
+                {
+                    _beamModel.OutputVariables.MmaxPosService[j, i] = 0;
+                    for (int k = 0; k < 58; k++) // points (0,1,2,3...57)
+                    {
+                        if (_beamModel.OutputVariables.MmaxPosService[j, i] < _beamModel.OutputVariables._Ms[k, j, i])
+                        {
+                            _beamModel.OutputVariables.MmaxPosService[j, i] = _beamModel.OutputVariables._Ms[k, j, i];
+                        }
+                    }
+                }
+        }
+
+        // Minimum (negative) factored moment over the left or right half of span i for combination j.
+        private static double MinNegHalfOfSpan(BeamModel _beamModel, int j, int i, bool leftHalf)
+        {
+            double m = 0.0;
+            for (int k = 0; k < 58; k++)
+            {
+                bool inLeft = _beamModel.OutputVariables.XPoint[k, i] < _beamModel.Geometry.SpanLength[i] / 2;
+                if (inLeft == leftHalf) m = Math.Min(m, _beamModel.OutputVariables._Mu[k, j, i]);
+            }
+            return m;
         }
     }
 }
