@@ -655,11 +655,11 @@ namespace BeamManager.Services
                     { //'US units
                             // Pre-combined: MaxDelta case 1 is the whole combined deflection, and
                             // DeadPercent takes its dead share.
-                            _beamModel.OutputVariables.Deflection[1,i] = _beamModel.Loads.DeadPercent / 100 * _beamModel.OutputVariables.MaxDelta[1,i] / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[i] / 144) * 12; //'the deflection of the ith-span
+                            _beamModel.OutputVariables.Deflection[1,i] = _beamModel.Loads.DeadPercent / 100 * _beamModel.OutputVariables.MaxDelta[1,i] / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[i] / 144) * _beamModel.Loads.DeflectionFactor * 12; //'the deflection of the ith-span
                     }
                     else if (_beamModel.UnitsVariables.Units == "si") 
                     { //'SI Units
-                        // SI and IP scale by DeflectionFactor in this branch.
+                        // All units scale by DeflectionFactor in this branch.
                         _beamModel.OutputVariables.Deflection[1,i] = _beamModel.Loads.DeadPercent / 100 * _beamModel.OutputVariables.MaxDelta[1,i] / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDead[i] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
                     }
                     else { //'IP
@@ -710,7 +710,7 @@ namespace BeamManager.Services
                     { //'US 
                         // The same slope-times-length tip term as in the other branch, scaled by
                         // DeadPercent as a whole.
-                        _beamModel.OutputVariables.Deflection[1,6] = _beamModel.Loads.DeadPercent / 100 * (_beamModel.OutputVariables.MaxDelta[1,6] + _beamModel.OutputVariables.SlopeLeft[1,1,1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[6] / 144) * 12;
+                        _beamModel.OutputVariables.Deflection[1,6] = _beamModel.Loads.DeadPercent / 100 * (_beamModel.OutputVariables.MaxDelta[1,6] + _beamModel.OutputVariables.SlopeLeft[1,1,1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[6] / 144) * _beamModel.Loads.DeflectionFactor * 12;
                         }
                     else if (_beamModel.UnitsVariables.Units == "si") 
                     { //'SI Units
@@ -723,7 +723,7 @@ namespace BeamManager.Services
                     { //'US 
                         // Only the dead slope term appears here, because the combined load lives
                         // entirely in case 1.
-                        _beamModel.OutputVariables.Deflection[2,6] = (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100 * (_beamModel.OutputVariables.MaxDelta[1,6] + _beamModel.OutputVariables.SlopeLeft[1,1,1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDeadPlusLive[6] / 144) * 12 - _beamModel.OutputVariables.Deflection[1,6];
+                        _beamModel.OutputVariables.Deflection[2,6] = (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100 * (_beamModel.OutputVariables.MaxDelta[1,6] + _beamModel.OutputVariables.SlopeLeft[1,1,1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDeadPlusLive[6] / 144) * _beamModel.Loads.DeflectionFactor * 12 - _beamModel.OutputVariables.Deflection[1,6];
                         }
                     else if (_beamModel.UnitsVariables.Units == "si") { //'SI Units
                         _beamModel.OutputVariables.Deflection[2,6] = (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100 * (_beamModel.OutputVariables.MaxDelta[1,6] + _beamModel.OutputVariables.SlopeLeft[1,1,1] * _beamModel.Geometry.SpanLength[6]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDeadPlusLive[6] / 10000) * _beamModel.Loads.DeflectionFactor * 100 - _beamModel.OutputVariables.Deflection[1,6];
@@ -758,7 +758,7 @@ namespace BeamManager.Services
                     if (_beamModel.UnitsVariables.Units == "us") 
                     { //'US Units
                         // Same minus-sign convention for the right slope as in the other branch.
-                        _beamModel.OutputVariables.Deflection[1,7] = _beamModel.Loads.DeadPercent / 100 * (_beamModel.OutputVariables.MaxDelta[1,7] - _beamModel.OutputVariables.SlopeRight[1,1,_beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[7] / 144) * 12;
+                        _beamModel.OutputVariables.Deflection[1,7] = _beamModel.Loads.DeadPercent / 100 * (_beamModel.OutputVariables.MaxDelta[1,7] - _beamModel.OutputVariables.SlopeRight[1,1,_beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec * _beamModel.OutputVariables.IeffAvgDead[7] / 144) * _beamModel.Loads.DeflectionFactor * 12;
                         }
                     else if (_beamModel.UnitsVariables.Units == "si") { //'SI Units
                         _beamModel.OutputVariables.Deflection[1,7] = _beamModel.Loads.DeadPercent / 100 * (_beamModel.OutputVariables.MaxDelta[1,7] - _beamModel.OutputVariables.SlopeRight[1,1,_beamModel.Geometry.NumberOfSupports - 1] * _beamModel.Geometry.SpanLength[7]) / (_beamModel.OutputVariables.Ec / 10 * _beamModel.OutputVariables.IeffAvgDead[7] / 10000) * _beamModel.Loads.DeflectionFactor * 100;
@@ -922,7 +922,7 @@ namespace BeamManager.Services
             _beamModel.OutputVariables.K_maxDeflectionLiveSnowWind = 1;
             _beamModel.OutputVariables.K_maxDeflectionLive = 1;
             _beamModel.OutputVariables.K_maxDeflectionLT = 1;
-            // These stay 0 for an absent cantilever or in the absolute branch. Because of that,
+            // These stay 0 for an absent cantilever, and in the absolute branch except the right C one. Because of that,
             // Max picks the present side and the equality test at line 862 behaves accordingly.
             double   rightCant_AlloWRatio_LDelta_A = 0;
             double rightCant_AlloWRatio_LDelta_B = 0;
@@ -980,6 +980,7 @@ namespace BeamManager.Services
                 cantAllowW_LDeltaRatio_B = Math.Max(_beamModel.OutputVariables.Deflection[2,6], _beamModel.OutputVariables.Deflection[2,7]) / _beamModel.CriteriaVariables.AllowCantilever_delta_B;
                 cantAllowW_LDeltaRatio_C = Math.Max(_beamModel.OutputVariables.Deflection[8,6], _beamModel.OutputVariables.Deflection[8,7]) / _beamModel.CriteriaVariables.AllowCantilever_delta_C;
                 cantAllowW_LDeltaRatio_D = Math.Max(_beamModel.OutputVariables.Deflection[8,6], _beamModel.OutputVariables.Deflection[8,7]) / _beamModel.CriteriaVariables.AllowCantilever_delta_D;
+                rightCant_AlloWRatio_LDelta_C = _beamModel.OutputVariables.Deflection[8,7] / _beamModel.CriteriaVariables.AllowCantilever_delta_C;
             }
             else 
             {
@@ -1033,8 +1034,8 @@ namespace BeamManager.Services
                 _beamModel.OutputVariables.DeflectionRatio_D = cantAllowW_LDeltaRatio_D;
                 _beamModel.OutputVariables.DeflectionInteriorControls = "n";
                 // Identifies which cantilever drove check C by exact equality with the chosen
-                // value. In the absolute branch the right-side local is still 0, so it matches
-                // only when the chosen C ratio is also 0. Otherwise the left side is reported.
+                // value. In the absolute branch the right-side C local holds the right
+                // cantilever's own absolute ratio. Otherwise the left side is reported.
                 if (rightCant_AlloWRatio_LDelta_C == cantAllowW_LDeltaRatio_C) 
                 {
                     _beamModel.OutputVariables.K_maxDeflectionLT = 7;
