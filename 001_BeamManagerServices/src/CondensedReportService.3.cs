@@ -11,7 +11,8 @@ namespace BeamManager.Services
         /// Draws the third page of the condensed report. All positions are in page units, relative
         /// to a transform that is moved section by section, so each section's local coordinates
         /// only hold if the earlier translations ran in the order shown. When it returns, the page
-        /// counter is set to 4 and another page is always requested.
+        /// counter is set to 4 (to 3 after page 2 of a beam with three supports or fewer, whose
+        /// page 3 is the torsion summary) and another page is always requested.
         /// </summary>
         public void Page3(BeamModel _beamModel, PrintPageEventArgs e, int currentDPI, ref int page, StringFormat sf)
         {
@@ -36,10 +37,11 @@ namespace BeamManager.Services
             // A one-pixel black pen for the numbered circles that mark the factored combinations.
             Pen cB = new Pen(Color.Black);
 
-            // Only beams with more than three supports get the stiffness, reinforcement,
-            // deflection, material and combination blocks. Every other beam goes to TorsionReport
-            // in the else branch, and both paths share the footer.
-            if (_beamModel.Geometry.NumberOfSupports > 3)
+            // Page 2 gets the stiffness, reinforcement, deflection, material and code blocks, and
+            // from four supports on the combinations. Beams with three supports or fewer print
+            // this page again as page 3 with TorsionReport in the else branch, and both paths
+            // share the footer.
+            if (_beamModel.Geometry.NumberOfSupports > 3 || page == 2)
             {
                 //------------------------------------------------
                 // Deflection
@@ -1021,6 +1023,9 @@ namespace BeamManager.Services
                 {
                     e.Graphics.DrawString("Pre-combined", NormalArial10, Brushes.Blue, 100 + 220, 0 + 60);
                 }
+                // Page 1 already holds the load combinations of a beam with three supports or
+                // fewer.
+                if (_beamModel.Geometry.NumberOfSupports < 4) goto combinationsDone;
                 // Moves up 100 units before the combinations table. Its rows start at y = 200 in
                 // local coordinates, which gives a net 60 below the design codes.
                 e.Graphics.TranslateTransform(0, -100);
@@ -1223,14 +1228,15 @@ namespace BeamManager.Services
                     e.Graphics.DrawString("1", vSmallMicrosoft, Brushes.Black, 100 + 169, 0 + 242);
                     e.Graphics.DrawEllipse(cB, 100 + 166, 240, 15, 15);
                 }
+            combinationsDone:
                 // Clears every translation made in this branch, so the footer starts from page
                 // coordinates.
                 e.Graphics.ResetTransform();
             }
             else
             {
-                // Beams with three or fewer supports get the torsion summary in place of all the
-                // sections above.
+                // Page 3 of a beam with three supports or fewer holds the torsion summary in
+                // place of all the sections above.
                 TorsionReport(_beamModel, e, currentDPI, sf);
             }
             //  Footer
@@ -1238,9 +1244,10 @@ namespace BeamManager.Services
             // The footer is drawn on an untransformed origin. The page number passed in is the
             // caller's value, before it is changed below.
             Footer(_beamModel, e, page);
-            // This page always asks for another page, and the next one is numbered 4.
+            // This page always asks for another page: page 3 (torsion) after page 2 of a beam
+            // with three supports or fewer, else page 4.
             e.HasMorePages = true;
-            page = 4;
+            page = page == 2 && _beamModel.Geometry.NumberOfSupports < 4 ? 3 : 4;
             // The Graphics of the print event is disposed here, so nothing may draw on it after
             // this call.
             e.Graphics.Dispose();

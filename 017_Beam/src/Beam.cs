@@ -364,8 +364,8 @@ namespace Beam
 
         /// <summary>
         /// Condensed report: Page1, then Page3 (the pieces hold no Page2; Page3 numbers itself 2
-        /// and hands on 4), Page4 and, with 4 or more supports, Page5. Page3 or Page4 draws the
-        /// torsion report.
+        /// and hands on 4, or with 3 supports or fewer on 3, where it draws the torsion report),
+        /// Page4 (which draws it with 4 or more supports) and, with 4 or more supports, Page5.
         /// </summary>
         private void OnPrintPageCondensed(object sender, PrintPageEventArgs e)
         {
