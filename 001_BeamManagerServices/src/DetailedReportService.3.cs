@@ -1095,7 +1095,7 @@ namespace BeamManager.Services
 
             // Same "(Controls)" placement rule as the positive section: the code line wins only
             // when it is strictly smaller.
-            if (_beamModel.OutputVariables.AsMinCodeNeg < 1.33 * _beamModel.OutputVariables.AsReqNeg[_beamModel.OutputVariables.K_MmaxNeg])
+            if (_beamModel.OutputVariables.AsMinCodeNeg < 1.33 * _beamModel.OutputVariables.AsReqNeg[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)])
             {
                 e.Graphics.DrawString("(Controls)", regularFont, Brushes.Black, 380, 580);
             }
