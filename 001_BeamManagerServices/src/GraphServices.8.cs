@@ -332,8 +332,8 @@ namespace BeamManager.Services
                 else if (_beamModel.OutputVariables.SegmentInDiagramsIndex == 7)
                 {
                     // A right cantilever has its only support at its left end. That reaction is
-                    // read from row 6.
-                    graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[6, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, font, Brushes.Black, bFill.Left + 10, bFill.Bottom + 9, drawFormat);
+                    // read from row NumberOfSupports, the last support.
+                    graphics.DrawString("R = " + _beamModel.OutputVariables.Ru[_beamModel.Geometry.NumberOfSupports, _beamModel.OutputVariables.CombInDiagramsIndex].ToString("F1") + " " + _beamModel.UnitsVariables.Kip, font, Brushes.Black, bFill.Left + 10, bFill.Bottom + 9, drawFormat);
                 }
                 else
                 {
