@@ -1207,7 +1207,7 @@ namespace BeamManager.Services
         {
             
 
-            Image CrossSectionImage = new Bitmap(60, 60, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Image CrossSectionImage = new Bitmap(60, 60, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             Graphics crossSectionGraphic = Graphics.FromImage(CrossSectionImage);
 
             crossSectionGraphic.Clear(Color.Transparent);
