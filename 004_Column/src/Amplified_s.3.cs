@@ -233,8 +233,8 @@ namespace Column
                     }
                     // Only the sway (lateral) part of M2 is magnified; the gravity part is added
                     // at face value.
-                    Mcx[l, j] = Math.Abs(M2x_ns[l] + delta_sx[l, j] * M2x_s[l, j]);
-                    Mcy[l, j] = Math.Abs(M2y_ns[l] + delta_sy[l, j] * M2y_s[l, j]);
+                    Mcx[l, j] = Math.Abs((Math.Abs(botMxGravity[l] + botMxLateral[l, j]) > Math.Abs(topMxGravity[l] + topMxLateral[l, j]) ? botMxGravity[l] : topMxGravity[l]) + delta_sx[l, j] * M2x_s[l, j]);
+                    Mcy[l, j] = Math.Abs((Math.Abs(botMyGravity[l] + botMyLateral[l, j]) > Math.Abs(topMyGravity[l] + topMyLateral[l, j]) ? botMyGravity[l] : topMyGravity[l]) + delta_sy[l, j] * M2y_s[l, j]);
                     // Governing moment is the vector sum of the X and Y magnified moments. McStep
                     // keeps only the lateral case j of the largest value, not which combination
                     // produced it.
