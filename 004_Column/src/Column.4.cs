@@ -479,6 +479,8 @@ namespace Column
             font2.Dispose();
             font3.Dispose();
             font4.Dispose();
+            graphics.Dispose();
+            graphics2.Dispose();
         }
     }
 }

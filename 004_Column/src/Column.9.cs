@@ -83,6 +83,7 @@ namespace Column
         {
             var graphics = panel_Condensed.CreateGraphics();
             _condensedService.Condensed(_columnModel, graphics, panel_Condensed.AutoScrollPosition.X, panel_Condensed.AutoScrollPosition.Y, currentDPI);
+            graphics.Dispose();
 
             if (_columnModel.Loads.PreCombined == "y") //Pre-combined
             {
@@ -200,6 +201,7 @@ namespace Column
             var graphics = panel_Detailed.CreateGraphics();
             _detailedService.Detailed(_columnModel, graphics, panel_Detailed.AutoScrollPosition.X, panel_Detailed.AutoScrollPosition.Y,
                 currentDPI, controllingComb, ref minPage1);
+            graphics.Dispose();
             panel_Detailed.AutoScrollMinSize = new Size(panel_Detailed.AutoScrollMinSize.Width, Math.Max(panel_Detailed.AutoScrollMinSize.Height, minPage1));
         }
         /// <summary>
@@ -261,6 +263,12 @@ namespace Column
                 0, 0,
                 _columnModel.GraphImages.GraphImage5a.Width,
                 _columnModel.GraphImages.GraphImage5a.Height);
+            graphics1.Dispose();
+            graphics2.Dispose();
+            graphics3.Dispose();
+            graphics4.Dispose();
+            graphics5.Dispose();
+            graphics5a.Dispose();
         }
         /// <summary>
         /// Order matters here. Input is read first. The redo file is then written so the first
