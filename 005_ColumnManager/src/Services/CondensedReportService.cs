@@ -612,20 +612,20 @@ namespace ColumnManager.Services
 
                                 e.Graphics.DrawString(_columnModel.Amplified_s_single.Delta_Y.ToString("F2"), font_0, Brushes.Blue, 350, 300, format_0);
 
-                                // This biaxial branch reads step column 0 rather than McStep for
-                                // δsx and Mcx, unlike the uniaxial branch above.
-                                if (_columnModel.Amplified_s.Delta_sx[1, 0] > 1.5)
+                                // This biaxial branch reads the McStep column for δsx and Mcx,
+                                // like the uniaxial branch above.
+                                if (_columnModel.Amplified_s.Delta_sx[1, _columnModel.Amplified_ns.McStep] > 1.5)
                                 {
-                                    e.Graphics.DrawString(_columnModel.Amplified_s.Delta_sx[1, 0].ToString("F2") + "  >  1.5 ", font_0, Brushes.Black, 295, 320);
+                                    e.Graphics.DrawString(_columnModel.Amplified_s.Delta_sx[1, _columnModel.Amplified_ns.McStep].ToString("F2") + "  >  1.5 ", font_0, Brushes.Black, 295, 320);
                                     e.Graphics.DrawString("NG", font_0, Brushes.Red, 380, 320);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString(_columnModel.Amplified_s.Delta_sx[1, 0].ToString("F2") + "  <  1.5 ", font_0, Brushes.Black, 295, 320);
+                                    e.Graphics.DrawString(_columnModel.Amplified_s.Delta_sx[1, _columnModel.Amplified_ns.McStep].ToString("F2") + "  <  1.5 ", font_0, Brushes.Black, 295, 320);
                                     e.Graphics.DrawString("OK", font_0, Brushes.Green, 380, 320);
                                 }
 
-                                e.Graphics.DrawString(_columnModel.Amplified_ns.Mcx[1, 0].ToString("F1"), font_0, Brushes.Black, 350, 340, format_0);
+                                e.Graphics.DrawString(_columnModel.Amplified_ns.Mcx[1, _columnModel.Amplified_ns.McStep].ToString("F1"), font_0, Brushes.Black, 350, 340, format_0);
 
                                 if (_columnModel.Amplified_s.McM2x[1] > 1.4)
                                 {
@@ -640,10 +640,9 @@ namespace ColumnManager.Services
 
                                 e.Graphics.DrawString(_columnModel.Amplified_s_single.Delta_X.ToString("F2"), font_0, Brushes.Blue, 350, 380, format_0);
 
-                                // The test reads column 0 while the printed value reads McStep, so
-                                // the number shown and the OK/NG mark can come from different
-                                // steps.
-                                if (_columnModel.Amplified_s.Delta_sy[1, 0] > 1.5)
+                                // The test and the printed value both read McStep, so the number
+                                // shown and the OK/NG mark come from the same step.
+                                if (_columnModel.Amplified_s.Delta_sy[1, _columnModel.Amplified_ns.McStep] > 1.5)
                                 {
                                     e.Graphics.DrawString(_columnModel.Amplified_s.Delta_sy[1, _columnModel.Amplified_ns.McStep].ToString("F2") + "  >  1.5 ", font_0, Brushes.Black, 295, 400);
                                     e.Graphics.DrawString("NG", font_0, Brushes.Red, 380, 400);
@@ -654,7 +653,7 @@ namespace ColumnManager.Services
                                     e.Graphics.DrawString("OK", font_0, Brushes.Green, 380, 400);
                                 }
 
-                                e.Graphics.DrawString(_columnModel.Amplified_ns.Mcy[1, 0].ToString("F1"), font_0, Brushes.Black, 350, 420, format_0);
+                                e.Graphics.DrawString(_columnModel.Amplified_ns.Mcy[1, _columnModel.Amplified_ns.McStep].ToString("F1"), font_0, Brushes.Black, 350, 420, format_0);
 
                                 if (_columnModel.Amplified_s.McM2y[1] > 1.4)
                                 {
@@ -688,8 +687,8 @@ namespace ColumnManager.Services
                                 e.Graphics.DrawString("Mcy / M2 Moment Ratio  .....", font_0, Brushes.Black, 100, 420);
 
                                 e.Graphics.DrawString(_columnModel.Amplified_s_single.Sigma_PuPcX.ToString("F2"), font_0, Brushes.Blue, 350, 280, format_0);
-                                e.Graphics.DrawString(_columnModel.Amplified_s.Delta_sx[1, 0].ToString("F2"), font_0, Brushes.Black, 350, 300, format_0);
-                                e.Graphics.DrawString(_columnModel.Amplified_ns.Mcx[1, 0].ToString("F1"), font_0, Brushes.Black, 350, 320, format_0);
+                                e.Graphics.DrawString(_columnModel.Amplified_s.Delta_sx[1, _columnModel.Amplified_ns.McStep].ToString("F2"), font_0, Brushes.Black, 350, 300, format_0);
+                                e.Graphics.DrawString(_columnModel.Amplified_ns.Mcx[1, _columnModel.Amplified_ns.McStep].ToString("F1"), font_0, Brushes.Black, 350, 320, format_0);
 
                                 if (_columnModel.Amplified_s.McM2x[1] > 1.4)
                                 {
@@ -703,7 +702,7 @@ namespace ColumnManager.Services
                                 }
 
                                 e.Graphics.DrawString(_columnModel.Amplified_s_single.Sigma_PuPcY.ToString("F2"), font_0, Brushes.Blue, 350, 360, format_0);
-                                e.Graphics.DrawString(_columnModel.Amplified_s.Delta_sy[1, 0].ToString("F2"), font_0, Brushes.Black, 350, 380, format_0);
+                                e.Graphics.DrawString(_columnModel.Amplified_s.Delta_sy[1, _columnModel.Amplified_ns.McStep].ToString("F2"), font_0, Brushes.Black, 350, 380, format_0);
                                 e.Graphics.DrawString(_columnModel.Amplified_ns.Mcy[1, _columnModel.Amplified_ns.McStep].ToString("F1"), font_0, Brushes.Black, 350, 400, format_0);
 
                                 if (_columnModel.Amplified_s.McM2y[1] > 1.4)
@@ -2003,11 +2002,11 @@ namespace ColumnManager.Services
                 e.Graphics.TranslateTransform(45, 0);
                 e.Graphics.DrawString("Mu/ϕMn", font_0, Brushes.DarkRed, 710, 240, format_0);
                 e.Graphics.DrawString("Ratio", font_0, Brushes.DarkRed, 710, 256, format_0);
-                // The pre-combined ratio and NG test on this page use Mcx alone, while Page1 uses
-                // Mu, so a biaxial user load is checked only about x here.
-                e.Graphics.DrawString((_columnModel.Amplified_ns.Mcx[1, _columnModel.Amplified_ns.McStep] / (_columnModel.OutputVariables.Mn_atPu[1] * _columnModel.OutputVariables.Phi_atPu[1])).ToString("F2"), font_0, Brushes.Black, 710, 280, format_0);
+                // The pre-combined ratio and NG test on this page use Mu, as Page1 does, so a
+                // biaxial user load is checked with the combined moment.
+                e.Graphics.DrawString((_columnModel.OutputVariables.Mu[1] / (_columnModel.OutputVariables.Mn_atPu[1] * _columnModel.OutputVariables.Phi_atPu[1])).ToString("F2"), font_0, Brushes.Black, 710, 280, format_0);
 
-                if ((_columnModel.Amplified_ns.Mcx[1, _columnModel.Amplified_ns.McStep] / _columnModel.OutputVariables.Phi_atPu[1]) > _columnModel.OutputVariables.Mn_atPu[1])
+                if ((_columnModel.OutputVariables.Mu[1] / _columnModel.OutputVariables.Phi_atPu[1]) > _columnModel.OutputVariables.Mn_atPu[1])
                 {
                     e.Graphics.DrawString("NG", font_0, Brushes.Red, 735, 280);
                 }
