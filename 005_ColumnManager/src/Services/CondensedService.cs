@@ -1580,6 +1580,14 @@ namespace ColumnManager.Services
             // Leaves the Graphics with an identity transform for the caller.
             detail.ResetTransform();
 
+            right.Dispose();
+            center.Dispose();
+            fontBasic.Dispose();
+            fontHead1.Dispose();
+            fontItalic.Dispose();
+            fontSmall2.Dispose();
+            blueRedPen.Dispose();
+
         }
 
     }
