@@ -521,6 +521,12 @@ namespace Interaction
                 if (BoundaryLength == 0)
                 {
                     double halfWidth = WallThickness / 2;
+                    int n = Math.Max(120, Math.Max(VertBarCount, 2 * (VertBarCountTop + VertBarCountRight)));
+                    barXCoord = new double[n];
+                    barYCoord = new double[n];
+                    barXCoordTransformed = new double[n];
+                    barYCoordTransformed = new double[n];
+                    dSteel = new double[n];
                     double halfTotalHeight = WallLength * UnitDivider / 2;
                     for (int i = 0; i < VertBarCountTop; i++)
                     {
@@ -677,6 +683,7 @@ namespace Interaction
                     dSteel[7] = TotalHeight - TopContDPrime[Span];
                     DPrime = TopContDPrime[Span];
                 }
+                DSteelMax = TotalHeight - DPrime;
             }
         }
         /// <summary>
@@ -707,7 +714,7 @@ namespace Interaction
             {
                 CTop = WallLength * UnitDivider / 2;
                 T = WallLength * UnitDivider / 100;
-                DSteelMax = 2 * CTop - DPrime;
+                DSteelMax = BoundaryLength == 0 ? 2 * CTop - DPrime : 2 * CTop - DPrimeBoundary;
             }
             else
             {
