@@ -483,9 +483,18 @@ namespace OneWaySlab
                 else maxSpacing = Math.Min(45.0, _oneWaySlabModel.Geometry.SlabThickness * 3);
                 // The floor is applied first, and the text is parsed again for the ceiling. Both
                 // checks then test what the box finally shows.
-                if (double.Parse(textBox_bottomCenterBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0) textBox_bottomCenterBarSpacing.Text = 1.0.ToString("F1");
-                if (double.Parse(textBox_bottomCenterBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxSpacing)
-                    textBox_bottomCenterBarSpacing.Text = maxSpacing.ToString("F1");
+                try
+                {
+                    if (double.Parse(textBox_bottomCenterBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0) textBox_bottomCenterBarSpacing.Text = 1.0.ToString("F1");
+                    if (double.Parse(textBox_bottomCenterBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxSpacing)
+                        textBox_bottomCenterBarSpacing.Text = maxSpacing.ToString("F1");
+                }
+                catch (FormatException)
+                {
+                    CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");
+                    textBox_bottomCenterBarSpacing.Focus();
+                    return;
+                }
 
                 Refreshing();
 
@@ -508,6 +517,8 @@ namespace OneWaySlab
         {
             try
             {
+                if (e.KeyChar == '.' || e.KeyChar == ',')
+                    e.KeyChar = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
                 if (!Char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != 46 && e.KeyChar != ',')
                     e.Handled = true;
                 if (e.KeyChar == 13)
@@ -544,9 +555,18 @@ namespace OneWaySlab
                 double maxSpacing;
                 if (_oneWaySlabModel.UnitsVariables.Units == "us") maxSpacing = Math.Min(18.0, _oneWaySlabModel.Geometry.SlabThickness * 3);
                 else maxSpacing = Math.Min(45.0, _oneWaySlabModel.Geometry.SlabThickness * 3);
-                if (double.Parse(textBox_bottomContBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0) textBox_bottomContBarSpacing.Text = 1.0.ToString("F1");
-                if (double.Parse(textBox_bottomContBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxSpacing)
-                    textBox_bottomContBarSpacing.Text = maxSpacing.ToString("F1");
+                try
+                {
+                    if (double.Parse(textBox_bottomContBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0) textBox_bottomContBarSpacing.Text = 1.0.ToString("F1");
+                    if (double.Parse(textBox_bottomContBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxSpacing)
+                        textBox_bottomContBarSpacing.Text = maxSpacing.ToString("F1");
+                }
+                catch (FormatException)
+                {
+                    CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");
+                    textBox_bottomContBarSpacing.Focus();
+                    return;
+                }
 
                 Refreshing();
 
@@ -568,6 +588,8 @@ namespace OneWaySlab
         {
             try
             {
+                if (e.KeyChar == '.' || e.KeyChar == ',')
+                    e.KeyChar = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
                 if (!Char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != 46 && e.KeyChar != ',')
                     e.Handled = true;
                 if (e.KeyChar == 13)
@@ -603,9 +625,18 @@ namespace OneWaySlab
                 double maxSpacing;
                 if (_oneWaySlabModel.UnitsVariables.Units == "us") maxSpacing = Math.Min(18.0, _oneWaySlabModel.Geometry.SlabThickness * 3);
                 else maxSpacing = Math.Min(45.0, _oneWaySlabModel.Geometry.SlabThickness * 3);
-                if (double.Parse(textBox_topLeftBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0) textBox_topLeftBarSpacing.Text = 1.0.ToString("F1");
-                if (double.Parse(textBox_topLeftBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxSpacing)
-                    textBox_topLeftBarSpacing.Text = maxSpacing.ToString("F1");
+                try
+                {
+                    if (double.Parse(textBox_topLeftBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0) textBox_topLeftBarSpacing.Text = 1.0.ToString("F1");
+                    if (double.Parse(textBox_topLeftBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxSpacing)
+                        textBox_topLeftBarSpacing.Text = maxSpacing.ToString("F1");
+                }
+                catch (FormatException)
+                {
+                    CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");
+                    textBox_topLeftBarSpacing.Focus();
+                    return;
+                }
 
                 Refreshing();
 
@@ -627,6 +658,8 @@ namespace OneWaySlab
         {
             try
             {
+                if (e.KeyChar == '.' || e.KeyChar == ',')
+                    e.KeyChar = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
                 if (!Char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != 46 && e.KeyChar != ',')
                     e.Handled = true;
                 if (e.KeyChar == 13)
@@ -662,9 +695,18 @@ namespace OneWaySlab
                 double maxSpacing;
                 if (_oneWaySlabModel.UnitsVariables.Units == "us") maxSpacing = Math.Min(18.0, _oneWaySlabModel.Geometry.SlabThickness * 3);
                 else maxSpacing = Math.Min(45.0, _oneWaySlabModel.Geometry.SlabThickness * 3);
-                if (double.Parse(textBox_topRightBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0) textBox_topRightBarSpacing.Text = 1.0.ToString("F1");
-                if (double.Parse(textBox_topRightBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxSpacing)
-                    textBox_topRightBarSpacing.Text = maxSpacing.ToString("F1");
+                try
+                {
+                    if (double.Parse(textBox_topRightBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0) textBox_topRightBarSpacing.Text = 1.0.ToString("F1");
+                    if (double.Parse(textBox_topRightBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxSpacing)
+                        textBox_topRightBarSpacing.Text = maxSpacing.ToString("F1");
+                }
+                catch (FormatException)
+                {
+                    CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");
+                    textBox_topRightBarSpacing.Focus();
+                    return;
+                }
 
                 Refreshing();
 
@@ -686,6 +728,8 @@ namespace OneWaySlab
         {
             try
             {
+                if (e.KeyChar == '.' || e.KeyChar == ',')
+                    e.KeyChar = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
                 if (!Char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != 46 && e.KeyChar != ',')
                     e.Handled = true;
                 if (e.KeyChar == 13)
