@@ -79,14 +79,23 @@ namespace OneWaySlab
 
                 // The text is parsed again after the lower clamp so the upper check sees any value
                 // already rewritten to 1.0.
-                if (Double.Parse(textBox_transverseBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0)
+                try
                 {
-                    textBox_transverseBarSpacing.Text = (1.0).ToString("F1");
-                }
+                    if (Double.Parse(textBox_transverseBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < 1.0)
+                    {
+                        textBox_transverseBarSpacing.Text = (1.0).ToString("F1");
+                    }
 
-                if (Double.Parse(textBox_transverseBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxVal)
+                    if (Double.Parse(textBox_transverseBarSpacing.Text, NumberStyles.Number, CultureInfo.CurrentCulture) > maxVal)
+                    {
+                        textBox_transverseBarSpacing.Text = maxVal.ToString("F1");
+                    }
+                }
+                catch (FormatException)
                 {
-                    textBox_transverseBarSpacing.Text = maxVal.ToString("F1");
+                    CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");
+                    textBox_transverseBarSpacing.Focus();
+                    return;
                 }
 
                 // The refresh runs before SaveUndo so the undo step captures the state after the
@@ -108,6 +117,11 @@ namespace OneWaySlab
         {
             try
             {
+                if (e.KeyChar == '.' || e.KeyChar == ',')
+                {
+                    e.KeyChar = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
+                }
+
                 // Only digits, backspace and both decimal separators get through, so pasted or
                 // mixed text can still reach Parse and raise FormatException.
                 if (!Char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != '.' && e.KeyChar != ',')
