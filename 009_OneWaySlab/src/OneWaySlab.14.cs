@@ -94,8 +94,8 @@ namespace OneWaySlab
         /// <summary>
         /// Reads the form into the model, recalculates, and shows the results in every view. Does
         /// nothing while the form is loading, and stores the inputs only while a span in use has
-        /// no length. A box that is not a number throws FormatException for the calling handler
-        /// to report.
+        /// no length. A box that is not a number stops it with the "Please enter a valid number"
+        /// message.
         /// </summary>
         public void Refreshing()
         {
@@ -106,7 +106,16 @@ namespace OneWaySlab
 
             if (loadEvent == "n")
             {
-                AssignValues();
+                // A field that does not parse stops the refresh with the message.
+                try
+                {
+                    AssignValues();
+                }
+                catch (FormatException)
+                {
+                    CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");
+                    return;
+                }
                 // A segment without length has no stiffness yet (a support or cantilever just
                 // added, before its length is entered): the results wait for it.
                 Geometry geometry = _oneWaySlabModel.Geometry;

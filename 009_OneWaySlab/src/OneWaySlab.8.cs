@@ -441,6 +441,7 @@ public partial class OneWaySlab : Form
 				if (_oneWaySlabModel.GlobalVariables.Demo == "n")
 				{
 					printDocument.PrinterSettings.PrinterName = printerName;
+					printDocument.PrinterSettings.PrintToFile = false;
 					// A printer whose name contains "pdf" in any case is sent to a file named
 					// after the calculation with invalid characters replaced, e.g.
 					// "Slab1_Condensed.pdf" in the selected folder.
@@ -450,6 +451,7 @@ public partial class OneWaySlab : Form
 						printDocument.PrinterSettings.PrintFileName = selectedPath + "\\" + calculationResult.calcName.GetInvalidCharReplaced() + "_Condensed.pdf";
 					}
 					printDocument.Print();
+					printDocument.PrinterSettings.PrintToFile = false;
 				}
 			}
 			catch (InvalidPrinterException ex)
@@ -464,12 +466,14 @@ public partial class OneWaySlab : Form
 			if (_oneWaySlabModel.GlobalVariables.Demo == "n")
 			{
 				printDocument1.PrinterSettings.PrinterName = printerName;
+				printDocument1.PrinterSettings.PrintToFile = false;
 				if (printerName.ToLower().Contains("pdf"))
 				{
 					printDocument1.PrinterSettings.PrintToFile = true;
 					printDocument1.PrinterSettings.PrintFileName = selectedPath + "\\" + calculationResult.calcName.GetInvalidCharReplaced() + "_Detailed.pdf";
 				}
 				printDocument1.Print();
+				printDocument1.PrinterSettings.PrintToFile = false;
 			}
 		}
 		catch (InvalidPrinterException ex2)
