@@ -236,7 +236,7 @@ namespace OneWaySlabManager.Services
                     _oneWaySlabModel.OutputVariables.M_Support[(_oneWaySlabModel.Geometry.NumberOfSupports), j] = 0;
                     for (int k = 0; k < list.Count; k++)
                     {
-                        if ((_oneWaySlabModel.OutputVariables.XPoint[k, 1] > (_oneWaySlabModel.Geometry.SpanLength[1] / 2)) && (_oneWaySlabModel.OutputVariables.M_Support[(_oneWaySlabModel.Geometry.NumberOfSupports), j] > Math.Min(0, _oneWaySlabModel.OutputVariables.M[k, j, (_oneWaySlabModel.Geometry.NumberOfSupports - 1)])))
+                        if ((_oneWaySlabModel.OutputVariables.XPoint[k, (_oneWaySlabModel.Geometry.NumberOfSupports - 1)] > (_oneWaySlabModel.Geometry.SpanLength[(_oneWaySlabModel.Geometry.NumberOfSupports - 1)] / 2)) && (_oneWaySlabModel.OutputVariables.M_Support[(_oneWaySlabModel.Geometry.NumberOfSupports), j] > Math.Min(0, _oneWaySlabModel.OutputVariables.M[k, j, (_oneWaySlabModel.Geometry.NumberOfSupports - 1)])))
                         {
                             _oneWaySlabModel.OutputVariables.M_Support[(_oneWaySlabModel.Geometry.NumberOfSupports), j] = Math.Min(0, _oneWaySlabModel.OutputVariables.M[k, j, (_oneWaySlabModel.Geometry.NumberOfSupports - 1)]);
                         }
@@ -417,9 +417,8 @@ namespace OneWaySlabManager.Services
 
                 // Positive steel uses the average of the bottom continuous and bottom centre
                 // covers as d'. For example, covers of 40 and 50 give a depth of h − 45. Its
-                // moment is taken at J_MmaxPos, the combination that governed over all spans so
-                // far.
-                _oneWaySlabModel.OutputVariables.AsReqPos[i] = reinf.BendingAs(_oneWaySlabModel.OutputVariables.Mu_MaxPos[_oneWaySlabModel.OutputVariables.J_MmaxPos, i], _oneWaySlabModel.Geometry.SlabWidth, _oneWaySlabModel.Geometry.SlabThickness - ((_oneWaySlabModel.Reinforcement.BottomContDPrime[1] + _oneWaySlabModel.Reinforcement.BottomCenterDPrime[1]) / 2), _oneWaySlabModel.Materials.Fc, _oneWaySlabModel.Materials.Fy);
+                // moment is the largest positive moment of any combination in this span.
+                _oneWaySlabModel.OutputVariables.AsReqPos[i] = reinf.BendingAs(MaxPosMomentOfSpan(_oneWaySlabModel, i), _oneWaySlabModel.Geometry.SlabWidth, _oneWaySlabModel.Geometry.SlabThickness - ((_oneWaySlabModel.Reinforcement.BottomContDPrime[1] + _oneWaySlabModel.Reinforcement.BottomCenterDPrime[1]) / 2), _oneWaySlabModel.Materials.Fc, _oneWaySlabModel.Materials.Fy);
                 // Negative steel depth averages the top continuous and top right covers. The
                 // moment is taken at the combination J_MmaxNeg found so far.
                 _oneWaySlabModel.OutputVariables.AsReqNeg[i] = reinf.BendingAs(Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[i, _oneWaySlabModel.OutputVariables.J_MmaxNeg]), _oneWaySlabModel.Geometry.SlabWidth, _oneWaySlabModel.Geometry.SlabThickness - ((_oneWaySlabModel.Reinforcement.TopContDPrime[1] + _oneWaySlabModel.Reinforcement.TopRightDPrime[1]) / 2), _oneWaySlabModel.Materials.Fc, _oneWaySlabModel.Materials.Fy);
@@ -563,12 +562,22 @@ namespace OneWaySlabManager.Services
                     }
                 }
 
-                // The widest of these bar spacings over Smax gives the usage ratio, and values
-                // above 1 exceed the limit. The 0.1 floor keeps a zero or negative Smax from
-                // dividing by zero.
-                _oneWaySlabModel.Calculations.SmaxRatio[i] = Math.Max(Math.Max(Math.Max(_oneWaySlabModel.Reinforcement.TopLeftBarSpacing[i], _oneWaySlabModel.Reinforcement.TopRightBarSpacing[i]), _oneWaySlabModel.Reinforcement.BottomContBarSpacing[i]), _oneWaySlabModel.Reinforcement.TransverseBarSpacing[i]) / Math.Max(0.1, _oneWaySlabModel.Calculations.Smax[i]);
+                // The widest of these bar spacings (bottom centre bars only where added) over
+                // Smax gives the usage ratio, and values above 1 exceed the limit. The 0.1 floor
+                // keeps a zero or negative Smax from dividing by zero.
+                _oneWaySlabModel.Calculations.SmaxRatio[i] = Math.Max(Math.Max(Math.Max(Math.Max(_oneWaySlabModel.Reinforcement.TopLeftBarSpacing[i], _oneWaySlabModel.Reinforcement.TopRightBarSpacing[i]), _oneWaySlabModel.Reinforcement.BottomContBarSpacing[i]), _oneWaySlabModel.Reinforcement.AddBottomCenterBars[i] ? _oneWaySlabModel.Reinforcement.BottomCenterBarSpacing[i] : 0), _oneWaySlabModel.Reinforcement.TransverseBarSpacing[i]) / Math.Max(0.1, _oneWaySlabModel.Calculations.Smax[i]);
                 if (maximumSmaxRatio < _oneWaySlabModel.Calculations.SmaxRatio[i] && _oneWaySlabModel.Geometry.SpanLength[i] > 0) { maximumSmaxRatio = _oneWaySlabModel.Calculations.SmaxRatio[i]; _oneWaySlabModel.Calculations.SmaxIndex = i; }
             }
+        }
+
+        private static double MaxPosMomentOfSpan(OneWaySlabModel _oneWaySlabModel, int i)
+        {
+            double max = 0;
+            for (int j = 1; j < 13; j++)
+            {
+                max = Math.Max(max, _oneWaySlabModel.OutputVariables.Mu_MaxPos[j, i]);
+            }
+            return max;
         }
 
     }
