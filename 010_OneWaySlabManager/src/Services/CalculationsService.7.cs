@@ -1012,10 +1012,10 @@ namespace OneWaySlabManager.Services
                         _oneWaySlabModel.OutputVariables.Deflection[7, 6] -= _oneWaySlabModel.OutputVariables.Deflection[1, 6];
                     }
 
-                    // The long-term multiplier on the left cantilever in this branch is the
-                    // constant 2, applied to dead plus sustained increment. Lambda is not read
-                    // here. The pre-combined branch reads Lambda[6] instead.
-                    _oneWaySlabModel.OutputVariables.Deflection[8, 6] = _oneWaySlabModel.OutputVariables.Deflection[2, 6] + 2 * (_oneWaySlabModel.OutputVariables.Deflection[1, 6] + _oneWaySlabModel.OutputVariables.Deflection[7, 6]);
+                    // The long-term multiplier on the left cantilever in this branch is
+                    // Lambda[6], applied to dead plus sustained increment, as in the
+                    // pre-combined branch.
+                    _oneWaySlabModel.OutputVariables.Deflection[8, 6] = _oneWaySlabModel.OutputVariables.Deflection[2, 6] + _oneWaySlabModel.OutputVariables.Lambda[6] * (_oneWaySlabModel.OutputVariables.Deflection[1, 6] + _oneWaySlabModel.OutputVariables.Deflection[7, 6]);
                 }
 
                 // Only "y" computes the right cantilever. Otherwise column 7 stays zero.
@@ -1134,9 +1134,9 @@ namespace OneWaySlabManager.Services
                         _oneWaySlabModel.OutputVariables.Deflection[7, 7] -= _oneWaySlabModel.OutputVariables.Deflection[1, 7];
                     }
 
-                    // The right cantilever in this branch uses the same constant multiplier of 2
-                    // on dead plus sustained increment. The pre-combined branch reads Lambda[7].
-                    _oneWaySlabModel.OutputVariables.Deflection[8, 7] = _oneWaySlabModel.OutputVariables.Deflection[2, 7] + 2 * (_oneWaySlabModel.OutputVariables.Deflection[1, 7] + _oneWaySlabModel.OutputVariables.Deflection[7, 7]);
+                    // The right cantilever in this branch uses Lambda[7] on dead plus sustained
+                    // increment, as the pre-combined branch does.
+                    _oneWaySlabModel.OutputVariables.Deflection[8, 7] = _oneWaySlabModel.OutputVariables.Deflection[2, 7] + _oneWaySlabModel.OutputVariables.Lambda[7] * (_oneWaySlabModel.OutputVariables.Deflection[1, 7] + _oneWaySlabModel.OutputVariables.Deflection[7, 7]);
                 }
             }
             else
@@ -1159,7 +1159,7 @@ namespace OneWaySlabManager.Services
                 {
                     if (_oneWaySlabModel.UnitsVariables.Units == "us")
                     {
-                        _oneWaySlabModel.OutputVariables.Deflection[1, i] = ((_oneWaySlabModel.Loads.DeadPercent / 100) * _oneWaySlabModel.OutputVariables.MaxDelta[1, i] / (_oneWaySlabModel.OutputVariables.Ec * _oneWaySlabModel.OutputVariables.IeffAvgDead[i] / 144)) * 12;
+                        _oneWaySlabModel.OutputVariables.Deflection[1, i] = ((_oneWaySlabModel.Loads.DeadPercent / 100) * _oneWaySlabModel.OutputVariables.MaxDelta[1, i] / (_oneWaySlabModel.OutputVariables.Ec * _oneWaySlabModel.OutputVariables.IeffAvgDead[i] / 144)) * _oneWaySlabModel.Loads.DeflectionFactor * 12;
                     }
                     else if (_oneWaySlabModel.UnitsVariables.Units == "si")
                     {
@@ -1227,7 +1227,7 @@ namespace OneWaySlabManager.Services
                         // A single stored rotation, SlopeLeft[1, 1, 1], stands for the combined
                         // load. It is scaled together with the tip bending by each share.
                         _oneWaySlabModel.OutputVariables.Deflection[1, 6] = ((_oneWaySlabModel.Loads.DeadPercent / 100) * (_oneWaySlabModel.OutputVariables.MaxDelta[1, 6] +
-                                                                    _oneWaySlabModel.OutputVariables.SlopeLeft[1, 1, 1] * _oneWaySlabModel.Geometry.SpanLength[6]) / (_oneWaySlabModel.OutputVariables.Ec * _oneWaySlabModel.OutputVariables.IeffAvgDead[6] / 144)) * 12;
+                                                                    _oneWaySlabModel.OutputVariables.SlopeLeft[1, 1, 1] * _oneWaySlabModel.Geometry.SpanLength[6]) / (_oneWaySlabModel.OutputVariables.Ec * _oneWaySlabModel.OutputVariables.IeffAvgDead[6] / 144)) * _oneWaySlabModel.Loads.DeflectionFactor * 12;
                     }
                     else if (_oneWaySlabModel.UnitsVariables.Units == "si")
                     {
@@ -1245,7 +1245,7 @@ namespace OneWaySlabManager.Services
                     if (_oneWaySlabModel.UnitsVariables.Units == "us")
                     {
                         _oneWaySlabModel.OutputVariables.Deflection[2, 6] = (((_oneWaySlabModel.Loads.DeadPercent + _oneWaySlabModel.Loads.LivePercent) / 100) * (_oneWaySlabModel.OutputVariables.MaxDelta[1, 6] +
-                                                                    (_oneWaySlabModel.OutputVariables.SlopeLeft[1, 1, 1] * _oneWaySlabModel.Geometry.SpanLength[6])) / (_oneWaySlabModel.OutputVariables.Ec * _oneWaySlabModel.OutputVariables.IeffAvgDeadPlusLive[6] / 144)) * 12;
+                                                                    (_oneWaySlabModel.OutputVariables.SlopeLeft[1, 1, 1] * _oneWaySlabModel.Geometry.SpanLength[6])) / (_oneWaySlabModel.OutputVariables.Ec * _oneWaySlabModel.OutputVariables.IeffAvgDeadPlusLive[6] / 144)) * _oneWaySlabModel.Loads.DeflectionFactor * 12;
                         _oneWaySlabModel.OutputVariables.Deflection[2, 6] -= _oneWaySlabModel.OutputVariables.Deflection[1, 6];
                     }
                     else if (_oneWaySlabModel.UnitsVariables.Units == "si")
@@ -1297,7 +1297,7 @@ namespace OneWaySlabManager.Services
                         // The right cantilever subtracts the single combined rotation at the last
                         // span's right end before scaling.
                         _oneWaySlabModel.OutputVariables.Deflection[1, 7] = ((_oneWaySlabModel.Loads.DeadPercent / 100) * (_oneWaySlabModel.OutputVariables.MaxDelta[1, 7] -
-                                                                    _oneWaySlabModel.OutputVariables.SlopeRight[1, 1, _oneWaySlabModel.Geometry.NumberOfSupports - 1] * _oneWaySlabModel.Geometry.SpanLength[7]) / (_oneWaySlabModel.OutputVariables.Ec * _oneWaySlabModel.OutputVariables.IeffAvgDead[7] / 144)) * 12;
+                                                                    _oneWaySlabModel.OutputVariables.SlopeRight[1, 1, _oneWaySlabModel.Geometry.NumberOfSupports - 1] * _oneWaySlabModel.Geometry.SpanLength[7]) / (_oneWaySlabModel.OutputVariables.Ec * _oneWaySlabModel.OutputVariables.IeffAvgDead[7] / 144)) * _oneWaySlabModel.Loads.DeflectionFactor * 12;
                     }
                     else if (_oneWaySlabModel.UnitsVariables.Units == "si")
                     {
@@ -1506,8 +1506,8 @@ namespace OneWaySlabManager.Services
             double InteriorRatioA, InteriorRatioB, InteriorRatioC, InteriorRatioD;
             double CantRatioA, CantRatioB, CantRatioC, CantRatioD;
             // The per-side cantilever ratios start at 0 because they are only filled when that
-            // cantilever exists in span-ratio mode. An absent side can then never win the Math.Max
-            // below.
+            // cantilever exists in span-ratio mode, except CantRightRatioC, which absolute mode
+            // sets for the side choice. An absent side can then never win the Math.Max below.
             double CantLeftRatioA = 0;
             double CantLeftRatioB = 0;
             double CantLeftRatioC = 0;
@@ -1561,6 +1561,7 @@ namespace OneWaySlabManager.Services
                 CantRatioB = Math.Max(_oneWaySlabModel.OutputVariables.Deflection[2, 6], _oneWaySlabModel.OutputVariables.Deflection[2, 7]) / _oneWaySlabModel.CriteriaVariables.AllowCantilever_delta_B;
                 CantRatioC = Math.Max(_oneWaySlabModel.OutputVariables.Deflection[8, 6], _oneWaySlabModel.OutputVariables.Deflection[8, 7]) / _oneWaySlabModel.CriteriaVariables.AllowCantilever_delta_C;
                 CantRatioD = Math.Max(_oneWaySlabModel.OutputVariables.Deflection[8, 6], _oneWaySlabModel.OutputVariables.Deflection[8, 7]) / _oneWaySlabModel.CriteriaVariables.AllowCantilever_delta_D;
+                CantRightRatioC = _oneWaySlabModel.OutputVariables.Deflection[8, 7] / _oneWaySlabModel.CriteriaVariables.AllowCantilever_delta_C;
             }
             else
             {
