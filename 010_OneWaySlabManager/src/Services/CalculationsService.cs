@@ -609,8 +609,10 @@ namespace OneWaySlabManager.Services
       for (int i = 1; i < 8; i++)
       {
         // Rho at all three zones comes from bottom steel (continuous plus added center bars) over
-        // b·d.
-        _oneWaySlabModel.OutputVariables.Rho_Left[i] = (_oneWaySlabModel.OutputVariables.Rho_Right[i] = (_oneWaySlabModel.OutputVariables.Rho_Center[i] = (_oneWaySlabModel.OutputVariables.BottomContAs[i] + _oneWaySlabModel.OutputVariables.BottomCenterAs[i]) / (_oneWaySlabModel.Geometry.SlabWidth * _oneWaySlabModel.OutputVariables.D)));
+        // b·d, except the cantilever support ratios set above from top steel.
+        _oneWaySlabModel.OutputVariables.Rho_Center[i] = (_oneWaySlabModel.OutputVariables.BottomContAs[i] + _oneWaySlabModel.OutputVariables.BottomCenterAs[i]) / (_oneWaySlabModel.Geometry.SlabWidth * _oneWaySlabModel.OutputVariables.D);
+        _oneWaySlabModel.OutputVariables.Rho_Left[i] = i == 7 ? _oneWaySlabModel.OutputVariables.Rho_Left[i] : _oneWaySlabModel.OutputVariables.Rho_Center[i];
+        _oneWaySlabModel.OutputVariables.Rho_Right[i] = i == 6 ? _oneWaySlabModel.OutputVariables.Rho_Right[i] : _oneWaySlabModel.OutputVariables.Rho_Center[i];
         if (_oneWaySlabModel.UnitsVariables.Units == "us")
         {
           if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
@@ -1329,11 +1331,13 @@ namespace OneWaySlabManager.Services
           }
           else if (_oneWaySlabModel.Calculations.VuLeft[i] - _oneWaySlabModel.OutputVariables.PhiV * vcAboveMin > _oneWaySlabModel.OutputVariables.PhiVsMax / 2.0)
           {
+            _oneWaySlabModel.OutputVariables.AvSMin[1, i] = _oneWaySlabModel.OutputVariables.AvS_Min;
             _oneWaySlabModel.OutputVariables.StirrupsMaxSpacingLeft[i] = Math.Truncate(Math.Min(30.0, _oneWaySlabModel.OutputVariables.D / 4.0));
             _oneWaySlabModel.OutputVariables.StirrupsMaxLegSpacingLeft[i] = Math.Truncate(Math.Min(30.0, _oneWaySlabModel.OutputVariables.D / 2.0));
           }
           else
           {
+            _oneWaySlabModel.OutputVariables.AvSMin[1, i] = _oneWaySlabModel.OutputVariables.AvS_Min;
             _oneWaySlabModel.OutputVariables.StirrupsMaxSpacingLeft[i] = Math.Truncate(Math.Min(60.0, _oneWaySlabModel.OutputVariables.D / 2.0));
             _oneWaySlabModel.OutputVariables.StirrupsMaxLegSpacingLeft[i] = Math.Truncate(Math.Min(60.0, _oneWaySlabModel.OutputVariables.D));
           }
