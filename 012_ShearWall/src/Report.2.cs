@@ -159,26 +159,26 @@ namespace ShearWall
                 }
                 else
                 {
-                    // In the biaxial layout the Vy fields are printed on the "My at Bottom" row at
-                    // y=340. The "Shear Vy" row at y=320 is left blank but still has its unit.
+                    // In the biaxial layout the Vy fields are printed on the "Shear Vy" row at
+                    // y=320. The "My at Bottom" and "My at Top" rows carry labels only.
                     e.Graphics.DrawString("My at Bottom  .............", font, Brushes.Black, 100, 340);
                     e.Graphics.DrawString("My at Top ...................", font, Brushes.Black, 100, 360);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), font, Brushes.Blue, 310, 280, f_Right);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Dead.ToString("F1"), font, Brushes.Blue, 310, 300, f_Right);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), font, Brushes.Blue, 310, 340, f_Right);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), font, Brushes.Blue, 310, 320, f_Right);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Live.ToString("F1"), font, Brushes.Blue, 387, 280, f_Right);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Live.ToString("F1"), font, Brushes.Blue, 387, 300, f_Right);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), font, Brushes.Blue, 387, 340, f_Right);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), font, Brushes.Blue, 387, 320, f_Right);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_RoofLive.ToString("F1"), font, Brushes.Blue, 465, 280, f_Right);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_RoofLive.ToString("F1"), font, Brushes.Blue, 465, 300, f_Right);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), font, Brushes.Blue, 465, 340, f_Right);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), font, Brushes.Blue, 465, 320, f_Right);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Snow.ToString("F1"), font, Brushes.Blue, 540, 280, f_Right);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Snow.ToString("F1"), font, Brushes.Blue, 540, 300, f_Right);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), font, Brushes.Blue, 540, 340, f_Right);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), font, Brushes.Blue, 540, 320, f_Right);
 
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.Kip, font, Brushes.Black, 720, 280);
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.K_ft, font, Brushes.Black, 720, 300);
@@ -892,10 +892,10 @@ namespace ShearWall
                 e.Graphics.TranslateTransform(45, 0);
                 e.Graphics.DrawString("Mu/ϕMn", font, Brushes.DarkRed, 710, 240, f_Center);
                 e.Graphics.DrawString("Ratio", font, Brushes.DarkRed, 710, 256, f_Center);
-                // In this branch the ratio and the OK/NG check read Mux at moment step 0, while
-                // the Mu cell above reads Mux at MomentStep.
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[1, 0] / (_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1])).ToString("F2"), font, Brushes.Black, 710, 280, f_Center);
-                if (_shearWallModel.OutputVariables.Mux[1, 0] / _shearWallModel.OutputVariables.Phi_atPu[1] > _shearWallModel.OutputVariables.Mn_atPu[1]) e.Graphics.DrawString("NG", font, Brushes.Red, 735, 280); else e.Graphics.DrawString("OK", font, Brushes.Green, 735, 280);
+                // In this branch the ratio and the OK/NG check read Mux at MomentStep, the same
+                // value as the Mu cell above.
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1])).ToString("F2"), font, Brushes.Black, 710, 280, f_Center);
+                if (_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[1] > _shearWallModel.OutputVariables.Mn_atPu[1]) e.Graphics.DrawString("NG", font, Brushes.Red, 735, 280); else e.Graphics.DrawString("OK", font, Brushes.Green, 735, 280);
             }
 
             e.Graphics.ResetTransform();
