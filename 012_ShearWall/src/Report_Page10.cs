@@ -264,19 +264,19 @@ namespace ShearWall
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), myFont, Brushes.Blue, 300, 280, rightAlignStringFormat);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Dead.ToString("F1"), myFont, Brushes.Blue, 300, 300, rightAlignStringFormat);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), myFont, Brushes.Blue, 300, 340, rightAlignStringFormat);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), myFont, Brushes.Blue, 300, 320, rightAlignStringFormat);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Live.ToString("F1"), myFont, Brushes.Blue, 377, 280, rightAlignStringFormat);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Live.ToString("F1"), myFont, Brushes.Blue, 377, 300, rightAlignStringFormat);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), myFont, Brushes.Blue, 377, 340, rightAlignStringFormat);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), myFont, Brushes.Blue, 377, 320, rightAlignStringFormat);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_RoofLive.ToString("F1"), myFont, Brushes.Blue, 455, 280, rightAlignStringFormat);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_RoofLive.ToString("F1"), myFont, Brushes.Blue, 455, 300, rightAlignStringFormat);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), myFont, Brushes.Blue, 455, 340, rightAlignStringFormat);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), myFont, Brushes.Blue, 455, 320, rightAlignStringFormat);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Snow.ToString("F1"), myFont, Brushes.Blue, 529, 280, rightAlignStringFormat);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Snow.ToString("F1"), myFont, Brushes.Blue, 529, 300, rightAlignStringFormat);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), myFont, Brushes.Blue, 529, 340, rightAlignStringFormat);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), myFont, Brushes.Blue, 529, 320, rightAlignStringFormat);
 
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.Kip, myFont, Brushes.Black, 705, 280);
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.K_ft, myFont, Brushes.Black, 705, 300);
