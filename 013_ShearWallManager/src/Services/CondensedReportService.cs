@@ -182,27 +182,27 @@ namespace ShearWallManager.Services
                 else
                 {
                     // In this branch the Mx and Vy values use columns about 20 to 120 to the left
-                    // of the uniaxial branch, and the Vy values are drawn on the My row at y 340.
+                    // of the uniaxial branch.
                     e.Graphics.DrawString("Moment My  ................", font1, Brushes.Black, 20, 340);
                     e.Graphics.DrawString("Shear Vx  ......................", font1, Brushes.Black, 20, 360);
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), font1, Brushes.Blue, 200, 280, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Dead.ToString("F1"), font1, Brushes.Blue, 200, 300, LeftAlign);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), font1, Brushes.Blue, 200, 340, LeftAlign);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), font1, Brushes.Blue, 200, 320, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Live.ToString("F1"), font1, Brushes.Blue, 257, 280, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Live.ToString("F1"), font1, Brushes.Blue, 257, 300, LeftAlign);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), font1, Brushes.Blue, 257, 340, LeftAlign);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), font1, Brushes.Blue, 257, 320, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.P_RoofLive.ToString("F1"), font1, Brushes.Blue, 315, 280, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_RoofLive.ToString("F1"), font1, Brushes.Blue, 315, 300, LeftAlign);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), font1, Brushes.Blue, 315, 340, LeftAlign);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), font1, Brushes.Blue, 315, 320, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Snow.ToString("F1"), font1, Brushes.Blue, 369, 280, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Snow.ToString("F1"), font1, Brushes.Blue, 369, 300, LeftAlign);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), font1, Brushes.Blue, 369, 340, LeftAlign);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), font1, Brushes.Blue, 369, 320, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.P_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), font1, Brushes.Blue, 423, 280, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), font1, Brushes.Blue, 423, 300, LeftAlign);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), font1, Brushes.Blue, 423, 340, LeftAlign);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), font1, Brushes.Blue, 423, 320, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.P_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), font1, Brushes.Blue, 480, 280, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), font1, Brushes.Blue, 480, 300, LeftAlign);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), font1, Brushes.Blue, 480, 340, LeftAlign);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), font1, Brushes.Blue, 480, 320, LeftAlign);
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.Kip, font1, Brushes.Black, 505, 280);
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.K_ft, font1, Brushes.Black, 505, 300);
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.Kip, font1, Brushes.Black, 505, 320);
@@ -459,10 +459,10 @@ namespace ShearWallManager.Services
                 e.Graphics.TranslateTransform(35, 0);
                 e.Graphics.DrawString("Mu/ϕMn", font1, Brushes.DarkRed, 605, 243, RightAlign);
                 e.Graphics.DrawString("Ratio", font1, Brushes.DarkRed, 605, 256, RightAlign);
-                // This ratio and the check below read Mux[0, 0], not Mux[0, MomentStep] as the Mu
+                // This ratio and the check below read Mux[0, MomentStep], as the Mu
                 // cell above does.
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[0, 0] / (_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0])).ToString("F2"), font1, Brushes.Black, 607, 280, RightAlign);
-                if (_shearWallModel.OutputVariables.Mux[0, 0] / _shearWallModel.OutputVariables.Phi_atPu[0] > _shearWallModel.OutputVariables.Mn_atPu[0])
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0])).ToString("F2"), font1, Brushes.Black, 607, 280, RightAlign);
+                if (_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[0] > _shearWallModel.OutputVariables.Mn_atPu[0])
                 {
                     e.Graphics.DrawString("NG", font1, Brushes.Red, 640, 280);
                 }
@@ -714,15 +714,14 @@ namespace ShearWallManager.Services
                         e.Graphics.DrawString("Steel Ratio  ρ = " + _shearWallModel.OutputVariables.BoundaryRho.ToString("F4") + "  <  2.8 / fy ,   Hoops Not Reqd", font1, Brushes.Black, 20, 60);
                     }
 
-                    // The SI limit uses 0.083 √f'c times Acv, scaled by 1/10. The label reads
-                    // 0.003 √f'c instead.
+                    // The SI limit uses 0.083 √f'c times Acv, scaled by 1/10.
                     if (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= 0.083 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 10)
                     {
-                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F0") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.003 √f'c  Acv ,   End Hooks Reqd", font1, Brushes.Black, 20, 80);
+                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F0") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.083 √f'c  Acv ,   End Hooks Reqd", font1, Brushes.Black, 20, 80);
                     }
                     else
                     {
-                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F0") + " " + _shearWallModel.UnitsVariables.Kip + "  <  0.003 √f'c  Acv ,   End Hooks Not Reqd", font1, Brushes.Black, 20, 80);
+                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F0") + " " + _shearWallModel.UnitsVariables.Kip + "  <  0.083 √f'c  Acv ,   End Hooks Not Reqd", font1, Brushes.Black, 20, 80);
                     }
                 }
                 else
@@ -736,8 +735,8 @@ namespace ShearWallManager.Services
                         e.Graphics.DrawString("Steel Ratio  ρ = " + _shearWallModel.OutputVariables.BoundaryRho.ToString("F4") + "  <  28 / fy ,   Hoops Not Reqd", font1, Brushes.Black, 20, 60);
                     }
 
-                    // The third unit set uses 0.27 √f'c times Acv, scaled by 1/100.
-                    if (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= 0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 100)
+                    // The third unit set uses 0.27 √f'c times Acv, scaled by 1/1000.
+                    if (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= 0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 1000)
                     {
                         e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.27 √f'c  Acv ,   End Hooks Reqd", font1, Brushes.Black, 20, 80);
                     }
