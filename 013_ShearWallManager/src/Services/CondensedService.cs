@@ -193,27 +193,27 @@ namespace ShearWallManager.Services
 
                     detail.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 280, f1);
                     detail.DrawString(_shearWallModel.Loads.BotMx_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 340, f1);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 320, f1);
 
                     detail.DrawString(_shearWallModel.Loads.P_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 280, f1);
                     detail.DrawString(_shearWallModel.Loads.BotMx_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 340, f1);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 320, f1);
 
                     detail.DrawString(_shearWallModel.Loads.P_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 280, f1);
                     detail.DrawString(_shearWallModel.Loads.BotMx_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 340, f1);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 320, f1);
 
                     detail.DrawString(_shearWallModel.Loads.P_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 280, f1);
                     detail.DrawString(_shearWallModel.Loads.BotMx_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 340, f1);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 320, f1);
 
                     detail.DrawString(_shearWallModel.Loads.P_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 280, f1);
                     detail.DrawString(_shearWallModel.Loads.BotMx_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 340, f1);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 320, f1);
 
                     detail.DrawString(_shearWallModel.Loads.P_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 280, f1);
                     detail.DrawString(_shearWallModel.Loads.BotMx_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 340, f1);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 320, f1);
 
                     detail.DrawString(_shearWallModel.UnitsVariables.Kip, regularFont, Brushes.Black, 505, 280);
                     detail.DrawString(_shearWallModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 505, 300);
@@ -467,8 +467,8 @@ namespace ShearWallManager.Services
                 detail.TranslateTransform(35, 0);
                 detail.DrawString("Mu/ϕMn", regularFont, Brushes.DarkRed, 515, 243, f);
                 detail.DrawString("Ratio", regularFont, Brushes.DarkRed, 515, 256, f);
-                detail.DrawString((_shearWallModel.OutputVariables.Mux[0, 0] / (_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0])).ToString("F2"), regularFont, Brushes.Black, 517, 280, f);
-                if (_shearWallModel.OutputVariables.Mux[0, 0] / _shearWallModel.OutputVariables.Phi_atPu[0] > _shearWallModel.OutputVariables.Mn_atPu[0])
+                detail.DrawString((_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0])).ToString("F2"), regularFont, Brushes.Black, 517, 280, f);
+                if (_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[0] > _shearWallModel.OutputVariables.Mn_atPu[0])
                 {
                     detail.DrawString("NG", regularFont, Brushes.Red, 540, 280);
                 }
@@ -705,11 +705,11 @@ namespace ShearWallManager.Services
                     // Vu equal to the limit counts as required, as in the other unit branches.
                     if (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= 0.083 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 10)
                     {
-                        detail.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F0") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.003 √f'c  Acv ,   End Hooks Reqd", regularFont, Brushes.Black, 20, 80);
+                        detail.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F0") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.083 √f'c  Acv ,   End Hooks Reqd", regularFont, Brushes.Black, 20, 80);
                     }
                     else
                     {
-                        detail.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F0") + " " + _shearWallModel.UnitsVariables.Kip + "  <  0.003 √f'c  Acv ,   End Hooks Not Reqd", regularFont, Brushes.Black, 20, 80);
+                        detail.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F0") + " " + _shearWallModel.UnitsVariables.Kip + "  <  0.083 √f'c  Acv ,   End Hooks Not Reqd", regularFont, Brushes.Black, 20, 80);
                     }
                 }
                 else
@@ -723,7 +723,7 @@ namespace ShearWallManager.Services
                         detail.DrawString("Steel Ratio  ρ = " + _shearWallModel.OutputVariables.BoundaryRho.ToString("F4") + "  <  28 / fy ,   Hoops Not Reqd", regularFont, Brushes.Black, 20, 60);
                     }
 
-                    if (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= 0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 100)
+                    if (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= 0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 1000)
                     {
                         detail.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.27 √f'c  Acv ,   End Hooks Reqd", regularFont, Brushes.Black, 20, 80);
                     }
