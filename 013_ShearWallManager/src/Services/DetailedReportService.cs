@@ -188,7 +188,7 @@ namespace ShearWallManager.Services
                 e.Graphics.DrawString("Shear Vy  ...............", plainFont, Brushes.Black, 20, 320);
 
                 // The uniaxial branch uses the wide column spacing. The else branch packs the
-                // columns tighter (200 to 480) and puts the shear values on the My row (y = 340).
+                // columns tighter (200 to 480) and keeps the shear values on the Vy row (y = 320).
                 if (_shearWallModel.Loads.BiaxialColumn == "n")
                 {
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), plainFont, Brushes.Blue, 220, 280, stringFormatFar);
@@ -229,27 +229,27 @@ namespace ShearWallManager.Services
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), plainFont, Brushes.Blue, 200, 280, stringFormatFar);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Dead.ToString("F1"), plainFont, Brushes.Blue, 200, 300, stringFormatFar);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), plainFont, Brushes.Blue, 200, 340, stringFormatFar);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), plainFont, Brushes.Blue, 200, 320, stringFormatFar);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Live.ToString("F1"), plainFont, Brushes.Blue, 257, 280, stringFormatFar);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Live.ToString("F1"), plainFont, Brushes.Blue, 257, 300, stringFormatFar);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), plainFont, Brushes.Blue, 257, 340, stringFormatFar);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), plainFont, Brushes.Blue, 257, 320, stringFormatFar);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_RoofLive.ToString("F1"), plainFont, Brushes.Blue, 315, 280, stringFormatFar);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_RoofLive.ToString("F1"), plainFont, Brushes.Blue, 315, 300, stringFormatFar);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), plainFont, Brushes.Blue, 315, 340, stringFormatFar);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), plainFont, Brushes.Blue, 315, 320, stringFormatFar);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Snow.ToString("F1"), plainFont, Brushes.Blue, 369, 280, stringFormatFar);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Snow.ToString("F1"), plainFont, Brushes.Blue, 369, 300, stringFormatFar);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), plainFont, Brushes.Blue, 369, 340, stringFormatFar);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), plainFont, Brushes.Blue, 369, 320, stringFormatFar);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), plainFont, Brushes.Blue, 423, 280, stringFormatFar);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), plainFont, Brushes.Blue, 423, 300, stringFormatFar);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), plainFont, Brushes.Blue, 423, 340, stringFormatFar);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), plainFont, Brushes.Blue, 423, 320, stringFormatFar);
 
                     e.Graphics.DrawString(_shearWallModel.Loads.P_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), plainFont, Brushes.Blue, 480, 280, stringFormatFar);
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), plainFont, Brushes.Blue, 480, 300, stringFormatFar);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), plainFont, Brushes.Blue, 480, 340, stringFormatFar);
+                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), plainFont, Brushes.Blue, 480, 320, stringFormatFar);
 
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.Kip, plainFont, Brushes.Black, 505, 280);
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.K_ft, plainFont, Brushes.Black, 505, 300);
@@ -1502,10 +1502,10 @@ namespace ShearWallManager.Services
                         e.Graphics.DrawString("ρ = " + _shearWallModel.OutputVariables.BoundaryRho.ToString("F4") + "  <  2.8 / fy = " + (2.8 / _shearWallModel.Materials.Fy).ToString("F4") + ",   Hoops not required", plainFont, Brushes.Black, 20, 80 + 720);
                     if (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= (0.083 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 10))
                     {
-                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.003 * √f'c * Acv / 10 = " + (0.003 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 10).ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks required", plainFont, Brushes.Black, 20, 100 + 720);
+                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.083 * √f'c * Acv / 10 = " + (0.083 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 10).ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks required", plainFont, Brushes.Black, 20, 100 + 720);
                     }
                     else
-                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  <  0.003 * √f'c * Acv / 10 = " + (0.003 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 10).ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks not required", plainFont, Brushes.Black, 20, 100 + 720);
+                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  <  0.083 * √f'c * Acv / 10 = " + (0.083 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 10).ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks not required", plainFont, Brushes.Black, 20, 100 + 720);
 
 
                 }
@@ -1518,12 +1518,12 @@ namespace ShearWallManager.Services
                     }
                     else
                         e.Graphics.DrawString("ρ = " + _shearWallModel.OutputVariables.BoundaryRho.ToString("F4") + "  <  28 / fy = " + (28 / _shearWallModel.Materials.Fy).ToString("F4") + ",   Hoops not required", plainFont, Brushes.Black, 20, 80 + 720);
-                    if (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= (0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 100))
+                    if (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= (0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 1000))
                     {
-                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.27 * √f'c * Acv / 100 = " + (0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 100).ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks required", plainFont, Brushes.Black, 20, 100 + 720);
+                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  >  0.27 * √f'c * Acv / 1000 = " + (0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 1000).ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks required", plainFont, Brushes.Black, 20, 100 + 720);
                     }
                     else
-                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  <  0.27 * √f'c * Acv / 100 = " + (0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 100).ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks not required", plainFont, Brushes.Black, 20, 100 + 720);
+                        e.Graphics.DrawString("Vu = " + _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + "  <  0.27 * √f'c * Acv / 1000 = " + (0.27 * Math.Sqrt(_shearWallModel.Materials.Fc) * _shearWallModel.Calculations.Acv / 1000).ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks not required", plainFont, Brushes.Black, 20, 100 + 720);
                 }
 
                 if (_shearWallModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
