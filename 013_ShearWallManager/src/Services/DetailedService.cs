@@ -211,31 +211,31 @@ namespace ShearWallManager.Services {
                 }
                 else {
                     detail.DrawString( "Moment My  ................", f10, Brushes.Black, 20, 340 );
-                    detail.DrawString( "Shear Vy  ......................", f10, Brushes.Black, 20, 360 );
+                    detail.DrawString( "Shear Vx  ......................", f10, Brushes.Black, 20, 360 );
 
                     detail.DrawString( (_shearWallModel.Loads.P_Dead).ToString( "F1" ), f10, Brushes.Blue, 200, 280, _right );
                     detail.DrawString( (_shearWallModel.Loads.BotMx_Dead).ToString( "F1" ), f10, Brushes.Blue, 200, 300, _right );
-                    detail.DrawString( (_shearWallModel.Loads.BotVy_Dead).ToString( "F1" ), f10, Brushes.Blue, 200, 340, _right );
+                    detail.DrawString( (_shearWallModel.Loads.BotVy_Dead).ToString( "F1" ), f10, Brushes.Blue, 200, 320, _right );
 
                     detail.DrawString( (_shearWallModel.Loads.P_Live).ToString( "F1" ), f10, Brushes.Blue, 257, 280, _right );
                     detail.DrawString( (_shearWallModel.Loads.BotMx_Live).ToString( "F1" ), f10, Brushes.Blue, 257, 300, _right );
-                    detail.DrawString( (_shearWallModel.Loads.BotVy_Live).ToString( "F1" ), f10, Brushes.Blue, 257, 340, _right );
+                    detail.DrawString( (_shearWallModel.Loads.BotVy_Live).ToString( "F1" ), f10, Brushes.Blue, 257, 320, _right );
 
                     detail.DrawString( (_shearWallModel.Loads.P_RoofLive).ToString( "F1" ), f10, Brushes.Blue, 315, 280, _right );
                     detail.DrawString( (_shearWallModel.Loads.BotMx_RoofLive).ToString( "F1" ), f10, Brushes.Blue, 315, 300, _right );
-                    detail.DrawString( (_shearWallModel.Loads.BotVy_RoofLive).ToString( "F1" ), f10, Brushes.Blue, 315, 340, _right );
+                    detail.DrawString( (_shearWallModel.Loads.BotVy_RoofLive).ToString( "F1" ), f10, Brushes.Blue, 315, 320, _right );
 
                     detail.DrawString( (_shearWallModel.Loads.P_Snow).ToString( "F1" ), f10, Brushes.Blue, 369, 280, _right );
                     detail.DrawString( (_shearWallModel.Loads.BotMx_Snow).ToString( "F1" ), f10, Brushes.Blue, 369, 300, _right );
-                    detail.DrawString( (_shearWallModel.Loads.BotVy_Snow).ToString( "F1" ), f10, Brushes.Blue, 369, 340, _right );
+                    detail.DrawString( (_shearWallModel.Loads.BotVy_Snow).ToString( "F1" ), f10, Brushes.Blue, 369, 320, _right );
 
                     detail.DrawString( (_shearWallModel.Loads.P_WindImport[0]).ToString( "F1" ), f10, Brushes.Blue, 423, 280, _right );
                     detail.DrawString( (_shearWallModel.Loads.BotMx_WindImport[0]).ToString( "F1" ), f10, Brushes.Blue, 423, 300, _right );
-                    detail.DrawString( (_shearWallModel.Loads.BotVy_WindImport[0]).ToString( "F1" ), f10, Brushes.Blue, 423, 340, _right );
+                    detail.DrawString( (_shearWallModel.Loads.BotVy_WindImport[0]).ToString( "F1" ), f10, Brushes.Blue, 423, 320, _right );
 
                     detail.DrawString( (_shearWallModel.Loads.P_SeismicImport[0]).ToString( "F1" ), f10, Brushes.Blue, 480, 280, _right );
                     detail.DrawString( (_shearWallModel.Loads.BotMx_SeismicImport[0]).ToString( "F1" ), f10, Brushes.Blue, 480, 300, _right );
-                    detail.DrawString( (_shearWallModel.Loads.BotVy_SeismicImport[0]).ToString( "F1" ), f10, Brushes.Blue, 480, 340, _right );
+                    detail.DrawString( (_shearWallModel.Loads.BotVy_SeismicImport[0]).ToString( "F1" ), f10, Brushes.Blue, 480, 320, _right );
 
                     detail.DrawString( _shearWallModel.UnitsVariables.Kip, f10, Brushes.Black, 505, 280 );
                     detail.DrawString( _shearWallModel.UnitsVariables.K_ft, f10, Brushes.Black, 505, 300 );
@@ -1309,12 +1309,12 @@ namespace ShearWallManager.Services {
 
                     if ( _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= 0.083 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 10 ) {
                         detail.DrawString( "Vu = " + (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep]).ToString( "F1" ) +
-                            " " + _shearWallModel.UnitsVariables.Kip + "  >  0.003 * √f'c * Acv / 10 = " + (0.003 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 10).ToString( "F1" ) +
+                            " " + _shearWallModel.UnitsVariables.Kip + "  >  0.083 * √f'c * Acv / 10 = " + (0.083 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 10).ToString( "F1" ) +
                             " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks required", f10, Brushes.Black, 20, 820 );
                     }
                     else {
                         detail.DrawString( "Vu = " + (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep]).ToString( "F1" ) +
-                            " " + _shearWallModel.UnitsVariables.Kip + "  <  0.003 * √f'c * Acv / 10 = " + (0.003 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 10).ToString( "F1" ) +
+                            " " + _shearWallModel.UnitsVariables.Kip + "  <  0.083 * √f'c * Acv / 10 = " + (0.083 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 10).ToString( "F1" ) +
                             " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks not required", f10, Brushes.Black, 20, 820 );
                     }
                 }
@@ -1328,14 +1328,14 @@ namespace ShearWallManager.Services {
                             (28 / _shearWallModel.Materials.Fy).ToString( "F4" ) + ",   Hoops not required", f10, Brushes.Black, 20, 800 );
                     }
 
-                    if ( _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= 0.27 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 100 ) {
+                    if ( _shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep] >= 0.27 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 1000 ) {
                         detail.DrawString( "Vu = " + (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep]).ToString( "F1" ) +
-                            " " + _shearWallModel.UnitsVariables.Kip + "  >  0.27 * √f'c * Acv / 100 = " + (0.27 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 100).ToString( "F1" ) +
+                            " " + _shearWallModel.UnitsVariables.Kip + "  >  0.27 * √f'c * Acv / 1000 = " + (0.27 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 1000).ToString( "F1" ) +
                             " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks required", f10, Brushes.Black, 20, 820 );
                     }
                     else {
                         detail.DrawString( "Vu = " + (_shearWallModel.OutputVariables.Vuy[_shearWallModel.Calculations.ShearIndex, _shearWallModel.Calculations.ShearStep]).ToString( "F1" ) +
-                            " " + _shearWallModel.UnitsVariables.Kip + "  <  0.27 * √f'c * Acv / 100 = " + (0.27 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 100).ToString( "F1" ) +
+                            " " + _shearWallModel.UnitsVariables.Kip + "  <  0.27 * √f'c * Acv / 1000 = " + (0.27 * Math.Sqrt( _shearWallModel.Materials.Fc ) * _shearWallModel.Calculations.Acv / 1000).ToString( "F1" ) +
                             " " + _shearWallModel.UnitsVariables.Kip + ",   End hooks not required", f10, Brushes.Black, 20, 820 );
                     }
                 }
