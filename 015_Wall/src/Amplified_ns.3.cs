@@ -96,9 +96,8 @@ namespace Wall
                 M1x[i] = M1x_ns[i] + M1x_s[i];
                 M2x[i] = M2x_ns[i] + M2x_s[i];
                 // Signed end-moment ratio for this combination. The 0.1 floor only guards zero or
-                // tiny M2; a negative M2 is also replaced by 0.1, so the ratio then takes the sign
-                // of M1 alone.
-                m1m2x[i] = M1x[i] / Math.Max(0.1, M2x[i]);
+                // tiny M2; a negative M2 keeps its sign and is held at least 0.1 in size.
+                m1m2x[i] = M1x[i] / (M2x[i] < 0 ? Math.Min(-0.1, M2x[i]) : Math.Max(0.1, M2x[i]));
                 // Gives M1 the sign of m1m2x and the magnitude of the original M1, so single
                 // curvature stays positive and double curvature negative once M2 is made positive.
                 // The 0.1 floor stops a zero ratio dividing by zero; a ratio smaller than 0.1 in
@@ -133,7 +132,7 @@ namespace Wall
 
                     M1x_Second[i] = M1x_ns_Second[i] + M1x_s_Second[i];
                     M2x_Second[i] = M2x_ns_Second[i] + M2x_s_Second[i];
-                    m1m2x_Second[i] = M1x_Second[i] / Math.Max(0.1, M2x_Second[i]);
+                    m1m2x_Second[i] = M1x_Second[i] / (M2x_Second[i] < 0 ? Math.Min(-0.1, M2x_Second[i]) : Math.Max(0.1, M2x_Second[i]));
                     M1x_Second[i] = m1m2x_Second[i] / Math.Max(0.1, Math.Abs(m1m2x_Second[i])) * Math.Abs(M1x_Second[i]);
                     M2x_Second[i] = Math.Abs(M2x_Second[i]);
 
