@@ -488,11 +488,11 @@ namespace Wall
 				Min = 70.0;
 			}
 			
-			if (textBox_Fy.Text != "")
+			double fy;
+			if (double.TryParse(textBox_Fy.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out fy))
 			{
-				// Invalid non-empty text makes double.Parse throw here, and nothing in this
-				// handler catches it.
-				if (double.Parse(textBox_Fy.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < Min)
+				// Text that does not parse, including an empty box, is handled by the else branch.
+				if (fy < Min)
 				{
 					textBox_Fy.Text = Min.ToString();
 				}
@@ -569,9 +569,10 @@ namespace Wall
 				Min = 70.0;
 			}
 			
-			if (textBox_fc.Text != "")
+			double fc;
+			if (double.TryParse(textBox_fc.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out fc))
 			{
-				if (double.Parse(textBox_fc.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < Min)
+				if (fc < Min)
 				{
 					textBox_fc.Text = Min.ToString();
 				}
@@ -620,11 +621,11 @@ namespace Wall
 
 		private void textBox12_Leave(object sender, EventArgs e)
 		{
-			if (textBox_H.Text != "")
+			double h;
+			if (double.TryParse(textBox_H.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out h))
 			{
-				// Runs on Leave, and parse errors are not caught here, unlike in the KeyPress
-				// handler.
-				if (Convert.ToDouble(textBox_H.Text) < 1)
+				// Runs on Leave; text that does not parse is handled like an empty box.
+				if (h < 1)
 				{
 					textBox_H.Text = 1.ToString("F2");
 				}
@@ -915,6 +916,10 @@ namespace Wall
                             printDocument.PrinterSettings.PrintFileName = selectedPath + "\\" +
                                                                           calculationResult.calcName.GetInvalidCharReplaced() + "_Condensed.pdf";
                         }
+                        else
+                        {
+                            printDocument.PrinterSettings.PrintToFile = false;
+                        }
 
                         printDocument.Print();
                     }
@@ -931,13 +936,17 @@ namespace Wall
                     if (_wallModel.GlobalVariables.Demo=="n")
                     {
                         printDocument1.PrinterSettings.PrinterName = printerName;
-                        // PrintToFile is set to true for PDF printers but is never set back, so a
-                        // later non-PDF print on the same document keeps that setting.
+                        // PrintToFile is set to true for PDF printers and back to false for any
+                        // other printer.
                         if (printerName.ToLower().Contains("pdf"))
                         {
                             printDocument1.PrinterSettings.PrintToFile = true;
                             printDocument1.PrinterSettings.PrintFileName = selectedPath + "\\" +
                                                                           calculationResult.calcName.GetInvalidCharReplaced() + "_Detailed.pdf";
+                        }
+                        else
+                        {
+                            printDocument1.PrinterSettings.PrintToFile = false;
                         }
 
                         printDocument1.Print();

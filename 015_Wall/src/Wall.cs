@@ -45,10 +45,19 @@ namespace Wall
             // Inputs are read and everything is recalculated only when loadEvent is "n".
             if (loadEvent == "n")
             {
-                // AssignValues throws FormatException on any empty or non-numeric field and
-                // OverflowException on out-of-range values, so one bad entry stops the whole
-                // refresh before Calcs runs and leaves the model partly updated.
-                AssignValues();
+                // AssignValues throws FormatException on any empty or non-numeric field, which
+                // stops the refresh with the message, and OverflowException on out-of-range values.
+                // Either stops the whole refresh before Calcs runs and leaves the model partly
+                // updated.
+                try
+                {
+                    AssignValues();
+                }
+                catch (System.FormatException)
+                {
+                    CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");
+                    return;
+                }
                 // Calcs runs twice in a row. Removing the second call may change results if Calcs
                 // reads values that its own first pass writes.
                 Calcs();
