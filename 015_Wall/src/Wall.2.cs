@@ -170,8 +170,8 @@ namespace Wall
                 comboBox_Curtains.Location = new System.Drawing.Point(215, 167);
                 checkBox_SolidGrouted.Location = new System.Drawing.Point(129, 232);
                 // 4" and 6" blocks take a single curtain, so the model is forced to 1 and the
-                // combo is locked. The two branches select different combo items (index 0 and 1)
-                // while both write Curtains = 1.
+                // combo is locked. Both branches select the first combo item (index 0) and
+                // write Curtains = 1.
                 if (_wallModel.Geometry.BlockSize == "4\"")
                 {
                     _wallModel.Geometry.Curtains = 1;
@@ -181,7 +181,7 @@ namespace Wall
                 else if (_wallModel.Geometry.BlockSize == "6\"")
                 {
                     _wallModel.Geometry.Curtains = 1;
-                    comboBox_Curtains.SelectedIndex = 1;
+                    comboBox_Curtains.SelectedIndex = 0;
                     comboBox_Curtains.Enabled = false;
                 }
                 else
