@@ -111,8 +111,7 @@ namespace Wall
             // Reset per call, because InteractionPoint is called repeatedly during the bisection.
             steelForceSum = steelMomentSum = 0;
             stress = new Stresses.Stresses();
-            // The strain profile is referenced to the depth t - DPrime. Concrete instead passes
-            // the full WallThickness.
+            // The strain profile is referenced to the effective depth t - DPrime, as in Concrete.
             _wallModel.OutputVariables.SteelStrain1 = stress.Strain(m,
                                                                     _wallModel.Geometry.WallThickness -
                                                                     _wallModel.OutputVariables.DPrime,
@@ -377,7 +376,7 @@ namespace Wall
                 // Example: T = 0.5 gives 0.25, 0.75, 1.25 and so on.
                 strainConc[i] = i * _wallModel.OutputVariables.T - _wallModel.OutputVariables.T / 2;
                 // Despite the name, this holds the strain at that depth for factor m.
-                stressConc[i] = stress.Strain(m, _wallModel.Geometry.WallThickness, strainConc[i],
+                stressConc[i] = stress.Strain(m, _wallModel.Geometry.WallThickness - _wallModel.OutputVariables.DPrime, strainConc[i],
                                               _wallModel.Materials.ConcreteStrainLimit);
                 // The same code factor (0.65 on fc) and unit divisors are used here as in Steel,
                 // so that the displaced-concrete subtraction there matches these slice stresses.
