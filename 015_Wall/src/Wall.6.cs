@@ -375,8 +375,8 @@ namespace Wall
                 {
                     for (int j = 0; j < 6; j++)
                     {
-                        _wallModel.CombinationsVariables.ServiceFactors_UserDefined[j, j] = 0;
-                        _wallModel.CombinationsVariables.FactoredFactors_UserDefined[j, j] = 0;
+                        _wallModel.CombinationsVariables.ServiceFactors_UserDefined[i, j] = 0;
+                        _wallModel.CombinationsVariables.FactoredFactors_UserDefined[i, j] = 0;
                     }
                 }
             }
