@@ -102,6 +102,7 @@ namespace Wall
             }
 
             double mn;
+            double savedPo = _wallModel.OutputVariables.Po, savedPn_tension = _wallModel.OutputVariables.Pn_tension;
             if (_wallModel.GraphVariables.ShowNominal == "y")
             {
                 // The nominal curve starts at the pure-tension point on the load axis and runs to
@@ -142,8 +143,8 @@ namespace Wall
                 mn = _wallModel.OutputVariables.MnMax;
                 // From here on, MnMax, Po and Pn_tension on the model hold the factored values.
                 // Every later scale, tick label and load point divides by them, so in this mode
-                // everything is plotted against design capacity. The change is written into
-                // _wallModel itself, not into a local copy.
+                // everything is plotted against design capacity. The nominal values are put back
+                // before the method returns.
                 _wallModel.OutputVariables.MnMax = _wallModel.OutputVariables.PhiMnMax;
                 _wallModel.OutputVariables.Po = _wallModel.OutputVariables.PhiPo;
                 _wallModel.OutputVariables.Pn_tension = _wallModel.OutputVariables.PhiPn_tension;
@@ -456,6 +457,9 @@ namespace Wall
             b2.Dispose();
             b3.Dispose();
             b4.Dispose();
+            _wallModel.OutputVariables.MnMax = mn;
+            _wallModel.OutputVariables.Po = savedPo;
+            _wallModel.OutputVariables.Pn_tension = savedPn_tension;
             return image1;
         }
     }

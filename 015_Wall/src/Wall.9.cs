@@ -29,8 +29,8 @@ namespace Wall
         /// lower part of the full diagram is shown: axial load up to 0.2·Po and moment up to
         /// 0.6·MnMax. The caller owns the returned bitmap; all drawing objects that are disposed
         /// here are released before it is returned. When ShowNominal is not "y", this method
-        /// overwrites MnMax, Po and Pn_tension in _wallModel.OutputVariables with their factored
-        /// values, so anything that reads those fields after this call sees the factored numbers.
+        /// temporarily replaces MnMax, Po and Pn_tension in _wallModel.OutputVariables with their
+        /// factored values and puts the nominal values back before it returns.
         /// </summary>
         private Image Graph3a()
         {
@@ -110,8 +110,10 @@ namespace Wall
             }
 
             // savedMnMax keeps the nominal MnMax so that the nominal-mode moment labels can still
-            // use it. It is read only in the ShowNominal branch of the labels.
+            // use it. It is read in the ShowNominal branch of the labels and put back at the end.
             double savedMnMax;
+            var savedPo = _wallModel.OutputVariables.Po;
+            var savedPn_tension = _wallModel.OutputVariables.Pn_tension;
             if (_wallModel.GraphVariables.ShowNominal == "y")
             {
 	            // Dashed nominal curve: it starts at the pure-tension point below the origin,
@@ -525,6 +527,9 @@ namespace Wall
             greenBrush.Dispose();
             blackBrush.Dispose();
             redBrush.Dispose();
+            _wallModel.OutputVariables.MnMax = savedMnMax;
+            _wallModel.OutputVariables.Po = savedPo;
+            _wallModel.OutputVariables.Pn_tension = savedPn_tension;
             return graphImage;
         }
 
