@@ -8,6 +8,11 @@ namespace Wall
 {
     public partial class Wall : Form
     {
+        private static bool IsParsable(string text, System.Globalization.NumberStyles style)
+        {
+            double value;
+            return double.TryParse(text, style, System.Globalization.CultureInfo.CurrentCulture, out value);
+        }
         private void textBox17_Leave(object sender, EventArgs e)
         {
             //Validating the text for concrete strength
@@ -31,11 +36,10 @@ namespace Wall
                 Max = 700;  // kgf/cm²
             }
 
-            if (textBox_fc.Text != "")
+            if (IsParsable(textBox_fc.Text, System.Globalization.NumberStyles.Number))
             {
                 // Min is checked before Max and the text is re-parsed between the two checks. An
-                // unparsable entry throws FormatException here; this Leave handler has no catch
-                // for it.
+                // unparsable entry is handled like an empty box.
                 if (double.Parse(textBox_fc.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < Min)
                 {
                     // Clamping writes the bound back into the box, so the model reads a value
@@ -54,7 +58,7 @@ namespace Wall
             }
             else
             {
-                // An empty box is not clamped or saved. Focus goes back to the box, so the user
+                // An empty or unparsable box is not clamped or saved. Focus goes back to the box, so the user
                 // cannot leave it empty.
                 CustomMessageBox.CustomMessageBox.Show("Please enter a valid number");
                 textBox_fc.Focus();
@@ -149,7 +153,7 @@ namespace Wall
                 Max = 7000; // kgf/cm²
             }
 
-            if (textBox_Fy.Text != "")
+            if (IsParsable(textBox_Fy.Text, System.Globalization.NumberStyles.Number))
             {
                 if (double.Parse(textBox_Fy.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < Min)
                 {
@@ -227,7 +231,7 @@ namespace Wall
         {
             //Validating the text for concrete strain limit
 
-            if (textBox_StrainLimit_Concrete.Text != "")
+            if (IsParsable(textBox_StrainLimit_Concrete.Text, System.Globalization.NumberStyles.Number))
             {
                 // The concrete strain limit is clamped to 0.002..0.005 in every unit system,
                 // because strain has no units.
@@ -876,7 +880,7 @@ namespace Wall
         private void textBox_H2_Leave(object sender, EventArgs e)
         {
 
-            if (textBox_H2.Text != "")
+            if (IsParsable(textBox_H2.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands))
             {
                 if (Convert.ToDouble(textBox_H2.Text) < 1)
                 { textBox_H2.Text = 1.ToString("F1"); }
@@ -925,7 +929,7 @@ namespace Wall
         private void textBox_H1_Leave(object sender, EventArgs e)
         {
 
-            if (textBox_H1.Text != "")
+            if (IsParsable(textBox_H1.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands))
             {
                 if (Convert.ToDouble(textBox_H1.Text) < 1)
                 { textBox_H1.Text = 1.ToString("F1"); }
