@@ -1463,10 +1463,10 @@ namespace WallManager.Services
             e.Graphics.DrawString((_wallModel.OutputVariables.Fs_fs05).ToString("F1"), ReportFont, Brushes.Black, 360, 340, centerAlign);
             e.Graphics.DrawString((_wallModel.OutputVariables.Fs_Balanced).ToString("F1"), ReportFont, Brushes.Black, 360, 360, centerAlign);
             e.Graphics.DrawString((_wallModel.OutputVariables.Fs_Es005).ToString("F1"), ReportFont, Brushes.Black, 360, 380, centerAlign);
-            // In this copy pure bending prints zero steel and concrete forces. Pure tension prints
-            // Pn_tension without negation.
-            e.Graphics.DrawString((0).ToString("F1"), ReportFont, Brushes.Black, 360, 400, centerAlign);
-            e.Graphics.DrawString((_wallModel.OutputVariables.Pn_tension).ToString("F1"), ReportFont, Brushes.Black, 360, 420, centerAlign);
+            // As on page 2, pure bending prints the Fs_Balanced steel force (its negative is the
+            // concrete force) and pure tension prints -Pn_tension.
+            e.Graphics.DrawString((_wallModel.OutputVariables.Fs_Balanced).ToString("F1"), ReportFont, Brushes.Black, 360, 400, centerAlign);
+            e.Graphics.DrawString((-_wallModel.OutputVariables.Pn_tension).ToString("F1"), ReportFont, Brushes.Black, 360, 420, centerAlign);
 
             e.Graphics.DrawString("Steel Ms", ReportFont, Brushes.DarkRed, 430, 240, centerAlign);
             e.Graphics.DrawString("(" + _wallModel.UnitsVariables.K_in + ")", ReportFont, Brushes.DarkRed, 430, 256, centerAlign);
@@ -1487,7 +1487,7 @@ namespace WallManager.Services
             e.Graphics.DrawString((_wallModel.OutputVariables.Fc_fs05).ToString("F1"), ReportFont, Brushes.Black, 500, 340, centerAlign);
             e.Graphics.DrawString((_wallModel.OutputVariables.Fc_Balanced).ToString("F1"), ReportFont, Brushes.Black, 500, 360, centerAlign);
             e.Graphics.DrawString((_wallModel.OutputVariables.Fc_Es005).ToString("F1"), ReportFont, Brushes.Black, 500, 380, centerAlign);
-            e.Graphics.DrawString((0).ToString("F1"), ReportFont, Brushes.Black, 500, 400, centerAlign);
+            e.Graphics.DrawString((-_wallModel.OutputVariables.Fs_Balanced).ToString("F1"), ReportFont, Brushes.Black, 500, 400, centerAlign);
             e.Graphics.DrawString((0).ToString("F1"), ReportFont, Brushes.Black, 500, 420, centerAlign);
 
             e.Graphics.DrawString("Conc Mc", ReportFont, Brushes.DarkRed, 570, 240, centerAlign);
@@ -1511,7 +1511,7 @@ namespace WallManager.Services
             e.Graphics.DrawString((_wallModel.OutputVariables.Pn_Balanced).ToString("F1"), ReportFont, Brushes.Black, 640, 360, centerAlign);
             e.Graphics.DrawString((_wallModel.OutputVariables.Pn_Es005).ToString("F1"), ReportFont, Brushes.Black, 640, 380, centerAlign);
             e.Graphics.DrawString((0).ToString("F1"), ReportFont, Brushes.Black, 640, 400, centerAlign);
-            e.Graphics.DrawString((_wallModel.OutputVariables.Pn_tension).ToString("F1"), ReportFont, Brushes.Black, 640, 420, centerAlign);
+            e.Graphics.DrawString((-_wallModel.OutputVariables.Pn_tension).ToString("F1"), ReportFont, Brushes.Black, 640, 420, centerAlign);
 
             e.Graphics.DrawString("Mn", ReportFont, Brushes.DarkRed, 710, 240, centerAlign);
             e.Graphics.DrawString("(" + _wallModel.UnitsVariables.K_in + ")", ReportFont, Brushes.DarkRed, 710, 256, centerAlign);
