@@ -132,6 +132,56 @@ namespace Tests.BeamServices
         }
 
         [Fact]
+        public void PreCombinedCantilevers_LiveDeflectionAndGoverningSide()
+        {
+            // 20 ft span, 8 ft left and 8 or 10 ft right cantilever, 1 k/ft pre-combined load
+            // everywhere, absolute deflection limits only.
+            foreach (double right in new[] { 8.0, 10.0 })
+            {
+                BeamModel model = Beam(2, 20.0);
+                model.Loads.PreCombined = "y";
+                model.Geometry.LeftCantExists = model.Geometry.RightCantExists = "y";
+                model.Geometry.SpanLength[6] = 8.0;
+                model.Geometry.SpanLength[7] = right;
+                foreach (int i in new[] { 1, 6, 7 })
+                {
+                    model.Loads.Uniform_Precomb[1, i] = 1000.0;
+                    model.Loads.StartEnd_Precomb[1, 2, i] = model.Geometry.SpanLength[i];
+                }
+                model.CriteriaVariables.Interior_LDelta = model.CriteriaVariables.Cantilever_LDelta = "n";
+                model.CriteriaVariables.Interior_delta = model.CriteriaVariables.Cantilever_delta = "y";
+                Run(model);
+
+                OutputVariables o = model.OutputVariables;
+                // Symmetric cantilevers deflect alike; the longer right one governs check C.
+                if (right == 8.0) Assert.Equal(o.Deflection[2, 7], o.Deflection[2, 6], 6);
+                else Assert.Equal("Right Cant.", o.Segment_MmaxDeflection);
+                // The deflection factor (0.7) scales every row, the dead rows too.
+                double[,] d = (double[,])o.Deflection.Clone();
+                model.Loads.DeflectionFactor = 1.0;
+                Run(model);
+                foreach (int i in new[] { 1, 6, 7 })
+                    for (int r = 1; r < 9; r++) Assert.Equal(0.7 * model.OutputVariables.Deflection[r, i], d[r, i], 6);
+            }
+        }
+
+        [Fact]
+        public void TwoSpans_LiveOnSecond_PositiveSteelFromThatSpansCombination()
+        {
+            // Dead 2 k/ft on span 1 (1.4D gives the beam's largest moment), live 1 k/ft on span 2.
+            BeamModel model = Beam(3, 20.0);
+            model.Loads.Uniform[1, 1, 1] = 2000.0;
+            model.Loads.Uniform[1, 2, 2] = 1000.0;
+            model.Loads.StartEnd[1, 2, 1] = model.Loads.StartEnd[1, 2, 2] = 20.0;
+            Run(model);
+
+            // Span 2 under 1.2D + 1.6L: support moment 4 * 400 / 16 = 100, Mu+ ≈ 11² / 3.2.
+            double mn = 11.0 * 11.0 / 3.2 * 12.0 / 0.9;
+            double a = 21.5 - Math.Sqrt(21.5 * 21.5 - 2.0 * mn / (0.85 * 4.0 * 12.0));
+            Assert.Equal(0.85 * 4.0 * 12.0 * a / 60.0, model.OutputVariables.AsReqPos[2], 0.01);
+        }
+
+        [Fact]
         public void InvertedTee_Csa_TakesFlangeAtBottomForMinimumSteel()
         {
             BeamModel model = Beam(2, 20.0);

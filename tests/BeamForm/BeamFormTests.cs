@@ -59,9 +59,10 @@ namespace Tests.BeamForm
                 Assert.Equal(690, form.pictureBox_Moment.Image.Width);
                 Assert.True(PreviewPages(form.printDocument_Condensed) >= 3);
                 Assert.True(PreviewPages(form.printDocument_Detailed) >= 7);
-                // On screen: Page1, Page3 (torsion for up to three supports) and Page4 (graphs).
+                // On screen: Page1, Page3 as page 2 (deflections, checks, materials, codes) and,
+                // for up to three supports, again as page 3 (torsion), then Page4 (graphs).
                 form.tabControl_Output.SelectedTab = form.tabCondensed;
-                Assert.Equal(3 * 1100, form.pictureBox_Condensed.Image.Height);
+                Assert.Equal(4 * 1100, form.pictureBox_Condensed.Image.Height);
             }
         }
 
