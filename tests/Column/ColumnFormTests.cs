@@ -83,6 +83,19 @@ namespace Tests.ColumnForm
         }
 
         [Fact]
+        public void SwayMagnifiedMomentTakesGravityAndLateralPartsFromTheSameEnd()
+        {
+            // Comb 11 = 0.9D + 1.0W. Wind case 0 puts 200 k-ft at the bottom, so the bottom governs there
+            // (25.2 + 200 > 0.9 x 120 = 108); the other wind cases are zero, so the top governs in them.
+            var s = new global::Column.Amplified_s { combDlg = new global::Combinations.Combinations(), numberOfCombs = 11, units = "us", length = 12 };
+            s.botMx_WindImport[0] = 200;
+            s.Calcs();
+            // Q = 0.9 (300)(2.3) / (20 x 13 x 12) = 0.199, δs = 1 / (1 - Q) = 1.2485, Mc = 25.2 + 1.2485 x 200 = 274.9 k-ft
+            Assert.Equal(274.9, s.Mcx[11, 0], 1);
+            s.Dispose();
+        }
+
+        [Fact]
         public void GraphsAreRedrawnForTheEditedSection()
         {
             PreCombined("300", "60", "100");

@@ -55,6 +55,36 @@ namespace Tests.Foundation
             Assert.InRange(i.Moment, 214.1 * 0.99, 214.1 * 1.01);
             Assert.Equal(0.729, i.PhiFactor, 3);
         }
+
+        [Fact]
+        public void BeamPointIsRightOnTheFirstCall()
+        {
+            // 12 x 20 in beam at midspan, 3 #8 bottom bars (2.37 in2) at d' = 2.5 in, c = 0.5 d = 8.75 in:
+            // the bars yield, T = 60 (2.37) = 142.2 k; Cc = 0.85 (4)(12)(0.85 x 8.75) = 303.5 k; Pn = 161.3 k.
+            var i = new Interaction.Interaction("Rect", 4, 60, 0.003, 2.5)
+            {
+                ConcreteCode = "ACI 318-14", TotalHeight = 20, Width = 12, Location = 1, Span = 1,
+                TopContAs = new double[2], TopLeftAs = new double[2], BottomContAs = new[] { 0, 2.37 },
+                TopContDPrime = new double[2], TopLeftDPrime = new double[2], BottomContDPrime = new[] { 0, 2.5 },
+                ConcDistribution = 2, SteelDistribution = 1, Ec = 3605, Es = 29000, Units = "us", UnitDivider = 12, Material = "Concrete"
+            };
+            i.InteractionPoint(0.5);
+            Assert.InRange(i.Force, 161.3 * 0.98, 161.3 * 1.02);
+        }
+
+        [Fact]
+        public void WallWithoutBoundaryElementsTakesMoreThan120Bars()
+        {
+            // 12 in x 36 ft wall, two curtains of 72 #4 bars at 6 in: 144 bars.
+            var i = new Interaction.Interaction("ShearWall", 4, 60, 0.003, 2)
+            {
+                ConcreteCode = "ACI 318-14", WallThickness = 12, WallLength = 36, UnitDivider = 12,
+                VertBarCountTop = 2, VertBarCountRight = 70, VertBarCount = 144, VertBarSpacing = 6, VertBarArea = 0.2,
+                ConcDistribution = 2, SteelDistribution = 1, Ec = 3605, Es = 29000, Units = "us", Material = "Concrete"
+            };
+            i.InteractionPoint(0.5);
+            Assert.True(i.Force > 0);
+        }
     }
 
     public class RebarTests
