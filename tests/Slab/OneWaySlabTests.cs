@@ -183,6 +183,69 @@ namespace Tests.Slab
         }
 
         [Fact]
+        public void BadSpacingText_IsAskedAgain_AndClosingStillSavesTheInput()
+        {
+            // Each "Please enter a valid number" box is answered as soon as it shows.
+            using (FormInput.Answer(open => open is CustomMessageBox.CustomMessageBox, open => open.Close()))
+            using (SlabForm f = Open(new Record { demo = "y" }))
+            {
+                Get<TextBox>(f, "textBox_slabThickness").Text = "10";
+                // A lone separator, which the key filters let through, left in each spacing box.
+                foreach (string bars in new[] { "bottomCenter", "bottomCont", "topLeft", "topRight", "transverse" })
+                {
+                    var t = Get<TextBox>(f, "textBox_" + bars + "BarSpacing");
+                    t.Text = ".";
+                    Call(f, "textBox_" + bars + "BarSpacing_Leave", t, EventArgs.Empty);
+                }
+                f.Close();
+                Assert.Equal(10, f.calcResult.SlabThickness, 6);
+            }
+        }
+
+        [Fact]
+        public void TwoSpans_EachSpanAndEndSupportUseTheirOwnResults()
+        {
+            var r = new Record { demo = "y", NumberOfSupports = 3, AddBottomCenterBars = new[] { false, true, false, false, false, false, false, false } };
+            r.SpanLength[2] = 6;
+            // Span 1: dead 500 psf on three rows over its right half; span 2: live 200 psf.
+            for (int row = 1; row < 4; row++) { r.Uniform[row, 1, 1] = 500; r.StartEnd[row, 1, 1] = 3.5 + row / 2.0; r.StartEnd[row, 2, 1] = 6; }
+            r.Uniform[1, 2, 2] = 200; r.StartEnd[1, 2, 2] = 6;
+            r.BottomCenterBarSpacing[1] = r.BottomCenterBarSpacing[2] = 24;
+            using (SlabForm f = Open(r))
+            {
+                var m = Model(f);
+                var o = m.OutputVariables;
+                // The end support is pinned: no dead-load moment.
+                Assert.Equal(0, o.M_Support[3, 1], 6);
+                // Span 2 is designed for its own 1.2D + 1.6L moment (d = 7 in).
+                double mu = o.Mu_MaxPos[2, 2], rn = mu * 12 / (0.9 * 12 * 7 * 7), rho = 0.85 * 4 / 60 * (1 - Math.Sqrt(1 - 2 * rn / (0.85 * 4)));
+                Assert.Equal(rho * 12 * 7, o.AsReqPos[2], 4);
+                // The 24 in bottom centre bars count only in span 1, where they are added.
+                Assert.Equal(24 / m.Calculations.Smax[1], m.Calculations.SmaxRatio[1], 6);
+                Assert.Equal(12 / m.Calculations.Smax[2], m.Calculations.SmaxRatio[2], 6);
+            }
+        }
+
+        [Fact]
+        public void PreCombinedCantilevers_DeflectionFactorOnEveryRow_AbsoluteLimitsPickRightCantilever()
+        {
+            // Absolute deflection limits only (a nonzero allow_LDelta_A keeps ReadInput from resetting them).
+            var r = new Record { demo = "y", PreCombined = "y", DeflectionFactor = 0.5, LeftCantExists = "y", RightCantExists = "y",
+                allow_LDelta_A = 1, allow_delta_A = 1, allow_delta_B = 1, allow_delta_C = 1, allow_delta_D = 1, interior_LDelta = "n", interior_delta = "y",
+                allowCantilever_delta_A = 1, allowCantilever_delta_B = 1, allowCantilever_delta_C = 1, allowCantilever_delta_D = 1, cantilever_LDelta = "n", cantilever_delta = "y" };
+            r.SpanLength[6] = 1; r.SpanLength[7] = 3;
+            foreach (int s in new[] { 1, 6, 7 }) { r.UniformPre[1, s] = 200; r.StartEndPre[1, 2, s] = r.SpanLength[s]; }
+            using (SlabForm f = Open(r))
+            {
+                var o = Model(f).OutputVariables;
+                // Uncracked (same Ie for D and D+L): the live share over the dead share is 35 / 65.
+                foreach (int s in new[] { 1, 6, 7 }) Assert.Equal(o.Deflection[1, s] * 35 / 65, o.Deflection[2, s], 9);
+                // The longer right cantilever governs the long-term check.
+                Assert.Equal(7, o.K_maxDeflectionLT);
+            }
+        }
+
+        [Fact]
         public void UndoRedo_RestoresTheSlabThickness()
         {
             using (SlabForm f = Open(new Record { demo = "y" }))
