@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
@@ -119,6 +122,62 @@ namespace Tests.ShearWall
                     f.printDocument1.Print();
                     Assert.Equal(pages, controller.GetPreviewPageInfo().Length);
                 }
+            }
+        }
+
+        // Metric (Tn, cm) wall without boundary elements: end hooks are needed from Vu = 0.27 √f'c
+        // Acv / 1000 on (ACI 18.10.6.5(b)), as the calculation has it. No report, on screen or
+        // printed, may turn its verdict again at ten times that limit: a Vu of exactly 0.27 √f'c
+        // Acv / 100 and the next lower double print the same pages.
+        [Fact]
+        public void MetricEndHooks_NoReportTurnsAtTenTimesTheLimit()
+        {
+            Record r = new Record
+            {
+                demo = "y", Units = "me", WallLength = 2, WallThickness = 20, WallHeight = 3, BoundaryLength = 0,
+                HorBarSize = "#5", HorBarSpacing = 30, Fc = 280, Fy = 4200, PreCombined = "y", P_Factored = 20,
+            };
+            using (ShearWallForm f = Open(r))
+            {
+                double tenTimes = 0.27 * Math.Sqrt(280) * f._shearWallModel.Calculations.Acv / 100;
+                List<byte[]> Pages(double vu)
+                {
+                    r.BotVy_Factored = vu;
+                    f.Refreshing();
+                    var pages = new List<byte[]>();
+                    foreach (bool condensed in new[] { true, false })
+                    {
+                        f.PrepareReport(condensed, false);
+                        var controller = new PreviewPrintController();
+                        f.printDocument1.PrintController = controller;
+                        f.printDocument1.Print();
+                        foreach (PreviewPageInfo page in controller.GetPreviewPageInfo())
+                            pages.Add(Png(page.Image));
+                        using (var screen = new Bitmap(800, 3000))
+                        using (Graphics g = Graphics.FromImage(screen))
+                        {
+                            if (condensed) new ShearWallManager.Services.CondensedService().Condensed(f._shearWallModel, g, 0, 0, 96);
+                            else new ShearWallManager.Services.DetailedService().Detailed(f._shearWallModel, g, 0, 0, 96);
+                            pages.Add(Png(screen));
+                        }
+                    }
+                    return pages;
+                }
+                Pages(0); // the first print counts the pages
+                List<byte[]> under = Pages(BitConverter.Int64BitsToDouble(BitConverter.DoubleToInt64Bits(tenTimes) - 1)), at = Pages(tenTimes);
+                Assert.Equal("y", f._shearWallModel.Calculations.UseEndHooks);
+                Assert.Equal(7, under.Count);
+                for (int p = 0; p < 7; p++)
+                    Assert.True(under[p].AsSpan().SequenceEqual(at[p]), "page " + p);
+            }
+        }
+
+        static byte[] Png(Image image)
+        {
+            using (var stream = new MemoryStream())
+            {
+                image.Save(stream, ImageFormat.Png);
+                return stream.ToArray();
             }
         }
 
