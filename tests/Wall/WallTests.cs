@@ -165,5 +165,45 @@ namespace Tests.Wall
                 Assert.InRange(Model(form).OutputVariables.Po / (poUs * 4.448222 / 0.3048), 0.995, 1.005);
             }
         }
+
+        [Fact]
+        public void SixInchBlockTakesOneCurtainAndAnUnparsableEntryIsRefused()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y" }))
+            {
+                Get<ComboBox>(form, "comboBox_WallMaterial").SelectedIndex = 1;
+                ComboBox block = Get<ComboBox>(form, "comboBox_CMUThickness");
+                block.SelectedIndex = 1;
+                Raise(block, "OnSelectionChangeCommitted", EventArgs.Empty);
+                // A 6 in block holds one curtain at mid-depth.
+                Assert.Equal(1, Model(form).Geometry.Curtains);
+                Assert.Equal("Center", Model(form).Calculations.BlockBarLocation);
+                // A lone separator gets the message instead of crashing the form.
+                using (FormInput.Answer(open => open.Text == "Message", open => open.Close()))
+                {
+                    Enter(form, "textBox_fc", ".");
+                    Enter(form, "textBox_H", ".");
+                    Assert.Equal(10.0, Model(form).Geometry.WallHeight);
+                    // Closing refreshes once more: the message again, and the input is kept.
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void InteractionAndMagnifierUseConsistentReferences()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y", concDistribution = 2, showNominal = "n", uniformEcc = -2, concentratedEcc = -6 }))
+            {
+                OutputVariables output = Model(form).OutputVariables;
+                // Zero steel stress (k = 1): one curtain at t/2, so c = 3.25 in and Fc = 3.4 * 0.85 * 3.25 * 12 = 112.7 kip/ft
+                Assert.Equal(0, output.Fs_fs0);
+                Assert.InRange(output.Fc_fs0, 111.6, 113.8);
+                // The factored graph leaves the nominal Po (3.4 * 78 + 56.6 * 0.2 = 276.5) in the model
+                Assert.InRange(output.Po, 276.4, 276.6);
+                // Both end moments negative (single curvature), M1 = M2 / 2
+                Assert.InRange(Model(form).AmplifiedVariables.M1m2x[1], 0.499, 0.501);
+            }
+        }
     }
 }
