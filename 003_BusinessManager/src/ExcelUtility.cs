@@ -72,7 +72,7 @@ namespace BusinessManager
             for (int columnIndex = 0; columnIndex < dataTable?.Columns?.Count; columnIndex++)
             {
                 // Header match ignores case, and the first matching column wins.
-                if (dataRow[columnIndex].ToString().ToLower() == columnName.ToString().ToLower())
+                if (dataRow[columnIndex].ToString().ToLower() == columnName.ToLower())
                 {
                     return columnIndex;
                 }

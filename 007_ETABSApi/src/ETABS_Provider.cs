@@ -43,7 +43,7 @@ namespace ETABS_Api
         public ETABS_Provider(string ETABSFilePath)
         {
             string etabsFilePath = ETABSFilePath;
-            cHelper myhelper = (cHelper)new Helper();
+            cHelper myhelper = new Helper();
             ETABSObject = myhelper.CreateObjectProgIDHost("localhost", "CSI.ETABS.API.ETABSObject");
             ETABSObject.ApplicationStart();
             SapModel = null;
