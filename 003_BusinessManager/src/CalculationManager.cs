@@ -531,8 +531,7 @@ namespace BusinessManager
 
             // Seven curves at 0 to 90 degrees; the 0-degree and 90-degree runs also capture the
             // steel inertia about X and Y used by the moment magnifier.
-            int loop = 7;
-            for (int k = 0; k < loop; k++)
+            for (int k = 0; k < 7; k++)
             {
                 interaction.RotationAngle = k * 15;
                 InteractionGraph(interaction, k);

@@ -142,8 +142,7 @@ namespace ETABS_Api
             NumErrors = SapModel.Analyze.GetCaseStatus(ref NumberResults, ref LoadCase, ref StepType);
             // If StepType comes back null this line throws, so a model with no load cases fails
             // here.
-            int countCompleted = StepType.Where(o => o != 4).Count();
-            if (countCompleted > 0)
+            if (StepType.Where(o => o != 4).Count() > 0)
             {
                 string ETABSFileNameOnly = Path.GetFileName(ETABSFilePath);
                 // The copy overwrites any earlier file of the same name in the working folder. The

@@ -19,8 +19,7 @@ namespace Stresses
             // Linear strain profile from the neutral axis at depth k*d. Example: k*d=100, di=40,
             // max 0.003 gives 0.0018; di past the axis gives negative (tension) strain. k or d of
             // zero divides by zero.
-            double strainm = (k * d - di) / (k * d) * concStrainMax;
-            return strainm;
+            return (k * d - di) / (k * d) * concStrainMax;
         }
 
         public double ConcreteStress(double strain, double Fc, double Ec, double strainLimit, int distribution, string units, string material)
