@@ -136,13 +136,13 @@ namespace ETABS_Api
             // Run model 
             int NumberResults = 0;
             string[] LoadCase = null;
-            int[] StepType = null;
-            // StepType holds one status per load case, and 4 means the case has finished. Any
+            int[] Status = null;
+            // Status holds one value per load case, and 4 means the case has finished. Any
             // other value counts as not finished and causes a rerun.
-            NumErrors = SapModel.Analyze.GetCaseStatus(ref NumberResults, ref LoadCase, ref StepType);
-            // If StepType comes back null this line throws, so a model with no load cases fails
+            NumErrors = SapModel.Analyze.GetCaseStatus(ref NumberResults, ref LoadCase, ref Status);
+            // If Status comes back null this line throws, so a model with no load cases fails
             // here.
-            if (StepType.Where(o => o != 4).Count() > 0)
+            if (Status.Where(o => o != 4).Count() > 0)
             {
                 string ETABSFileNameOnly = Path.GetFileName(ETABSFilePath);
                 // The copy overwrites any earlier file of the same name in the working folder. The
@@ -195,13 +195,13 @@ namespace ETABS_Api
             Dictionary<string, eLoadPatternType> loadCases = GetLoadCases();
             // Only moments are scaled, because their unit includes length; forces are only rounded
             // to 2 places.
-            double unit_multiplictaion_Factor = GetLengthMultiplicationFactor();
+            double lengthFactor = GetLengthMultiplicationFactor();
             for (int i = 0; i < columns.Count; i++)
             {
                 List<Reaction> baseReactions = new List<Reaction>();
                 // Base Reactions                                 
-                string[] jointNumbersI = null;
-                string[] loadCaseName = null;
+                string[] objName = null;
+                string[] elmName = null;
                 double[] F1 = null;
                 double[] F2 = null;
                 double[] F3 = null;
@@ -210,7 +210,7 @@ namespace ETABS_Api
                 double[] M3 = null;
                 int numberResults = 0;
                 string[] stepType = null;
-                string[] jointLabel = null;
+                string[] caseName = null;
                 double[] stepNumber = null;
                 eItemTypeElm itemTypeElm = eItemTypeElm.Element;
                 for (int k = 0; k < loadCases.Count; k++)
@@ -226,10 +226,10 @@ namespace ETABS_Api
                     AnalysisResults.Setup.SetCaseSelectedForOutput(loadCases.ElementAtOrDefault(k).Key, true);
                     // Reaction arrays are reused across cases; only the first numberResults
                     // entries of each call are read.
-                    AnalysisResults.JointReact(columns[i].PointI, itemTypeElm, ref numberResults, ref jointNumbersI, ref loadCaseName, ref jointLabel, ref stepType, ref stepNumber, ref F1, ref F2, ref F3, ref M1, ref M2, ref M3);
+                    AnalysisResults.JointReact(columns[i].PointI, itemTypeElm, ref numberResults, ref objName, ref elmName, ref caseName, ref stepType, ref stepNumber, ref F1, ref F2, ref F3, ref M1, ref M2, ref M3);
                     for (int n = 0; n < numberResults; n++)
                     {
-                        baseReactions.Add(new Reaction { LoadCase = loadCases.ElementAtOrDefault(k).Key, LoadCaseType = loadCases.ElementAtOrDefault(k).Value.ToString(), StepNumber = stepNumber[n], StepType = stepType[n], FX = Math.Round(F1[n], 2), FY = Math.Round(F2[n], 2), FZ = Math.Round(F3[n], 2), MX = Math.Round(M1[n] * unit_multiplictaion_Factor, 2), MY = Math.Round(M2[n] * unit_multiplictaion_Factor, 2), MZ = Math.Round(M3[n] * unit_multiplictaion_Factor, 2) });
+                        baseReactions.Add(new Reaction { LoadCase = loadCases.ElementAtOrDefault(k).Key, LoadCaseType = loadCases.ElementAtOrDefault(k).Value.ToString(), StepNumber = stepNumber[n], StepType = stepType[n], FX = Math.Round(F1[n], 2), FY = Math.Round(F2[n], 2), FZ = Math.Round(F3[n], 2), MX = Math.Round(M1[n] * lengthFactor, 2), MY = Math.Round(M2[n] * lengthFactor, 2), MZ = Math.Round(M3[n] * lengthFactor, 2) });
 
                     }
                 }
@@ -246,7 +246,7 @@ namespace ETABS_Api
             // Passing -1 means no story limit.
             List<Column> columns = GetColumns(-1);
             Dictionary<string, eLoadPatternType> loadCases = GetLoadCases();
-            double unit_multiplictaion_Factor = GetLengthMultiplicationFactor();
+            double lengthFactor = GetLengthMultiplicationFactor();
             for (int i = 0; i < columns.Count; i++)
             {
                 List<FrameForce> frameForces = new List<FrameForce>();
@@ -277,7 +277,7 @@ namespace ETABS_Api
                     // Station, torsion and moments are scaled by the length factor, while P, V2
                     // and V3 are only rounded. In US units a moment of 120 kip-in becomes 10.
                     for (int n = 0; n < numberResults; n++)
-                        frameForces.Add(new FrameForce { LoadCase = loadCases.ElementAtOrDefault(load).Key, LoadCaseType = loadCases.ElementAtOrDefault(load).Value.ToString(), ElementStation = Math.Round(elmStation[n]*unit_multiplictaion_Factor,2), StepNumber = stepNumber[n], StepType = stepType[n], P = Math.Round(P[n], 2), V2 = Math.Round(V2[n], 2), V3 = Math.Round(V3[n], 2), T = Math.Round(T[n]*unit_multiplictaion_Factor, 2), M2 = Math.Round(M2[n] * unit_multiplictaion_Factor, 2), M3 = Math.Round(M3[n] * unit_multiplictaion_Factor, 2) });
+                        frameForces.Add(new FrameForce { LoadCase = loadCases.ElementAtOrDefault(load).Key, LoadCaseType = loadCases.ElementAtOrDefault(load).Value.ToString(), ElementStation = Math.Round(elmStation[n]*lengthFactor,2), StepNumber = stepNumber[n], StepType = stepType[n], P = Math.Round(P[n], 2), V2 = Math.Round(V2[n], 2), V3 = Math.Round(V3[n], 2), T = Math.Round(T[n]*lengthFactor, 2), M2 = Math.Round(M2[n] * lengthFactor, 2), M3 = Math.Round(M3[n] * lengthFactor, 2) });
                 }
                 columns[i].FrameForces = frameForces;
             }
@@ -291,7 +291,7 @@ namespace ETABS_Api
         {
             List<Beam> beams = GetBeams();
             Dictionary<string, eLoadPatternType> loadCases = GetLoadCases();
-            double unit_multiplictaion_Factor = GetLengthMultiplicationFactor();
+            double lengthFactor = GetLengthMultiplicationFactor();
             for (int i = 0; i < beams.Count; i++)
             {
                 List<FrameForce> frameForces = new List<FrameForce>();
@@ -322,7 +322,7 @@ namespace ETABS_Api
                     AnalysisResults.FrameForce(beams[i].UniqueName, itemTypeElm, ref numberResults, ref objName, ref objSta, ref elmName, ref elmStation, ref caseName, ref stepType, ref stepNumber, ref P, ref V2, ref V3, ref T, ref M2, ref M3);
                     for (int n = 0; n < numberResults; n++)
                     {
-                        frameForces.Add(new FrameForce { LoadCase = loadCases.ElementAtOrDefault(k).Key, LoadCaseType = loadCases.ElementAtOrDefault(k).Value.ToString(), ElementStation= Math.Round(elmStation[n] * unit_multiplictaion_Factor, 2), StepNumber = stepNumber[n], StepType = stepType[n], P = Math.Round(P[n], 2), V2 = Math.Round(V2[n], 2), V3 = Math.Round(V3[n], 2), T = Math.Round(T[n] * unit_multiplictaion_Factor, 2), M2 = Math.Round(M2[n] * unit_multiplictaion_Factor, 2), M3 = Math.Round(M3[n] * unit_multiplictaion_Factor, 2) });
+                        frameForces.Add(new FrameForce { LoadCase = loadCases.ElementAtOrDefault(k).Key, LoadCaseType = loadCases.ElementAtOrDefault(k).Value.ToString(), ElementStation= Math.Round(elmStation[n] * lengthFactor, 2), StepNumber = stepNumber[n], StepType = stepType[n], P = Math.Round(P[n], 2), V2 = Math.Round(V2[n], 2), V3 = Math.Round(V3[n], 2), T = Math.Round(T[n] * lengthFactor, 2), M2 = Math.Round(M2[n] * lengthFactor, 2), M3 = Math.Round(M3[n] * lengthFactor, 2) });
                     }
                 }
                 beams[i].FrameForces= frameForces;
@@ -353,13 +353,13 @@ namespace ETABS_Api
                     {
                         string FileName = null;
                         string MatProp = null;
-                        string ConcCol = null;
-                        string LongBarMat = null;
-                        int NumCBars = 0;
+                        string Notes = null;
+                        string GUID = null;
+                        int Color = 0;
                         double t3 = 0;
                         double t2 = 0;
                         // t3 is the depth and t2 the width, stored in the present units.
-                        SapModel.PropFrame.GetRectangle(MyName[i], ref FileName, ref MatProp, ref t3, ref t2, ref NumCBars, ref ConcCol, ref LongBarMat);
+                        SapModel.PropFrame.GetRectangle(MyName[i], ref FileName, ref MatProp, ref t3, ref t2, ref Color, ref Notes, ref GUID);
                         sections.Add(new FrameSection { Name = MyName[i], SectionShape = sectionShapeType.Rectangular, FrameType = frameType.Column, Depth = t3, Width = t2 });
                     }
                 }
@@ -375,11 +375,11 @@ namespace ETABS_Api
                     {
                         string FileName = null;
                         string MatProp = null;
-                        string ConcCol = null;
-                        string LongBarMat = null;
-                        int NumCBars = 0;
+                        string Notes = null;
+                        string GUID = null;
+                        int Color = 0;
                         double Diameter = 0;
-                        SapModel.PropFrame.GetCircle(MyName[i], ref FileName, ref MatProp, ref Diameter, ref NumCBars, ref ConcCol, ref LongBarMat);
+                        SapModel.PropFrame.GetCircle(MyName[i], ref FileName, ref MatProp, ref Diameter, ref Color, ref Notes, ref GUID);
                         sections.Add(new FrameSection { Name = MyName[i], SectionShape = sectionShapeType.Circular, FrameType = frameType.Column, Diameter = Diameter });
 
                     }
@@ -423,33 +423,33 @@ namespace ETABS_Api
                                 {
                                     string PropName = null;
                                     string SAuto = null;
-                                    string GUID = null;
+                                    string story = null;
                                     SapModel.FrameObj.GetSection(allObjectNames[i], ref PropName, ref SAuto);
                                     string matProp = null;
                                     SapModel.PropFrame.GetMaterial(PropName, ref matProp);
                                     eMatType mattype = eMatType.NoDesign;
-                                    int color3 = 0;
+                                    int color = 0;
                                     string notes = null;
-                                    string guid1 = null;
-                                    SapModel.PropMaterial.GetMaterial(matProp, ref mattype, ref color3, ref notes, ref guid1);
+                                    string guid = null;
+                                    SapModel.PropMaterial.GetMaterial(matProp, ref mattype, ref color, ref notes, ref guid);
                                     // Only concrete members are kept; steel and other materials
                                     // are skipped.
                                     if (mattype == eMatType.Concrete)
                                     {
 
-                                        double fAlpha = 0;
-                                        double fPhi = 0;
-                                        double fPu = 0;
-                                        double f2 = 0;
-                                        double f3 = 0;
-                                        double epsilonU = 0;
-                                        double factorK = 0;
+                                        double fcsFactor = 0;
+                                        double frictionAngle = 0;
+                                        double concreteStrength = 0;
+                                        double strainAtFc = 0;
+                                        double strainUltimate = 0;
+                                        double finalSlope = 0;
+                                        double dilatationalAngle = 0;
                                         bool lightweight = false;
-                                        int shearStrengthReduct = 0;
-                                        int Color = 0;
-                                        // Despite its name, fPu receives the concrete strength
-                                        // argument of GetOConcrete_1 and is stored as fc.
-                                        SapModel.PropMaterial.GetOConcrete_1(matProp, ref fPu, ref lightweight, ref fAlpha, ref Color, ref shearStrengthReduct, ref f2, ref f3, ref epsilonU, ref fPhi, ref factorK);
+                                        int ssHysType = 0;
+                                        int ssType = 0;
+                                        // Of the outputs of GetOConcrete_1 only the concrete
+                                        // strength is kept, stored as fc.
+                                        SapModel.PropMaterial.GetOConcrete_1(matProp, ref concreteStrength, ref lightweight, ref fcsFactor, ref ssType, ref ssHysType, ref strainAtFc, ref strainUltimate, ref finalSlope, ref frictionAngle, ref dilatationalAngle);
 
                                         FrameSection frameSection = null;
                                         if (PropName != null)
@@ -464,11 +464,11 @@ namespace ETABS_Api
 
 
                                         string Label = null;
-                                        SapModel.FrameObj.GetLabelFromName(allObjectNames[i], ref Label, ref GUID);
+                                        SapModel.FrameObj.GetLabelFromName(allObjectNames[i], ref Label, ref story);
                                         string pointI = null;
                                         string pointJ = null;
                                         SapModel.FrameObj.GetPoints(allObjectNames[i], ref pointI, ref pointJ);
-                                        columns.Add(new Column { Story = storyNames[j], FrameSection = frameSection, UniqueName = allObjectNames[i], Label = Label, PointI = pointI, PointJ = pointJ, fc = fPu });
+                                        columns.Add(new Column { Story = storyNames[j], FrameSection = frameSection, UniqueName = allObjectNames[i], Label = Label, PointI = pointI, PointJ = pointJ, fc = concreteStrength });
                                     }
                                 }
 
@@ -499,12 +499,12 @@ namespace ETABS_Api
                     {
                         string FileName = null;
                         string MatProp = null;
-                        string ConcCol = null;
-                        string LongBarMat = null;
-                        int NumCBars = 0;
+                        string Notes = null;
+                        string GUID = null;
+                        int Color = 0;
                         double t3 = 0;
                         double t2 = 0;
-                        SapModel.PropFrame.GetRectangle(MyName[i], ref FileName, ref MatProp, ref t3, ref t2, ref NumCBars, ref ConcCol, ref LongBarMat);
+                        SapModel.PropFrame.GetRectangle(MyName[i], ref FileName, ref MatProp, ref t3, ref t2, ref Color, ref Notes, ref GUID);
                         sections.Add(new FrameSection { Name = MyName[i], SectionShape = sectionShapeType.Rectangular, FrameType = frameType.Beam, Depth = t3, Width = t2 });
                     }
                 }
@@ -540,7 +540,7 @@ namespace ETABS_Api
                                 {
                                     string PropName = null;
                                     string SAuto = null;
-                                    string GUID = null;
+                                    string story = null;
                                     SapModel.FrameObj.GetSection(allObjectNames[i], ref PropName, ref SAuto);
 
                                     FrameSection frameSection = null;
@@ -554,7 +554,7 @@ namespace ETABS_Api
 
 
                                     string Label = null;
-                                    SapModel.FrameObj.GetLabelFromName(allObjectNames[i], ref Label, ref GUID);
+                                    SapModel.FrameObj.GetLabelFromName(allObjectNames[i], ref Label, ref story);
                                     string pointI = null;
                                     string pointJ = null;
                                     SapModel.FrameObj.GetPoints(allObjectNames[i], ref pointI, ref pointJ);
@@ -584,11 +584,11 @@ namespace ETABS_Api
             for (int i = 0; i < MyName.Length; i++)
             {
                 eLoadCaseType type = 0;
-                int Color = 0;
+                int subType = 0;
                 eLoadPatternType eLoadPatternTypeVal = 0;
-                int SelfWTMultiplier = 0;
-                int AutoLatN = 0;
-                SapModel.LoadCases.GetTypeOAPI_1(MyName[i], ref type, ref Color, ref eLoadPatternTypeVal, ref SelfWTMultiplier, ref AutoLatN);
+                int designTypeOption = 0;
+                int auto = 0;
+                SapModel.LoadCases.GetTypeOAPI_1(MyName[i], ref type, ref subType, ref eLoadPatternTypeVal, ref designTypeOption, ref auto);
                 // Add throws on a duplicate name; names from ETABS are expected to be unique.
                 loadCases.Add(MyName[i], eLoadPatternTypeVal);
             }
