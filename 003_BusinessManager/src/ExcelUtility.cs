@@ -12,10 +12,10 @@ namespace BusinessManager
         /// <summary>
         /// Return the list of dictionary elements
         /// </summary>
-        public List<Dictionary<string, string>> ReadExcelData(string excelFileFullPath, string sheetName, string[] coulmNameSet, int topDataRowIndex = 2, int headerRowIndex = 0)
+        public List<Dictionary<string, string>> ReadExcelData(string excelFileFullPath, string sheetName, string[] columnNameSet, int topDataRowIndex = 2, int headerRowIndex = 0)
         {
             DataSet dataSet = null;
-            Dictionary<string, int> coulmDictionary = new Dictionary<string, int>();
+            Dictionary<string, int> columnDictionary = new Dictionary<string, int>();
             List<Dictionary<string, string>> parameterDictionaryList = new List<Dictionary<string, string>>();
 
             // FileShare.ReadWrite lets the workbook be read while another program has it open for
@@ -27,11 +27,11 @@ namespace BusinessManager
                     dataSet = reader.AsDataSet();
                 }
 
-                for (int coulmIndex = 0; coulmIndex < coulmNameSet.Length; coulmIndex++)
+                for (int nameIndex = 0; nameIndex < columnNameSet.Length; nameIndex++)
                 {
-                    // Duplicate names in coulmNameSet throw on Add. If the sheet is missing, the
+                    // Duplicate names in columnNameSet throw on Add. If the sheet is missing, the
                     // table is null and each index becomes -1, so the result is an empty list.
-                    coulmDictionary.Add(coulmNameSet[coulmIndex], GetColumnIndexByName(dataSet.Tables[sheetName], dataSet.Tables[sheetName]?.Rows[headerRowIndex], coulmNameSet[coulmIndex]));
+                    columnDictionary.Add(columnNameSet[nameIndex], GetColumnIndexByName(dataSet.Tables[sheetName], dataSet.Tables[sheetName]?.Rows[headerRowIndex], columnNameSet[nameIndex]));
                 }
 
                 // Rows before topDataRowIndex are skipped; with the default 2, row 1 between the
@@ -40,20 +40,20 @@ namespace BusinessManager
                 {
                     var dicItem = new Dictionary<string, string>();
 
-                    for (int index = 0; index < coulmDictionary.Count; index++)
+                    for (int index = 0; index < columnDictionary.Count; index++)
                     {
                         // Unmatched columns still get a key, so every row dictionary has one entry
                         // per requested name, with a null value.
-                        if (coulmDictionary.ElementAt(index).Value == -1)
+                        if (columnDictionary.ElementAt(index).Value == -1)
                         {
-                            dicItem.Add(coulmDictionary.ElementAt(index).Key, null);
+                            dicItem.Add(columnDictionary.ElementAt(index).Key, null);
                         }
                         else
                         {
                             // Empty cells come back as DBNull, whose ToString gives an empty
                             // string rather than null.
-                            string value = dataSet.Tables[sheetName].Rows[dataRow][coulmDictionary.ElementAt(index).Value].ToString();
-                            dicItem.Add(coulmDictionary.ElementAt(index).Key, value);
+                            string value = dataSet.Tables[sheetName].Rows[dataRow][columnDictionary.ElementAt(index).Value].ToString();
+                            dicItem.Add(columnDictionary.ElementAt(index).Key, value);
                         }
                     } 
 
