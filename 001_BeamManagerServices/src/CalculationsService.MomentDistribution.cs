@@ -123,7 +123,7 @@ namespace BeamManager.Services
         /// </summary>
         public ArrayList ShearsMoments(BeamModel _beamModel)
         {
-            ArrayList Getal = new ArrayList();
+            ArrayList points = new ArrayList();
             for(int span = 1; span < 8; span ++)
             {
                 for(int group = 1; group < 7; group++)
@@ -140,162 +140,162 @@ namespace BeamManager.Services
             }
             for (int span = 1; span < 8; span++)
             {
-                Getal.Clear();
+                points.Clear();
                 // Only exactly "n" reads the separate load arrays. Any other value, including
                 // null, reads the _Precomb arrays.
                 if (_beamModel.Loads.PreCombined == "n")
                 {
                     // Positions are scaled by 1000, so the entries with -1 sit 0.001 span units
                     // before their point. Example: a span of 6 gives R2 at 6000 and 5999.
-                    Getal.Add(new Location("R1", 0));
-                    Getal.Add(new Location("R2", _beamModel.Geometry.SpanLength[span] * 1000));
-                    Getal.Add(new Location("R2", _beamModel.Geometry.SpanLength[span] * 1000 - 1));
+                    points.Add(new Location("R1", 0));
+                    points.Add(new Location("R2", _beamModel.Geometry.SpanLength[span] * 1000));
+                    points.Add(new Location("R2", _beamModel.Geometry.SpanLength[span] * 1000 - 1));
 
-                    Getal.Add(new Location("P1", _beamModel.Loads.Dist[1, span] * 1000));
-                    Getal.Add(new Location("P2", _beamModel.Loads.Dist[2, span] * 1000));
-                    Getal.Add(new Location("P3", _beamModel.Loads.Dist[3, span] * 1000));
-                    Getal.Add(new Location("P4", _beamModel.Loads.Dist[4, span] * 1000));
-                    Getal.Add(new Location("P5", _beamModel.Loads.Dist[5, span] * 1000));
-                    Getal.Add(new Location("P6", _beamModel.Loads.Dist[6, span] * 1000));
+                    points.Add(new Location("P1", _beamModel.Loads.Dist[1, span] * 1000));
+                    points.Add(new Location("P2", _beamModel.Loads.Dist[2, span] * 1000));
+                    points.Add(new Location("P3", _beamModel.Loads.Dist[3, span] * 1000));
+                    points.Add(new Location("P4", _beamModel.Loads.Dist[4, span] * 1000));
+                    points.Add(new Location("P5", _beamModel.Loads.Dist[5, span] * 1000));
+                    points.Add(new Location("P6", _beamModel.Loads.Dist[6, span] * 1000));
 
                     // Each load point is listed a second time just before its position, so the
                     // jump in shear is sampled on both sides.
-                    Getal.Add(new Location("P1", _beamModel.Loads.Dist[1, span] * 1000 - 1));
-                    Getal.Add(new Location("P2", _beamModel.Loads.Dist[2, span] * 1000 - 1));
-                    Getal.Add(new Location("P3", _beamModel.Loads.Dist[3, span] * 1000 - 1));
-                    Getal.Add(new Location("P4", _beamModel.Loads.Dist[4, span] * 1000 - 1));
-                    Getal.Add(new Location("P5", _beamModel.Loads.Dist[5, span] * 1000 - 1));
-                    Getal.Add(new Location("P6", _beamModel.Loads.Dist[6, span] * 1000 - 1));
+                    points.Add(new Location("P1", _beamModel.Loads.Dist[1, span] * 1000 - 1));
+                    points.Add(new Location("P2", _beamModel.Loads.Dist[2, span] * 1000 - 1));
+                    points.Add(new Location("P3", _beamModel.Loads.Dist[3, span] * 1000 - 1));
+                    points.Add(new Location("P4", _beamModel.Loads.Dist[4, span] * 1000 - 1));
+                    points.Add(new Location("P5", _beamModel.Loads.Dist[5, span] * 1000 - 1));
+                    points.Add(new Location("P6", _beamModel.Loads.Dist[6, span] * 1000 - 1));
 
-                    Getal.Add(new Location("M1", _beamModel.Loads.DistMoment[1, span] * 1000));
-                    Getal.Add(new Location("M2", _beamModel.Loads.DistMoment[2, span] * 1000));
-                    Getal.Add(new Location("M3", _beamModel.Loads.DistMoment[3, span] * 1000));
-                    Getal.Add(new Location("M4", _beamModel.Loads.DistMoment[4, span] * 1000));
-                    Getal.Add(new Location("M5", _beamModel.Loads.DistMoment[5, span] * 1000));
-                    Getal.Add(new Location("M6", _beamModel.Loads.DistMoment[6, span] * 1000));
+                    points.Add(new Location("M1", _beamModel.Loads.DistMoment[1, span] * 1000));
+                    points.Add(new Location("M2", _beamModel.Loads.DistMoment[2, span] * 1000));
+                    points.Add(new Location("M3", _beamModel.Loads.DistMoment[3, span] * 1000));
+                    points.Add(new Location("M4", _beamModel.Loads.DistMoment[4, span] * 1000));
+                    points.Add(new Location("M5", _beamModel.Loads.DistMoment[5, span] * 1000));
+                    points.Add(new Location("M6", _beamModel.Loads.DistMoment[6, span] * 1000));
 
-                    Getal.Add(new Location("M1", _beamModel.Loads.DistMoment[1, span] * 1000 - 1));
-                    Getal.Add(new Location("M2", _beamModel.Loads.DistMoment[2, span] * 1000 - 1));
-                    Getal.Add(new Location("M3", _beamModel.Loads.DistMoment[3, span] * 1000 - 1));
-                    Getal.Add(new Location("M4", _beamModel.Loads.DistMoment[4, span] * 1000 - 1));
-                    Getal.Add(new Location("M5", _beamModel.Loads.DistMoment[5, span] * 1000 - 1));
-                    Getal.Add(new Location("M6", _beamModel.Loads.DistMoment[6, span] * 1000 - 1));
+                    points.Add(new Location("M1", _beamModel.Loads.DistMoment[1, span] * 1000 - 1));
+                    points.Add(new Location("M2", _beamModel.Loads.DistMoment[2, span] * 1000 - 1));
+                    points.Add(new Location("M3", _beamModel.Loads.DistMoment[3, span] * 1000 - 1));
+                    points.Add(new Location("M4", _beamModel.Loads.DistMoment[4, span] * 1000 - 1));
+                    points.Add(new Location("M5", _beamModel.Loads.DistMoment[5, span] * 1000 - 1));
+                    points.Add(new Location("M6", _beamModel.Loads.DistMoment[6, span] * 1000 - 1));
 
-                    Getal.Add(new Location("w1", _beamModel.Loads.StartEnd[1, 1, span] * 1000));
-                    Getal.Add(new Location("w2", _beamModel.Loads.StartEnd[1, 2, span] * 1000));
-                    Getal.Add(new Location("w3", _beamModel.Loads.StartEnd[2, 1, span] * 1000));
-                    Getal.Add(new Location("w4", _beamModel.Loads.StartEnd[2, 2, span] * 1000));
-                    Getal.Add(new Location("w5", _beamModel.Loads.StartEnd[3, 1, span] * 1000));
-                    Getal.Add(new Location("w6", _beamModel.Loads.StartEnd[3, 2, span] * 1000));
-                    Getal.Add(new Location("w7", _beamModel.Loads.StartEnd[4, 1, span] * 1000));
-                    Getal.Add(new Location("w8", _beamModel.Loads.StartEnd[4, 2, span] * 1000));
-                    Getal.Add(new Location("w9", _beamModel.Loads.StartEnd[5, 1, span] * 1000));
-                    Getal.Add(new Location("w10", _beamModel.Loads.StartEnd[5, 2, span] * 1000));
-                    Getal.Add(new Location("w11", _beamModel.Loads.StartEnd[6, 1, span] * 1000));
-                    Getal.Add(new Location("w12", _beamModel.Loads.StartEnd[6, 2, span] * 1000));
+                    points.Add(new Location("w1", _beamModel.Loads.StartEnd[1, 1, span] * 1000));
+                    points.Add(new Location("w2", _beamModel.Loads.StartEnd[1, 2, span] * 1000));
+                    points.Add(new Location("w3", _beamModel.Loads.StartEnd[2, 1, span] * 1000));
+                    points.Add(new Location("w4", _beamModel.Loads.StartEnd[2, 2, span] * 1000));
+                    points.Add(new Location("w5", _beamModel.Loads.StartEnd[3, 1, span] * 1000));
+                    points.Add(new Location("w6", _beamModel.Loads.StartEnd[3, 2, span] * 1000));
+                    points.Add(new Location("w7", _beamModel.Loads.StartEnd[4, 1, span] * 1000));
+                    points.Add(new Location("w8", _beamModel.Loads.StartEnd[4, 2, span] * 1000));
+                    points.Add(new Location("w9", _beamModel.Loads.StartEnd[5, 1, span] * 1000));
+                    points.Add(new Location("w10", _beamModel.Loads.StartEnd[5, 2, span] * 1000));
+                    points.Add(new Location("w11", _beamModel.Loads.StartEnd[6, 1, span] * 1000));
+                    points.Add(new Location("w12", _beamModel.Loads.StartEnd[6, 2, span] * 1000));
 
-                    Getal.Add(new Location("s1", _beamModel.Loads.StartEndVariable[1, 1, span] * 1000));
-                    Getal.Add(new Location("s2", _beamModel.Loads.StartEndVariable[1, 2, span] * 1000));
-                    Getal.Add(new Location("s3", _beamModel.Loads.StartEndVariable[2, 1, span] * 1000));
-                    Getal.Add(new Location("s4", _beamModel.Loads.StartEndVariable[2, 2, span] * 1000));
-                    Getal.Add(new Location("s5", _beamModel.Loads.StartEndVariable[3, 1, span] * 1000));
-                    Getal.Add(new Location("s6", _beamModel.Loads.StartEndVariable[3, 2, span] * 1000));
-                    Getal.Add(new Location("s7", _beamModel.Loads.StartEndVariable[4, 1, span] * 1000));
-                    Getal.Add(new Location("s8", _beamModel.Loads.StartEndVariable[4, 2, span] * 1000));
-                    Getal.Add(new Location("s9", _beamModel.Loads.StartEndVariable[5, 1, span] * 1000));
-                    Getal.Add(new Location("s10", _beamModel.Loads.StartEndVariable[5, 2, span] * 1000));
-                    Getal.Add(new Location("s11", _beamModel.Loads.StartEndVariable[6, 1, span] * 1000));
-                    Getal.Add(new Location("s12", _beamModel.Loads.StartEndVariable[6, 2, span] * 1000));
+                    points.Add(new Location("s1", _beamModel.Loads.StartEndVariable[1, 1, span] * 1000));
+                    points.Add(new Location("s2", _beamModel.Loads.StartEndVariable[1, 2, span] * 1000));
+                    points.Add(new Location("s3", _beamModel.Loads.StartEndVariable[2, 1, span] * 1000));
+                    points.Add(new Location("s4", _beamModel.Loads.StartEndVariable[2, 2, span] * 1000));
+                    points.Add(new Location("s5", _beamModel.Loads.StartEndVariable[3, 1, span] * 1000));
+                    points.Add(new Location("s6", _beamModel.Loads.StartEndVariable[3, 2, span] * 1000));
+                    points.Add(new Location("s7", _beamModel.Loads.StartEndVariable[4, 1, span] * 1000));
+                    points.Add(new Location("s8", _beamModel.Loads.StartEndVariable[4, 2, span] * 1000));
+                    points.Add(new Location("s9", _beamModel.Loads.StartEndVariable[5, 1, span] * 1000));
+                    points.Add(new Location("s10", _beamModel.Loads.StartEndVariable[5, 2, span] * 1000));
+                    points.Add(new Location("s11", _beamModel.Loads.StartEndVariable[6, 1, span] * 1000));
+                    points.Add(new Location("s12", _beamModel.Loads.StartEndVariable[6, 2, span] * 1000));
 
 
                     // The seven eighth-points are sampled even on a span with no loads.
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] / 8 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] / 4 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 3 / 8 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] / 2 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 5 / 8 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 3 / 4 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 7 / 8 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] / 8 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] / 4 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 3 / 8 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] / 2 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 5 / 8 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 3 / 4 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 7 / 8 * 1000));
                 }
                 else
                 {
-                    Getal.Add(new Location("R1", 0));
-                    Getal.Add(new Location("R2", _beamModel.Geometry.SpanLength[span] * 1000));
-                    Getal.Add(new Location("R2", _beamModel.Geometry.SpanLength[span] * 1000 - 1));
+                    points.Add(new Location("R1", 0));
+                    points.Add(new Location("R2", _beamModel.Geometry.SpanLength[span] * 1000));
+                    points.Add(new Location("R2", _beamModel.Geometry.SpanLength[span] * 1000 - 1));
 
-                    Getal.Add(new Location("P1", _beamModel.Loads.Dist_Precomb[1, span] * 1000));
-                    Getal.Add(new Location("P2", _beamModel.Loads.Dist_Precomb[2, span] * 1000));
-                    Getal.Add(new Location("P3", _beamModel.Loads.Dist_Precomb[3, span] * 1000));
-                    Getal.Add(new Location("P4", _beamModel.Loads.Dist_Precomb[4, span] * 1000));
-                    Getal.Add(new Location("P5", _beamModel.Loads.Dist_Precomb[5, span] * 1000));
-                    Getal.Add(new Location("P6", _beamModel.Loads.Dist_Precomb[6, span] * 1000));
+                    points.Add(new Location("P1", _beamModel.Loads.Dist_Precomb[1, span] * 1000));
+                    points.Add(new Location("P2", _beamModel.Loads.Dist_Precomb[2, span] * 1000));
+                    points.Add(new Location("P3", _beamModel.Loads.Dist_Precomb[3, span] * 1000));
+                    points.Add(new Location("P4", _beamModel.Loads.Dist_Precomb[4, span] * 1000));
+                    points.Add(new Location("P5", _beamModel.Loads.Dist_Precomb[5, span] * 1000));
+                    points.Add(new Location("P6", _beamModel.Loads.Dist_Precomb[6, span] * 1000));
 
-                    Getal.Add(new Location("P1", _beamModel.Loads.Dist_Precomb[1, span] * 1000 - 1));
-                    Getal.Add(new Location("P2", _beamModel.Loads.Dist_Precomb[2, span] * 1000 - 1));
-                    Getal.Add(new Location("P3", _beamModel.Loads.Dist_Precomb[3, span] * 1000 - 1));
-                    Getal.Add(new Location("P4", _beamModel.Loads.Dist_Precomb[4, span] * 1000 - 1));
-                    Getal.Add(new Location("P5", _beamModel.Loads.Dist_Precomb[5, span] * 1000 - 1));
-                    Getal.Add(new Location("P6", _beamModel.Loads.Dist_Precomb[6, span] * 1000 - 1));
+                    points.Add(new Location("P1", _beamModel.Loads.Dist_Precomb[1, span] * 1000 - 1));
+                    points.Add(new Location("P2", _beamModel.Loads.Dist_Precomb[2, span] * 1000 - 1));
+                    points.Add(new Location("P3", _beamModel.Loads.Dist_Precomb[3, span] * 1000 - 1));
+                    points.Add(new Location("P4", _beamModel.Loads.Dist_Precomb[4, span] * 1000 - 1));
+                    points.Add(new Location("P5", _beamModel.Loads.Dist_Precomb[5, span] * 1000 - 1));
+                    points.Add(new Location("P6", _beamModel.Loads.Dist_Precomb[6, span] * 1000 - 1));
 
-                    Getal.Add(new Location("M1", _beamModel.Loads.DistMoment_Precomb[1, span] * 1000));
-                    Getal.Add(new Location("M2", _beamModel.Loads.DistMoment_Precomb[2, span] * 1000));
-                    Getal.Add(new Location("M3", _beamModel.Loads.DistMoment_Precomb[3, span] * 1000));
-                    Getal.Add(new Location("M4", _beamModel.Loads.DistMoment_Precomb[4, span] * 1000));
-                    Getal.Add(new Location("M5", _beamModel.Loads.DistMoment_Precomb[5, span] * 1000));
-                    Getal.Add(new Location("M6", _beamModel.Loads.DistMoment_Precomb[6, span] * 1000));
+                    points.Add(new Location("M1", _beamModel.Loads.DistMoment_Precomb[1, span] * 1000));
+                    points.Add(new Location("M2", _beamModel.Loads.DistMoment_Precomb[2, span] * 1000));
+                    points.Add(new Location("M3", _beamModel.Loads.DistMoment_Precomb[3, span] * 1000));
+                    points.Add(new Location("M4", _beamModel.Loads.DistMoment_Precomb[4, span] * 1000));
+                    points.Add(new Location("M5", _beamModel.Loads.DistMoment_Precomb[5, span] * 1000));
+                    points.Add(new Location("M6", _beamModel.Loads.DistMoment_Precomb[6, span] * 1000));
 
-                    Getal.Add(new Location("M1", _beamModel.Loads.DistMoment_Precomb[1, span] * 1000 - 1));
-                    Getal.Add(new Location("M2", _beamModel.Loads.DistMoment_Precomb[2, span] * 1000 - 1));
-                    Getal.Add(new Location("M3", _beamModel.Loads.DistMoment_Precomb[3, span] * 1000 - 1));
-                    Getal.Add(new Location("M4", _beamModel.Loads.DistMoment_Precomb[4, span] * 1000 - 1));
-                    Getal.Add(new Location("M5", _beamModel.Loads.DistMoment_Precomb[5, span] * 1000 - 1));
-                    Getal.Add(new Location("M6", _beamModel.Loads.DistMoment_Precomb[6, span] * 1000 - 1));
+                    points.Add(new Location("M1", _beamModel.Loads.DistMoment_Precomb[1, span] * 1000 - 1));
+                    points.Add(new Location("M2", _beamModel.Loads.DistMoment_Precomb[2, span] * 1000 - 1));
+                    points.Add(new Location("M3", _beamModel.Loads.DistMoment_Precomb[3, span] * 1000 - 1));
+                    points.Add(new Location("M4", _beamModel.Loads.DistMoment_Precomb[4, span] * 1000 - 1));
+                    points.Add(new Location("M5", _beamModel.Loads.DistMoment_Precomb[5, span] * 1000 - 1));
+                    points.Add(new Location("M6", _beamModel.Loads.DistMoment_Precomb[6, span] * 1000 - 1));
 
-                    Getal.Add(new Location("w1", _beamModel.Loads.StartEnd_Precomb[1, 1, span] * 1000));
-                    Getal.Add(new Location("w2", _beamModel.Loads.StartEnd_Precomb[1, 2, span] * 1000));
-                    Getal.Add(new Location("w3", _beamModel.Loads.StartEnd_Precomb[2, 1, span] * 1000));
-                    Getal.Add(new Location("w4", _beamModel.Loads.StartEnd_Precomb[2, 2, span] * 1000));
-                    Getal.Add(new Location("w5", _beamModel.Loads.StartEnd_Precomb[3, 1, span] * 1000));
-                    Getal.Add(new Location("w6", _beamModel.Loads.StartEnd_Precomb[3, 2, span] * 1000));
-                    Getal.Add(new Location("w7", _beamModel.Loads.StartEnd_Precomb[4, 1, span] * 1000));
-                    Getal.Add(new Location("w8", _beamModel.Loads.StartEnd_Precomb[4, 2, span] * 1000));
-                    Getal.Add(new Location("w9", _beamModel.Loads.StartEnd_Precomb[5, 1, span] * 1000));
-                    Getal.Add(new Location("w10", _beamModel.Loads.StartEnd_Precomb[5, 2, span] * 1000));
-                    Getal.Add(new Location("w11", _beamModel.Loads.StartEnd_Precomb[6, 1, span] * 1000));
-                    Getal.Add(new Location("w12", _beamModel.Loads.StartEnd_Precomb[6, 2, span] * 1000));
+                    points.Add(new Location("w1", _beamModel.Loads.StartEnd_Precomb[1, 1, span] * 1000));
+                    points.Add(new Location("w2", _beamModel.Loads.StartEnd_Precomb[1, 2, span] * 1000));
+                    points.Add(new Location("w3", _beamModel.Loads.StartEnd_Precomb[2, 1, span] * 1000));
+                    points.Add(new Location("w4", _beamModel.Loads.StartEnd_Precomb[2, 2, span] * 1000));
+                    points.Add(new Location("w5", _beamModel.Loads.StartEnd_Precomb[3, 1, span] * 1000));
+                    points.Add(new Location("w6", _beamModel.Loads.StartEnd_Precomb[3, 2, span] * 1000));
+                    points.Add(new Location("w7", _beamModel.Loads.StartEnd_Precomb[4, 1, span] * 1000));
+                    points.Add(new Location("w8", _beamModel.Loads.StartEnd_Precomb[4, 2, span] * 1000));
+                    points.Add(new Location("w9", _beamModel.Loads.StartEnd_Precomb[5, 1, span] * 1000));
+                    points.Add(new Location("w10", _beamModel.Loads.StartEnd_Precomb[5, 2, span] * 1000));
+                    points.Add(new Location("w11", _beamModel.Loads.StartEnd_Precomb[6, 1, span] * 1000));
+                    points.Add(new Location("w12", _beamModel.Loads.StartEnd_Precomb[6, 2, span] * 1000));
 
-                    Getal.Add(new Location("s1", _beamModel.Loads.StartEndVariable_Precomb[1, 1, span] * 1000));
-                    Getal.Add(new Location("s2", _beamModel.Loads.StartEndVariable_Precomb[1, 2, span] * 1000));
-                    Getal.Add(new Location("s3", _beamModel.Loads.StartEndVariable_Precomb[2, 1, span] * 1000));
-                    Getal.Add(new Location("s4", _beamModel.Loads.StartEndVariable_Precomb[2, 2, span] * 1000));
-                    Getal.Add(new Location("s5", _beamModel.Loads.StartEndVariable_Precomb[3, 1, span] * 1000));
-                    Getal.Add(new Location("s6", _beamModel.Loads.StartEndVariable_Precomb[3, 2, span] * 1000));
-                    Getal.Add(new Location("s7", _beamModel.Loads.StartEndVariable_Precomb[4, 1, span] * 1000));
-                    Getal.Add(new Location("s8", _beamModel.Loads.StartEndVariable_Precomb[4, 2, span] * 1000));
-                    Getal.Add(new Location("s9", _beamModel.Loads.StartEndVariable_Precomb[5, 1, span] * 1000));
-                    Getal.Add(new Location("s10", _beamModel.Loads.StartEndVariable_Precomb[5, 2, span] * 1000));
-                    Getal.Add(new Location("s11", _beamModel.Loads.StartEndVariable_Precomb[6, 1, span] * 1000));
-                    Getal.Add(new Location("s12", _beamModel.Loads.StartEndVariable_Precomb[6, 2, span] * 1000));
+                    points.Add(new Location("s1", _beamModel.Loads.StartEndVariable_Precomb[1, 1, span] * 1000));
+                    points.Add(new Location("s2", _beamModel.Loads.StartEndVariable_Precomb[1, 2, span] * 1000));
+                    points.Add(new Location("s3", _beamModel.Loads.StartEndVariable_Precomb[2, 1, span] * 1000));
+                    points.Add(new Location("s4", _beamModel.Loads.StartEndVariable_Precomb[2, 2, span] * 1000));
+                    points.Add(new Location("s5", _beamModel.Loads.StartEndVariable_Precomb[3, 1, span] * 1000));
+                    points.Add(new Location("s6", _beamModel.Loads.StartEndVariable_Precomb[3, 2, span] * 1000));
+                    points.Add(new Location("s7", _beamModel.Loads.StartEndVariable_Precomb[4, 1, span] * 1000));
+                    points.Add(new Location("s8", _beamModel.Loads.StartEndVariable_Precomb[4, 2, span] * 1000));
+                    points.Add(new Location("s9", _beamModel.Loads.StartEndVariable_Precomb[5, 1, span] * 1000));
+                    points.Add(new Location("s10", _beamModel.Loads.StartEndVariable_Precomb[5, 2, span] * 1000));
+                    points.Add(new Location("s11", _beamModel.Loads.StartEndVariable_Precomb[6, 1, span] * 1000));
+                    points.Add(new Location("s12", _beamModel.Loads.StartEndVariable_Precomb[6, 2, span] * 1000));
 
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span]/8 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span]/4 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 3/8 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span]/2 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 5/8 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 3/4 * 1000));
-                    Getal.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 7/8 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span]/8 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span]/4 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 3/8 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span]/2 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 5/8 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 3/4 * 1000));
+                    points.Add(new Location("x", _beamModel.Geometry.SpanLength[span] * 7/8 * 1000));
                 }
                 // The reactions below read index 0 and index 57 as the span's two ends, so the
                 // sort must order the points by position, ascending.
-                Getal.Sort();
-                for (int num = 0; num < Getal.Count; num++)
+                points.Sort();
+                for (int point = 0; point < points.Count; point++)
                 {
                     // This converts back to span units and clamps into [0, SpanLength]. A load at
                     // 0 gives -1 / 1000 = -0.001 and is read at 0. A position past the span is
                     // read at its end.
-                    _beamModel.OutputVariables.XPoint[num, span] = Math.Max(0, Math.Min(_beamModel.Geometry.SpanLength[span], (Getal[num] as Location).Loc / 1000));
-                    double xNumbers = _beamModel.OutputVariables.XPoint[num, span];
-                    ShearMoment_atX(_beamModel, num, span, xNumbers);
+                    _beamModel.OutputVariables.XPoint[point, span] = Math.Max(0, Math.Min(_beamModel.Geometry.SpanLength[span], (points[point] as Location).Loc / 1000));
+                    double xNumbers = _beamModel.OutputVariables.XPoint[point, span];
+                    ShearMoment_atX(_beamModel, point, span, xNumbers);
                 }
             }
             // A flag is 1 when point load i sits exactly at the start (spanDead) or exactly at the
@@ -473,25 +473,25 @@ namespace BeamManager.Services
             {
                 for (int group = 1; group < 7; group++)
                 {
-                    // Getal holds the points of the last span only, but Count is always 58, the
+                    // The list holds the points of the last span only, but Count is always 58, the
                     // same for every span.
-                    for (int num = 0; num < Getal.Count; num++)
+                    for (int point = 0; point < points.Count; point++)
                     {
                         // The peaks start at 0, so only positive moments and deflections count. A
                         // group whose values are all zero or negative reports 0.
-                        if (_beamModel.OutputVariables.MmaxPosUnfactored[group, span] < _beamModel.OutputVariables.M[num, group, span])
+                        if (_beamModel.OutputVariables.MmaxPosUnfactored[group, span] < _beamModel.OutputVariables.M[point, group, span])
                         {
-                            _beamModel.OutputVariables.MmaxPosUnfactored[group, span] = _beamModel.OutputVariables.M[num, group, span];
+                            _beamModel.OutputVariables.MmaxPosUnfactored[group, span] = _beamModel.OutputVariables.M[point, group, span];
                         }
-                        if (_beamModel.OutputVariables.MaxDelta[group, span] < _beamModel.OutputVariables.Delta[num, group, span])
+                        if (_beamModel.OutputVariables.MaxDelta[group, span] < _beamModel.OutputVariables.Delta[point, group, span])
                         {
-                            _beamModel.OutputVariables.MaxDelta[group, span] = _beamModel.OutputVariables.Delta[num, group, span];
+                            _beamModel.OutputVariables.MaxDelta[group, span] = _beamModel.OutputVariables.Delta[point, group, span];
                         }
                     }
                 }
             }
 
-            return Getal;
+            return points;
         }
 
     }

@@ -18,11 +18,11 @@ namespace BeamManager.Services
         {
             // Page 3
 
-            StringFormat sfd = new StringFormat();
+            StringFormat centerFormat = new StringFormat();
             // Centered format used for headings and table cells that are positioned by their
             // middle. The caller's sf is used for the other right-hand value columns, so swapping
             // the two moves text sideways by half its width.
-            sfd.Alignment = StringAlignment.Center;
+            centerFormat.Alignment = StringAlignment.Center;
 
             Font NormalArial10 = new Font("Arial", 10);
             Font BoldArial10 = new Font("Arial", 10, FontStyle.Bold);
@@ -30,12 +30,12 @@ namespace BeamManager.Services
             // Nothing on this page draws with the fonts from here down to vSmallMicrosoft except
             // tinyMicrosoft, smallMicrosoft and vSmallMicrosoft. vSmallMicrosoft and tinyMicrosoft
             // are the same size, 7.
-            Font BingsWings12 = new Font("Wingdings", 12);
+            Font Wingdings12 = new Font("Wingdings", 12);
             Font vSmallMicrosoft = new Font("Microsoft Sans Serif", 7);
             Font tinyMicrosoft = new Font("Microsoft Sans Serif", 7);
             Font smallMicrosoft = new Font("Microsoft Sans Serif", 8);
             // A one-pixel black pen for the numbered circles that mark the factored combinations.
-            Pen cB = new Pen(Color.Black);
+            Pen blackPen = new Pen(Color.Black);
 
             // Page 2 gets the stiffness, reinforcement, deflection, material and code blocks, and
             // from four supports on the combinations. Beams with three supports or fewer print
@@ -72,7 +72,7 @@ namespace BeamManager.Services
                     // heading or rules here.
                     if (_beamModel.Geometry.NumberOfSupports < 4)
                     {
-                        e.Graphics.DrawString("DEFLECTIONS", BoldArial10, Brushes.Green, 250, 0, sfd);
+                        e.Graphics.DrawString("DEFLECTIONS", BoldArial10, Brushes.Green, 250, 0, centerFormat);
                         e.Graphics.DrawLine(Pens.Black, 100, 15, 400, 15);
                         e.Graphics.DrawLine(Pens.Black, 100, 17, 400, 17);
                         e.Graphics.DrawLine(Pens.LightGray, 100, 37, 400, 37);
@@ -81,7 +81,7 @@ namespace BeamManager.Services
                     }
                     else if (_beamModel.Geometry.NumberOfSupports == 4)
                     {
-                        e.Graphics.DrawString("DEFLECTIONS", BoldArial10, Brushes.Green, 308, 0, sfd);
+                        e.Graphics.DrawString("DEFLECTIONS", BoldArial10, Brushes.Green, 308, 0, centerFormat);
                         e.Graphics.DrawLine(Pens.Black, 100, 15, 516, 15);
                         e.Graphics.DrawLine(Pens.Black, 100, 17, 516, 17);
                         e.Graphics.DrawLine(Pens.LightGray, 100, 37, 516, 37);
@@ -90,7 +90,7 @@ namespace BeamManager.Services
                     }
                     else if (_beamModel.Geometry.NumberOfSupports == 5)
                     {
-                        e.Graphics.DrawString("DEFLECTIONS", BoldArial10, Brushes.Green, 366, 0, sfd);
+                        e.Graphics.DrawString("DEFLECTIONS", BoldArial10, Brushes.Green, 366, 0, centerFormat);
                         e.Graphics.DrawLine(Pens.Black, 100, 15, 632, 15);
                         e.Graphics.DrawLine(Pens.Black, 100, 17, 632, 17);
                         e.Graphics.DrawLine(Pens.LightGray, 100, 37, 632, 37);
@@ -99,7 +99,7 @@ namespace BeamManager.Services
                     }
                     else if (_beamModel.Geometry.NumberOfSupports == 6)
                     {
-                        e.Graphics.DrawString("DEFLECTIONS", BoldArial10, Brushes.Green, 425, 0, sfd);
+                        e.Graphics.DrawString("DEFLECTIONS", BoldArial10, Brushes.Green, 425, 0, centerFormat);
                         e.Graphics.DrawLine(Pens.Black, 100, 15, 748, 15);
                         e.Graphics.DrawLine(Pens.Black, 100, 17, 748, 17);
                         e.Graphics.DrawLine(Pens.LightGray, 100, 37, 748, 37);
@@ -148,10 +148,10 @@ namespace BeamManager.Services
                         {
                             // Lambda uses "F2", so 1.5 prints as "1.50". Unit labels sit in a
                             // fixed column to the right of the last value.
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 185, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 185, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 80);
@@ -160,14 +160,14 @@ namespace BeamManager.Services
                         {
                             // With three supports there are two interior spans. Their centers are
                             // 108 units apart (135 and 243 from the left margin).
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 135, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 243, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 135, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 243, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 80);
@@ -177,66 +177,66 @@ namespace BeamManager.Services
                             // Each extra interior span adds one more column, at 350, 465 and 571
                             // from the margin. The unit column moves out to 416, 532 and 648 to
                             // stay clear of it.
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 135, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 243, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 135, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 243, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 416, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 416, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 416, 80);
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 5)
                         {
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 135, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 243, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 465, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 135, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 243, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 465, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 532, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 532, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 532, 80);
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 6)
                         {
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 135, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 243, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 465, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[5].ToString("F2"), NormalArial10, Brushes.Black, 100 + 571, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 135, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 243, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 135, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 243, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 465, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[5].ToString("F2"), NormalArial10, Brushes.Black, 100 + 571, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 648, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 648, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 648, 80);
@@ -247,17 +247,17 @@ namespace BeamManager.Services
                     {
                         // The left-cantilever column (index 6) is placed with sf at 100 from the
                         // margin. Lambda for that column sits at 90, and the interior spans follow
-                        // it, centered with sfd.
+                        // it, centered with centerFormat.
                         if (_beamModel.Geometry.NumberOfSupports == 2)
                         {
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 205, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 205, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 205, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 205, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 205, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 205, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 205, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 205, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 80);
@@ -267,17 +267,17 @@ namespace BeamManager.Services
                             // With a left cantilever present, the first interior span starts at
                             // 150 instead of 135 to leave room for the cantilever column.
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 150, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 248, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 150, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 248, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 300, 80);
@@ -285,21 +285,21 @@ namespace BeamManager.Services
                         else if (_beamModel.Geometry.NumberOfSupports == 4)
                         {
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 150, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 248, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 150, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 248, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 416, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 416, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 416, 80);
@@ -307,25 +307,25 @@ namespace BeamManager.Services
                         else if (_beamModel.Geometry.NumberOfSupports == 5)
                         {
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 150, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 248, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 465, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 150, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 248, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 465, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 532, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 532, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 532, 80);
@@ -333,29 +333,29 @@ namespace BeamManager.Services
                         else if (_beamModel.Geometry.NumberOfSupports == 6)
                         {
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 150, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 248, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 350, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 465, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 571, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 150, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 248, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 465, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[5].ToString("F2"), NormalArial10, Brushes.Black, 100 + 571, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 150, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 248, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 350, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 465, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[5].ToString("F2"), NormalArial10, Brushes.Black, 100 + 571, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 648, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 648, 60);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 648, 80);
@@ -368,13 +368,13 @@ namespace BeamManager.Services
                         // the no-cantilever layouts.
                         if (_beamModel.Geometry.NumberOfSupports == 2)
                         {
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 185, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 185, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 305, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 315, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 315, 60);
@@ -384,17 +384,17 @@ namespace BeamManager.Services
                         {
                             // When a right cantilever follows, the interior spans start at 125 and
                             // are spaced closer together (125, 220, 325, 425, 535).
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 125, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 125, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 305, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 315, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 315, 60);
@@ -402,24 +402,24 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 4)
                         {
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, centerFormat);
                             // With four supports the right-cantilever column moves to 415 and the
                             // units to 430. With five and six supports they move to 531/546 and
                             // 647/662.
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 415, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 415, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 415, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 125, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 125, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 415, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 430, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 430, 60);
@@ -427,25 +427,25 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 5)
                         {
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 531, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 531, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 531, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 125, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 425, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 125, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 425, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 531, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 546, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 546, 60);
@@ -453,29 +453,29 @@ namespace BeamManager.Services
                         }
                         else if (_beamModel.Geometry.NumberOfSupports == 6)
                         {
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 647, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 647, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 125, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 647, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 125, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 425, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[5].ToString("F2"), NormalArial10, Brushes.Black, 100 + 535, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 125, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 425, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[5].ToString("F2"), NormalArial10, Brushes.Black, 100 + 535, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 647, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 662, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 662, 60);
@@ -491,16 +491,16 @@ namespace BeamManager.Services
                         if (_beamModel.Geometry.NumberOfSupports == 2)
                         {
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 40, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 60, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 185, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 80, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 185, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 185, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 305, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 315, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 315, 60);
@@ -511,20 +511,20 @@ namespace BeamManager.Services
                             // With three supports the interior columns are at 145 and 220. From
                             // four supports on they are at 140, 228, 325 and so on.
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 145, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 145, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 40, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 145, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 145, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 60, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 145, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 145, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 220, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 305, 80, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 145, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 145, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 220, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 305, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 315, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 315, 60);
@@ -533,24 +533,24 @@ namespace BeamManager.Services
                         else if (_beamModel.Geometry.NumberOfSupports == 4)
                         {
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 415, 40, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 415, 60, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 415, 80, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 140, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 228, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 140, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 228, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 415, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 425, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 425, 60);
@@ -559,28 +559,28 @@ namespace BeamManager.Services
                         else if (_beamModel.Geometry.NumberOfSupports == 5)
                         {
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 531, 40, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 531, 60, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 531, 80, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 140, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 228, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 425, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 140, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 228, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 425, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 531, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 541, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 541, 60);
@@ -589,32 +589,32 @@ namespace BeamManager.Services
                         else if (_beamModel.Geometry.NumberOfSupports == 6)
                         {
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 40, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 40, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 40, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 40, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 40, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDead[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 647, 40, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 60, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 60, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 60, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 60, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 60, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgDeadPlusLive[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 647, 60, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[6].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 100, 80, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 80, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 80, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[1].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 140, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[2].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 228, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[3].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 325, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[4].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 425, 80, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[5].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 535, 80, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.IeffAvgLiveSustained[7].ToString("#,#"), NormalArial10, Brushes.Black, 100 + 647, 80, sf);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[6].ToString("F2"), NormalArial10, Brushes.Black, 100 + 90, 100, sf);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 140, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 228, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 425, 100, sfd);
-                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[5].ToString("F2"), NormalArial10, Brushes.Black, 100 + 535, 100, sfd);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[1].ToString("F2"), NormalArial10, Brushes.Black, 100 + 140, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[2].ToString("F2"), NormalArial10, Brushes.Black, 100 + 228, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[3].ToString("F2"), NormalArial10, Brushes.Black, 100 + 325, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[4].ToString("F2"), NormalArial10, Brushes.Black, 100 + 425, 100, centerFormat);
+                            e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[5].ToString("F2"), NormalArial10, Brushes.Black, 100 + 535, 100, centerFormat);
                             e.Graphics.DrawString(_beamModel.OutputVariables.Lambda[7].ToString("F2"), NormalArial10, Brushes.Black, 100 + 647, 100, sf);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 657, 40);
                             e.Graphics.DrawString(_beamModel.UnitsVariables.In4, NormalArial10, Brushes.Black, 100 + 657, 60);
@@ -637,7 +637,7 @@ namespace BeamManager.Services
                 e.Graphics.TranslateTransform(0, 220);
 
                 // REINFORCEMENT
-                e.Graphics.DrawString("REINFORCEMENT", BoldArial10, Brushes.Green, 250, 0, sfd);
+                e.Graphics.DrawString("REINFORCEMENT", BoldArial10, Brushes.Green, 250, 0, centerFormat);
                 e.Graphics.DrawLine(Pens.Black, 100, 15, 400, 15);
                 e.Graphics.DrawLine(Pens.Black, 100, 17, 400, 17);
                 e.Graphics.DrawString("Min. Steel Area  As min Ratio  ......", NormalArial10, Brushes.Black, 100, 20);
@@ -735,13 +735,13 @@ namespace BeamManager.Services
                 // other value selects the table of span-to-deflection ratios.
                 if (_beamModel.OutputVariables.LDeltaControls == 0)
                 {
-                    e.Graphics.DrawString("MAX. DEFLECTIONS (" + _beamModel.UnitsVariables.Inches + ")", BoldArial10, Brushes.Green, 250, 0, sfd);
+                    e.Graphics.DrawString("MAX. DEFLECTIONS (" + _beamModel.UnitsVariables.Inches + ")", BoldArial10, Brushes.Green, 250, 0, centerFormat);
                     e.Graphics.DrawLine(Pens.Black, 100, 15, 400, 15);
                     e.Graphics.DrawLine(Pens.Black, 100, 17, 400, 17);
                     e.Graphics.DrawString("Type        Load             δ          Allow.     Ratio", NormalArial10, Brushes.DarkRed, 100, 20);
                     e.Graphics.DrawLine(Pens.Black, 100, 35, 400, 35);
                     e.Graphics.DrawString("A", NormalArial10, Brushes.Black, 100 + 10, 40);
-                    e.Graphics.DrawString("Lr, S, W", NormalArial10, Brushes.Black, 100 + 82, 40, sfd);
+                    e.Graphics.DrawString("Lr, S, W", NormalArial10, Brushes.Black, 100 + 82, 40, centerFormat);
                     // A "y" compares the interior governing deflection with the interior limit.
                     // Any other value uses the larger of the two cantilever columns (6 and 7) of
                     // row 6 and the cantilever limit.
@@ -761,7 +761,7 @@ namespace BeamManager.Services
                     // Ratio 
                     e.Graphics.DrawString(_beamModel.OutputVariables.DeflectionRatio_A.ToString("F2"), NormalArial10, Brushes.Black, 100 + 290, 40, sf);
                     e.Graphics.DrawString("B", NormalArial10, Brushes.Black, 100 + 10, 60);
-                    e.Graphics.DrawString("Live Load", NormalArial10, Brushes.Black, 100 + 82, 60, sfd);
+                    e.Graphics.DrawString("Live Load", NormalArial10, Brushes.Black, 100 + 82, 60, centerFormat);
                     if ((_beamModel.OutputVariables.DeflectionInteriorControls == "y"))
                     {
                         e.Graphics.DrawString(_beamModel.OutputVariables.MaxDeflectionLive.ToString("F2"), NormalArial10, Brushes.Black, 100 + 170, 60, sf);
@@ -774,7 +774,7 @@ namespace BeamManager.Services
                     }
                     e.Graphics.DrawString(_beamModel.OutputVariables.DeflectionRatio_B.ToString("F2"), NormalArial10, Brushes.Black, 100 + 290, 60, sf);
                     e.Graphics.DrawString("C", NormalArial10, Brushes.Black, 100 + 10, 80);
-                    e.Graphics.DrawString("Long-Term", NormalArial10, Brushes.Black, 100 + 82, 80, sfd);
+                    e.Graphics.DrawString("Long-Term", NormalArial10, Brushes.Black, 100 + 82, 80, centerFormat);
                     if ((_beamModel.OutputVariables.DeflectionInteriorControls == "y"))
                     {
                         e.Graphics.DrawString(_beamModel.OutputVariables.MaxDeflectionLT.ToString("F2"), NormalArial10, Brushes.Black, 100 + 170, 80, sf);
@@ -789,7 +789,7 @@ namespace BeamManager.Services
                     e.Graphics.DrawString("D", NormalArial10, Brushes.Black, 100 + 10, 100);
                     // Types C and D show the same long-term deflection. Only the allowable value
                     // and the stored ratio differ.
-                    e.Graphics.DrawString("Long-Term", NormalArial10, Brushes.Black, 100 + 82, 100, sfd);
+                    e.Graphics.DrawString("Long-Term", NormalArial10, Brushes.Black, 100 + 82, 100, centerFormat);
                     if ((_beamModel.OutputVariables.DeflectionInteriorControls == "y"))
                     {
                         e.Graphics.DrawString(_beamModel.OutputVariables.MaxDeflectionLT.ToString("F2"), NormalArial10, Brushes.Black, 100 + 170, 100, sf);
@@ -805,13 +805,13 @@ namespace BeamManager.Services
                 else
                 {
                     // MAX. DEFLECTIONS (L/δ)
-                    e.Graphics.DrawString("MAX. DEFLECTIONS  L/δ", BoldArial10, Brushes.Green, 250, 0, sfd);
+                    e.Graphics.DrawString("MAX. DEFLECTIONS  L/δ", BoldArial10, Brushes.Green, 250, 0, centerFormat);
                     e.Graphics.DrawLine(Pens.Black, 100, 15, 400, 15);
                     e.Graphics.DrawLine(Pens.Black, 100, 17, 400, 17);
                     e.Graphics.DrawString("Type        Load            L/δ        Allow.     Ratio", NormalArial10, Brushes.DarkRed, 100, 20);
                     e.Graphics.DrawLine(Pens.Black, 100, 35, 400, 35);
                     e.Graphics.DrawString("A", NormalArial10, Brushes.Black, 100 + 10, 40);
-                    e.Graphics.DrawString("Lr, S, W", NormalArial10, Brushes.Black, 100 + 82, 40, sfd);
+                    e.Graphics.DrawString("Lr, S, W", NormalArial10, Brushes.Black, 100 + 82, 40, centerFormat);
                     if (_beamModel.OutputVariables.DeflectionInteriorControls == "y")
                     {
                         // L/δ is the span taken from the index that governed the maximum
@@ -846,7 +846,7 @@ namespace BeamManager.Services
                     }
                     e.Graphics.DrawString(_beamModel.OutputVariables.DeflectionRatio_A.ToString("F2"), NormalArial10, Brushes.Black, 100 + 290, 40, sf);
                     e.Graphics.DrawString("B", NormalArial10, Brushes.Black, 100 + 10, 60);
-                    e.Graphics.DrawString("Live Load", NormalArial10, Brushes.Black, 100 + 82, 60, sfd);
+                    e.Graphics.DrawString("Live Load", NormalArial10, Brushes.Black, 100 + 82, 60, centerFormat);
                     if (_beamModel.OutputVariables.DeflectionInteriorControls == "y")
                     {
                         e.Graphics.DrawString(Math.Min(9999d, _beamModel.Geometry.SpanLength[_beamModel.OutputVariables.K_maxDeflectionLive] * _beamModel.UnitsVariables.UnitDivider / _beamModel.OutputVariables.MaxDeflectionLive).ToString("F0"), NormalArial10, Brushes.Black, 100 + 170, 60, sf);
@@ -872,7 +872,7 @@ namespace BeamManager.Services
                     }
                     e.Graphics.DrawString(_beamModel.OutputVariables.DeflectionRatio_B.ToString("F2"), NormalArial10, Brushes.Black, 100 + 290, 60, sf);
                     e.Graphics.DrawString("C", NormalArial10, Brushes.Black, 100 + 10, 80);
-                    e.Graphics.DrawString("Long-Term", NormalArial10, Brushes.Black, 100 + 82, 80, sfd);
+                    e.Graphics.DrawString("Long-Term", NormalArial10, Brushes.Black, 100 + 82, 80, centerFormat);
                     if (_beamModel.OutputVariables.DeflectionInteriorControls == "y")
                     {
                         e.Graphics.DrawString(Math.Min(9999d, _beamModel.Geometry.SpanLength[_beamModel.OutputVariables.K_maxDeflectionLT] * _beamModel.UnitsVariables.UnitDivider / _beamModel.OutputVariables.MaxDeflectionLT).ToString("F0"), NormalArial10, Brushes.Black, 100 + 170, 80, sf);
@@ -896,7 +896,7 @@ namespace BeamManager.Services
                     }
                     e.Graphics.DrawString(_beamModel.OutputVariables.DeflectionRatio_C.ToString("F2"), NormalArial10, Brushes.Black, 100 + 290, 80, sf);
                     e.Graphics.DrawString("D", NormalArial10, Brushes.Black, 100 + 10, 100);
-                    e.Graphics.DrawString("Long-Term", NormalArial10, Brushes.Black, 100 + 82, 100, sfd);
+                    e.Graphics.DrawString("Long-Term", NormalArial10, Brushes.Black, 100 + 82, 100, centerFormat);
                     if (_beamModel.OutputVariables.DeflectionInteriorControls == "y")
                     {
                         e.Graphics.DrawString(Math.Min(9999d, _beamModel.Geometry.SpanLength[_beamModel.OutputVariables.K_maxDeflectionLT] * _beamModel.UnitsVariables.UnitDivider / _beamModel.OutputVariables.MaxDeflectionLT).ToString("F0"), NormalArial10, Brushes.Black, 100 + 170, 100, sf);
@@ -966,7 +966,7 @@ namespace BeamManager.Services
                 // sits to the right of the reinforcement table, in the same band of the page.
                 e.Graphics.TranslateTransform(350, -220);
 
-                e.Graphics.DrawString("MATERIALS", BoldArial10, Brushes.Green, 250, 20, sfd);
+                e.Graphics.DrawString("MATERIALS", BoldArial10, Brushes.Green, 250, 20, centerFormat);
                 e.Graphics.DrawLine(Pens.Black, 100, 35, 400, 35);
                 e.Graphics.DrawLine(Pens.Black, 100, 37, 400, 37);
                 e.Graphics.DrawString("Concrete Strength  f'c  ............", NormalArial10, Brushes.Black, 100, 40);
@@ -1007,7 +1007,7 @@ namespace BeamManager.Services
                 // The design-codes block is 160 units below the materials block, in the same
                 // right-hand column.
                 e.Graphics.TranslateTransform(0, 160);
-                e.Graphics.DrawString("DESIGN CODES", BoldArial10, Brushes.Green, 250, 20, sfd);
+                e.Graphics.DrawString("DESIGN CODES", BoldArial10, Brushes.Green, 250, 20, centerFormat);
                 e.Graphics.DrawLine(Pens.Black, 100, 35, 400, 35);
                 e.Graphics.DrawLine(Pens.Black, 100, 37, 400, 37);
                 e.Graphics.DrawString("Concrete Design  ..................", NormalArial10, Brushes.Black, 100, 40);
@@ -1036,14 +1036,14 @@ namespace BeamManager.Services
                 {
                     e.Graphics.TranslateTransform(-350, -240);
                 }
-                e.Graphics.DrawString("LOAD COMBINATIONS", BoldArial10, Brushes.Green, 260, 200, sfd);
+                e.Graphics.DrawString("LOAD COMBINATIONS", BoldArial10, Brushes.Green, 260, 200, centerFormat);
 
                 e.Graphics.DrawLine(Pens.Black, 100, 215, 420, 215);
                 e.Graphics.DrawLine(Pens.Black, 100, 217, 420, 217);
                 // The service column is centered at 170 and the factored column at 350. The two
                 // short rules below split the 100 to 420 heading width into those two halves.
-                e.Graphics.DrawString(" SERVICE", NormalArial10, Brushes.DarkRed, 170, 220, sfd);
-                e.Graphics.DrawString("FACTORED", NormalArial10, Brushes.DarkRed, 350, 220, sfd);
+                e.Graphics.DrawString(" SERVICE", NormalArial10, Brushes.DarkRed, 170, 220, centerFormat);
+                e.Graphics.DrawString("FACTORED", NormalArial10, Brushes.DarkRed, 350, 220, centerFormat);
 
                 e.Graphics.DrawLine(Pens.Black, 100, 236, 240, 236);
                 e.Graphics.DrawLine(Pens.Black, 280, 236, 420, 236);
@@ -1146,61 +1146,61 @@ namespace BeamManager.Services
                     e.Graphics.TranslateTransform(10, 0);
                     // The factored markers are 16 x 16 circles with their digits inside. At most
                     // twelve are drawn, while the service column can mark up to thirteen.
-                    e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 239, 16, 16);
+                    e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 239, 16, 16);
                     e.Graphics.DrawString("1", tinyMicrosoft, Brushes.Black, 100 + 170, 0 + 242);
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 1)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 259, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 259, 16, 16);
                         e.Graphics.DrawString("2", tinyMicrosoft, Brushes.Black, 100 + 170, 0 + 262);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 2)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 279, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 279, 16, 16);
                         e.Graphics.DrawString("3", tinyMicrosoft, Brushes.Black, 100 + 170, 0 + 282);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 3)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 299, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 299, 16, 16);
                         e.Graphics.DrawString("4", tinyMicrosoft, Brushes.Black, 100 + 170, 0 + 302);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 4)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 319, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 319, 16, 16);
                         e.Graphics.DrawString("5", tinyMicrosoft, Brushes.Black, 100 + 170, 0 + 322);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 5)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 339, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 339, 16, 16);
                         e.Graphics.DrawString("6", tinyMicrosoft, Brushes.Black, 100 + 170, 0 + 342);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 6)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 359, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 359, 16, 16);
                         e.Graphics.DrawString("7", tinyMicrosoft, Brushes.Black, 100 + 170, 0 + 362);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 7)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 379, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 379, 16, 16);
                         e.Graphics.DrawString("8", tinyMicrosoft, Brushes.Black, 100 + 170, 0 + 382);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 8)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 399, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 399, 16, 16);
                         e.Graphics.DrawString("9", tinyMicrosoft, Brushes.Black, 100 + 170, 0 + 402);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 9)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 419, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 419, 16, 16);
                         e.Graphics.DrawString("10", tinyMicrosoft, Brushes.Black, 100 + 167, 0 + 422);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 10)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 439, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 439, 16, 16);
                         e.Graphics.DrawString("11", tinyMicrosoft, Brushes.Black, 100 + 167, 0 + 442);
                     }
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 11)
                     {
-                        e.Graphics.DrawEllipse(cB, 100 + 166, 0 + 459, 16, 16);
+                        e.Graphics.DrawEllipse(blackPen, 100 + 166, 0 + 459, 16, 16);
                         e.Graphics.DrawString("12", tinyMicrosoft, Brushes.Black, 100 + 167, 0 + 462);
                     }
                     // Twelve factored combination strings are always drawn, so Combo must hold
@@ -1226,7 +1226,7 @@ namespace BeamManager.Services
                     // branch.
                     e.Graphics.DrawString("UD = User-defined", NormalArial10, Brushes.Black, 100 + 188, 240);
                     e.Graphics.DrawString("1", vSmallMicrosoft, Brushes.Black, 100 + 169, 0 + 242);
-                    e.Graphics.DrawEllipse(cB, 100 + 166, 240, 15, 15);
+                    e.Graphics.DrawEllipse(blackPen, 100 + 166, 240, 15, 15);
                 }
             combinationsDone:
                 // Clears every translation made in this branch, so the footer starts from page

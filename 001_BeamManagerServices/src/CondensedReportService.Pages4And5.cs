@@ -31,10 +31,10 @@ namespace BeamManager.Services
             Pen blackpen = new Pen(Color.Black);
 
             // Fewer than 4 supports: draw the graphs on this page and end the document.
-            bool v1 = _beamModel.Geometry.NumberOfSupports < 4;
+            bool fewerThanFourSupports = _beamModel.Geometry.NumberOfSupports < 4;
             // The test here is < 4 and Page5 tests > 3. These must stay complementary, so every
             // support count is drawn exactly once.
-            if (v1)
+            if (fewerThanFourSupports)
             {
                 e.Graphics.ResetTransform();
                 e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -42,35 +42,35 @@ namespace BeamManager.Services
                 // Each target size equals the source image's own pixel size, so with the factor of
                 // 1 there is no scaling. Math.Max keeps every dimension at least 1, so a 0-pixel
                 // image still gives a valid rectangle. For example, a 620×130 image gives 620×130.
-                var width40 = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Width) * 1, 1);
-                var height55 = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Height) * 1, 1);
-                var height40 = (int)Math.Max((_beamModel.GraphImages.GraphImage12.Height) * 1, 1);
-                var height35 = (int)Math.Max((_beamModel.GraphImages.GraphImage13.Height) * 1, 1);
-                var width30 = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Width) * 1, 1);
-                var height10 = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Height) * 1, 1);
+                var loadsWidth = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Width) * 1, 1);
+                var loadsHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Height) * 1, 1);
+                var shearHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage12.Height) * 1, 1);
+                var momentHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage13.Height) * 1, 1);
+                var elevationWidth = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Width) * 1, 1);
+                var elevationHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Height) * 1, 1);
 
                 // All four diagrams share the same column and width. Their fixed Y offsets (210,
                 // 350, 560, 760) assume the images are short enough not to overlap. For example, a
-                // height55 over 140 would run into the next graph at 350.
+                // loadsHeight over 140 would run into the next graph at 350.
                 e.Graphics.DrawImage(_beamModel.GraphImages.GraphImage14,
-                new Rectangle(90, 210, width40, height55),
+                new Rectangle(90, 210, loadsWidth, loadsHeight),
                 new Rectangle(0, 0, _beamModel.GraphImages.GraphImage14.Width, _beamModel.GraphImages.GraphImage14.Height),
                 GraphicsUnit.Pixel);
 
-                // This uses width40, taken from GraphImage14 rather than GraphImage12. If the two
+                // This uses loadsWidth, taken from GraphImage14 rather than GraphImage12. If the two
                 // widths differ, GraphImage12 is stretched to GraphImage14's width.
                 e.Graphics.DrawImage(_beamModel.GraphImages.GraphImage12,
-                new Rectangle(90, 350, width40, height40),
+                new Rectangle(90, 350, loadsWidth, shearHeight),
                 new Rectangle(0, 0, _beamModel.GraphImages.GraphImage12.Width, _beamModel.GraphImages.GraphImage12.Height),
                 GraphicsUnit.Pixel);
 
                 e.Graphics.DrawImage(_beamModel.GraphImages.GraphImage13,
-                new Rectangle(90, 560, width40, height35),
+                new Rectangle(90, 560, loadsWidth, momentHeight),
                 new Rectangle(0, 0, _beamModel.GraphImages.GraphImage13.Width, _beamModel.GraphImages.GraphImage13.Height),
                 GraphicsUnit.Pixel);
 
                 e.Graphics.DrawImage(_beamModel.GraphImages.GraphImage15,
-                new Rectangle(105, 760, width30, height10),
+                new Rectangle(105, 760, elevationWidth, elevationHeight),
                 new Rectangle(0, 0, _beamModel.GraphImages.GraphImage15.Width, _beamModel.GraphImages.GraphImage15.Height),
                 GraphicsUnit.Pixel);
 
@@ -124,30 +124,30 @@ namespace BeamManager.Services
                 e.Graphics.ResetTransform();
                 e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
-                var width40 = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Width) * 1, 1);
-                var height55 = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Height) * 1, 1);
-                var height40 = (int)Math.Max((_beamModel.GraphImages.GraphImage12.Height) * 1, 1);
-                var height35 = (int)Math.Max((_beamModel.GraphImages.GraphImage13.Height) * 1, 1);
-                var width30 = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Width) * 1, 1);
-                var height10 = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Height) * 1, 1);
+                var loadsWidth = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Width) * 1, 1);
+                var loadsHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Height) * 1, 1);
+                var shearHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage12.Height) * 1, 1);
+                var momentHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage13.Height) * 1, 1);
+                var elevationWidth = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Width) * 1, 1);
+                var elevationHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Height) * 1, 1);
 
                 e.Graphics.DrawImage(_beamModel.GraphImages.GraphImage14,
-                    new Rectangle(90, 210, width40, height55),
+                    new Rectangle(90, 210, loadsWidth, loadsHeight),
                     new Rectangle(0, 0, _beamModel.GraphImages.GraphImage14.Width, _beamModel.GraphImages.GraphImage14.Height),
                     GraphicsUnit.Pixel);
 
                 e.Graphics.DrawImage(_beamModel.GraphImages.GraphImage12,
-                    new Rectangle(90, 350, width40, height40),
+                    new Rectangle(90, 350, loadsWidth, shearHeight),
                     new Rectangle(0, 0, _beamModel.GraphImages.GraphImage12.Width, _beamModel.GraphImages.GraphImage12.Height),
                     GraphicsUnit.Pixel);
 
                 e.Graphics.DrawImage(_beamModel.GraphImages.GraphImage13,
-                    new Rectangle(90, 560, width40, height35),
+                    new Rectangle(90, 560, loadsWidth, momentHeight),
                     new Rectangle(0, 0, _beamModel.GraphImages.GraphImage13.Width, _beamModel.GraphImages.GraphImage13.Height),
                     GraphicsUnit.Pixel);
 
                 e.Graphics.DrawImage(_beamModel.GraphImages.GraphImage15,
-                    new Rectangle(105, 760, width30, height10),
+                    new Rectangle(105, 760, elevationWidth, elevationHeight),
                     new Rectangle(0, 0, _beamModel.GraphImages.GraphImage15.Width, _beamModel.GraphImages.GraphImage15.Height),
                     GraphicsUnit.Pixel);
 

@@ -22,9 +22,9 @@ namespace BeamManager.Services
             Font ArialItalicFont = new Font("Arial", 10, FontStyle.Italic);
             Font WingdingsFont = new Font("Wingdings", 12);
             Font ArialUnderlineFont = new Font("Arial", 10, FontStyle.Underline);
-            Font ArialBold9Font = new Font("Arial", 9);
-            Font Arial7_Font = new Font("Microsoft Sans Serif", 7);
-            Font Arial8_Font = new Font("Microsoft Sans Serif", 8);
+            Font Arial9Font = new Font("Arial", 9);
+            Font SansSerif7Font = new Font("Microsoft Sans Serif", 7);
+            Font SansSerif8Font = new Font("Microsoft Sans Serif", 8);
             Pen pen = new Pen(Color.Black);
 
             // Clear any transform left on the shared Graphics so the fixed coordinates below land
@@ -209,14 +209,14 @@ namespace BeamManager.Services
             e.Graphics.DrawLine(Pens.Black, new Point(615, 255), new Point(750, 255));
 
             e.Graphics.DrawEllipse(pen, 467, 260, 16, 16);
-            e.Graphics.DrawString("1", ArialBold9Font, Brushes.Black, 469, 261);
+            e.Graphics.DrawString("1", Arial9Font, Brushes.Black, 469, 261);
             // Span 1 always exists because there are at least two supports. Span k is printed only
             // when there are at least k + 1 supports; otherwise N.A.
             e.Graphics.DrawString(_beamModel.Geometry.SpanLength[1].ToString("F2"), ArialFont, Brushes.Blue, 555, 260, sf);
             e.Graphics.DrawString(_beamModel.UnitsVariables.Feet, ArialFont, Brushes.Black, 565, 260);
 
             e.Graphics.DrawEllipse(pen, 467, 280, 16, 16);
-            e.Graphics.DrawString("2", ArialBold9Font, Brushes.Black, 469, 281);
+            e.Graphics.DrawString("2", Arial9Font, Brushes.Black, 469, 281);
 
             if (_beamModel.Geometry.NumberOfSupports < 3)
             {
@@ -231,7 +231,7 @@ namespace BeamManager.Services
 
 
             e.Graphics.DrawEllipse(pen, 467, 300, 16, 16);
-            e.Graphics.DrawString("3", ArialBold9Font, Brushes.Black, 469, 301);
+            e.Graphics.DrawString("3", Arial9Font, Brushes.Black, 469, 301);
 
             if (_beamModel.Geometry.NumberOfSupports < 4)
             {
@@ -245,7 +245,7 @@ namespace BeamManager.Services
 
 
             e.Graphics.DrawEllipse(pen, 467, 320, 16, 16);
-            e.Graphics.DrawString("4", ArialBold9Font, Brushes.Black, 469, 321);
+            e.Graphics.DrawString("4", Arial9Font, Brushes.Black, 469, 321);
 
             if (_beamModel.Geometry.NumberOfSupports < 5)
             {
@@ -259,7 +259,7 @@ namespace BeamManager.Services
 
 
             e.Graphics.DrawEllipse(pen, 467, 340, 16, 16);
-            e.Graphics.DrawString("5", ArialBold9Font, Brushes.Black, 469, 341);
+            e.Graphics.DrawString("5", Arial9Font, Brushes.Black, 469, 341);
 
 
             if (_beamModel.Geometry.NumberOfSupports < 6)
@@ -275,12 +275,12 @@ namespace BeamManager.Services
             // The same support glyph is drawn for every support row. Only the label next to it
             // changes.
             e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6b, 642, 259);
-            e.Graphics.DrawString("1", ArialBold9Font, Brushes.Black, 645, 261);
+            e.Graphics.DrawString("1", Arial9Font, Brushes.Black, 645, 261);
             // The first support always shows the left end condition.
             e.Graphics.DrawString(_beamModel.Geometry.LeftSupport, ArialFont, Brushes.Blue, 693, 260);
 
             e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6b, 642, 279);
-            e.Graphics.DrawString("2", ArialBold9Font, Brushes.Black, 645, 281);
+            e.Graphics.DrawString("2", Arial9Font, Brushes.Black, 645, 281);
             // The last support shows RightSupport, every interior support prints "Pinned", and
             // rows past the support count print N.A. The same pattern repeats for supports 3 to 6.
             if (_beamModel.Geometry.NumberOfSupports == 2)
@@ -294,7 +294,7 @@ namespace BeamManager.Services
 
 
             e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6b, 642, 299);
-            e.Graphics.DrawString("3", ArialBold9Font, Brushes.Black, 645, 301);
+            e.Graphics.DrawString("3", Arial9Font, Brushes.Black, 645, 301);
             if (_beamModel.Geometry.NumberOfSupports < 3)
             {
                 e.Graphics.DrawString("N.A.", ArialFont, Brushes.Black, 700, 300);
@@ -310,7 +310,7 @@ namespace BeamManager.Services
 
 
             e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6b, 642, 319);
-            e.Graphics.DrawString("4", ArialBold9Font, Brushes.Black, 645, 321);
+            e.Graphics.DrawString("4", Arial9Font, Brushes.Black, 645, 321);
             if (_beamModel.Geometry.NumberOfSupports < 4)
             {
                 e.Graphics.DrawString("N.A.", ArialFont, Brushes.Black, 700, 320);
@@ -326,7 +326,7 @@ namespace BeamManager.Services
 
 
             e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6b, 642, 339);
-            e.Graphics.DrawString("5", ArialBold9Font, Brushes.Black, 645, 341);
+            e.Graphics.DrawString("5", Arial9Font, Brushes.Black, 645, 341);
             if (_beamModel.Geometry.NumberOfSupports < 5)
             {
                 e.Graphics.DrawString("N.A.", ArialFont, Brushes.Black, 700, 340);
@@ -341,7 +341,7 @@ namespace BeamManager.Services
             }
 
             e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6b, 642, 359);
-            e.Graphics.DrawString("6", ArialBold9Font, Brushes.Black, 645, 361);
+            e.Graphics.DrawString("6", Arial9Font, Brushes.Black, 645, 361);
             if (_beamModel.Geometry.NumberOfSupports < 6)
             {
                 e.Graphics.DrawString("N.A.", ArialFont, Brushes.Black, 700, 360);
@@ -422,11 +422,11 @@ namespace BeamManager.Services
                 // Two-digit numbers shift 1 px left so they stay centred in the glyph.
                 if (i < 10)
                 {
-                    e.Graphics.DrawString(i.ToString("F0"), Arial7_Font, Brushes.DarkRed, 108, 42, strformat);
+                    e.Graphics.DrawString(i.ToString("F0"), SansSerif7Font, Brushes.DarkRed, 108, 42, strformat);
                 }
                 else
                 {
-                    e.Graphics.DrawString(i.ToString("F0"), Arial7_Font, Brushes.DarkRed, 107, 42, strformat);
+                    e.Graphics.DrawString(i.ToString("F0"), SansSerif7Font, Brushes.DarkRed, 107, 42, strformat);
                 }
 
                 // With two supports, the second reaction moves to the far-right column (390) so
@@ -483,11 +483,11 @@ namespace BeamManager.Services
                 e.Graphics.DrawEllipse(pen, 104, 39, 16, 16);
                 if (i < 10)
                 {
-                    e.Graphics.DrawString(i.ToString("F0"), Arial7_Font, Brushes.Black, 108, 42);
+                    e.Graphics.DrawString(i.ToString("F0"), SansSerif7Font, Brushes.Black, 108, 42);
                 }
                 else
                 {
-                    e.Graphics.DrawString(i.ToString("F0"), Arial7_Font, Brushes.Black, 105, 42);
+                    e.Graphics.DrawString(i.ToString("F0"), SansSerif7Font, Brushes.Black, 105, 42);
                 }
 
 
@@ -567,93 +567,93 @@ namespace BeamManager.Services
                     e.Graphics.TranslateTransform(-15, 0);
 
                     e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 238);
-                    e.Graphics.DrawString("1", Arial7_Font, Brushes.DarkRed, 107, 241);
+                    e.Graphics.DrawString("1", SansSerif7Font, Brushes.DarkRed, 107, 241);
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 1)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 258);
-                        e.Graphics.DrawString("2", Arial7_Font, Brushes.DarkRed, 107, 261);
+                        e.Graphics.DrawString("2", SansSerif7Font, Brushes.DarkRed, 107, 261);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 2)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 278);
-                        e.Graphics.DrawString("3", Arial7_Font, Brushes.DarkRed, 107, 281);
+                        e.Graphics.DrawString("3", SansSerif7Font, Brushes.DarkRed, 107, 281);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 3)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 298);
-                        e.Graphics.DrawString("4", Arial7_Font, Brushes.DarkRed, 107, 301);
+                        e.Graphics.DrawString("4", SansSerif7Font, Brushes.DarkRed, 107, 301);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 4)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 318);
-                        e.Graphics.DrawString("5", Arial7_Font, Brushes.DarkRed, 107, 321);
+                        e.Graphics.DrawString("5", SansSerif7Font, Brushes.DarkRed, 107, 321);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 5)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 338);
-                        e.Graphics.DrawString("6", Arial7_Font, Brushes.DarkRed, 107, 341);
+                        e.Graphics.DrawString("6", SansSerif7Font, Brushes.DarkRed, 107, 341);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 6)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 358);
-                        e.Graphics.DrawString("7", Arial7_Font, Brushes.DarkRed, 107, 361);
+                        e.Graphics.DrawString("7", SansSerif7Font, Brushes.DarkRed, 107, 361);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 7)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 378);
-                        e.Graphics.DrawString("8", Arial7_Font, Brushes.DarkRed, 107, 381);
+                        e.Graphics.DrawString("8", SansSerif7Font, Brushes.DarkRed, 107, 381);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 8)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 398);
-                        e.Graphics.DrawString("9", Arial7_Font, Brushes.DarkRed, 107, 401);
+                        e.Graphics.DrawString("9", SansSerif7Font, Brushes.DarkRed, 107, 401);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 9)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 418);
-                        e.Graphics.DrawString("10", Arial7_Font, Brushes.DarkRed, 104, 421);
+                        e.Graphics.DrawString("10", SansSerif7Font, Brushes.DarkRed, 104, 421);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 10)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 438);
-                        e.Graphics.DrawString("11", Arial7_Font, Brushes.DarkRed, 104, 441);
+                        e.Graphics.DrawString("11", SansSerif7Font, Brushes.DarkRed, 104, 441);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 11)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 458);
-                        e.Graphics.DrawString("12", Arial7_Font, Brushes.DarkRed, 104, 461);
+                        e.Graphics.DrawString("12", SansSerif7Font, Brushes.DarkRed, 104, 461);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 12)
                     {
                         e.Graphics.DrawImageUnscaled(_beamModel.GraphImages.GraphImage6c, 103, 478);
-                        e.Graphics.DrawString("13", Arial7_Font, Brushes.DarkRed, 104, 481);
+                        e.Graphics.DrawString("13", SansSerif7Font, Brushes.DarkRed, 104, 481);
                     }
 
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[1], Arial8_Font, Brushes.Black, 127, 240);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[2], Arial8_Font, Brushes.Black, 127, 260);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[3], Arial8_Font, Brushes.Black, 127, 280);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[4], Arial8_Font, Brushes.Black, 127, 300);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[5], Arial8_Font, Brushes.Black, 127, 320);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[6], Arial8_Font, Brushes.Black, 127, 340);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[7], Arial8_Font, Brushes.Black, 127, 360);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[8], Arial8_Font, Brushes.Black, 127, 380);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[9], Arial8_Font, Brushes.Black, 127, 400);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[10], Arial8_Font, Brushes.Black, 127, 420);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[11], Arial8_Font, Brushes.Black, 127, 440);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[12], Arial8_Font, Brushes.Black, 127, 460);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[13], Arial8_Font, Brushes.Black, 127, 480);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[1], SansSerif8Font, Brushes.Black, 127, 240);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[2], SansSerif8Font, Brushes.Black, 127, 260);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[3], SansSerif8Font, Brushes.Black, 127, 280);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[4], SansSerif8Font, Brushes.Black, 127, 300);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[5], SansSerif8Font, Brushes.Black, 127, 320);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[6], SansSerif8Font, Brushes.Black, 127, 340);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[7], SansSerif8Font, Brushes.Black, 127, 360);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[8], SansSerif8Font, Brushes.Black, 127, 380);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[9], SansSerif8Font, Brushes.Black, 127, 400);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[10], SansSerif8Font, Brushes.Black, 127, 420);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[11], SansSerif8Font, Brushes.Black, 127, 440);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[12], SansSerif8Font, Brushes.Black, 127, 460);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.ComboService[13], SansSerif8Font, Brushes.Black, 127, 480);
 
                     e.Graphics.TranslateTransform(15, 0);
 
@@ -661,87 +661,87 @@ namespace BeamManager.Services
                     // The 10 px shift for the factored column is undone at line 668.
                     e.Graphics.TranslateTransform(10, 0);
                     e.Graphics.DrawEllipse(pen, 266, 239, 16, 16);
-                    e.Graphics.DrawString("1", Arial7_Font, Brushes.Black, 270, 242);
+                    e.Graphics.DrawString("1", SansSerif7Font, Brushes.Black, 270, 242);
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 1)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 259, 16, 16);
-                        e.Graphics.DrawString("2", Arial7_Font, Brushes.Black, 270, 262);
+                        e.Graphics.DrawString("2", SansSerif7Font, Brushes.Black, 270, 262);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 2)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 279, 16, 16);
-                        e.Graphics.DrawString("3", Arial7_Font, Brushes.Black, 270, 282);
+                        e.Graphics.DrawString("3", SansSerif7Font, Brushes.Black, 270, 282);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 3)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 299, 16, 16);
-                        e.Graphics.DrawString("4", Arial7_Font, Brushes.Black, 270, 302);
+                        e.Graphics.DrawString("4", SansSerif7Font, Brushes.Black, 270, 302);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 4)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 319, 16, 16);
-                        e.Graphics.DrawString("5", Arial7_Font, Brushes.Black, 270, 322);
+                        e.Graphics.DrawString("5", SansSerif7Font, Brushes.Black, 270, 322);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 5)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 339, 16, 16);
-                        e.Graphics.DrawString("6", Arial7_Font, Brushes.Black, 270, 342);
+                        e.Graphics.DrawString("6", SansSerif7Font, Brushes.Black, 270, 342);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 6)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 359, 16, 16);
-                        e.Graphics.DrawString("7", Arial7_Font, Brushes.Black, 270, 362);
+                        e.Graphics.DrawString("7", SansSerif7Font, Brushes.Black, 270, 362);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 7)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 379, 16, 16);
-                        e.Graphics.DrawString("8", Arial7_Font, Brushes.Black, 270, 382);
+                        e.Graphics.DrawString("8", SansSerif7Font, Brushes.Black, 270, 382);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 8)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 399, 16, 16);
-                        e.Graphics.DrawString("9", Arial7_Font, Brushes.Black, 270, 402);
+                        e.Graphics.DrawString("9", SansSerif7Font, Brushes.Black, 270, 402);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 9)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 419, 16, 16);
-                        e.Graphics.DrawString("10", Arial7_Font, Brushes.Black, 267, 422);
+                        e.Graphics.DrawString("10", SansSerif7Font, Brushes.Black, 267, 422);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 10)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 439, 16, 16);
-                        e.Graphics.DrawString("11", Arial7_Font, Brushes.Black, 267, 442);
+                        e.Graphics.DrawString("11", SansSerif7Font, Brushes.Black, 267, 442);
                     }
 
                     if (_beamModel.Calculations.NumberOfFactoredCombs > 11)
                     {
                         e.Graphics.DrawEllipse(pen, 266, 459, 16, 16);
-                        e.Graphics.DrawString("12", Arial7_Font, Brushes.Black, 267, 462);
+                        e.Graphics.DrawString("12", SansSerif7Font, Brushes.Black, 267, 462);
                     }
 
 
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[1], Arial8_Font, Brushes.Black, 288, 240);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[2], Arial8_Font, Brushes.Black, 288, 260);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[3], Arial8_Font, Brushes.Black, 288, 280);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[4], Arial8_Font, Brushes.Black, 288, 300);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[5], Arial8_Font, Brushes.Black, 288, 320);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[6], Arial8_Font, Brushes.Black, 288, 340);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[7], Arial8_Font, Brushes.Black, 288, 360);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[8], Arial8_Font, Brushes.Black, 288, 380);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[9], Arial8_Font, Brushes.Black, 288, 400);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[10], Arial8_Font, Brushes.Black, 288, 420);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[11], Arial8_Font, Brushes.Black, 288, 440);
-                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[12], Arial8_Font, Brushes.Black, 288, 460);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[1], SansSerif8Font, Brushes.Black, 288, 240);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[2], SansSerif8Font, Brushes.Black, 288, 260);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[3], SansSerif8Font, Brushes.Black, 288, 280);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[4], SansSerif8Font, Brushes.Black, 288, 300);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[5], SansSerif8Font, Brushes.Black, 288, 320);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[6], SansSerif8Font, Brushes.Black, 288, 340);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[7], SansSerif8Font, Brushes.Black, 288, 360);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[8], SansSerif8Font, Brushes.Black, 288, 380);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[9], SansSerif8Font, Brushes.Black, 288, 400);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[10], SansSerif8Font, Brushes.Black, 288, 420);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[11], SansSerif8Font, Brushes.Black, 288, 440);
+                    e.Graphics.DrawString(_beamModel.CombinationsVariables.Combo[12], SansSerif8Font, Brushes.Black, 288, 460);
 
                     e.Graphics.TranslateTransform(-10, 0);
                     // This reverses the (360, -440) from line 470, so the origin returns to the
@@ -752,7 +752,7 @@ namespace BeamManager.Services
                 {
                     e.Graphics.DrawString("UD = User-defined", ArialFont, Brushes.Black, 288, 240);
                     // Pre-combined input shows a single factored combination marked 1.
-                    e.Graphics.DrawString("1", ArialBold9Font, Brushes.Black, 269, 242);
+                    e.Graphics.DrawString("1", Arial9Font, Brushes.Black, 269, 242);
                     e.Graphics.DrawEllipse(pen, 266, 240, 15, 15);
 
                     // These two steps undo line 470 and the 220 px shift from line 474, so both
@@ -809,7 +809,7 @@ namespace BeamManager.Services
             for (int i = 1; i < _beamModel.Calculations.NumberOfFactoredCombs + 1; i++)
             {
                 e.Graphics.DrawEllipse(pen, 120, 39, 16, 16);
-                e.Graphics.DrawString(i.ToString("F0"), Arial7_Font, Brushes.Black, 128, 42, strformat);
+                e.Graphics.DrawString(i.ToString("F0"), SansSerif7Font, Brushes.Black, 128, 42, strformat);
 
                 // With two supports the single span and the right support spread across the full
                 // width, matching the three-support layout.
@@ -992,7 +992,7 @@ namespace BeamManager.Services
                 for (int i = 1; i < _beamModel.Calculations.NumberOfFactoredCombs + 1; i++)
                 {
                     e.Graphics.DrawEllipse(pen, 120, 39, 16, 16);
-                    e.Graphics.DrawString(i.ToString("F0"), Arial7_Font, Brushes.Black, 128, 42, strformat);
+                    e.Graphics.DrawString(i.ToString("F0"), SansSerif7Font, Brushes.Black, 128, 42, strformat);
 
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
@@ -1095,7 +1095,7 @@ namespace BeamManager.Services
                 for (int i = 1; i < _beamModel.Calculations.NumberOfFactoredCombs + 1; i++)
                 {
                     e.Graphics.DrawEllipse(pen, 120, 39, 16, 16);
-                    e.Graphics.DrawString(i.ToString("F0"), Arial7_Font, Brushes.Black, 128, 42, strformat);
+                    e.Graphics.DrawString(i.ToString("F0"), SansSerif7Font, Brushes.Black, 128, 42, strformat);
 
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
@@ -1200,7 +1200,7 @@ namespace BeamManager.Services
                 for (int i = 1; i < _beamModel.Calculations.NumberOfFactoredCombs + 1; i++)
                 {
                     e.Graphics.DrawEllipse(pen, 120, 39, 16, 16);
-                    e.Graphics.DrawString(i.ToString("F0"), Arial7_Font, Brushes.Black, 128, 42, strformat);
+                    e.Graphics.DrawString(i.ToString("F0"), SansSerif7Font, Brushes.Black, 128, 42, strformat);
 
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
@@ -1328,7 +1328,7 @@ namespace BeamManager.Services
                 for (int i = 1; i < _beamModel.Calculations.NumberOfFactoredCombs + 1; i++)
                 {
                     e.Graphics.DrawEllipse(pen, 120, 39, 16, 16);
-                    e.Graphics.DrawString(i.ToString("F0"), Arial7_Font, Brushes.Black, 128, 42, strformat);
+                    e.Graphics.DrawString(i.ToString("F0"), SansSerif7Font, Brushes.Black, 128, 42, strformat);
 
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {

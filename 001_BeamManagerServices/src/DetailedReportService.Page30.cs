@@ -23,8 +23,8 @@ namespace BeamManager.Services
             // Despite its name, this format centres text on the given x. Table cells therefore
             // line up on column centres (50, 110, 160, 210, 260, 320, 405, 495), not on left
             // edges.
-            StringFormat justified = new StringFormat();
-            justified.Alignment = StringAlignment.Center;
+            StringFormat centered = new StringFormat();
+            centered.Alignment = StringAlignment.Center;
 
             Font regularFont = new Font("Microsoft Sans Serif", 8.25F);
             Font bold = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
@@ -49,48 +49,48 @@ namespace BeamManager.Services
                 e.Graphics.TranslateTransform(0, 5);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 377), new Point(540, 377));
 
-                e.Graphics.DrawString("As", regularFont, Brushes.DarkRed, 50, 380, justified);
-                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + "²)", regularFont, Brushes.DarkRed, 50, 400, justified);
+                e.Graphics.DrawString("As", regularFont, Brushes.DarkRed, 50, 380, centered);
+                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + "²)", regularFont, Brushes.DarkRed, 50, 400, centered);
 
-                e.Graphics.DrawString("d", regularFont, Brushes.DarkRed, 110, 380, justified);
-                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + ")", regularFont, Brushes.DarkRed, 110, 400, justified);
+                e.Graphics.DrawString("d", regularFont, Brushes.DarkRed, 110, 380, centered);
+                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + ")", regularFont, Brushes.DarkRed, 110, 400, centered);
 
-                e.Graphics.DrawString("Strain", regularFont, Brushes.DarkRed, 160, 380, justified);
+                e.Graphics.DrawString("Strain", regularFont, Brushes.DarkRed, 160, 380, centered);
 
-                e.Graphics.DrawString("fs", regularFont, Brushes.DarkRed, 210, 380, justified);
+                e.Graphics.DrawString("fs", regularFont, Brushes.DarkRed, 210, 380, centered);
                 // Stress units depend on the unit system. "us" takes its label from
                 // UnitsVariables. "si" and any other value print fixed labels, so an unrecognised
                 // Units string falls through to the last branch.
                 if (_beamModel.UnitsVariables.Units =="us")
                 {
-                    e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 210, 400, justified);
+                    e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 210, 400, centered);
 
-                    e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, justified);
-                    e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 260, 400, justified);
+                    e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, centered);
+                    e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 260, 400, centered);
                 }
                 else if (_beamModel.UnitsVariables.Units == "si")
                 {
-                    e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 210, 400, justified);
+                    e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 210, 400, centered);
 
-                    e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, justified);
-                    e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 260, 400, justified);
+                    e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, centered);
+                    e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 260, 400, centered);
                 }
                 else
                 {
-                    e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 210, 400, justified);
+                    e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 210, 400, centered);
 
-                    e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, justified);
-                    e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 260, 400, justified);
+                    e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, centered);
+                    e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 260, 400, centered);
                 }
 
-                e.Graphics.DrawString("Fs = As(fs-fc)", regularFont, Brushes.DarkRed, 320, 380, justified);
-                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 320, 400, justified);
+                e.Graphics.DrawString("Fs = As(fs-fc)", regularFont, Brushes.DarkRed, 320, 380, centered);
+                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 320, 400, centered);
 
-                e.Graphics.DrawString("Ms = Fs(h/2-d)", regularFont, Brushes.DarkRed, 405, 380, justified);
-                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 405, 400, justified);
+                e.Graphics.DrawString("Ms = Fs(h/2-d)", regularFont, Brushes.DarkRed, 405, 380, centered);
+                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 405, 400, centered);
 
-                e.Graphics.DrawString("Is = As(h/2-d)²", regularFont, Brushes.DarkRed, 495, 380, justified);
-                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + "⁴)", regularFont, Brushes.DarkRed, 495, 400, justified);
+                e.Graphics.DrawString("Is = As(h/2-d)²", regularFont, Brushes.DarkRed, 495, 380, centered);
+                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + "⁴)", regularFont, Brushes.DarkRed, 495, 400, centered);
 
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 415), new Point(540, 415));
 
@@ -98,13 +98,13 @@ namespace BeamManager.Services
                 // layer: 1 for As1, 6 for As6, 7 for As7. The same index must be used in every
                 // column of a row, or the row mixes layers.
                 e.Graphics.DrawString("As1 = " + _beamModel.Calculations.TopContAs_eff[_beamModel.OutputVariables.K_MmaxPos].ToString("F2"), regularFont, Brushes.Black, 20, 420);
-                e.Graphics.DrawString(_beamModel.Reinforcement.TopContDPrime[_beamModel.OutputVariables.K_MmaxPos].ToString("F1"), regularFont, Brushes.Black, 110, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Strain[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F4"), regularFont, Brushes.Black, 160, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 210, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 260, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Fs[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 320, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Ms[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 405, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Is[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 495, 420, justified);
+                e.Graphics.DrawString(_beamModel.Reinforcement.TopContDPrime[_beamModel.OutputVariables.K_MmaxPos].ToString("F1"), regularFont, Brushes.Black, 110, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Strain[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F4"), regularFont, Brushes.Black, 160, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 210, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 260, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Fs[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 320, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Ms[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 405, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Is[2, _beamModel.OutputVariables.K_MmaxPos, 1].ToString("F1"), regularFont, Brushes.Black, 495, 420, centered);
 
                 // Each row reuses y = 420. Only this cumulative shift moves the next row down by
                 // 20.
@@ -113,24 +113,24 @@ namespace BeamManager.Services
                 e.Graphics.DrawString("As6 = " + _beamModel.OutputVariables.BottomCenterAs[_beamModel.OutputVariables.K_MmaxPos].ToString("F2"), regularFont, Brushes.Black, 20, 420);
                 // The depth column prints TotalHeight minus DPrime. For example, 24.0 - 2.5 prints
                 // 21.5.
-                e.Graphics.DrawString((_beamModel.Geometry.TotalHeight-_beamModel.Reinforcement.BottomCenterDPrime[_beamModel.OutputVariables.K_MmaxPos]).ToString("F1"), regularFont, Brushes.Black, 110, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Strain[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F4"), regularFont, Brushes.Black, 160, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 210, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 260, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Fs[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 320, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Ms[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 405, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Is[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 495, 420, justified);
+                e.Graphics.DrawString((_beamModel.Geometry.TotalHeight-_beamModel.Reinforcement.BottomCenterDPrime[_beamModel.OutputVariables.K_MmaxPos]).ToString("F1"), regularFont, Brushes.Black, 110, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Strain[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F4"), regularFont, Brushes.Black, 160, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 210, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 260, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Fs[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 320, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Ms[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 405, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Is[2, _beamModel.OutputVariables.K_MmaxPos, 6].ToString("F1"), regularFont, Brushes.Black, 495, 420, centered);
 
                 e.Graphics.TranslateTransform(0, 20);
                 
                 e.Graphics.DrawString("As7 = " + _beamModel.Calculations.BottomContAs_eff[_beamModel.OutputVariables.K_MmaxPos].ToString("F2"), regularFont, Brushes.Black, 20, 420);
-                 e.Graphics.DrawString((_beamModel.Geometry.TotalHeight - _beamModel.Reinforcement.BottomContDPrime[_beamModel.OutputVariables.K_MmaxPos]).ToString("F1"), regularFont, Brushes.Black, 110, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Strain[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F4"), regularFont, Brushes.Black, 160, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 210, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 260, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Fs[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 320, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Ms[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 405, 420, justified);
-                e.Graphics.DrawString(_beamModel.OutputVariables.Is[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 495, 420, justified);
+                 e.Graphics.DrawString((_beamModel.Geometry.TotalHeight - _beamModel.Reinforcement.BottomContDPrime[_beamModel.OutputVariables.K_MmaxPos]).ToString("F1"), regularFont, Brushes.Black, 110, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Strain[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F4"), regularFont, Brushes.Black, 160, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 210, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 260, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Fs[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 320, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Ms[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 405, 420, centered);
+                e.Graphics.DrawString(_beamModel.OutputVariables.Is[2, _beamModel.OutputVariables.K_MmaxPos, 7].ToString("F1"), regularFont, Brushes.Black, 495, 420, centered);
 
                 // The short rules sit under the Fs, Ms and Is columns (centres 320, 405 and 495)
                 // and mark the totals printed on the next lines.
@@ -138,9 +138,9 @@ namespace BeamManager.Services
                 e.Graphics.DrawLine(Pens.Black, new Point(380, 435), new Point(430, 435));
                 e.Graphics.DrawLine(Pens.Black, new Point(470, 435), new Point(520, 435));
                 
-                e.Graphics.DrawString("T = " + _beamModel.OutputVariables.Fs_P0[2, _beamModel.OutputVariables.K_MmaxPos].ToString("F1"), regularFont, Brushes.Black, 320, 440, justified);
-                e.Graphics.DrawString("Ms = " + _beamModel.OutputVariables.Ms_P0[2, _beamModel.OutputVariables.K_MmaxPos].ToString("F1"), regularFont, Brushes.Black, 405, 440, justified);
-                e.Graphics.DrawString("Is = " + _beamModel.OutputVariables.Is_P0[2, _beamModel.OutputVariables.K_MmaxPos].ToString("F1"), regularFont, Brushes.Black, 495, 440, justified);
+                e.Graphics.DrawString("T = " + _beamModel.OutputVariables.Fs_P0[2, _beamModel.OutputVariables.K_MmaxPos].ToString("F1"), regularFont, Brushes.Black, 320, 440, centered);
+                e.Graphics.DrawString("Ms = " + _beamModel.OutputVariables.Ms_P0[2, _beamModel.OutputVariables.K_MmaxPos].ToString("F1"), regularFont, Brushes.Black, 405, 440, centered);
+                e.Graphics.DrawString("Is = " + _beamModel.OutputVariables.Is_P0[2, _beamModel.OutputVariables.K_MmaxPos].ToString("F1"), regularFont, Brushes.Black, 495, 440, centered);
             }
 
             if (_beamModel.OutputVariables.NumberOfSegments > 5)
@@ -814,57 +814,57 @@ namespace BeamManager.Services
             e.Graphics.TranslateTransform(0,5);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 377), new Point(540, 377));
 
-            e.Graphics.DrawString("As", regularFont, Brushes.DarkRed, 50, 380, justified);
-            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + "²)", regularFont, Brushes.DarkRed, 50, 400, justified);
+            e.Graphics.DrawString("As", regularFont, Brushes.DarkRed, 50, 380, centered);
+            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + "²)", regularFont, Brushes.DarkRed, 50, 400, centered);
 
-            e.Graphics.DrawString("d", regularFont, Brushes.DarkRed, 110, 380, justified);
-            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + ")", regularFont, Brushes.DarkRed, 110, 400, justified);
+            e.Graphics.DrawString("d", regularFont, Brushes.DarkRed, 110, 380, centered);
+            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + ")", regularFont, Brushes.DarkRed, 110, 400, centered);
 
-            e.Graphics.DrawString("Strain", regularFont, Brushes.DarkRed, 160, 380, justified);
+            e.Graphics.DrawString("Strain", regularFont, Brushes.DarkRed, 160, 380, centered);
 
-            e.Graphics.DrawString("fs", regularFont, Brushes.DarkRed, 210, 380, justified);
+            e.Graphics.DrawString("fs", regularFont, Brushes.DarkRed, 210, 380, centered);
 
             if (_beamModel.UnitsVariables.Units == "us")
             {
-                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 210, 400, justified);
+                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 210, 400, centered);
 
-                e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, justified);
-                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 260, 400, justified);
+                e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, centered);
+                e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 260, 400, centered);
             }
             else if (_beamModel.UnitsVariables.Units == "si")
             {
-                e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 210, 400, justified);
+                e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 210, 400, centered);
 
-                e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, justified);
-                e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 260, 400, justified);
+                e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, centered);
+                e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 260, 400, centered);
             }
             else
             {
-                e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 210, 400, justified);
+                e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 210, 400, centered);
 
-                e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, justified);
-                e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 260, 400, justified);
+                e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, centered);
+                e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 260, 400, centered);
             }
 
-            e.Graphics.DrawString("Fs = As(fs-fc)", regularFont, Brushes.DarkRed, 320, 380, justified);
-            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 320, 400, justified);
+            e.Graphics.DrawString("Fs = As(fs-fc)", regularFont, Brushes.DarkRed, 320, 380, centered);
+            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 320, 400, centered);
 
-            e.Graphics.DrawString("Ms = Fs(h/2-d)", regularFont, Brushes.DarkRed, 405, 380, justified);
-            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 405, 400, justified);
+            e.Graphics.DrawString("Ms = Fs(h/2-d)", regularFont, Brushes.DarkRed, 405, 380, centered);
+            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 405, 400, centered);
 
-            e.Graphics.DrawString("Is = As(h/2-d)²", regularFont, Brushes.DarkRed, 495, 380, justified);
-            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + "⁴)", regularFont, Brushes.DarkRed, 495, 400, justified);
+            e.Graphics.DrawString("Is = As(h/2-d)²", regularFont, Brushes.DarkRed, 495, 380, centered);
+            e.Graphics.DrawString("(" + _beamModel.UnitsVariables.Inches + "⁴)", regularFont, Brushes.DarkRed, 495, 400, centered);
 
             e.Graphics.DrawLine(Pens.Black, new Point(20, 415), new Point(540, 415));
 
             e.Graphics.DrawString("As1 = " + _beamModel.Calculations.BottomContAs_eff[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)].ToString("F2"), regularFont, Brushes.Black, 20, 420);
-            e.Graphics.DrawString((_beamModel.Reinforcement.BottomCenterDPrime[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)]).ToString("F1"), regularFont, Brushes.Black, 110, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Strain[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports-1), 1].ToString("F4"), regularFont, Brushes.Black, 160, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 210, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 260, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Fs[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 320, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Ms[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 405, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Is[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 495, 420, justified);
+            e.Graphics.DrawString((_beamModel.Reinforcement.BottomCenterDPrime[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)]).ToString("F1"), regularFont, Brushes.Black, 110, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Strain[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports-1), 1].ToString("F4"), regularFont, Brushes.Black, 160, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 210, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 260, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Fs[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 320, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Ms[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 405, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Is[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 1].ToString("F1"), regularFont, Brushes.Black, 495, 420, centered);
 
             // Row shift, as in the positive table. Each row redraws at y = 420.
             e.Graphics.TranslateTransform(0, 20);
@@ -872,38 +872,38 @@ namespace BeamManager.Services
             if (_beamModel.OutputVariables.Location_MmaxNeg == 4)
             {
                 e.Graphics.DrawString("As6 = " + _beamModel.OutputVariables.TopLeftAs[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)].ToString("F2"), regularFont, Brushes.Black, 20, 420);
-                e.Graphics.DrawString((_beamModel.Geometry.TotalHeight - _beamModel.Reinforcement.TopLeftDPrime[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)]).ToString("F1"), regularFont, Brushes.Black, 110, 420, justified);
+                e.Graphics.DrawString((_beamModel.Geometry.TotalHeight - _beamModel.Reinforcement.TopLeftDPrime[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)]).ToString("F1"), regularFont, Brushes.Black, 110, 420, centered);
             }
             else
             {
                 e.Graphics.DrawString("As6 = " + _beamModel.OutputVariables.TopRightAs[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)].ToString("F2"), regularFont, Brushes.Black, 20, 420);
-                e.Graphics.DrawString((_beamModel.Geometry.TotalHeight - _beamModel.Reinforcement.TopRightDPrime[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)]).ToString("F1"), regularFont, Brushes.Black, 110, 420, justified);
+                e.Graphics.DrawString((_beamModel.Geometry.TotalHeight - _beamModel.Reinforcement.TopRightDPrime[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)]).ToString("F1"), regularFont, Brushes.Black, 110, 420, centered);
             }
-            e.Graphics.DrawString(_beamModel.OutputVariables.Strain[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F4"), regularFont, Brushes.Black, 160, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 210, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 260, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Fs[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 320, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Ms[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 405, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Is[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 495, 420, justified);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Strain[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F4"), regularFont, Brushes.Black, 160, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 210, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 260, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Fs[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 320, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Ms[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 405, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Is[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 6].ToString("F1"), regularFont, Brushes.Black, 495, 420, centered);
 
             e.Graphics.TranslateTransform(0, 20);
             
             e.Graphics.DrawString("As7 = " + _beamModel.Calculations.TopContAs_eff[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports-1)].ToString("F2"), regularFont, Brushes.Black, 20, 420);
-            e.Graphics.DrawString((_beamModel.Geometry.TotalHeight - _beamModel.Reinforcement.TopContDPrime[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)]).ToString("F1"), regularFont, Brushes.Black, 110, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Strain[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F4"), regularFont, Brushes.Black, 160, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 210, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 260, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Fs[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 320, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Ms[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 405, 420, justified);
-            e.Graphics.DrawString(_beamModel.OutputVariables.Is[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 495, 420, justified);
+            e.Graphics.DrawString((_beamModel.Geometry.TotalHeight - _beamModel.Reinforcement.TopContDPrime[Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)]).ToString("F1"), regularFont, Brushes.Black, 110, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Strain[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F4"), regularFont, Brushes.Black, 160, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.SteelStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 210, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.ConcStress[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 260, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Fs[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 320, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Ms[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 405, 420, centered);
+            e.Graphics.DrawString(_beamModel.OutputVariables.Is[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1), 7].ToString("F1"), regularFont, Brushes.Black, 495, 420, centered);
 
             e.Graphics.DrawLine(Pens.Black, new Point(295, 435), new Point(345, 435));
             e.Graphics.DrawLine(Pens.Black, new Point(380, 435), new Point(430, 435));
             e.Graphics.DrawLine(Pens.Black, new Point(470, 435), new Point(520, 435));
 
-            e.Graphics.DrawString("T = " + _beamModel.OutputVariables.Fs_P0[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)].ToString("F1"), regularFont, Brushes.Black, 320, 440, justified);
-            e.Graphics.DrawString("Ms = " + _beamModel.OutputVariables.Ms_P0[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)].ToString("F1"), regularFont, Brushes.Black, 405, 440, justified);
-            e.Graphics.DrawString("Is = " + _beamModel.OutputVariables.Is_P0[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)].ToString("F1"), regularFont, Brushes.Black, 495, 440, justified);
+            e.Graphics.DrawString("T = " + _beamModel.OutputVariables.Fs_P0[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)].ToString("F1"), regularFont, Brushes.Black, 320, 440, centered);
+            e.Graphics.DrawString("Ms = " + _beamModel.OutputVariables.Ms_P0[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)].ToString("F1"), regularFont, Brushes.Black, 405, 440, centered);
+            e.Graphics.DrawString("Is = " + _beamModel.OutputVariables.Is_P0[_beamModel.OutputVariables.Location_MmaxNeg, Math.Min(_beamModel.OutputVariables.K_MmaxNeg, _beamModel.Geometry.NumberOfSupports - 1)].ToString("F1"), regularFont, Brushes.Black, 495, 440, centered);
 
 
             e.Graphics.DrawString("Conc. force  fc = ", regularFont, Brushes.Black, 20, 460);

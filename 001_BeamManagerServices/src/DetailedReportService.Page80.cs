@@ -13,15 +13,15 @@ namespace BeamManager.Services {
         /// branch sets it to 11.
         /// </summary>
         public void Page80(BeamModel _beamModel, PrintPageEventArgs e, ref int page, ref int endCoord, StringFormat sf) {
-            var rightFormat = new StringFormat();
-            rightFormat.Alignment = StringAlignment.Center;
+            var centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
 
-            var ft10 = new Font("Microsoft Sans Serif", 8.25f);
-            var ft10b = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
-            var ft10i = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
+            var ft8 = new Font("Microsoft Sans Serif", 8.25f);
+            var ft8b = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            var ft8i = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
             var ft12 = new Font("Wingdings", 12f);
-            var ft10u = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
-            var ft10bu = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold | FontStyle.Underline);
+            var ft8u = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
+            var ft8bu = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold | FontStyle.Underline);
             var blackPen = new Pen(Color.Black);
 
             // The deflection page is drawn only when K_maxDeflectionLT is below 6 and the support
@@ -38,17 +38,17 @@ namespace BeamManager.Services {
                     e.Graphics.TranslateTransform(80, -440);
                     // The heading and the clause reference share a row. The reference is drawn at
                     // endCoord with the caller's StringFormat, so its alignment follows sf.
-                    e.Graphics.DrawString("Average Ie and deflections", ft10u, Brushes.DarkRed, 20, 640);
+                    e.Graphics.DrawString("Average Ie and deflections", ft8u, Brushes.DarkRed, 20, 640);
                     // The clause label is picked by exact string match on ConcreteCode. Any code
                     // string not listed here gets the last label.
                     if (_beamModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19") {
-                        e.Graphics.DrawString("CSA 9.8.2.4", ft10, Brushes.DarkRed, endCoord, 640, sf);
+                        e.Graphics.DrawString("CSA 9.8.2.4", ft8, Brushes.DarkRed, endCoord, 640, sf);
                     } else if (_beamModel.CriteriaVariables.ConcreteCode == "ACI 318-19") {
-                        e.Graphics.DrawString("ACI 24.2.3.6", ft10, Brushes.DarkRed, endCoord, 640, sf);
+                        e.Graphics.DrawString("ACI 24.2.3.6", ft8, Brushes.DarkRed, endCoord, 640, sf);
                     } else if (_beamModel.CriteriaVariables.ConcreteCode == "ACI 318-14") {
-                        e.Graphics.DrawString("ACI 24.2.3.6", ft10, Brushes.DarkRed, endCoord, 640, sf);
+                        e.Graphics.DrawString("ACI 24.2.3.6", ft8, Brushes.DarkRed, endCoord, 640, sf);
                     } else {
-                        e.Graphics.DrawString("ACI 9.5.2.4", ft10, Brushes.DarkRed, endCoord, 640, sf);
+                        e.Graphics.DrawString("ACI 9.5.2.4", ft8, Brushes.DarkRed, endCoord, 640, sf);
                     }
                     // Moves every following row down one line. Together with the first shift, y =
                     // 640 now prints at 200 + 20 = 220, so the Ie rows start one line below the
@@ -67,7 +67,7 @@ namespace BeamManager.Services {
                             // to 1, for example 0.70 * 1000 + 0.15 * (800 + 600) = 700 + 210 =
                             // 910. The printed result is the stored IeffAvgDead value and is not
                             // recomputed here.
-                            e.Graphics.DrawString("Ie Avg D = 0.70 * Ie D ctr + 0.15 (Ie D lft + Ie D rgt)", ft10i, Brushes.Black, 20, 640);
+                            e.Graphics.DrawString("Ie Avg D = 0.70 * Ie D ctr + 0.15 (Ie D lft + Ie D rgt)", ft8i, Brushes.Black, 20, 640);
                             // Values are printed with F0, so the three terms are whole numbers.
                             // The result shown can differ by one from doing the sum on the printed
                             // figures.
@@ -82,10 +82,10 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.IeffAvgDead[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                 + " "
                                 + _beamModel.UnitsVariables.In4,
-                                ft10, Brushes.Black, 273, 640);
+                                ft8, Brushes.Black, 273, 640);
 
                             // The D+L row uses the same weights, applied to IeffDeadPlusLive.
-                            e.Graphics.DrawString("Ie Avg D+L = 0.70 * Ie D+L ctr + 0.15 (Ie D+L lft + Ie D+L rgt)", ft10i, Brushes.Black, 20, 660);
+                            e.Graphics.DrawString("Ie Avg D+L = 0.70 * Ie D+L ctr + 0.15 (Ie D+L lft + Ie D+L rgt)", ft8i, Brushes.Black, 20, 660);
                             e.Graphics.DrawString(
                                 "= 0.70 * "
                                 + _beamModel.OutputVariables.IeffDeadPlusLive[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
@@ -97,10 +97,10 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.IeffAvgDeadPlusLive[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                 + " "
                                 + _beamModel.UnitsVariables.In4,
-                                ft10, Brushes.Black, 323, 660);
+                                ft8, Brushes.Black, 323, 660);
 
                             // The LS row uses the same weights, applied to IeffLiveSustained.
-                            e.Graphics.DrawString("Ie Avg LS = 0.70 * Ie LS ctr + 0.15 (Ie LS lft + Ie LS rgt)", ft10i, Brushes.Black, 20, 680);
+                            e.Graphics.DrawString("Ie Avg LS = 0.70 * Ie LS ctr + 0.15 (Ie LS lft + Ie LS rgt)", ft8i, Brushes.Black, 20, 680);
                             e.Graphics.DrawString(
                                 "= 0.70 * "
                                 + _beamModel.OutputVariables.IeffLiveSustained[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
@@ -112,13 +112,13 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.IeffAvgLiveSustained[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                 + " "
                                 + _beamModel.UnitsVariables.In4,
-                                ft10, Brushes.Black, 293, 680);
+                                ft8, Brushes.Black, 293, 680);
                         } else if ((Math.Abs(_beamModel.OutputVariables.M_Support[_beamModel.OutputVariables.K_maxDeflectionLT, 1]) < 0.01) &&
                             (Math.Abs(_beamModel.OutputVariables.M_Support[_beamModel.OutputVariables.K_maxDeflectionLT + 1, 1]) > 0.01)) {
                                 // This is the one-sided rule with the right end taken as
                                 // restrained. The weights are 0.85 + 0.15 = 1, and only the centre
                                 // and right values (indexes 1 and 2) are printed.
-                                e.Graphics.DrawString("Ie Avg D = 0.85 * Ie D ctr + 0.15 * Ie D right", ft10i, Brushes.Black, 20, 640);
+                                e.Graphics.DrawString("Ie Avg D = 0.85 * Ie D ctr + 0.15 * Ie D right", ft8i, Brushes.Black, 20, 640);
                                 e.Graphics.DrawString(
                                     "= 0.85 * "
                                     + _beamModel.OutputVariables.IeffDead[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
@@ -128,9 +128,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.IeffAvgDead[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                     + " "
                                     + _beamModel.UnitsVariables.In4,
-                                    ft10, Brushes.Black, 240, 640);
+                                    ft8, Brushes.Black, 240, 640);
 
-                                e.Graphics.DrawString("Ie Avg D+L = 0.85 * Ie D+L ctr + 0.15 * Ie D+L right", ft10i, Brushes.Black, 20, 660);
+                                e.Graphics.DrawString("Ie Avg D+L = 0.85 * Ie D+L ctr + 0.15 * Ie D+L right", ft8i, Brushes.Black, 20, 660);
                                 e.Graphics.DrawString(
                                     "= 0.85 * "
                                     + _beamModel.OutputVariables.IeffDeadPlusLive[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
@@ -140,9 +140,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.IeffAvgDeadPlusLive[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                     + " "
                                     + _beamModel.UnitsVariables.In4,
-                                    ft10, Brushes.Black, 275, 660);
+                                    ft8, Brushes.Black, 275, 660);
 
-                                e.Graphics.DrawString("Ie Avg LS = 0.85 * Ie LS ctr + 0.15 * Ie LS right", ft10i, Brushes.Black, 20, 680);
+                                e.Graphics.DrawString("Ie Avg LS = 0.85 * Ie LS ctr + 0.15 * Ie LS right", ft8i, Brushes.Black, 20, 680);
                                 e.Graphics.DrawString(
                                     "= 0.85 * "
                                     + _beamModel.OutputVariables.IeffLiveSustained[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
@@ -152,14 +152,14 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.IeffAvgLiveSustained[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                     + " "
                                     + _beamModel.UnitsVariables.In4,
-                                    ft10, Brushes.Black, 255, 680);
+                                    ft8, Brushes.Black, 255, 680);
 
                         } else if ((Math.Abs(_beamModel.OutputVariables.M_Support[_beamModel.OutputVariables.K_maxDeflectionLT, 1]) > 0.01) &&
                             (Math.Abs(_beamModel.OutputVariables.M_Support[_beamModel.OutputVariables.K_maxDeflectionLT + 1, 1]) < 0.01)) {
                                 // This is the one-sided rule with the left end taken as
                                 // restrained. It uses the centre and left values (indexes 1 and
                                 // 0).
-                                e.Graphics.DrawString("Ie Avg D = 0.85 * Ie D ctr + 0.15 * Ie D left", ft10i, Brushes.Black, 20, 640);
+                                e.Graphics.DrawString("Ie Avg D = 0.85 * Ie D ctr + 0.15 * Ie D left", ft8i, Brushes.Black, 20, 640);
                                 e.Graphics.DrawString(
                                     "= 0.85 * "
                                     + _beamModel.OutputVariables.IeffDead[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
@@ -169,9 +169,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.IeffAvgDead[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                     + " "
                                     + _beamModel.UnitsVariables.In4,
-                                    ft10, Brushes.Black, 235, 640);
+                                    ft8, Brushes.Black, 235, 640);
 
-                                e.Graphics.DrawString("Ie Avg D+L = 0.85 * Ie D+L ctr + 0.15 * Ie D+L left", ft10i, Brushes.Black, 20, 660);
+                                e.Graphics.DrawString("Ie Avg D+L = 0.85 * Ie D+L ctr + 0.15 * Ie D+L left", ft8i, Brushes.Black, 20, 660);
                                 e.Graphics.DrawString(
                                     "= 0.85 * "
                                     + _beamModel.OutputVariables.IeffDeadPlusLive[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
@@ -181,9 +181,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.IeffAvgDeadPlusLive[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                     + " "
                                     + _beamModel.UnitsVariables.In4,
-                                    ft10, Brushes.Black, 270, 660);
+                                    ft8, Brushes.Black, 270, 660);
 
-                                e.Graphics.DrawString("Ie Avg LS = 0.85 * Ie LS ctr + 0.15 * Ie LS left", ft10i, Brushes.Black, 20, 680);
+                                e.Graphics.DrawString("Ie Avg LS = 0.85 * Ie LS ctr + 0.15 * Ie LS left", ft8i, Brushes.Black, 20, 680);
                                 e.Graphics.DrawString(
                                     "= 0.85 * "
                                     + _beamModel.OutputVariables.IeffLiveSustained[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
@@ -193,70 +193,70 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.IeffAvgLiveSustained[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                     + " "
                                     + _beamModel.UnitsVariables.In4,
-                                    ft10, Brushes.Black, 250, 680);
+                                    ft8, Brushes.Black, 250, 680);
 
 
                         } else if ((Math.Abs(_beamModel.OutputVariables.M_Support[_beamModel.OutputVariables.K_maxDeflectionLT, 1]) < 0.01) &&
                             (Math.Abs(_beamModel.OutputVariables.M_Support[_beamModel.OutputVariables.K_maxDeflectionLT + 1, 1]) < 0.01)) {
                                 // With neither end restrained, the printed average is just the
                                 // centre value at index 1.
-                                e.Graphics.DrawString("Ie Avg D = Ie D center", ft10i, Brushes.Black, 20, 640);
+                                e.Graphics.DrawString("Ie Avg D = Ie D center", ft8i, Brushes.Black, 20, 640);
                                 e.Graphics.DrawString(
                                     "= " + _beamModel.OutputVariables.IeffDead[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                     + " " + _beamModel.UnitsVariables.In4,
-                                    ft10, Brushes.Black, 140, 640);
+                                    ft8, Brushes.Black, 140, 640);
 
-                                e.Graphics.DrawString("Ie Avg D+L = Ie D+L center", ft10i, Brushes.Black, 20, 660);
+                                e.Graphics.DrawString("Ie Avg D+L = Ie D+L center", ft8i, Brushes.Black, 20, 660);
                                 e.Graphics.DrawString(
                                     "= " + _beamModel.OutputVariables.IeffDeadPlusLive[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
-                                    + " " + _beamModel.UnitsVariables.In4, ft10, Brushes.Black, 165, 660);
+                                    + " " + _beamModel.UnitsVariables.In4, ft8, Brushes.Black, 165, 660);
 
-                                e.Graphics.DrawString("Ie Avg LS = Ie LS center", ft10i, Brushes.Black, 20, 680);
+                                e.Graphics.DrawString("Ie Avg LS = Ie LS center", ft8i, Brushes.Black, 20, 680);
                                 e.Graphics.DrawString(
                                     "= " + _beamModel.OutputVariables.IeffLiveSustained[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                                     + " " + _beamModel.UnitsVariables.In4,
-                                    ft10, Brushes.Black, 150, 680);
+                                    ft8, Brushes.Black, 150, 680);
                         }
                     } else if (_beamModel.OutputVariables.K_maxDeflectionLT == 6) {
                         // For K_maxDeflectionLT equal to 6, only the right value (index 2) is
                         // printed.
-                        e.Graphics.DrawString("Ie Avg D = Ie D right", ft10i, Brushes.Black, 20, 640);
+                        e.Graphics.DrawString("Ie Avg D = Ie D right", ft8i, Brushes.Black, 20, 640);
                         e.Graphics.DrawString(
                             "= " + _beamModel.OutputVariables.IeffDead[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                             + " " + _beamModel.UnitsVariables.In4,
-                            ft10, Brushes.Black, 135, 640);
+                            ft8, Brushes.Black, 135, 640);
 
-                        e.Graphics.DrawString("Ie Avg D+L = Ie D+L right", ft10i, Brushes.Black, 20, 660);
+                        e.Graphics.DrawString("Ie Avg D+L = Ie D+L right", ft8i, Brushes.Black, 20, 660);
                         e.Graphics.DrawString(
                             "= " + _beamModel.OutputVariables.IeffDeadPlusLive[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                             + " " + _beamModel.UnitsVariables.In4,
-                            ft10, Brushes.Black, 155, 660);
+                            ft8, Brushes.Black, 155, 660);
 
-                        e.Graphics.DrawString("Ie Avg LS = Ie LS right", ft10i, Brushes.Black, 20, 680);
+                        e.Graphics.DrawString("Ie Avg LS = Ie LS right", ft8i, Brushes.Black, 20, 680);
                         e.Graphics.DrawString(
                             "= " + _beamModel.OutputVariables.IeffLiveSustained[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                             + " " + _beamModel.UnitsVariables.In4,
-                            ft10, Brushes.Black, 140, 680);
+                            ft8, Brushes.Black, 140, 680);
                     } else if (_beamModel.OutputVariables.K_maxDeflectionLT == 7) {
                         // For K_maxDeflectionLT equal to 7, only the left value (index 0) is
                         // printed.
-                        e.Graphics.DrawString("Ie Avg D = Ie D left", ft10i, Brushes.Black, 20, 640);
+                        e.Graphics.DrawString("Ie Avg D = Ie D left", ft8i, Brushes.Black, 20, 640);
                         e.Graphics.DrawString(
                             "= " + _beamModel.OutputVariables.IeffDead[0, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                             + " " + _beamModel.UnitsVariables.In4,
-                            ft10, Brushes.Black, 125, 640);
+                            ft8, Brushes.Black, 125, 640);
 
-                        e.Graphics.DrawString("Ie Avg D+L = Ie D+L left", ft10i, Brushes.Black, 20, 660);
+                        e.Graphics.DrawString("Ie Avg D+L = Ie D+L left", ft8i, Brushes.Black, 20, 660);
                         e.Graphics.DrawString(
                             "= " + _beamModel.OutputVariables.IeffDeadPlusLive[0, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                             + " " + _beamModel.UnitsVariables.In4,
-                            ft10, Brushes.Black, 150, 660);
+                            ft8, Brushes.Black, 150, 660);
 
-                        e.Graphics.DrawString("Ie Avg LS = Ie LS left", ft10i, Brushes.Black, 20, 680);
+                        e.Graphics.DrawString("Ie Avg LS = Ie LS left", ft8i, Brushes.Black, 20, 680);
                         e.Graphics.DrawString(
                             "= " + _beamModel.OutputVariables.IeffLiveSustained[0, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F0")
                             + " " + _beamModel.UnitsVariables.In4,
-                            ft10, Brushes.Black, 130, 680);
+                            ft8, Brushes.Black, 130, 680);
                     }
                     // The unit system picks the divisor shown in the stiffness term: 12 for "us",
                     // 1000 for "si", and 100000 for any other value. Only the printed text
@@ -273,7 +273,7 @@ namespace BeamManager.Services {
                                 // as this page uses it. 1 is dead and 2 is live. 3 is added in the
                                 // sustained sum. 7 is the sustained-live increment. 6 and 8 are
                                 // used only in the limit checks further down.
-                                e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 12)", ft10i, Brushes.Black, 20, 700);
+                                e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 12)", ft8i, Brushes.Black, 20, 700);
                                 e.Graphics.DrawString(
                                     "= "
                                     + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -285,9 +285,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 250, 700);
+                                    ft8, Brushes.Black, 250, 700);
 
-                                e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 12)", ft10i, Brushes.Black, 20, 720);
+                                e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 12)", ft8i, Brushes.Black, 20, 720);
                                 // The D+L numerator is the sum of the dead and live entries. The
                                 // printed result is Deflection[1] + Deflection[2], so it always
                                 // matches the sum of the two rows below it.
@@ -304,13 +304,13 @@ namespace BeamManager.Services {
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 280, 720);
+                                    ft8, Brushes.Black, 280, 720);
 
                                 // Delta L prints the stored Deflection[2] and does not subtract
                                 // the two printed figures. With F2 rounding the printed arithmetic
                                 // can look off by 0.01. For example, 0.456 + 0.123 prints as "0.58
                                 // - 0.46 = 0.12".
-                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " - "
@@ -319,9 +319,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 180, 740);
+                                    ft8, Brushes.Black, 180, 740);
 
-                                e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 12)", ft10i, Brushes.Black, 20, 760);
+                                e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 12)", ft8i, Brushes.Black, 20, 760);
                                 // Only the LiveContinuousPercent share of the live terms (indexes
                                 // 2 and 3) is added to dead. For example, 0.40 + 50 / 100 * (0.20
                                 // + 0.10) = 0.55. The result printed is Deflection[7] +
@@ -339,11 +339,11 @@ namespace BeamManager.Services {
                                     + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " " +
                                     _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 285, 760);
+                                    ft8, Brushes.Black, 285, 760);
 
                                 // Delta LS is shown as the stored Deflection[7], using the same
                                 // rounding remark as the Delta L row.
-                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -353,9 +353,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 195, 780);
+                                    ft8, Brushes.Black, 195, 780);
                             } else {
-                                e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 12)", ft10i, Brushes.Black, 20, 700);
+                                e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 12)", ft8i, Brushes.Black, 20, 700);
                                 // With pre-combined loads, the dead row prints MaxDelta[1] scaled
                                 // by DeadPercent / 100. For example, 60 / 100 * 0.50 = 0.30.
                                 e.Graphics.DrawString(
@@ -370,9 +370,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 250, 700);
+                                    ft8, Brushes.Black, 250, 700);
 
-                                e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 12)", ft10i, Brushes.Black, 20, 720);
+                                e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 12)", ft8i, Brushes.Black, 20, 720);
                                 // The D+L numerator uses (DeadPercent + LivePercent) / 100 on the
                                 // summed entries. DeflectionFactor is printed via ToString(), so
                                 // its digits follow the current culture and are not rounded.
@@ -390,9 +390,9 @@ namespace BeamManager.Services {
                                     + (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 280, 720);
+                                    ft8, Brushes.Black, 280, 720);
 
-                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " - "
@@ -401,9 +401,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 180, 740);
+                                    ft8, Brushes.Black, 180, 740);
 
-                                e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 12)", ft10i, Brushes.Black, 20, 760);
+                                e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 12)", ft8i, Brushes.Black, 20, 760);
                                 // The sustained share here is DeadPercent + LivePercent *
                                 // LiveContinuousPercent / 100, all over 100, applied to
                                 // MaxDelta[1] alone. For example, (60 + 40 * 50 / 100) / 100 =
@@ -420,9 +420,9 @@ namespace BeamManager.Services {
                                     + " = "
                                     + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " " + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 285, 760);
+                                    ft8, Brushes.Black, 285, 760);
 
-                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -432,14 +432,14 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 190, 780);
+                                    ft8, Brushes.Black, 190, 780);
                             }
                         } else if (_beamModel.OutputVariables.K_maxDeflectionLT == 6) {
                             if (_beamModel.Loads.PreCombined == "n") {
                                 // This branch adds a slope times span term to the deflection
                                 // numerator. The slope is read from SlopeLeft[1, case, 1], a fixed
                                 // position that does not depend on K_maxDeflectionLT.
-                                e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 12)", ft10i, Brushes.Black, 20, 700);
+                                e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 12)", ft8i, Brushes.Black, 20, 700);
                                 e.Graphics.DrawString(
                                     "= ("
                                     + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -455,9 +455,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 330, 700);
+                                    ft8, Brushes.Black, 330, 700);
 
-                                e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 12)", ft10i, Brushes.Black, 20, 720);
+                                e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 12)", ft8i, Brushes.Black, 20, 720);
                                 // The slope terms for dead and live are summed before they are
                                 // multiplied by the span.
                                 e.Graphics.DrawString(
@@ -475,9 +475,9 @@ namespace BeamManager.Services {
                                     + (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 360, 720);
+                                    ft8, Brushes.Black, 360, 720);
 
-                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -487,12 +487,12 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 180, 740);
+                                    ft8, Brushes.Black, 180, 740);
 
                                 // This formula line is too long to share a row with its label. The
                                 // label is printed at y = 760 and the values start at x = 30 on
                                 // the row below, at y = 780.
-                                e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 12)", ft10i, Brushes.Black, 20, 760);
+                                e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 12)", ft8i, Brushes.Black, 20, 760);
                                 e.Graphics.DrawString(
                                     "= ("
                                     + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -510,12 +510,12 @@ namespace BeamManager.Services {
                                     + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 30, 780);
+                                    ft8, Brushes.Black, 30, 780);
                                 // Every row after this moves down an extra 20 to make room for the
                                 // wrapped line. The shift is never undone before the lambda block,
                                 // so that block prints lower by the number of such shifts taken.
                                 e.Graphics.TranslateTransform(0, +20);
-                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -525,9 +525,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 190, 780);
+                                    ft8, Brushes.Black, 190, 780);
                             } else {
-                                e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 12)", ft10i, Brushes.Black, 20, 700);
+                                e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 12)", ft8i, Brushes.Black, 20, 700);
                                 // DeadPercent is printed as a bare number through string
                                 // concatenation, so it carries its own default formatting and not
                                 // F2.
@@ -544,9 +544,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 330, 700);
+                                    ft8, Brushes.Black, 330, 700);
 
-                                e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 12)", ft10i, Brushes.Black, 20, 720);
+                                e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 12)", ft8i, Brushes.Black, 20, 720);
                                 // MaxDelta[1] is printed with ToString() and not F2 here, so every
                                 // stored digit appears.
                                 e.Graphics.DrawString(
@@ -565,11 +565,11 @@ namespace BeamManager.Services {
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 30, 740);
+                                    ft8, Brushes.Black, 30, 740);
                                 // The D+L values were wrapped to the next row, so this shift keeps
                                 // the Delta L row from printing over them.
                                 e.Graphics.TranslateTransform(0, +20);
-                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -579,9 +579,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 180, 740);
+                                    ft8, Brushes.Black, 180, 740);
 
-                                e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 12)", ft10i, Brushes.Black, 20, 760);
+                                e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 12)", ft8i, Brushes.Black, 20, 760);
                                 e.Graphics.DrawString(
                                     "= ("
                                     + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0).ToString() + " / 100.0 * ("
@@ -596,9 +596,9 @@ namespace BeamManager.Services {
                                     _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 30, 780);
+                                    ft8, Brushes.Black, 30, 780);
                                 e.Graphics.TranslateTransform(0, +20);
-                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -608,14 +608,14 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 190, 780);
+                                    ft8, Brushes.Black, 190, 780);
                             }
                         } else if (_beamModel.Loads.PreCombined == "n") {
                             // This covers the remaining span indexes. The slope is read from
                             // SlopeRight at the last support (NumberOfSupports - 1) and is
                             // subtracted in the printed numerator. NumberOfSupports must be at
                             // least 1 for that index to be valid.
-                            e.Graphics.DrawString("Delta D =  (Deflection D -+ Slope * Span) / (Ec * Ie Avg D / 12)", ft10i, Brushes.Black, 20, 700);
+                            e.Graphics.DrawString("Delta D =  (Deflection D -+ Slope * Span) / (Ec * Ie Avg D / 12)", ft8i, Brushes.Black, 20, 700);
                             e.Graphics.DrawString(
                                 "= ("
                                 + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -628,9 +628,9 @@ namespace BeamManager.Services {
                                 + " / 12) = "
                                 + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 330, 700);
+                                ft8, Brushes.Black, 330, 700);
 
-                            e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 12)", ft10i, Brushes.Black, 20, 720);
+                            e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 12)", ft8i, Brushes.Black, 20, 720);
                             e.Graphics.DrawString(
                                 "= ("
                                 + (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
@@ -645,9 +645,9 @@ namespace BeamManager.Services {
                                 + (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 360, 720);
+                                ft8, Brushes.Black, 360, 720);
 
-                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -656,9 +656,9 @@ namespace BeamManager.Services {
                                 + " = "
                                 + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 180, 740);
+                                ft8, Brushes.Black, 180, 740);
 
-                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 12)", ft10i, Brushes.Black, 20, 760);
+                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 12)", ft8i, Brushes.Black, 20, 760);
                             // For the sustained row, LiveContinuousPercent scales the live
                             // MaxDelta entries plus the two SlopeRight entries for cases 2 and 3.
                             // That sum is then multiplied by the span.
@@ -676,9 +676,9 @@ namespace BeamManager.Services {
                                 + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 780);
+                                ft8, Brushes.Black, 30, 780);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -687,9 +687,9 @@ namespace BeamManager.Services {
                                 + " = "
                                 + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 190, 780);
+                                ft8, Brushes.Black, 190, 780);
                         } else {
-                            e.Graphics.DrawString("Delta D =  (Deflection D - Slope * Span) / (Ec * Ie Avg D / 12)", ft10i, Brushes.Black, 20, 700);
+                            e.Graphics.DrawString("Delta D =  (Deflection D - Slope * Span) / (Ec * Ie Avg D / 12)", ft8i, Brushes.Black, 20, 700);
                             e.Graphics.DrawString(
                                 "= "
                                 + _beamModel.Loads.DeadPercent + " / 100.0 * ("
@@ -706,9 +706,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 330, 700);
+                                ft8, Brushes.Black, 330, 700);
 
-                            e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 12)", ft10i, Brushes.Black, 20, 720);
+                            e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 12)", ft8i, Brushes.Black, 20, 720);
                             e.Graphics.DrawString(
                                 "= "
                                 + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) + " / 100.0 * ("
@@ -725,9 +725,9 @@ namespace BeamManager.Services {
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 740);
+                                ft8, Brushes.Black, 30, 740);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -737,9 +737,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 180, 740);
+                                ft8, Brushes.Black, 180, 740);
 
-                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 12)", ft10i, Brushes.Black, 20, 760);
+                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 12)", ft8i, Brushes.Black, 20, 760);
                             e.Graphics.DrawString(
                                 "= ("
                                 + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0).ToString() + " / 100.0 * ("
@@ -758,9 +758,9 @@ namespace BeamManager.Services {
                                 + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 780);
+                                ft8, Brushes.Black, 30, 780);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -770,7 +770,7 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 190, 780);
+                                ft8, Brushes.Black, 190, 780);
                         }
                     } else if (_beamModel.UnitsVariables.Units == "si") {
                         // The SI rows have the same layout as the "us" rows. Only the divisor
@@ -780,7 +780,7 @@ namespace BeamManager.Services {
                                 // The unit suffix comes from UnitsVariables.Inches in every unit
                                 // system, so the label text is whatever that property holds for
                                 // the selected units.
-                                e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 1000)", ft10i, Brushes.Black, 20, 700);
+                                e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 1000)", ft8i, Brushes.Black, 20, 700);
                                 e.Graphics.DrawString(
                                     "= "
                                     + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -792,9 +792,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 250, 700);
+                                    ft8, Brushes.Black, 250, 700);
 
-                                e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 1000)", ft10i, Brushes.Black, 20, 720);
+                                e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 1000)", ft8i, Brushes.Black, 20, 720);
                                 e.Graphics.DrawString(
                                     "= "
                                     + (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
@@ -808,9 +808,9 @@ namespace BeamManager.Services {
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 290, 720);
+                                    ft8, Brushes.Black, 290, 720);
 
-                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -820,9 +820,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 180, 740);
+                                    ft8, Brushes.Black, 180, 740);
 
-                                e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 1000)", ft10i, Brushes.Black, 20, 760);
+                                e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 1000)", ft8i, Brushes.Black, 20, 760);
                                 e.Graphics.DrawString(
                                     "= "
                                     + (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
@@ -837,9 +837,9 @@ namespace BeamManager.Services {
                                     _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 295, 760);
+                                    ft8, Brushes.Black, 295, 760);
 
-                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " - "
@@ -848,9 +848,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 195, 780);
+                                    ft8, Brushes.Black, 195, 780);
                             } else {
-                                e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 1000)", ft10i, Brushes.Black, 20, 700);
+                                e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 1000)", ft8i, Brushes.Black, 20, 700);
                                 e.Graphics.DrawString(
                                     "= " + (_beamModel.Loads.DeadPercent / 100.0 * _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " / ("
@@ -860,9 +860,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 250, 700);
+                                    ft8, Brushes.Black, 250, 700);
 
-                                e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 1000)", ft10i, Brushes.Black, 20, 720);
+                                e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 1000)", ft8i, Brushes.Black, 20, 720);
                                 e.Graphics.DrawString(
                                     "= "
                                     + ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0 *
@@ -878,9 +878,9 @@ namespace BeamManager.Services {
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 290, 720);
+                                    ft8, Brushes.Black, 290, 720);
 
-                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -890,9 +890,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 180, 740);
+                                    ft8, Brushes.Black, 180, 740);
 
-                                e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 1000)", ft10i, Brushes.Black, 20, 760);
+                                e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 1000)", ft8i, Brushes.Black, 20, 760);
                                 e.Graphics.DrawString(
                                     "= "
                                     + ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / 100.0 *
@@ -908,9 +908,9 @@ namespace BeamManager.Services {
                                     _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 295, 760);
+                                    ft8, Brushes.Black, 295, 760);
 
-                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -920,11 +920,11 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 190, 780);
+                                    ft8, Brushes.Black, 190, 780);
                             }
                         } else if (_beamModel.OutputVariables.K_maxDeflectionLT == 6) {
                             if (_beamModel.Loads.PreCombined == "n") {
-                                e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 1000)", ft10i, Brushes.Black, 20, 700);
+                                e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 1000)", ft8i, Brushes.Black, 20, 700);
                                 e.Graphics.DrawString(
                                     "= ("
                                     + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -940,9 +940,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 330, 700);
+                                    ft8, Brushes.Black, 330, 700);
 
-                                e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 1000)", ft10i, Brushes.Black, 20, 720);
+                                e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 1000)", ft8i, Brushes.Black, 20, 720);
                                 e.Graphics.DrawString(
                                     "= ("
                                     + (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
@@ -958,11 +958,11 @@ namespace BeamManager.Services {
                                     + " / 1000) = "
                                     + (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " " + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 30, 740);
+                                    ft8, Brushes.Black, 30, 740);
                                 // This is the extra row shift for the wrapped D+L line, as in the
                                 // "us" branch.
                                 e.Graphics.TranslateTransform(0, +20);
-                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -972,9 +972,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 180, 740);
+                                    ft8, Brushes.Black, 180, 740);
 
-                                e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 1000)", ft10i, Brushes.Black, 20, 760);
+                                e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 1000)", ft8i, Brushes.Black, 20, 760);
                                 e.Graphics.DrawString(
                                     "= ("
                                     + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -992,9 +992,9 @@ namespace BeamManager.Services {
                                     + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 30, 780);
+                                    ft8, Brushes.Black, 30, 780);
                                 e.Graphics.TranslateTransform(0, +20);
-                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " - "
@@ -1003,9 +1003,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 190, 780);
+                                    ft8, Brushes.Black, 190, 780);
                             } else {
-                                e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 1000)", ft10i, Brushes.Black, 20, 700);
+                                e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 1000)", ft8i, Brushes.Black, 20, 700);
                                 e.Graphics.DrawString(
                                     "= "
                                     + _beamModel.Loads.DeadPercent + " / 100.0 * ("
@@ -1022,9 +1022,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 330, 700);
+                                    ft8, Brushes.Black, 330, 700);
 
-                                e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 1000)", ft10i, Brushes.Black, 20, 720);
+                                e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 1000)", ft8i, Brushes.Black, 20, 720);
                                 e.Graphics.DrawString(
                                     "= "
                                     + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) + " / 100.0 * ("
@@ -1044,9 +1044,9 @@ namespace BeamManager.Services {
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 30, 740);
+                                    ft8, Brushes.Black, 30, 740);
                                 e.Graphics.TranslateTransform(0, +20);
-                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                                e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1056,9 +1056,9 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 180, 740);
+                                    ft8, Brushes.Black, 180, 740);
 
-                                e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 1000)", ft10i, Brushes.Black, 20, 760);
+                                e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 1000)", ft8i, Brushes.Black, 20, 760);
                                 e.Graphics.DrawString(
                                     "= ("
                                     + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0).ToString() + " / 100.0 * ("
@@ -1076,9 +1076,9 @@ namespace BeamManager.Services {
                                     + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 30, 780);
+                                    ft8, Brushes.Black, 30, 780);
                                 e.Graphics.TranslateTransform(0, +20);
-                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                                e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                                 e.Graphics.DrawString(
                                     (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                     _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1088,10 +1088,10 @@ namespace BeamManager.Services {
                                     + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 190, 780);
+                                    ft8, Brushes.Black, 190, 780);
                             }
                         } else if (_beamModel.Loads.PreCombined == "n") {
-                            e.Graphics.DrawString("Delta D =  (Deflection D -+ Slope * Span) / (Ec * Ie Avg D / 1000)", ft10i, Brushes.Black, 20, 700);
+                            e.Graphics.DrawString("Delta D =  (Deflection D -+ Slope * Span) / (Ec * Ie Avg D / 1000)", ft8i, Brushes.Black, 20, 700);
                             e.Graphics.DrawString("= ("
                                 + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " - "
@@ -1103,9 +1103,9 @@ namespace BeamManager.Services {
                                 + " / 1000) = "
                                 + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 330, 700);
+                                ft8, Brushes.Black, 330, 700);
 
-                            e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 1000)", ft10i, Brushes.Black, 20, 720);
+                            e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 1000)", ft8i, Brushes.Black, 20, 720);
                             e.Graphics.DrawString(
                                 "= ("
                                 + (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
@@ -1119,9 +1119,9 @@ namespace BeamManager.Services {
                                 + " / 1000) = "
                                 + (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 740);
+                                ft8, Brushes.Black, 30, 740);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1131,9 +1131,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 180, 740);
+                                ft8, Brushes.Black, 180, 740);
 
-                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 1000)", ft10i, Brushes.Black, 20, 760);
+                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 1000)", ft8i, Brushes.Black, 20, 760);
                             e.Graphics.DrawString(
                                 "= ("
                                 + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -1148,9 +1148,9 @@ namespace BeamManager.Services {
                                 + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 780);
+                                ft8, Brushes.Black, 30, 780);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1159,9 +1159,9 @@ namespace BeamManager.Services {
                                 + " = "
                                 + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 190, 780);
+                                ft8, Brushes.Black, 190, 780);
                         } else {
-                            e.Graphics.DrawString("Delta D =  (Deflection D - Slope * Span) / (Ec * Ie Avg D / 1000)", ft10i, Brushes.Black, 20, 700);
+                            e.Graphics.DrawString("Delta D =  (Deflection D - Slope * Span) / (Ec * Ie Avg D / 1000)", ft8i, Brushes.Black, 20, 700);
                             e.Graphics.DrawString(
                                 "= "
                                 + _beamModel.Loads.DeadPercent + " / 100.0 * ("
@@ -1174,9 +1174,9 @@ namespace BeamManager.Services {
                                 + " / 1000) = "
                                 + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 330, 700);
+                                ft8, Brushes.Black, 330, 700);
 
-                            e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 1000)", ft10i, Brushes.Black, 20, 720);
+                            e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 1000)", ft8i, Brushes.Black, 20, 720);
                             e.Graphics.DrawString(
                                 "= "
                                 + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) + " / 100.0 * ("
@@ -1191,9 +1191,9 @@ namespace BeamManager.Services {
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 740);
+                                ft8, Brushes.Black, 30, 740);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1203,9 +1203,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 180, 740);
+                                ft8, Brushes.Black, 180, 740);
 
-                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 1000)", ft10i, Brushes.Black, 20, 760);
+                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 1000)", ft8i, Brushes.Black, 20, 760);
                             e.Graphics.DrawString(
                                 "= ("
                                 + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0).ToString() + " / 100.0 * ("
@@ -1223,9 +1223,9 @@ namespace BeamManager.Services {
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 780);
+                                ft8, Brushes.Black, 30, 780);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1235,13 +1235,13 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 190, 780);
+                                ft8, Brushes.Black, 190, 780);
                         }
                     } else if (_beamModel.OutputVariables.K_maxDeflectionLT < 6) {
                         // This is the fallback unit system. It is reached when Units is neither
                         // "us" nor "si", and it prints a divisor of 100000.
                         if (_beamModel.Loads.PreCombined == "n") {
-                            e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 100000)", ft10i, Brushes.Black, 20, 700);
+                            e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 100000)", ft8i, Brushes.Black, 20, 700);
                             e.Graphics.DrawString(
                                 "= "
                                 + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -1251,9 +1251,9 @@ namespace BeamManager.Services {
                                 + " / 100000) = "
                                 + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 270, 700);
+                                ft8, Brushes.Black, 270, 700);
 
-                            e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 100000)", ft10i, Brushes.Black, 20, 720);
+                            e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 100000)", ft8i, Brushes.Black, 20, 720);
                             e.Graphics.DrawString(
                                 "= "
                                 + (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
@@ -1266,9 +1266,9 @@ namespace BeamManager.Services {
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 300, 720);
+                                ft8, Brushes.Black, 300, 720);
 
-                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1278,9 +1278,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 180, 740);
+                                ft8, Brushes.Black, 180, 740);
 
-                            e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 100000)", ft10i, Brushes.Black, 20, 760);
+                            e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 100000)", ft8i, Brushes.Black, 20, 760);
                             e.Graphics.DrawString(
                                 "= "
                                 + (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
@@ -1293,9 +1293,9 @@ namespace BeamManager.Services {
                                 + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 305, 760);
+                                ft8, Brushes.Black, 305, 760);
 
-                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " - "
@@ -1303,9 +1303,9 @@ namespace BeamManager.Services {
                                 + " = "
                                 + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 780);
+                                ft8, Brushes.Black, 195, 780);
                         } else {
-                            e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 100000)", ft10i, Brushes.Black, 20, 700);
+                            e.Graphics.DrawString("Delta D =  Deflection D / (Ec * Ie Avg D / 100000)", ft8i, Brushes.Black, 20, 700);
                             e.Graphics.DrawString(
                                 "= " + (_beamModel.Loads.DeadPercent / 100.0 *
                                 _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1315,9 +1315,9 @@ namespace BeamManager.Services {
                                 + " / 100000) = "
                                 + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 270, 700);
+                                ft8, Brushes.Black, 270, 700);
 
-                            e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 100000)", ft10i, Brushes.Black, 20, 720);
+                            e.Graphics.DrawString("Delta D+L = Deflection D+L / (Ec * Ie Avg D+L / 100000)", ft8i, Brushes.Black, 20, 720);
                             e.Graphics.DrawString(
                                 "= " + ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) / 100.0 *
                                 (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.MaxDelta[2, _beamModel.OutputVariables.K_maxDeflectionLT]))
@@ -1332,9 +1332,9 @@ namespace BeamManager.Services {
                                     _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                     + " "
                                     + _beamModel.UnitsVariables.Inches,
-                                    ft10, Brushes.Black, 300, 720);
+                                    ft8, Brushes.Black, 300, 720);
 
-                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1344,9 +1344,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 180, 740);
+                                ft8, Brushes.Black, 180, 740);
 
-                            e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 100000)", ft10i, Brushes.Black, 20, 760);
+                            e.Graphics.DrawString("Delta D+LS = Deflection D+LS / (Ec * Ie Avg LS / 100000)", ft8i, Brushes.Black, 20, 760);
                             e.Graphics.DrawString(
                                 "= " + ((_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0) / 100.0 *
                                 _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1359,9 +1359,9 @@ namespace BeamManager.Services {
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 305, 760);
+                                ft8, Brushes.Black, 305, 760);
 
-                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1371,11 +1371,11 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 190, 780);
+                                ft8, Brushes.Black, 190, 780);
                         }
                     } else if (_beamModel.OutputVariables.K_maxDeflectionLT == 6) {
                         if (_beamModel.Loads.PreCombined == "n") {
-                            e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 100000)", ft10i, Brushes.Black, 20, 700);
+                            e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 100000)", ft8i, Brushes.Black, 20, 700);
                             e.Graphics.DrawString(
                                 "= ("
                                 + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -1391,9 +1391,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 350, 700);
+                                ft8, Brushes.Black, 350, 700);
 
-                            e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 100000)", ft10i, Brushes.Black, 20, 720);
+                            e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 100000)", ft8i, Brushes.Black, 20, 720);
                             e.Graphics.DrawString(
                                 "= ("
                                 + (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
@@ -1411,9 +1411,9 @@ namespace BeamManager.Services {
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 740);
+                                ft8, Brushes.Black, 30, 740);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1423,9 +1423,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 180, 740);
+                                ft8, Brushes.Black, 180, 740);
 
-                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 100000)", ft10i, Brushes.Black, 20, 760);
+                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 100000)", ft8i, Brushes.Black, 20, 760);
                             e.Graphics.DrawString(
                                 "= ("
                                 + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " + "
@@ -1440,9 +1440,9 @@ namespace BeamManager.Services {
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 780);
+                                ft8, Brushes.Black, 30, 780);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1452,9 +1452,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 190, 780);
+                                ft8, Brushes.Black, 190, 780);
                         } else {
-                            e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 100000)", ft10i, Brushes.Black, 20, 700);
+                            e.Graphics.DrawString("Delta D =  (Deflection D + Slope * Span) / (Ec * Ie Avg D / 100000)", ft8i, Brushes.Black, 20, 700);
                             e.Graphics.DrawString(
                                 "= " + _beamModel.Loads.DeadPercent + " / 100.0 * ("
                                 + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -1470,9 +1470,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 350, 700);
+                                ft8, Brushes.Black, 350, 700);
 
-                            e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 100000)", ft10i, Brushes.Black, 20, 720);
+                            e.Graphics.DrawString("Delta D+L = (Deflection D+L + Slope * Span) / (Ec * Ie Avg D+L / 100000)", ft8i, Brushes.Black, 20, 720);
                             e.Graphics.DrawString(
                                 "= "
                                 + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) + " / 100.0 * ("
@@ -1491,9 +1491,9 @@ namespace BeamManager.Services {
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 740);
+                                ft8, Brushes.Black, 30, 740);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                            e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1503,9 +1503,9 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 180, 740);
+                                ft8, Brushes.Black, 180, 740);
 
-                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 100000)", ft10i, Brushes.Black, 20, 760);
+                            e.Graphics.DrawString("Delta D+LS = (Deflection D+LS + Slope * Span) / (Ec * Ie Avg LS / 100000)", ft8i, Brushes.Black, 20, 760);
                             e.Graphics.DrawString(
                                 "= ("
                                 + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0).ToString() + " / 100.0 * ("
@@ -1523,9 +1523,9 @@ namespace BeamManager.Services {
                                 + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 30, 780);
+                                ft8, Brushes.Black, 30, 780);
                             e.Graphics.TranslateTransform(0, +20);
-                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                            e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                             e.Graphics.DrawString(
                                 (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                                 _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1535,10 +1535,10 @@ namespace BeamManager.Services {
                                 + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 190, 780);
+                                ft8, Brushes.Black, 190, 780);
                         }
                     } else if (_beamModel.Loads.PreCombined == "n") {
-                        e.Graphics.DrawString("Delta D =  (Deflection D -+ Slope * Span) / (Ec * Ie Avg D / 100000)", ft10i, Brushes.Black, 20, 700);
+                        e.Graphics.DrawString("Delta D =  (Deflection D -+ Slope * Span) / (Ec * Ie Avg D / 100000)", ft8i, Brushes.Black, 20, 700);
                         e.Graphics.DrawString("= ("
                             + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " - "
@@ -1552,9 +1552,9 @@ namespace BeamManager.Services {
                             + " / 100000) = "
                             + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 350, 700);
+                            ft8, Brushes.Black, 350, 700);
 
-                        e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 100000)", ft10i, Brushes.Black, 20, 720);
+                        e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 100000)", ft8i, Brushes.Black, 20, 720);
                         e.Graphics.DrawString(
                             "= ("
                             + (_beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
@@ -1568,9 +1568,9 @@ namespace BeamManager.Services {
                             + " / 100000) = "
                             + (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                             + " " + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 30, 740);
+                            ft8, Brushes.Black, 30, 740);
                         e.Graphics.TranslateTransform(0, +20);
-                        e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                        e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                         e.Graphics.DrawString(
                             (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                             _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1579,9 +1579,9 @@ namespace BeamManager.Services {
                             + " = "
                             + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 180, 740);
+                            ft8, Brushes.Black, 180, 740);
 
-                        e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 100000)", ft10i, Brushes.Black, 20, 760);
+                        e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 100000)", ft8i, Brushes.Black, 20, 760);
                         e.Graphics.DrawString(
                             "= ("
                             + _beamModel.OutputVariables.MaxDelta[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -1596,9 +1596,9 @@ namespace BeamManager.Services {
                             + (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                             _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2") + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 30, 780);
+                            ft8, Brushes.Black, 30, 780);
                         e.Graphics.TranslateTransform(0, +20);
-                        e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                        e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                         e.Graphics.DrawString(
                             (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                             _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1608,9 +1608,9 @@ namespace BeamManager.Services {
                             + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 190, 780);
+                            ft8, Brushes.Black, 190, 780);
                     } else {
-                        e.Graphics.DrawString("Delta D =  (Deflection D - Slope * Span) / (Ec * Ie Avg D / 100000)", ft10i, Brushes.Black, 20, 700);
+                        e.Graphics.DrawString("Delta D =  (Deflection D - Slope * Span) / (Ec * Ie Avg D / 100000)", ft8i, Brushes.Black, 20, 700);
                         e.Graphics.DrawString(
                             "= "
                             + _beamModel.Loads.DeadPercent + " / 100.0 * ("
@@ -1625,9 +1625,9 @@ namespace BeamManager.Services {
                             + _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 350, 700);
+                            ft8, Brushes.Black, 350, 700);
 
-                        e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 100000)", ft10i, Brushes.Black, 20, 720);
+                        e.Graphics.DrawString("Delta D+L = (Deflection D+L - Slope * Span) / (Ec * Ie Avg D+L / 100000)", ft8i, Brushes.Black, 20, 720);
                         e.Graphics.DrawString(
                             "= "
                             + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent) + " / 100.0 * ("
@@ -1643,9 +1643,9 @@ namespace BeamManager.Services {
                             _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 30, 740);
+                            ft8, Brushes.Black, 30, 740);
                         e.Graphics.TranslateTransform(0, +20);
-                        e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft10i, Brushes.Black, 20, 740);
+                        e.Graphics.DrawString("Delta L = Delta D+L - Delta D = ", ft8i, Brushes.Black, 20, 740);
                         e.Graphics.DrawString(
                             (_beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT] +
                             _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1655,9 +1655,9 @@ namespace BeamManager.Services {
                             + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 180, 740);
+                            ft8, Brushes.Black, 180, 740);
 
-                        e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 100000)", ft10i, Brushes.Black, 20, 760);
+                        e.Graphics.DrawString("Delta D+LS = (Deflection D+LS - Slope * Span) / (Ec * Ie Avg LS / 100000)", ft8i, Brushes.Black, 20, 760);
                         e.Graphics.DrawString(
                             "= ("
                             + (_beamModel.Loads.DeadPercent + _beamModel.Loads.LivePercent * _beamModel.Loads.LiveContinuousPercent / 100.0).ToString() + " / 100.0 * ("
@@ -1675,9 +1675,9 @@ namespace BeamManager.Services {
                             _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 30, 780);
+                            ft8, Brushes.Black, 30, 780);
                         e.Graphics.TranslateTransform(0, +20);
-                        e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft10i, Brushes.Black, 20, 780);
+                        e.Graphics.DrawString("Delta LS = Delta D+LS - Delta D = ", ft8i, Brushes.Black, 20, 780);
                         e.Graphics.DrawString(
                             (_beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT] +
                             _beamModel.OutputVariables.Deflection[1, _beamModel.OutputVariables.K_maxDeflectionLT]).ToString("F2")
@@ -1687,7 +1687,7 @@ namespace BeamManager.Services {
                             + _beamModel.OutputVariables.Deflection[7, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 190, 780);
+                            ft8, Brushes.Black, 190, 780);
                     }
                     // Moves back up 60 before the lambda and limit rows. When no wrapped rows were
                     // taken, the total offset is -440 + 20 - 60 = -480, so y = 860 prints at 380.
@@ -1698,7 +1698,7 @@ namespace BeamManager.Services {
                         // TotalHeight and TopContDPrime. For example, 2.0 / (1 + 50 * 2.00 / (12.0
                         // * (24.0 - 2.5))) = 2.0 / 1.388 = 1.44. The value printed after "=" is
                         // the stored Lambda and is not this arithmetic.
-                        e.Graphics.DrawString("λ = 2.0 / (1 + 50 * top As cont / (b * (h - d'))", ft10i, Brushes.Black, 20, 860);
+                        e.Graphics.DrawString("λ = 2.0 / (1 + 50 * top As cont / (b * (h - d'))", ft8i, Brushes.Black, 20, 860);
                         e.Graphics.DrawString(
                             "= 2.0 / (1 + 50 * " + _beamModel.OutputVariables.TopContAs[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " / (" + _beamModel.Geometry.BeamWidth.ToString("F1")
@@ -1706,26 +1706,26 @@ namespace BeamManager.Services {
                             + " - "
                             + _beamModel.Reinforcement.TopContDPrime[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F1")
                             + "))) = " + _beamModel.OutputVariables.Lambda[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                            ft10, Brushes.Black, 230, 860);
+                            ft8, Brushes.Black, 230, 860);
                     } else {
                         // Other span indexes print a fixed 2.00 label. The Delta LT row below
                         // still reads the stored Lambda for the index.
-                        e.Graphics.DrawString("λ = 2.00", ft10i, Brushes.Black, 20, 860);
+                        e.Graphics.DrawString("λ = 2.00", ft8i, Brushes.Black, 20, 860);
                     }
                     if (_beamModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19") {
-                        e.Graphics.DrawString("CSA Eq. 9.5", ft10, Brushes.DarkRed, endCoord, 860, sf);
+                        e.Graphics.DrawString("CSA Eq. 9.5", ft8, Brushes.DarkRed, endCoord, 860, sf);
                     } else if (_beamModel.CriteriaVariables.ConcreteCode == "ACI 318-19") {
-                        e.Graphics.DrawString("ACI Eq. (24.2.4.1.1)", ft10, Brushes.DarkRed, endCoord, 860, sf);
+                        e.Graphics.DrawString("ACI Eq. (24.2.4.1.1)", ft8, Brushes.DarkRed, endCoord, 860, sf);
                     } else if (_beamModel.CriteriaVariables.ConcreteCode == "ACI 318-14") {
-                        e.Graphics.DrawString("ACI Eq. (24.2.4.1.1)", ft10, Brushes.DarkRed, endCoord, 860, sf);
+                        e.Graphics.DrawString("ACI Eq. (24.2.4.1.1)", ft8, Brushes.DarkRed, endCoord, 860, sf);
                     } else {
-                        e.Graphics.DrawString("ACI Eq. (9-11)", ft10, Brushes.DarkRed, endCoord, 860, sf);
+                        e.Graphics.DrawString("ACI Eq. (9-11)", ft8, Brushes.DarkRed, endCoord, 860, sf);
                     }
                     // The long-term deflection is live plus λ times (dead plus sustained live).
                     // For example, 0.12 + 1.44 * (0.30 + 0.08) = 0.67. The result is read from
                     // Deflection[8].
                     e.Graphics.DrawString(
-                        "Delta LT = Delta L + λ * (Delta D + Delta LS) = ", ft10i, Brushes.Black, 20, 880);
+                        "Delta LT = Delta L + λ * (Delta D + Delta LS) = ", ft8i, Brushes.Black, 20, 880);
                     e.Graphics.DrawString(_beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                         + " + "
                         + _beamModel.OutputVariables.Lambda[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
@@ -1736,7 +1736,7 @@ namespace BeamManager.Services {
                         + ") = "
                         + _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                         + " "
-                        + _beamModel.UnitsVariables.Inches, ft10, Brushes.Black, 250, 880);
+                        + _beamModel.UnitsVariables.Inches, ft8, Brushes.Black, 250, 880);
 
                     // Limits are L divided by the allowable ratio, times UnitDivider. For example,
                     // 20.0 / 360 * 12 = 0.67. Spans below index 6 use the Allow_LDelta ratios, and
@@ -1750,7 +1750,7 @@ namespace BeamManager.Services {
                             + _beamModel.UnitsVariables.UnitDivider + " = "
                             + _beamModel.OutputVariables.AllowDelta_LDelta_A[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " " + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 20, 900);
+                            ft8, Brushes.Black, 20, 900);
 
                         // The test is strict, so a deflection exactly equal to the limit prints
                         // NG. Type A checks Deflection[6] (shown as Delta Lr), Type B checks
@@ -1761,13 +1761,13 @@ namespace BeamManager.Services {
                             // run into it.
                             e.Graphics.DrawString(" >   Delta Lr = " + _beamModel.OutputVariables.Deflection[6, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + " "
                                 + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 900);
-                            e.Graphics.DrawString("OK   for Type A", ft10, Brushes.Green, 325, 900);
+                                ft8, Brushes.Black, 195, 900);
+                            e.Graphics.DrawString("OK   for Type A", ft8, Brushes.Green, 325, 900);
                         } else {
                             e.Graphics.DrawString(" <   Delta Lr = " + _beamModel.OutputVariables.Deflection[6, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " "
-                                + _beamModel.UnitsVariables.Inches, ft10, Brushes.Black, 195, 900);
-                            e.Graphics.DrawString("NG   for Type A", ft10, Brushes.Red, 325, 900);
+                                + _beamModel.UnitsVariables.Inches, ft8, Brushes.Black, 195, 900);
+                            e.Graphics.DrawString("NG   for Type A", ft8, Brushes.Red, 325, 900);
                         }
 
                         e.Graphics.DrawString("L / "
@@ -1776,18 +1776,18 @@ namespace BeamManager.Services {
                             + _beamModel.CriteriaVariables.Allow_LDelta_B + " * "
                             + _beamModel.UnitsVariables.UnitDivider + " = "
                             + _beamModel.OutputVariables.AllowDelta_LDelta_B[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
-                            + " " + _beamModel.UnitsVariables.Inches, ft10, Brushes.Black, 20, 920);
+                            + " " + _beamModel.UnitsVariables.Inches, ft8, Brushes.Black, 20, 920);
 
                         if (_beamModel.OutputVariables.AllowDelta_LDelta_B[_beamModel.OutputVariables.K_maxDeflectionLT] > _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]) {
                             e.Graphics.DrawString(" >   Delta L = " + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 920);
-                            e.Graphics.DrawString("OK   for Type B", ft10, Brushes.Green, 325, 920);
+                                ft8, Brushes.Black, 195, 920);
+                            e.Graphics.DrawString("OK   for Type B", ft8, Brushes.Green, 325, 920);
                         } else {
                             e.Graphics.DrawString(" <   Delta L = " + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 920);
-                            e.Graphics.DrawString("NG   for Type B", ft10, Brushes.Red, 325, 920);
+                                ft8, Brushes.Black, 195, 920);
+                            e.Graphics.DrawString("NG   for Type B", ft8, Brushes.Red, 325, 920);
                         }
 
                         e.Graphics.DrawString("L / " + _beamModel.CriteriaVariables.Allow_LDelta_C + " = "
@@ -1796,18 +1796,18 @@ namespace BeamManager.Services {
                             + _beamModel.UnitsVariables.UnitDivider + " = "
                             + _beamModel.OutputVariables.AllowDelta_LDelta_C[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " "
-                            + _beamModel.UnitsVariables.Inches, ft10, Brushes.Black, 20, 940);
+                            + _beamModel.UnitsVariables.Inches, ft8, Brushes.Black, 20, 940);
 
                         if (_beamModel.OutputVariables.AllowDelta_LDelta_C[_beamModel.OutputVariables.K_maxDeflectionLT] > _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT]) {
                             e.Graphics.DrawString(" >   Delta LT = " + _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 940);
-                            e.Graphics.DrawString("OK   for Type C", ft10, Brushes.Green, 325, 940);
+                                ft8, Brushes.Black, 195, 940);
+                            e.Graphics.DrawString("OK   for Type C", ft8, Brushes.Green, 325, 940);
                         } else {
                             e.Graphics.DrawString(" <   Delta LT = " + _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 940);
-                            e.Graphics.DrawString("NG   for Type C", ft10, Brushes.Red, 325, 940);
+                                ft8, Brushes.Black, 195, 940);
+                            e.Graphics.DrawString("NG   for Type C", ft8, Brushes.Red, 325, 940);
                         }
 
                         e.Graphics.DrawString("L / " + _beamModel.CriteriaVariables.Allow_LDelta_D + " = "
@@ -1817,17 +1817,17 @@ namespace BeamManager.Services {
                             + _beamModel.OutputVariables.AllowDelta_LDelta_D[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 20, 960);
+                            ft8, Brushes.Black, 20, 960);
                         if (_beamModel.OutputVariables.AllowDelta_LDelta_D[_beamModel.OutputVariables.K_maxDeflectionLT] > _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT]) {
                             e.Graphics.DrawString(" >   Delta LT = " + _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 960);
-                            e.Graphics.DrawString("OK   for Type D", ft10, Brushes.Green, 325, 960);
+                                ft8, Brushes.Black, 195, 960);
+                            e.Graphics.DrawString("OK   for Type D", ft8, Brushes.Green, 325, 960);
                         } else {
                             e.Graphics.DrawString(" <   Delta LT = " + _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 960);
-                            e.Graphics.DrawString("NG   for Type D", ft10, Brushes.Red, 325, 960);
+                                ft8, Brushes.Black, 195, 960);
+                            e.Graphics.DrawString("NG   for Type D", ft8, Brushes.Red, 325, 960);
                         }
                     } else {
                         // Cantilever values
@@ -1837,18 +1837,18 @@ namespace BeamManager.Services {
                             + _beamModel.UnitsVariables.UnitDivider + " = "
                             + _beamModel.OutputVariables.AllowDelta_LDelta_A[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " " + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 20, 900);
+                            ft8, Brushes.Black, 20, 900);
 
                         if (_beamModel.OutputVariables.AllowDelta_LDelta_A[_beamModel.OutputVariables.K_maxDeflectionLT] > _beamModel.OutputVariables.Deflection[6, _beamModel.OutputVariables.K_maxDeflectionLT]) {
                             e.Graphics.DrawString(" >   Delta Lr = " + _beamModel.OutputVariables.Deflection[6, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 900);
-                            e.Graphics.DrawString("OK   for Type A", ft10, Brushes.Green, 325, 900);
+                                ft8, Brushes.Black, 195, 900);
+                            e.Graphics.DrawString("OK   for Type A", ft8, Brushes.Green, 325, 900);
                         } else {
                             e.Graphics.DrawString(" <   Delta Lr = " + _beamModel.OutputVariables.Deflection[6, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 900);
-                            e.Graphics.DrawString("NG   for Type A", ft10, Brushes.Red, 325, 900);
+                                ft8, Brushes.Black, 195, 900);
+                            e.Graphics.DrawString("NG   for Type A", ft8, Brushes.Red, 325, 900);
                         }
 
                         e.Graphics.DrawString("L / " + _beamModel.CriteriaVariables.AllowCantilever_LDelta_B + " = "
@@ -1858,18 +1858,18 @@ namespace BeamManager.Services {
                             + _beamModel.OutputVariables.AllowDelta_LDelta_B[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 20, 920);
+                            ft8, Brushes.Black, 20, 920);
 
                         if (_beamModel.OutputVariables.AllowDelta_LDelta_B[_beamModel.OutputVariables.K_maxDeflectionLT] > _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT]) {
                             e.Graphics.DrawString(" >   Delta L = " + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 920);
-                            e.Graphics.DrawString("OK   for Type B", ft10, Brushes.Green, 325, 920);
+                                ft8, Brushes.Black, 195, 920);
+                            e.Graphics.DrawString("OK   for Type B", ft8, Brushes.Green, 325, 920);
                         } else {
                             e.Graphics.DrawString(" <   Delta L = " + _beamModel.OutputVariables.Deflection[2, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 920);
-                            e.Graphics.DrawString("NG   for Type B", ft10, Brushes.Red, 325, 920);
+                                ft8, Brushes.Black, 195, 920);
+                            e.Graphics.DrawString("NG   for Type B", ft8, Brushes.Red, 325, 920);
                         }
 
                         e.Graphics.DrawString("L / " + _beamModel.CriteriaVariables.AllowCantilever_LDelta_C + " = "
@@ -1879,18 +1879,18 @@ namespace BeamManager.Services {
                             + _beamModel.OutputVariables.AllowDelta_LDelta_C[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 20, 940);
+                            ft8, Brushes.Black, 20, 940);
 
                         if (_beamModel.OutputVariables.AllowDelta_LDelta_C[_beamModel.OutputVariables.K_maxDeflectionLT] > _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT]) {
                             e.Graphics.DrawString(" >   Delta LT = " + _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 940);
-                            e.Graphics.DrawString("OK   for Type C", ft10, Brushes.Green, 325, 940);
+                                ft8, Brushes.Black, 195, 940);
+                            e.Graphics.DrawString("OK   for Type C", ft8, Brushes.Green, 325, 940);
                         } else {
                             e.Graphics.DrawString(" <   Delta LT = " + _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 940);
-                            e.Graphics.DrawString("NG   for Type C", ft10, Brushes.Red, 325, 940);
+                                ft8, Brushes.Black, 195, 940);
+                            e.Graphics.DrawString("NG   for Type C", ft8, Brushes.Red, 325, 940);
                         }
 
                         e.Graphics.DrawString("L / " + _beamModel.CriteriaVariables.AllowCantilever_LDelta_D + " = "
@@ -1900,17 +1900,17 @@ namespace BeamManager.Services {
                             + _beamModel.OutputVariables.AllowDelta_LDelta_D[_beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                             + " "
                             + _beamModel.UnitsVariables.Inches,
-                            ft10, Brushes.Black, 20, 960);
+                            ft8, Brushes.Black, 20, 960);
                         if (_beamModel.OutputVariables.AllowDelta_LDelta_D[_beamModel.OutputVariables.K_maxDeflectionLT] > _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT]) {
                             e.Graphics.DrawString(" >   Delta LT = " + _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 960);
-                            e.Graphics.DrawString("OK   for Type D", ft10, Brushes.Green, 325, 960);
+                                ft8, Brushes.Black, 195, 960);
+                            e.Graphics.DrawString("OK   for Type D", ft8, Brushes.Green, 325, 960);
                         } else {
                             e.Graphics.DrawString(" <   Delta LT = " + _beamModel.OutputVariables.Deflection[8, _beamModel.OutputVariables.K_maxDeflectionLT].ToString("F2")
                                 + " " + _beamModel.UnitsVariables.Inches,
-                                ft10, Brushes.Black, 195, 960);
-                            e.Graphics.DrawString("NG   for Type D", ft10, Brushes.Red, 325, 960);
+                                ft8, Brushes.Black, 195, 960);
+                            e.Graphics.DrawString("NG   for Type D", ft8, Brushes.Red, 325, 960);
                         }
                     }
 
@@ -1918,40 +1918,40 @@ namespace BeamManager.Services {
                     // The four limit rows (y 900 to 960) each get the same table reference at
                     // endCoord. The same ConcreteCode string match is used as for the headings.
                     if (_beamModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19") {
-                        e.Graphics.DrawString("CSA Table 9.3", ft10, Brushes.DarkRed, endCoord, 900, sf);
-                        e.Graphics.DrawString("CSA Table 9.3", ft10, Brushes.DarkRed, endCoord, 920, sf);
-                        e.Graphics.DrawString("CSA Table 9.3", ft10, Brushes.DarkRed, endCoord, 940, sf);
-                        e.Graphics.DrawString("CSA Table 9.3", ft10, Brushes.DarkRed, endCoord, 960, sf);
+                        e.Graphics.DrawString("CSA Table 9.3", ft8, Brushes.DarkRed, endCoord, 900, sf);
+                        e.Graphics.DrawString("CSA Table 9.3", ft8, Brushes.DarkRed, endCoord, 920, sf);
+                        e.Graphics.DrawString("CSA Table 9.3", ft8, Brushes.DarkRed, endCoord, 940, sf);
+                        e.Graphics.DrawString("CSA Table 9.3", ft8, Brushes.DarkRed, endCoord, 960, sf);
                     } else if (_beamModel.CriteriaVariables.ConcreteCode == "ACI 318-19") {
-                        e.Graphics.DrawString("ACI Table 24.2.2", ft10, Brushes.DarkRed, endCoord, 900, sf);
-                        e.Graphics.DrawString("ACI Table 24.2.2", ft10, Brushes.DarkRed, endCoord, 920, sf);
-                        e.Graphics.DrawString("ACI Table 24.2.2", ft10, Brushes.DarkRed, endCoord, 940, sf);
-                        e.Graphics.DrawString("ACI Table 24.2.2", ft10, Brushes.DarkRed, endCoord, 960, sf);
+                        e.Graphics.DrawString("ACI Table 24.2.2", ft8, Brushes.DarkRed, endCoord, 900, sf);
+                        e.Graphics.DrawString("ACI Table 24.2.2", ft8, Brushes.DarkRed, endCoord, 920, sf);
+                        e.Graphics.DrawString("ACI Table 24.2.2", ft8, Brushes.DarkRed, endCoord, 940, sf);
+                        e.Graphics.DrawString("ACI Table 24.2.2", ft8, Brushes.DarkRed, endCoord, 960, sf);
                     } else if (_beamModel.CriteriaVariables.ConcreteCode == "ACI 318-14") {
-                        e.Graphics.DrawString("ACI Table 24.2.2", ft10, Brushes.DarkRed, endCoord, 900, sf);
-                        e.Graphics.DrawString("ACI Table 24.2.2", ft10, Brushes.DarkRed, endCoord, 920, sf);
-                        e.Graphics.DrawString("ACI Table 24.2.2", ft10, Brushes.DarkRed, endCoord, 940, sf);
-                        e.Graphics.DrawString("ACI Table 24.2.2", ft10, Brushes.DarkRed, endCoord, 960, sf);
+                        e.Graphics.DrawString("ACI Table 24.2.2", ft8, Brushes.DarkRed, endCoord, 900, sf);
+                        e.Graphics.DrawString("ACI Table 24.2.2", ft8, Brushes.DarkRed, endCoord, 920, sf);
+                        e.Graphics.DrawString("ACI Table 24.2.2", ft8, Brushes.DarkRed, endCoord, 940, sf);
+                        e.Graphics.DrawString("ACI Table 24.2.2", ft8, Brushes.DarkRed, endCoord, 960, sf);
                     } else {
-                        e.Graphics.DrawString("ACI Table 9.5(b)", ft10, Brushes.DarkRed, endCoord, 900, sf);
-                        e.Graphics.DrawString("ACI Table 9.5(b)", ft10, Brushes.DarkRed, endCoord, 920, sf);
-                        e.Graphics.DrawString("ACI Table 9.5(b)", ft10, Brushes.DarkRed, endCoord, 940, sf);
-                        e.Graphics.DrawString("ACI Table 9.5(b)", ft10, Brushes.DarkRed, endCoord, 960, sf);
+                        e.Graphics.DrawString("ACI Table 9.5(b)", ft8, Brushes.DarkRed, endCoord, 900, sf);
+                        e.Graphics.DrawString("ACI Table 9.5(b)", ft8, Brushes.DarkRed, endCoord, 920, sf);
+                        e.Graphics.DrawString("ACI Table 9.5(b)", ft8, Brushes.DarkRed, endCoord, 940, sf);
+                        e.Graphics.DrawString("ACI Table 9.5(b)", ft8, Brushes.DarkRed, endCoord, 960, sf);
                     }
 
                     // The Type A to D descriptions are printed under the limit rows. They print
                     // the same text for every code.
                     e.Graphics.DrawString(
-                        "Type A - Flat roofs not supporting or attached to non-structural elements likely to be damaged.", ft10,
+                        "Type A - Flat roofs not supporting or attached to non-structural elements likely to be damaged.", ft8,
                         Brushes.Black, 20, 980);
                     e.Graphics.DrawString(
-                        "Type B - Floors not supporting or attached to non-structural elements likely to be damaged.", ft10, Brushes.Black,
+                        "Type B - Floors not supporting or attached to non-structural elements likely to be damaged.", ft8, Brushes.Black,
                         20, 1000);
                     e.Graphics.DrawString(
-                        "Type C - Roofs or floors supporting or attached to non-structural elements likely to be damaged.", ft10,
+                        "Type C - Roofs or floors supporting or attached to non-structural elements likely to be damaged.", ft8,
                         Brushes.Black, 20, 1020);
                     e.Graphics.DrawString(
-                        "Type D - Roofs or floors supporting or attached to non-structural elements not likely to be damaged.", ft10,
+                        "Type D - Roofs or floors supporting or attached to non-structural elements not likely to be damaged.", ft8,
                         Brushes.Black, 20, 1040);
 
                     // The transform is cleared before the footer, so Footer draws in page

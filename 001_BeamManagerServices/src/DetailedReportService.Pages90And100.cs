@@ -14,14 +14,14 @@ namespace BeamManager.Services
         public void Page90(BeamModel _beamModel, PrintPageEventArgs e, ref int page)
         {
       
-            StringFormat far = new StringFormat();
-            far.Alignment = StringAlignment.Center;
-            Font font_10ls = new Font("Microsoft Sans Serif", 8.25f);
-            Font font_10lb = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
-            Font font_10li = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
-            Font font_12wd = new Font("Wingdings", 12);
-            Font font_10ll = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
-            Font font_10lbl = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold | FontStyle.Underline);
+            StringFormat Center = new StringFormat();
+            Center.Alignment = StringAlignment.Center;
+            Font sansSerif8 = new Font("Microsoft Sans Serif", 8.25f);
+            Font sansSerif8Bold = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font sansSerif8Italic = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
+            Font wingdings12 = new Font("Wingdings", 12);
+            Font sansSerif8Underline = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
+            Font sansSerif8BoldUnderline = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold | FontStyle.Underline);
             Pen myPen = new Pen(Color.Black);
 
             // Bicubic interpolation only matters if a diagram is drawn at a size different from
@@ -69,13 +69,13 @@ namespace BeamManager.Services
             far.Alignment = StringAlignment.Far;
             StringFormat Center = new StringFormat();
             Center.Alignment = StringAlignment.Center;
-            Font font_10ls = new Font("Microsoft Sans Serif", 8.25f);
-            Font font_10lb = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
-            Font font_10li = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
-            Font font_12wd = new Font("Wingdings", 12);
-            Font font_6i = new Font("Microsoft Sans Serif", 6.3f, FontStyle.Italic);
-            Font font_10ll = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
-            Font font_7 = new Font("Microsoft Sans Serif", 7.00f);
+            Font sansSerif8 = new Font("Microsoft Sans Serif", 8.25f);
+            Font sansSerif8Bold = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font sansSerif8Italic = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
+            Font wingdings12 = new Font("Wingdings", 12);
+            Font sansSerif6Italic = new Font("Microsoft Sans Serif", 6.3f, FontStyle.Italic);
+            Font sansSerif8Underline = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
+            Font sansSerif7 = new Font("Microsoft Sans Serif", 7.00f);
 
             // Every row below is drawn at the same fixed coordinates (header at y 240, data at y
             // 260 to 280). Rows move down only through TranslateTransform, so the order of each
@@ -95,16 +95,16 @@ namespace BeamManager.Services
                 //"HEADERS
                 if (_beamModel.Loads.SelfWeightCalc == "y")
                 {
-                    e.Graphics.DrawString("UNFACTORED FINAL LOADS (Selfweight calculated internally)  (" + _beamModel.UnitsVariables.Kip + ", " + _beamModel.UnitsVariables.Feet + ", " + _beamModel.UnitsVariables.K_ft + ", " + _beamModel.UnitsVariables.Ksf + ")", font_10lb, Brushes.Green, 295, 220, Center);
+                    e.Graphics.DrawString("UNFACTORED FINAL LOADS (Selfweight calculated internally)  (" + _beamModel.UnitsVariables.Kip + ", " + _beamModel.UnitsVariables.Feet + ", " + _beamModel.UnitsVariables.K_ft + ", " + _beamModel.UnitsVariables.Ksf + ")", sansSerif8Bold, Brushes.Green, 295, 220, Center);
                 }
                 else
                 {
-                    e.Graphics.DrawString("UNFACTORED FINAL LOADS (Selfweight not calculated internally)  (" + _beamModel.UnitsVariables.Kip + ", " + _beamModel.UnitsVariables.Feet + ", " + _beamModel.UnitsVariables.K_ft + ", " + _beamModel.UnitsVariables.Ksf + ")", font_10lb, Brushes.Green, 295, 220, Center);
+                    e.Graphics.DrawString("UNFACTORED FINAL LOADS (Selfweight not calculated internally)  (" + _beamModel.UnitsVariables.Kip + ", " + _beamModel.UnitsVariables.Feet + ", " + _beamModel.UnitsVariables.K_ft + ", " + _beamModel.UnitsVariables.Ksf + ")", sansSerif8Bold, Brushes.Green, 295, 220, Center);
                 }
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 235), new Point(570, 235));
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 237), new Point(570, 237));
-                e.Graphics.DrawString("Start          End", font_10ls, Brushes.DarkRed, 80, 240);
-                e.Graphics.DrawString("Width           Dead           Live           RLive          Snow          Wind        Seismic", font_10ls, Brushes.DarkRed, 180, 240);
+                e.Graphics.DrawString("Start          End", sansSerif8, Brushes.DarkRed, 80, 240);
+                e.Graphics.DrawString("Width           Dead           Live           RLive          Snow          Wind        Seismic", sansSerif8, Brushes.DarkRed, 180, 240);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(570, 255));
                 //grid vertical lines
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 235), new Point(70, 255));
@@ -133,16 +133,16 @@ namespace BeamManager.Services
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(170, 255), new Point(170, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(225, 255), new Point(225, 275));
                             //Data
-                            e.Graphics.DrawString("w" + n, font_10ls, Brushes.Black, 30, 260);
-                            e.Graphics.DrawString(_beamModel.Loads.StartEnd[n, 1, s].ToString("F2"), font_10ls, Brushes.Blue, 110, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.StartEnd[n, 2, s].ToString("F2"), font_10ls, Brushes.Blue, 160, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.TribWidth[n, s].ToString("F2"), font_10ls, Brushes.Blue, 210, 260, far);
+                            e.Graphics.DrawString("w" + n, sansSerif8, Brushes.Black, 30, 260);
+                            e.Graphics.DrawString(_beamModel.Loads.StartEnd[n, 1, s].ToString("F2"), sansSerif8, Brushes.Blue, 110, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.StartEnd[n, 2, s].ToString("F2"), sansSerif8, Brushes.Blue, 160, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.TribWidth[n, s].ToString("F2"), sansSerif8, Brushes.Blue, 210, 260, far);
                             // Six load-case columns in header order: Dead, Live, RLive, Snow,
                             // Wind, Seismic. Each value is right-aligned at x 270 in the current
                             // frame, which then moves 60 right.
                             for (int m = 1; m < 7; m++)
                             {
-                                e.Graphics.DrawString(_beamModel.Loads.Uniform[n, m, s].ToString("F2"), font_10ls, Brushes.Blue, 270, 260, far);
+                                e.Graphics.DrawString(_beamModel.Loads.Uniform[n, m, s].ToString("F2"), sansSerif8, Brushes.Blue, 270, 260, far);
                                 e.Graphics.TranslateTransform(60, 0);
                             }
                             i = i + 1;
@@ -178,14 +178,14 @@ namespace BeamManager.Services
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(170, 255), new Point(170, 295));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(225, 255), new Point(225, 295));
                             //Data
-                            e.Graphics.DrawString("s" + n, font_10ls, Brushes.Black, 30, 270);
-                            e.Graphics.DrawString(_beamModel.Loads.StartEndVariable[n, 1, s].ToString("F2"), font_10ls, Brushes.Blue, 110, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.StartEndVariable[n, 2, s].ToString("F2"), font_10ls, Brushes.Blue, 160, 280, far);
-                            e.Graphics.DrawString(_beamModel.Loads.TribWidthVariable[n, s].ToString("F2"), font_10ls, Brushes.Blue, 210, 260, far);
+                            e.Graphics.DrawString("s" + n, sansSerif8, Brushes.Black, 30, 270);
+                            e.Graphics.DrawString(_beamModel.Loads.StartEndVariable[n, 1, s].ToString("F2"), sansSerif8, Brushes.Blue, 110, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.StartEndVariable[n, 2, s].ToString("F2"), sansSerif8, Brushes.Blue, 160, 280, far);
+                            e.Graphics.DrawString(_beamModel.Loads.TribWidthVariable[n, s].ToString("F2"), sansSerif8, Brushes.Blue, 210, 260, far);
                             for (int m = 1; m < 7; m++)
                             {
-                                e.Graphics.DrawString(_beamModel.Loads.Variable[n, 1, m, s].ToString("F2"), font_10ls, Brushes.Blue, 270, 260, far);
-                                e.Graphics.DrawString(_beamModel.Loads.Variable[n, 2, m, s].ToString("F2"), font_10ls, Brushes.Blue, 270, 280, far);
+                                e.Graphics.DrawString(_beamModel.Loads.Variable[n, 1, m, s].ToString("F2"), sansSerif8, Brushes.Blue, 270, 260, far);
+                                e.Graphics.DrawString(_beamModel.Loads.Variable[n, 2, m, s].ToString("F2"), sansSerif8, Brushes.Blue, 270, 280, far);
                                 e.Graphics.TranslateTransform(60, 0);
                             }
                             // Two lines consumed, hence the 40-unit drop below and the count of 2.
@@ -203,15 +203,15 @@ namespace BeamManager.Services
                         // 180.
                         if (s < 6)
                         {
-                            e.Graphics.DrawString("Span " + s, font_10ls, Brushes.DarkRed, 20, 240 - i * 20);
+                            e.Graphics.DrawString("Span " + s, sansSerif8, Brushes.DarkRed, 20, 240 - i * 20);
                         }
                         else if (s == 6)
                         {
-                            e.Graphics.DrawString("L Cant", font_10ls, Brushes.DarkRed, 20, 240 - i * 20);
+                            e.Graphics.DrawString("L Cant", sansSerif8, Brushes.DarkRed, 20, 240 - i * 20);
                         }
                         else if (s == 7)
                         {
-                            e.Graphics.DrawString("R Cant", font_10ls, Brushes.DarkRed, 20, 240 - i * 20);
+                            e.Graphics.DrawString("R Cant", sansSerif8, Brushes.DarkRed, 20, 240 - i * 20);
                         }
                         // Closing rule and grid for this span, then one extra 20-unit line. That
                         // line is counted in z like a data row.
@@ -232,7 +232,7 @@ namespace BeamManager.Services
                 }
 
                 //RIGHT column
-                e.Graphics.DrawString("Dist           Dead            Live           RLive          Snow           Wind         Seismic", font_10ls, Brushes.DarkRed, 90, 240);
+                e.Graphics.DrawString("Dist           Dead            Live           RLive          Snow           Wind         Seismic", sansSerif8, Brushes.DarkRed, 90, 240);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(480, 255)); //was 570 but not large enough for 7 data columns
                 //grid vertical lines
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 235), new Point(70, 255));
@@ -254,15 +254,15 @@ namespace BeamManager.Services
                         {  //matched
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 255), new Point(130, 275));
-                            e.Graphics.DrawString("P" + n, font_10ls, Brushes.Black, 30, 260);
+                            e.Graphics.DrawString("P" + n, sansSerif8, Brushes.Black, 30, 260);
                             // Dist is right-aligned at x 115. The six case values start at x 170
                             // and move 60 per case, as in the left column.
-                            e.Graphics.DrawString(_beamModel.Loads.Dist[n, s].ToString("F2"), font_10ls, Brushes.Blue, 115, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.Dist[n, s].ToString("F2"), sansSerif8, Brushes.Blue, 115, 260, far);
                             for (int m = 1; m < 7; m++)
                             {
                                 // Concentrated and moment values print with one decimal (F1).
                                 // Positions and widths print with two (F2).
-                                e.Graphics.DrawString(_beamModel.Loads.Concentrated[n, m, s].ToString("F1"), font_10ls, Brushes.Blue, 170, 260, far);
+                                e.Graphics.DrawString(_beamModel.Loads.Concentrated[n, m, s].ToString("F1"), sansSerif8, Brushes.Blue, 170, 260, far);
                                 e.Graphics.TranslateTransform(60, 0);
                             }
                             q = q + 1;
@@ -285,11 +285,11 @@ namespace BeamManager.Services
                         {  //matched
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 255), new Point(130, 275));
-                            e.Graphics.DrawString("M" + n, font_10ls, Brushes.Black, 30, 260);
-                            e.Graphics.DrawString(_beamModel.Loads.DistMoment[n, s].ToString("F2"), font_10ls, Brushes.Blue, 115, 260, far);
+                            e.Graphics.DrawString("M" + n, sansSerif8, Brushes.Black, 30, 260);
+                            e.Graphics.DrawString(_beamModel.Loads.DistMoment[n, s].ToString("F2"), sansSerif8, Brushes.Blue, 115, 260, far);
                             for (int m = 1; m < 7; m++)
                             {
-                                e.Graphics.DrawString(_beamModel.Loads.Moment[n, m, s].ToString("F1"), font_10ls, Brushes.Blue, 170, 260, far);
+                                e.Graphics.DrawString(_beamModel.Loads.Moment[n, m, s].ToString("F1"), sansSerif8, Brushes.Blue, 170, 260, far);
                                 e.Graphics.TranslateTransform(60, 0);
                             }
                             q = q + 1;
@@ -303,15 +303,15 @@ namespace BeamManager.Services
                         // Same label placement as the left column, with q rows: y 240 - q × 20.
                         if (s < 6)
                         {
-                            e.Graphics.DrawString("Span " + s, font_10ls, Brushes.DarkRed, 20, 240 - q * 20);
+                            e.Graphics.DrawString("Span " + s, sansSerif8, Brushes.DarkRed, 20, 240 - q * 20);
                         }
                         else if (s == 6)
                         {
-                            e.Graphics.DrawString("L Cant", font_10ls, Brushes.DarkRed, 20, 240 - q * 20);
+                            e.Graphics.DrawString("L Cant", sansSerif8, Brushes.DarkRed, 20, 240 - q * 20);
                         }
                         else if (s == 7)
                         {
-                            e.Graphics.DrawString("R Cant", font_10ls, Brushes.DarkRed, 20, 240 - q * 20);
+                            e.Graphics.DrawString("R Cant", sansSerif8, Brushes.DarkRed, 20, 240 - q * 20);
                         }
                         e.Graphics.DrawLine(Pens.DarkGray, new Point(20, 255), new Point(480, 255));//was 570 but not large enough for 7 data columns
                         //grid vertical lines
@@ -326,14 +326,14 @@ namespace BeamManager.Services
             {  //Pre combined    
                 // The pre-combined tables hold one load value per row instead of six load cases,
                 // so the rules and headers end at x 280 and x 180.
-                e.Graphics.DrawString("FACTORED FINAL LOADS  (" + _beamModel.UnitsVariables.Kip + ", " + _beamModel.UnitsVariables.Feet + ", " + _beamModel.UnitsVariables.K_ft + ", " + _beamModel.UnitsVariables.Ksf + ")", font_10lb, Brushes.Green, 295, 220, Center);
+                e.Graphics.DrawString("FACTORED FINAL LOADS  (" + _beamModel.UnitsVariables.Kip + ", " + _beamModel.UnitsVariables.Feet + ", " + _beamModel.UnitsVariables.K_ft + ", " + _beamModel.UnitsVariables.Ksf + ")", sansSerif8Bold, Brushes.Green, 295, 220, Center);
 
                 //left column
                 //"HEADERS
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 235), new Point(570, 235));
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 237), new Point(570, 237));
-                e.Graphics.DrawString("Start          End", font_10ls, Brushes.DarkRed, 80, 240);
-                e.Graphics.DrawString("Width           Load", font_10ls, Brushes.DarkRed, 180, 240);
+                e.Graphics.DrawString("Start          End", sansSerif8, Brushes.DarkRed, 80, 240);
+                e.Graphics.DrawString("Width           Load", sansSerif8, Brushes.DarkRed, 180, 240);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(280, 255));
                 //grid vertical lines
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 235), new Point(70, 255));
@@ -354,11 +354,11 @@ namespace BeamManager.Services
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(170, 255), new Point(170, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(225, 255), new Point(225, 275));
                             //Data
-                            e.Graphics.DrawString("w" + n, font_10ls, Brushes.Black, 30, 260);
-                            e.Graphics.DrawString(_beamModel.Loads.StartEnd_Precomb[n, 1, s].ToString("F2"), font_10ls, Brushes.Blue, 110, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.StartEnd_Precomb[n, 2, s].ToString("F2"), font_10ls, Brushes.Blue, 160, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.TribWidth_Precomb[n, s].ToString("F2"), font_10ls, Brushes.Blue, 210, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.Uniform_Precomb[n, s].ToString("F2"), font_10ls, Brushes.Blue, 270, 260, far);
+                            e.Graphics.DrawString("w" + n, sansSerif8, Brushes.Black, 30, 260);
+                            e.Graphics.DrawString(_beamModel.Loads.StartEnd_Precomb[n, 1, s].ToString("F2"), sansSerif8, Brushes.Blue, 110, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.StartEnd_Precomb[n, 2, s].ToString("F2"), sansSerif8, Brushes.Blue, 160, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.TribWidth_Precomb[n, s].ToString("F2"), sansSerif8, Brushes.Blue, 210, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.Uniform_Precomb[n, s].ToString("F2"), sansSerif8, Brushes.Blue, 270, 260, far);
                             i = i + 1;
                             z = z + 1;
                             // Only one value per row here, so there is no horizontal shift to
@@ -377,14 +377,14 @@ namespace BeamManager.Services
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(170, 255), new Point(170, 295));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(225, 255), new Point(225, 295));
                             //Data
-                            e.Graphics.DrawString("s" + n, font_10ls, Brushes.Black, 30, 270);
+                            e.Graphics.DrawString("s" + n, sansSerif8, Brushes.Black, 30, 270);
 
-                            e.Graphics.DrawString(_beamModel.Loads.StartEndVariable_Precomb[n, 1, s].ToString("F2"), font_10ls, Brushes.Blue, 110, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.StartEndVariable_Precomb[n, 2, s].ToString("F2"), font_10ls, Brushes.Blue, 160, 280, far);
-                            e.Graphics.DrawString(_beamModel.Loads.TribWidthVariable_Precomb[n, s].ToString("F2"), font_10ls, Brushes.Blue, 210, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.StartEndVariable_Precomb[n, 1, s].ToString("F2"), sansSerif8, Brushes.Blue, 110, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.StartEndVariable_Precomb[n, 2, s].ToString("F2"), sansSerif8, Brushes.Blue, 160, 280, far);
+                            e.Graphics.DrawString(_beamModel.Loads.TribWidthVariable_Precomb[n, s].ToString("F2"), sansSerif8, Brushes.Blue, 210, 260, far);
 
-                            e.Graphics.DrawString(_beamModel.Loads.Variable_Precomb[n, 1, s].ToString("F2"), font_10ls, Brushes.Blue, 270, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.Variable_Precomb[n, 2, s].ToString("F2"), font_10ls, Brushes.Blue, 270, 280, far);
+                            e.Graphics.DrawString(_beamModel.Loads.Variable_Precomb[n, 1, s].ToString("F2"), sansSerif8, Brushes.Blue, 270, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.Variable_Precomb[n, 2, s].ToString("F2"), sansSerif8, Brushes.Blue, 270, 280, far);
                             i = i + 2;
                             z = z + 2;
                             // Two lines for the two value lines of a variable load.
@@ -396,15 +396,15 @@ namespace BeamManager.Services
                     {
                         if (s < 6)
                         {
-                            e.Graphics.DrawString("Span " + s, font_10ls, Brushes.DarkRed, 20, 240 - i * 20);
+                            e.Graphics.DrawString("Span " + s, sansSerif8, Brushes.DarkRed, 20, 240 - i * 20);
                         }
                         else if (s == 6)
                         {
-                            e.Graphics.DrawString("L Cant", font_10ls, Brushes.DarkRed, 20, 240 - i * 20);
+                            e.Graphics.DrawString("L Cant", sansSerif8, Brushes.DarkRed, 20, 240 - i * 20);
                         }
                         else if (s == 7)
                         {
-                            e.Graphics.DrawString("R Cant", font_10ls, Brushes.DarkRed, 20, 240 - i * 20);
+                            e.Graphics.DrawString("R Cant", sansSerif8, Brushes.DarkRed, 20, 240 - i * 20);
                         }
                         e.Graphics.DrawLine(Pens.DarkGray, new Point(20, 255), new Point(280, 255));
                         //grid vertical lines
@@ -420,7 +420,7 @@ namespace BeamManager.Services
 
                 //RIGHT column
                 e.Graphics.TranslateTransform(380, -z * 20);
-                e.Graphics.DrawString("Dist           Load", font_10ls, Brushes.DarkRed, 90, 240);
+                e.Graphics.DrawString("Dist           Load", sansSerif8, Brushes.DarkRed, 90, 240);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(180, 255));
                 //grid vertical lines
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 235), new Point(70, 255));
@@ -438,9 +438,9 @@ namespace BeamManager.Services
                         {  //matched
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 255), new Point(130, 275));
-                            e.Graphics.DrawString("P" + n, font_10ls, Brushes.Black, 30, 260);
-                            e.Graphics.DrawString(_beamModel.Loads.Dist_Precomb[n, s].ToString("F2"), font_10ls, Brushes.Blue, 115, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.Concentrated_Precomb[n, s].ToString("F1"), font_10ls, Brushes.Blue, 170, 260, far);
+                            e.Graphics.DrawString("P" + n, sansSerif8, Brushes.Black, 30, 260);
+                            e.Graphics.DrawString(_beamModel.Loads.Dist_Precomb[n, s].ToString("F2"), sansSerif8, Brushes.Blue, 115, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.Concentrated_Precomb[n, s].ToString("F1"), sansSerif8, Brushes.Blue, 170, 260, far);
                             q = q + 1;
                             N = N + 1;
                             e.Graphics.TranslateTransform(0, 20); //move to next line
@@ -454,9 +454,9 @@ namespace BeamManager.Services
                         {  //matched
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 255), new Point(130, 275));
-                            e.Graphics.DrawString("M" + n, font_10ls, Brushes.Black, 30, 260);
-                            e.Graphics.DrawString(_beamModel.Loads.DistMoment_Precomb[n, s].ToString("F2"), font_10ls, Brushes.Blue, 115, 260, far);
-                            e.Graphics.DrawString(_beamModel.Loads.Moment_Precomb[n, s].ToString("F1"), font_10ls, Brushes.Blue, 170, 260, far);
+                            e.Graphics.DrawString("M" + n, sansSerif8, Brushes.Black, 30, 260);
+                            e.Graphics.DrawString(_beamModel.Loads.DistMoment_Precomb[n, s].ToString("F2"), sansSerif8, Brushes.Blue, 115, 260, far);
+                            e.Graphics.DrawString(_beamModel.Loads.Moment_Precomb[n, s].ToString("F1"), sansSerif8, Brushes.Blue, 170, 260, far);
                             q = q + 1;
                             N = N + 1;
                             e.Graphics.TranslateTransform(0, 20); //move to next line
@@ -467,15 +467,15 @@ namespace BeamManager.Services
                     {
                         if (s < 6)
                         {
-                            e.Graphics.DrawString("Span " + s, font_10ls, Brushes.DarkRed, 20, 240 - q * 20);
+                            e.Graphics.DrawString("Span " + s, sansSerif8, Brushes.DarkRed, 20, 240 - q * 20);
                         }
                         else if (s == 6)
                         {
-                            e.Graphics.DrawString("L Cant", font_10ls, Brushes.DarkRed, 20, 240 - q * 20);
+                            e.Graphics.DrawString("L Cant", sansSerif8, Brushes.DarkRed, 20, 240 - q * 20);
                         }
                         else if (s == 7)
                         {
-                            e.Graphics.DrawString("R Cant", font_10ls, Brushes.DarkRed, 20, 240 - q * 20);
+                            e.Graphics.DrawString("R Cant", sansSerif8, Brushes.DarkRed, 20, 240 - q * 20);
                         }
                         e.Graphics.DrawLine(Pens.DarkGray, new Point(20, 255), new Point(180, 255));
                         //grid vertical lines

@@ -13,8 +13,8 @@ namespace BeamManager.Services
         /// </summary>
         public Image Graph6b()
         {
-            Image CrossSection_Image = new Bitmap(17 , 17, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics graphics = Graphics.FromImage(CrossSection_Image);
+            Image image = new Bitmap(17 , 17, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics graphics = Graphics.FromImage(image);
             graphics.Clear(Color.White);
             Pen penSingle = new Pen(Color.Black, 1.0f);
             Pen penDouble = new Pen(Color.Black, 2.0f);
@@ -28,7 +28,7 @@ namespace BeamManager.Services
 
             // Hexagon with circumradius a = 8, centred on (0, 0). 3.14/3 is used as an
             // approximation of 60°, so the vertices round to (±8, 0) and (±4, ±7).
-            GraphicsPath arrowPolygon = new GraphicsPath(
+            GraphicsPath hexagon = new GraphicsPath(
                     new[]
                     {
                             new Point((int)Convert.ToInt16(-a), 0),
@@ -52,7 +52,7 @@ namespace BeamManager.Services
             // Shifts the centre to (8, 8). With half-heights of 7, the shape spans 1..15
             // vertically and 0..16 horizontally, which fits the 17-pixel bitmap.
             graphics.TranslateTransform((float)Convert.ToInt16(a), (float)Convert.ToInt16(a*Math.Sin(3.14/3) + 1));
-            graphics.DrawPath(penSingle, arrowPolygon);
+            graphics.DrawPath(penSingle, hexagon);
             graphics.ResetTransform();
 
             graphics.Dispose();
@@ -62,7 +62,7 @@ namespace BeamManager.Services
             penTripleBlueColor.Dispose();
             font.Dispose();
 
-            return CrossSection_Image;
+            return image;
         }
         /// <summary>
         /// Same hexagon as Graph6b, drawn with a dark red 1 px pen. This copy does not set
@@ -70,8 +70,8 @@ namespace BeamManager.Services
         /// </summary>
         public Image Graph6c()
         {
-            Image CrossSection_Image = new Bitmap(17, 17, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics graphics = Graphics.FromImage(CrossSection_Image);
+            Image image = new Bitmap(17, 17, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics graphics = Graphics.FromImage(image);
             graphics.Clear(Color.White);
             Pen penSingle = new Pen(Color.DarkRed, 1.0f);
             Pen penDouble = new Pen(Color.Black, 2.0f);
@@ -80,7 +80,7 @@ namespace BeamManager.Services
             Font font = new Font("Microsoft Sans Serif", 8.0f);
             double a = 8;
 
-            GraphicsPath arrowPolygon = new GraphicsPath(
+            GraphicsPath hexagon = new GraphicsPath(
                     new[]
                     {
                             new Point((int)Convert.ToInt16(-a), 0),
@@ -102,7 +102,7 @@ namespace BeamManager.Services
                         (byte)PathPointType.Line
                     });
             graphics.TranslateTransform((float)Convert.ToInt16(a), (float)Convert.ToInt16(a * Math.Sin(3.14 / 3) + 1));
-            graphics.DrawPath(penSingle, arrowPolygon);
+            graphics.DrawPath(penSingle, hexagon);
             graphics.ResetTransform();
 
             graphics.Dispose();
@@ -112,7 +112,7 @@ namespace BeamManager.Services
             penTripleBlueColor.Dispose();
             font.Dispose();
 
-            return CrossSection_Image;
+            return image;
         }
         /// <summary>
         /// Draws the concrete stress–strain chart for the beam's materials. ConcDistribution == 1
@@ -130,14 +130,14 @@ namespace BeamManager.Services
             int x0 = 40; int y0 = 160; double mfc = 1.2; double me = 1.8;
             //Create image---------------------------------------------------------------------------------
             //-----------------------W---H
-            Image CrossSection_Image = new Bitmap(280, 180, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics graphics = Graphics.FromImage(CrossSection_Image);
+            Image image = new Bitmap(280, 180, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics graphics = Graphics.FromImage(image);
             graphics.Clear(Color.WhiteSmoke);
             Pen penSimple = new Pen(Color.Black, 1.0f);
             Pen penDouble = new Pen(Color.Black, 2.0f);
             Pen penTriple = new Pen(Color.Black, 3.0f);
             Pen penTripleBlueColor = new Pen(Color.Blue, 3.0f);
-            Pen penDash = new Pen(Color.LightGray, 1.0f);
+            Pen penLightGray = new Pen(Color.LightGray, 1.0f);
             Pen penRed = new Pen(Color.Red, 2.0f);
             // The font size is scaled by the inverse of the display DPI: 792/96 = 8.25 pt at 96
             // DPI and 6.6 pt at 120 DPI. A currentDPI of 0 would throw. font2 uses integer
@@ -155,12 +155,12 @@ namespace BeamManager.Services
             graphics.DrawLine(penSimple, x0, y0 + 10, x0, y0 - Convert.ToInt16(120 * mfc));
             graphics.DrawLine(penSimple, x0 - 5, y0, x0 + Convert.ToInt16(120 * me), y0);
 
-            graphics.DrawLine(penDash, x0, y0 - Convert.ToInt16(20 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(20 * mfc));
-            graphics.DrawLine(penDash, x0, y0 - Convert.ToInt16(40 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(40 * mfc));
-            graphics.DrawLine(penDash, x0, y0 - Convert.ToInt16(60 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(60 * mfc));
-            graphics.DrawLine(penDash, x0, y0 - Convert.ToInt16(80 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(80 * mfc));
-            graphics.DrawLine(penDash, x0, y0 - Convert.ToInt16(100 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(100 * mfc));
-            graphics.DrawLine(penDash, x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(100 * mfc), x0 + Convert.ToInt16(100 * me), y0);
+            graphics.DrawLine(penLightGray, x0, y0 - Convert.ToInt16(20 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(20 * mfc));
+            graphics.DrawLine(penLightGray, x0, y0 - Convert.ToInt16(40 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(40 * mfc));
+            graphics.DrawLine(penLightGray, x0, y0 - Convert.ToInt16(60 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(60 * mfc));
+            graphics.DrawLine(penLightGray, x0, y0 - Convert.ToInt16(80 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(80 * mfc));
+            graphics.DrawLine(penLightGray, x0, y0 - Convert.ToInt16(100 * mfc), x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(100 * mfc));
+            graphics.DrawLine(penLightGray, x0 + Convert.ToInt16(100 * me), y0 - Convert.ToInt16(100 * mfc), x0 + Convert.ToInt16(100 * me), y0);
 
             graphics.DrawLine(penSimple, x0 - 3, y0 - Convert.ToInt16(20 * mfc), x0 + 3, y0 - Convert.ToInt16(20 * mfc));            
             graphics.DrawLine(penSimple, x0 - 3, y0 - Convert.ToInt16(40 * mfc), x0 + 3, y0 - Convert.ToInt16(40 * mfc));
@@ -175,7 +175,7 @@ namespace BeamManager.Services
                 // Dashed vertical line at the peak strain 1.62·Fc/Ec. It uses the same x mapping
                 // as the curve, so it lines up with the end of the tenth curve segment. If Ec is
                 // zero, the division gives infinity and Convert.ToInt32 throws.
-                graphics.DrawLine(penDash, x0 + Convert.ToInt32(1.62 * _beamModel.Materials.Fc / _beamModel.OutputVariables.Ec / 0.0038 * 100 * me), y0 - Convert.ToInt32(100 * mfc), x0 + Convert.ToInt32(1.62 * _beamModel.Materials.Fc / _beamModel.OutputVariables.Ec / 0.0038 * 100 * me), y0);
+                graphics.DrawLine(penLightGray, x0 + Convert.ToInt32(1.62 * _beamModel.Materials.Fc / _beamModel.OutputVariables.Ec / 0.0038 * 100 * me), y0 - Convert.ToInt32(100 * mfc), x0 + Convert.ToInt32(1.62 * _beamModel.Materials.Fc / _beamModel.OutputVariables.Ec / 0.0038 * 100 * me), y0);
                 graphics.DrawLine(penSimple, x0 + Convert.ToInt16(1.62 * _beamModel.Materials.Fc / _beamModel.OutputVariables.Ec / 0.0038 * 100 * me), y0 - 3, x0 + Convert.ToInt16(1.62 * _beamModel.Materials.Fc / _beamModel.OutputVariables.Ec / 0.0038 * 100 * me), y0 + 3);
                 // Model 1 curve: the strain range from 0 to 1.62·Fc/Ec is split into ten equal
                 // steps, and each DrawLine joins two neighbouring samples. On the x axis a strain
@@ -299,7 +299,7 @@ namespace BeamManager.Services
             penTripleBlueColor.Dispose();
             font.Dispose();
             black.Dispose();
-            return CrossSection_Image;
+            return image;
         }
 
     }

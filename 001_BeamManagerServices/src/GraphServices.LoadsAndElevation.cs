@@ -26,8 +26,8 @@ namespace BeamManager.Services
             // Integer division truncates the size in points. At 96 DPI this gives 7, 8 and 5
             // points for the three fonts, but at 120 DPI 672 / 120 gives 5, not 5.6.
             Font font = new Font("Microsoft Sans Serif", 672 / currentDPI);
-            Font boldFont = new Font("Microsoft Sans Serif", 768 / currentDPI);
-            Font boldFont2 = new Font("Microsoft Sans Serif", 480 / currentDPI);
+            Font mediumFont = new Font("Microsoft Sans Serif", 768 / currentDPI);
+            Font smallFont = new Font("Microsoft Sans Serif", 480 / currentDPI);
             StringFormat drawFormat = new StringFormat();
             drawFormat.Alignment = StringAlignment.Center;
             SolidBrush lightBlue = new SolidBrush(Color.LightBlue);
@@ -36,14 +36,14 @@ namespace BeamManager.Services
             SolidBrush black = new SolidBrush(Color.Black);
             SolidBrush red = new SolidBrush(Color.Red);
             SolidBrush yellow = new SolidBrush(Color.Yellow);
-            SolidBrush lightSienna = new SolidBrush(Color.SandyBrown);
+            SolidBrush sandyBrown = new SolidBrush(Color.SandyBrown);
 
             // Рисуем балку
             Rectangle bFill;
             // The bar runs from x = 40 to x = 660 and is 620 px wide, matching the 6.2 * 100 in
             // the scale factor. A span drawn at that scale therefore ends exactly at bFill.Right.
             bFill = new Rectangle(40, 75, 620, 8);
-            graphics.FillRectangle(lightSienna, bFill);
+            graphics.FillRectangle(sandyBrown, bFill);
             graphics.DrawRectangle(pen, bFill);
 
             // Рисуем шарнирную опору
@@ -176,7 +176,7 @@ namespace BeamManager.Services
                     // the span. It must be set before each group of calls, and it is left holding
                     // the last value when this method returns.
                     _beamModel.OutputVariables.SpanTest = 6;
-                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, boldFont2, lightBlue, bFill);
+                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, smallFont, lightBlue, bFill);
                     ConcentratedLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                     MomentLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                 }
@@ -185,14 +185,14 @@ namespace BeamManager.Services
                 // Loads for span 1 start after the left cantilever. The offset is SpanLength[6]
                 // whether or not a cantilever exists.
                 graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[6] * factor), 0);
-                UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, boldFont2, lightBlue, bFill);
+                UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, smallFont, lightBlue, bFill);
                 ConcentratedLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                 MomentLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                 if (_beamModel.Geometry.NumberOfSupports > 2)
                 {
                     _beamModel.OutputVariables.SpanTest = 2;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[1] * factor), 0);
-                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, boldFont2, lightBlue, bFill);
+                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, smallFont, lightBlue, bFill);
                     ConcentratedLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                     MomentLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                 }
@@ -200,7 +200,7 @@ namespace BeamManager.Services
                 {
                     _beamModel.OutputVariables.SpanTest = 3;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[2] * factor), 0);
-                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, boldFont2, lightBlue, bFill);
+                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, smallFont, lightBlue, bFill);
                     ConcentratedLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                     MomentLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                 }
@@ -208,7 +208,7 @@ namespace BeamManager.Services
                 {
                     _beamModel.OutputVariables.SpanTest = 4;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[3] * factor), 0);
-                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, boldFont2, lightBlue, bFill);
+                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, smallFont, lightBlue, bFill);
                     ConcentratedLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                     MomentLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                 }
@@ -216,7 +216,7 @@ namespace BeamManager.Services
                 {
                     _beamModel.OutputVariables.SpanTest = 5;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[4] * factor), 0);
-                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, boldFont2, lightBlue, bFill);
+                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, smallFont, lightBlue, bFill);
                     ConcentratedLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                     MomentLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                 }
@@ -234,7 +234,7 @@ namespace BeamManager.Services
                         + _beamModel.Geometry.SpanLength[3]
                         + _beamModel.Geometry.SpanLength[4]
                         + _beamModel.Geometry.SpanLength[5]) * factor), 0);
-                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, boldFont2, lightBlue, bFill);
+                    UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, smallFont, lightBlue, bFill);
                     ConcentratedLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                     MomentLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                 }
@@ -245,7 +245,7 @@ namespace BeamManager.Services
                 // In single-segment view the helpers draw at the untranslated origin, so the
                 // segment starts at bFill.Left.
                 _beamModel.OutputVariables.SpanTest = _beamModel.OutputVariables.SegmentInDiagramsIndex;
-                UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, boldFont2, lightBlue, bFill);
+                UniformLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen, smallFont, lightBlue, bFill);
                 ConcentratedLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
                 MomentLoad(_beamModel, _beamModel.Calculations.CombDlg, factor, graphics, pen2, font, bFill);
             }
@@ -347,7 +347,7 @@ namespace BeamManager.Services
             // The combination name is shown only when the loads were not entered already combined.
             if (_beamModel.Loads.PreCombined == "n")
             {
-                graphics.DrawString("Comb: " + _beamModel.GraphVariables.CombInDiagrams, boldFont, Brushes.Blue, bFill.Left + bFill.Width / 2, bFill.Bottom + 45, drawFormat);
+                graphics.DrawString("Comb: " + _beamModel.GraphVariables.CombInDiagrams, mediumFont, Brushes.Blue, bFill.Left + bFill.Width / 2, bFill.Bottom + 45, drawFormat);
             }
             // The Graphics is disposed before returning. The Bitmap itself is handed to the
             // caller, which owns it from then on.
@@ -392,7 +392,7 @@ namespace BeamManager.Services
             SolidBrush white = new SolidBrush(Color.White);
             SolidBrush black = new SolidBrush(Color.Black);
             SolidBrush red = new SolidBrush(Color.Red);
-            SolidBrush lightSienna = new SolidBrush(Color.SandyBrown);
+            SolidBrush sandyBrown = new SolidBrush(Color.SandyBrown);
 
             // Рисуем балку
             Rectangle bFill;
@@ -408,37 +408,37 @@ namespace BeamManager.Services
                     _beamModel.OutputVariables.SpanTest = 6;
                     // BeamFill overwrites the three out rectangles on every call. Only the values
                     // from the last call remain afterwards.
-                    BeamFill(_beamModel, factor, graphics, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    BeamFill(_beamModel, factor, graphics, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
 
                 _beamModel.OutputVariables.SpanTest = 1;
                 // Every step adds to the current transform, so the spans must be visited left to
                 // right.
                 graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[6] * factor), 0);
-                BeamFill(_beamModel, factor, graphics, lightSienna, out bFill, out bFrameL, out bFrameR);
+                BeamFill(_beamModel, factor, graphics, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 if (_beamModel.Geometry.NumberOfSupports > 2)
                 {
                     _beamModel.OutputVariables.SpanTest = 2;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[1] * factor), 0);
-                    BeamFill(_beamModel, factor, graphics, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    BeamFill(_beamModel, factor, graphics, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
                 if (_beamModel.Geometry.NumberOfSupports > 3)
                 {
                     _beamModel.OutputVariables.SpanTest = 3;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[2] * factor), 0);
-                    BeamFill(_beamModel, factor, graphics, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    BeamFill(_beamModel, factor, graphics, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
                 if (_beamModel.Geometry.NumberOfSupports > 4)
                 {
                     _beamModel.OutputVariables.SpanTest = 4;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[3] * factor), 0);
-                    BeamFill(_beamModel, factor, graphics, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    BeamFill(_beamModel, factor, graphics, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
                 if (_beamModel.Geometry.NumberOfSupports > 5)
                 {
                     _beamModel.OutputVariables.SpanTest = 5;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[4] * factor), 0);
-                    BeamFill(_beamModel, factor, graphics, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    BeamFill(_beamModel, factor, graphics, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
                 if (_beamModel.Geometry.RightCantExists == "y")
                 {
@@ -446,7 +446,7 @@ namespace BeamManager.Services
                     // The right cantilever starts after the last interior span,
                     // SpanLength[NumberOfSupports - 1].
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[_beamModel.Geometry.NumberOfSupports - 1] * factor), 0);
-                    BeamFill(_beamModel, factor, graphics, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    BeamFill(_beamModel, factor, graphics, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
 
                 // Resets the origin so the outline pass starts again from the left edge.
@@ -456,12 +456,12 @@ namespace BeamManager.Services
                 if (_beamModel.Geometry.LeftCantExists == "y")
                 {
                     _beamModel.OutputVariables.SpanTest = 6;
-                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
 
                 _beamModel.OutputVariables.SpanTest = 1;
                 graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[6] * factor), 0);
-                ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, lightSienna, out bFill, out bFrameL, out bFrameR);
+                ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 // Closes the outer end of span 1 only when no cantilever continues past it. The
                 // rectangle here comes from the call just made, in the same translated space.
                 if (_beamModel.Geometry.LeftCantExists == "n")
@@ -472,31 +472,31 @@ namespace BeamManager.Services
                 {
                     _beamModel.OutputVariables.SpanTest = 2;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[1] * factor), 0);
-                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
                 if (_beamModel.Geometry.NumberOfSupports > 3)
                 {
                     _beamModel.OutputVariables.SpanTest = 3;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[2] * factor), 0);
-                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
                 if (_beamModel.Geometry.NumberOfSupports > 4)
                 {
                     _beamModel.OutputVariables.SpanTest = 4;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[3] * factor), 0);
-                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
                 if (_beamModel.Geometry.NumberOfSupports > 5)
                 {
                     _beamModel.OutputVariables.SpanTest = 5;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[4] * factor), 0);
-                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
                 if (_beamModel.Geometry.RightCantExists == "y")
                 {
                     _beamModel.OutputVariables.SpanTest = 7;
                     graphics.TranslateTransform(Convert.ToInt32(_beamModel.Geometry.SpanLength[_beamModel.Geometry.NumberOfSupports - 1] * factor), 0);
-                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, lightSienna, out bFill, out bFrameL, out bFrameR);
+                    ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 }
                 else
                 {
@@ -510,8 +510,8 @@ namespace BeamManager.Services
             else
             {
                 _beamModel.OutputVariables.SpanTest = _beamModel.OutputVariables.SpanConst;
-                BeamFill(_beamModel, factor, graphics, lightSienna, out bFill, out bFrameL, out bFrameR);
-                ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, lightSienna, out bFill, out bFrameL, out bFrameR);
+                BeamFill(_beamModel, factor, graphics, sandyBrown, out bFill, out bFrameL, out bFrameR);
+                ConstructionBeam(_beamModel, factor, graphics, pen, pen2, font, drawFormat, sandyBrown, out bFill, out bFrameL, out bFrameR);
                 // A single segment is drawn on its own, so both of its ends are closed.
                 graphics.DrawLine(pen, bFrameL.Left, bFrameL.Top, bFrameL.Left, bFrameL.Bottom);
                 graphics.DrawLine(pen, bFrameR.Right, bFrameR.Top, bFrameR.Right, bFrameR.Bottom);

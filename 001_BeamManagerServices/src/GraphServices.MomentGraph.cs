@@ -73,14 +73,14 @@ namespace BeamManager.Services
       Pen _PenLightGray = new Pen(Color.LightGray, 1);
       Pen _PenGray = new Pen(Color.Gray, 1);
 
-      Font _Font1 = new Font("Microsoft Sans Serif", 672 / currentDPI);
-      Font _Font2 = new Font("Arial", 864 / currentDPI, FontStyle.Bold);
+      Font _FontAxis = new Font("Microsoft Sans Serif", 672 / currentDPI);
+      Font _FontTitle = new Font("Arial", 864 / currentDPI, FontStyle.Bold);
 
-      StringFormat _StringFormat1 = new StringFormat();
-      _StringFormat1.Alignment = StringAlignment.Center;
+      StringFormat _StringFormatCenter = new StringFormat();
+      _StringFormatCenter.Alignment = StringAlignment.Center;
 
-      StringFormat _StringFormat2 = new StringFormat();
-      _StringFormat2.Alignment = StringAlignment.Far;
+      StringFormat _StringFormatFar = new StringFormat();
+      _StringFormatFar.Alignment = StringAlignment.Far;
 
       SolidBrush _SolidBrushLightBlue = new SolidBrush( Color.LightBlue );
       SolidBrush _SolidBrushLightGreen = new SolidBrush( Color.LightGreen );
@@ -293,14 +293,14 @@ namespace BeamManager.Services
         _Graphics.DrawPath( _Pen, p7 );
       }
 
-      _Graphics.DrawString( maxPos_all_strength.ToString("F1"), _Font1, Brushes.Black, r.Left - 10, r.Top - 6, _StringFormat2);
-      _Graphics.DrawString( ( maxPos_all_strength - (maxPos_all_strength + maxNeg_all_strength) / 6 ).ToString( "F1" ), _Font1, Brushes.Black, r.Left - 10, r.Top + 20 - 6, _StringFormat2);
-      _Graphics.DrawString( ( maxPos_all_strength - ( maxPos_all_strength + maxNeg_all_strength ) * 2 / 6 ).ToString("F1"), _Font1, Brushes.Black, r.Left - 10, r.Top + 40 - 6, _StringFormat2);
-      _Graphics.DrawString( ( maxPos_all_strength - ( maxPos_all_strength + maxNeg_all_strength ) * 3 / 6 ).ToString("F1"), _Font1, Brushes.Black, r.Left - 10, r.Top + 60 - 6, _StringFormat2);
-      _Graphics.DrawString( ( maxPos_all_strength - ( maxPos_all_strength + maxNeg_all_strength ) * 4 / 6 ).ToString("F1"), _Font1, Brushes.Black, r.Left - 10, r.Top + 80 - 6, _StringFormat2);
-      _Graphics.DrawString( ( maxPos_all_strength - ( maxPos_all_strength + maxNeg_all_strength ) * 5 / 6 ).ToString("F1"), _Font1, Brushes.Black, r.Left - 10, r.Top + 100 - 6, _StringFormat2);
-      _Graphics.DrawString( ( -maxNeg_all_strength ).ToString("F1"), _Font1, Brushes.Black, r.Left - 10, r.Top + 120 - 6, _StringFormat2);
-      _Graphics.DrawString("MOMENT DIAGRAM (" + _beamModel.UnitsVariables.K_ft + ")", _Font2, Brushes.Black, r.Left + r.Width / 2 - 45 + 35, r.Bottom + 13, _StringFormat1);
+      _Graphics.DrawString( maxPos_all_strength.ToString("F1"), _FontAxis, Brushes.Black, r.Left - 10, r.Top - 6, _StringFormatFar);
+      _Graphics.DrawString( ( maxPos_all_strength - (maxPos_all_strength + maxNeg_all_strength) / 6 ).ToString( "F1" ), _FontAxis, Brushes.Black, r.Left - 10, r.Top + 20 - 6, _StringFormatFar);
+      _Graphics.DrawString( ( maxPos_all_strength - ( maxPos_all_strength + maxNeg_all_strength ) * 2 / 6 ).ToString("F1"), _FontAxis, Brushes.Black, r.Left - 10, r.Top + 40 - 6, _StringFormatFar);
+      _Graphics.DrawString( ( maxPos_all_strength - ( maxPos_all_strength + maxNeg_all_strength ) * 3 / 6 ).ToString("F1"), _FontAxis, Brushes.Black, r.Left - 10, r.Top + 60 - 6, _StringFormatFar);
+      _Graphics.DrawString( ( maxPos_all_strength - ( maxPos_all_strength + maxNeg_all_strength ) * 4 / 6 ).ToString("F1"), _FontAxis, Brushes.Black, r.Left - 10, r.Top + 80 - 6, _StringFormatFar);
+      _Graphics.DrawString( ( maxPos_all_strength - ( maxPos_all_strength + maxNeg_all_strength ) * 5 / 6 ).ToString("F1"), _FontAxis, Brushes.Black, r.Left - 10, r.Top + 100 - 6, _StringFormatFar);
+      _Graphics.DrawString( ( -maxNeg_all_strength ).ToString("F1"), _FontAxis, Brushes.Black, r.Left - 10, r.Top + 120 - 6, _StringFormatFar);
+      _Graphics.DrawString("MOMENT DIAGRAM (" + _beamModel.UnitsVariables.K_ft + ")", _FontTitle, Brushes.Black, r.Left + r.Width / 2 - 45 + 35, r.Bottom + 13, _StringFormatCenter);
 
       _Graphics.Dispose();
       _Pen.Dispose();
@@ -308,7 +308,7 @@ namespace BeamManager.Services
       _Pen3.Dispose();
       _PenBlue.Dispose();
       _PenLightGray.Dispose();
-      _Font1.Dispose();
+      _FontAxis.Dispose();
       _SolidBrushLightBlue.Dispose();
       _SolidBrushLightGreen.Dispose();
       _SolidBrushWhite.Dispose();

@@ -8,8 +8,8 @@ namespace BeamManager.Services
     {
         public Image Graph10a()
         {
-            Image dummy = new Bitmap(360, 80, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics g = Graphics.FromImage(dummy);
+            Image image = new Bitmap(360, 80, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics g = Graphics.FromImage(image);
             g.Clear(Color.WhiteSmoke);
             Pen pBlack = new Pen(Color.Black, 1);
             Pen pBlackO = new Pen(Color.Black, 2);
@@ -25,7 +25,7 @@ namespace BeamManager.Services
             Rectangle rect1 = new Rectangle(5, 45, 350, 8);
             g.FillRectangle(brWall, rect1);
             g.DrawRectangle(pBlack, rect1);
-            GraphicsPath gp31 = new GraphicsPath(new Point[]{
+            GraphicsPath supportTriangle = new GraphicsPath(new Point[]{
                 new Point(rect1.Left, rect1.Bottom), new Point(rect1.Left-6, rect1.Bottom+7),
                 new Point(rect1.Left+6,rect1.Bottom+7), new Point(rect1.Left, rect1.Bottom)},
                 new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line,
@@ -33,16 +33,16 @@ namespace BeamManager.Services
             // The 1-pixel shift lines the left support triangle's apex up with the beam's left
             // edge under the 1-pixel pen; dropping it offsets the triangle from the outline.
             g.TranslateTransform(1, 0);
-            g.DrawPath(pBlack, gp31);
+            g.DrawPath(pBlack, supportTriangle);
             g.ResetTransform();
             // Moving by Right-6 places the same triangle, whose apex is at Left (5), under the
             // right end: 5 + 355 - 6 = 354, one pixel inside the rectangle's right edge at 355.
             g.TranslateTransform(rect1.Right - 6, 0);
-            g.DrawPath(pBlack, gp31);
+            g.DrawPath(pBlack, supportTriangle);
             g.ResetTransform();
             // The chevron is authored at the beam's left top corner and is only drawn through a
             // transform below; untransformed it would sit off the arrow.
-            GraphicsPath gp32 = new GraphicsPath(new Point[]{
+            GraphicsPath arrowHead = new GraphicsPath(new Point[]{
                 new Point(rect1.Left-8, rect1.Top-8), new Point(rect1.Left, rect1.Top),
                 new Point(rect1.Left+8, rect1.Top-8)}, new byte[] { (byte)PathPointType.Start,
                 (byte)PathPointType.Line,(byte)PathPointType.Line});
@@ -54,7 +54,7 @@ namespace BeamManager.Services
             // come before the rotate, and the reset after, or later lines inherit the rotation.
             g.TranslateTransform(180 - 1, 62);
             g.RotateTransform(90);
-            g.DrawPath(pBlackO, gp32);
+            g.DrawPath(pBlackO, arrowHead);
             g.ResetTransform();
             // This extension line and the one at Left + 130 mark the two ends of the "Dist."
             // dimension. Left + 130 is the arc centre (115 + 40 / 2), so the dimension runs from
@@ -83,7 +83,7 @@ namespace BeamManager.Services
             brW.Dispose();
             brCol.Dispose();
             brB.Dispose();
-            return dummy;
+            return image;
         }
 
         /// <summary>
@@ -93,8 +93,8 @@ namespace BeamManager.Services
         /// </summary>
         public Image Graph11()
         {
-            Image dummy = new Bitmap(360, 115, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics g = Graphics.FromImage(dummy);
+            Image image = new Bitmap(360, 115, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics g = Graphics.FromImage(image);
             g.Clear(Color.WhiteSmoke);
             Pen pBlack = new Pen(Color.Black, 1);
             Pen pBlackO = new Pen(Color.Black, 2);
@@ -137,33 +137,33 @@ namespace BeamManager.Services
             g.DrawLine(pBlack, rect2R.Right, rect2R.Bottom, rect2R.Right, rect2T.Bottom);
             // This is a vertical break line with a small zigzag, drawn at the beam's cut left end
             // and then shifted by the strip width to the right end.
-            GraphicsPath gp31 = new GraphicsPath(new Point[]{
+            GraphicsPath beamBreak = new GraphicsPath(new Point[]{
                 new Point(rect2T.Left, rect2T.Top-5), new Point(rect2T.Left, rect2T.Top+12),
                 new Point(rect2T.Left-5,rect2T.Top+15), new Point(rect2T.Left+5,rect2T.Top+15),
                 new Point(rect2T.Left,rect2T.Top+18), new Point(rect2T.Left, rect2T.Bottom+5)},
                 new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line,
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line});
-            g.DrawPath(pBlack, gp31);
+            g.DrawPath(pBlack, beamBreak);
             g.TranslateTransform(rect2T.Width, 0);
-            g.DrawPath(pBlack, gp31);
+            g.DrawPath(pBlack, beamBreak);
             g.ResetTransform();
             // This is a horizontal break mark for a column's cut end. It is reused through
             // cumulative transforms: first shifted right by rect2.Width, then down by the column
             // height, then back left. This gives the top-left, top-right, bottom-right and
             // bottom-left column ends, in that order.
-            GraphicsPath gp32 = new GraphicsPath(new Point[]{
+            GraphicsPath columnBreak = new GraphicsPath(new Point[]{
                 new Point(rect2L.Left-5, rect2L.Top), new Point(rect2L.Left+10-3, rect2L.Top),
                 new Point(rect2L.Left+10,rect2L.Top-5), new Point(rect2L.Left+10,rect2L.Top+5),
                 new Point(rect2L.Left+10+3,rect2L.Top), new Point(rect2L.Right+5,rect2L.Top)},
                 new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line,
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line});
-            g.DrawPath(pBlack, gp32);
+            g.DrawPath(pBlack, columnBreak);
             g.TranslateTransform(rect2.Width, 0);
-            g.DrawPath(pBlack, gp32);
+            g.DrawPath(pBlack, columnBreak);
             g.TranslateTransform(0, rect2R.Height);
-            g.DrawPath(pBlack, gp32);
+            g.DrawPath(pBlack, columnBreak);
             g.TranslateTransform(-rect2.Width, 0);
-            g.DrawPath(pBlack, gp32);
+            g.DrawPath(pBlack, columnBreak);
             g.ResetTransform();
             g.DrawLine(pBlackO, rect2T.Left, rect2T.Top + 5, rect2T.Right, rect2T.Top + 5);
             // The extra top bars stop 90 pixels inside each support line and the extra bottom bar
@@ -201,7 +201,7 @@ namespace BeamManager.Services
             brW.Dispose();
             brCol.Dispose();
             brB.Dispose();
-            return dummy;
+            return image;
         }
     }
 }

@@ -144,7 +144,7 @@ namespace BeamManager.Services
             objGraphics.Clear(Color.White);
 
             // This pen draws in black, 1 px wide.
-            Pen grayPen = new Pen(Color.Black, 1);
+            Pen thinPen = new Pen(Color.Black, 1);
             Pen blackPen = new Pen(Color.Black, 2);
             Pen thickPen = new Pen(Color.Black, 3);
             Pen thickBluePen = new Pen(Color.Blue, 3);
@@ -253,7 +253,7 @@ namespace BeamManager.Services
             objGraphics.DrawLine(lightGrayPen, bodyRect.Left - 5, bodyRect.Top + 100, bodyRect.Right, bodyRect.Top + 100);
             objGraphics.DrawLine(lightGrayPen, bodyRect.Left - 5, bodyRect.Top + 120, bodyRect.Right, bodyRect.Top + 120);
             // The x-axis is drawn last so it stays above the gridlines.
-            objGraphics.DrawLine(grayPen, bodyRect.Left, xaxis, bodyRect.Right, xaxis);
+            objGraphics.DrawLine(thinPen, bodyRect.Left, xaxis, bodyRect.Right, xaxis);
 
             if (_beamModel.OutputVariables.SegmentInDiagramsIndex == 0)
             {
@@ -277,7 +277,7 @@ namespace BeamManager.Services
                     }
                     GraphicsPath ShearDia6 = ShearDiagram(_beamModel, xRange, yRange, ref bodyRect, xaxis);
                     objGraphics.FillPath(redBrush, ShearDia6);
-                    objGraphics.DrawPath(grayPen, ShearDia6);
+                    objGraphics.DrawPath(thinPen, ShearDia6);
                 }
                 _beamModel.OutputVariables.SpanTest = 1;
                 // Move to the right
@@ -296,7 +296,7 @@ namespace BeamManager.Services
                 }
                 GraphicsPath ShearDia1 = ShearDiagram(_beamModel, xRange, yRange, ref bodyRect, xaxis);
                 objGraphics.FillPath(redBrush, ShearDia1);
-                objGraphics.DrawPath(grayPen, ShearDia1);
+                objGraphics.DrawPath(thinPen, ShearDia1);
 
                 if (_beamModel.Geometry.NumberOfSupports > 2)
                 {
@@ -315,7 +315,7 @@ namespace BeamManager.Services
                     }
                     GraphicsPath ShearDia2 = ShearDiagram(_beamModel, xRange, yRange, ref bodyRect, xaxis);
                     objGraphics.FillPath(redBrush, ShearDia2);
-                    objGraphics.DrawPath(grayPen, ShearDia2);
+                    objGraphics.DrawPath(thinPen, ShearDia2);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 3)
@@ -335,7 +335,7 @@ namespace BeamManager.Services
                     }
                     GraphicsPath ShearDia3 = ShearDiagram(_beamModel, xRange, yRange, ref bodyRect, xaxis);
                     objGraphics.FillPath(redBrush, ShearDia3);
-                    objGraphics.DrawPath(grayPen, ShearDia3);
+                    objGraphics.DrawPath(thinPen, ShearDia3);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 4)
@@ -355,7 +355,7 @@ namespace BeamManager.Services
                     }
                     GraphicsPath ShearDia4 = ShearDiagram(_beamModel, xRange, yRange, ref bodyRect, xaxis);
                     objGraphics.FillPath(redBrush, ShearDia4);
-                    objGraphics.DrawPath(grayPen, ShearDia4);
+                    objGraphics.DrawPath(thinPen, ShearDia4);
                 }
 
                 if (_beamModel.Geometry.NumberOfSupports > 5)
@@ -375,7 +375,7 @@ namespace BeamManager.Services
                     }
                     GraphicsPath ShearDia5 = ShearDiagram(_beamModel, xRange, yRange, ref bodyRect, xaxis);
                     objGraphics.FillPath(redBrush, ShearDia5);
-                    objGraphics.DrawPath(grayPen, ShearDia5);
+                    objGraphics.DrawPath(thinPen, ShearDia5);
                 }
 
                 if (_beamModel.Geometry.RightCantExists == "y")
@@ -394,7 +394,7 @@ namespace BeamManager.Services
                     }
                     GraphicsPath Sheardia7 = ShearDiagram(_beamModel, xRange, yRange, ref bodyRect, xaxis);
                     objGraphics.FillPath(redBrush, Sheardia7);
-                    objGraphics.DrawPath(grayPen, Sheardia7);
+                    objGraphics.DrawPath(thinPen, Sheardia7);
                 }
                 // Reset My Matrix
                 objGraphics.ResetTransform();
@@ -415,7 +415,7 @@ namespace BeamManager.Services
 
                 GraphicsPath ShearDia = ShearDiagram(_beamModel, xRange, yRange, ref bodyRect, xaxis);
                 objGraphics.FillPath(redBrush, ShearDia);
-                objGraphics.DrawPath(grayPen, ShearDia);
+                objGraphics.DrawPath(thinPen, ShearDia);
             }
 
             // The 60 px white bands hide anything the paths drew outside the body. The top band
@@ -466,7 +466,7 @@ namespace BeamManager.Services
             // the bitmap and its disposal.
             objGraphics.Dispose();
 
-            grayPen.Dispose();
+            thinPen.Dispose();
             blackPen.Dispose();
             thickPen.Dispose();
             thickBluePen.Dispose();

@@ -22,7 +22,7 @@ namespace BeamManager.Services
             SolidBrush myGreenBrush = new SolidBrush(Color.LightGreen);
             SolidBrush myWhiteBrush = new SolidBrush(Color.White);
             SolidBrush myRedBrush = new SolidBrush(Color.Red);
-            SolidBrush myYellowBrush = new SolidBrush(Color.SandyBrown);
+            SolidBrush mySandyBrush = new SolidBrush(Color.SandyBrown);
             SolidBrush myBlackBrush2 = new SolidBrush(Color.Black);
 
             
@@ -57,7 +57,7 @@ namespace BeamManager.Services
             // There is one type per point: 0 starts the figure and 1 draws a line. Its length must
             // equal the number of points (9).
             byte[] types = new byte[] { 0, 1,1,1,1,1,1,1,1};
-            drawing.FillPath(myYellowBrush, new GraphicsPath(points, types));
+            drawing.FillPath(mySandyBrush, new GraphicsPath(points, types));
             drawing.DrawPath(myPen, new GraphicsPath(points, types));
             Rebar.Rebar.DrawRoundedRectangle(drawing, myRec3, 2, myPen);
 

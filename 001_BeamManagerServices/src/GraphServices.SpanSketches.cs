@@ -142,7 +142,7 @@ namespace BeamManager.Services
             // The seventh point repeats the first to close the outline, since no point carries the
             // CloseSubpath flag. Convert.ToInt16 rounds to the nearest integer, so -4.004 becomes
             // -4.
-            GraphicsPath triangulino = new GraphicsPath(
+            GraphicsPath hexagon = new GraphicsPath(
                 new Point[] { new Point(Convert.ToInt16(-radPolSupForSketch), 0), new Point(Convert.ToInt16(-radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(-radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(-radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(radPolSupForSketch), 0), new Point(Convert.ToInt16(radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(-radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(-radPolSupForSketch), 0) },
                 new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line});
 
@@ -150,15 +150,15 @@ namespace BeamManager.Services
             // at the same x with their top at y 60, so each number sits inside its hexagon; keep
             // the two x offsets equal.
             g.TranslateTransform(57, 66);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(85, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(85, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(85, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(85, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
 
             g.ResetTransform();
 
@@ -271,18 +271,18 @@ namespace BeamManager.Services
 
             const double radPolSupForSketch = 8;
             double fiSup = 360 / 6 * (3.14 / 180);
-            GraphicsPath triangulino = new GraphicsPath(
+            GraphicsPath hexagon = new GraphicsPath(
                 new Point[] { new Point(Convert.ToInt16(-radPolSupForSketch), 0), new Point(Convert.ToInt16(-radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(-radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(-radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(radPolSupForSketch), 0), new Point(Convert.ToInt16(radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(-radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(-radPolSupForSketch), 0) },
                 new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line});
 
             g.TranslateTransform(57, 66);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(113, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(113, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(113, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
 
             g.ResetTransform();
 
@@ -390,16 +390,16 @@ namespace BeamManager.Services
 
             const double radPolSupForSketch = 8;
             double fiSup = 360 / 6 * (3.14 / 180);
-            GraphicsPath triangulino = new GraphicsPath(
+            GraphicsPath hexagon = new GraphicsPath(
                 new Point[] { new Point(Convert.ToInt16(-radPolSupForSketch), 0), new Point(Convert.ToInt16(-radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(-radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(-radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(radPolSupForSketch), 0), new Point(Convert.ToInt16(radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(-radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(-radPolSupForSketch), 0) },
                 new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line});
 
             g.TranslateTransform(67, 66);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(160, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(160, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.ResetTransform();
 
             g.Dispose();
@@ -496,14 +496,14 @@ namespace BeamManager.Services
 
             const double radPolSupForSketch = 8;
             double fiSup = 360 / 6 * (3.14 / 180);
-            GraphicsPath triangulino = new GraphicsPath(
+            GraphicsPath hexagon = new GraphicsPath(
                 new Point[] { new Point(Convert.ToInt16(-radPolSupForSketch), 0), new Point(Convert.ToInt16(-radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(-radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(-radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(radPolSupForSketch), 0), new Point(Convert.ToInt16(radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(-radPolSupForSketch * Math.Cos(fiSup)), Convert.ToInt16(radPolSupForSketch * Math.Sin(fiSup))), new Point(Convert.ToInt16(-radPolSupForSketch), 0) },
                 new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line});
 
             g.TranslateTransform(77, 66);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.TranslateTransform(300, 0);
-            g.DrawPath(penStd, triangulino);
+            g.DrawPath(penStd, hexagon);
             g.ResetTransform();
 
             g.Dispose();

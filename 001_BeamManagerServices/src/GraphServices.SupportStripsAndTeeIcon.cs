@@ -25,10 +25,10 @@ namespace BeamManager.Services
             // each support above three.
             double spanSpace = 1.37;
             // The width of 510 fits the widest bar, whose right edge is at 18 + 467 = 485.
-            Image beamCrossSectionImage = new Bitmap(510, 17, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics beamCrossSectionImageGraphic = Graphics.FromImage(beamCrossSectionImage);
+            Image beamStripImage = new Bitmap(510, 17, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics beamStripGraphic = Graphics.FromImage(beamStripImage);
 
-            beamCrossSectionImageGraphic.Clear(Color.White);
+            beamStripGraphic.Clear(Color.White);
 
 
 
@@ -58,37 +58,37 @@ namespace BeamManager.Services
             SolidBrush sandybrownColor = new SolidBrush(Color.SandyBrown);
 
 
-            Rectangle RectangleCrossSection;
+            Rectangle beamBar;
             // Counts under 4 share the 188 px bar, so two and three supports span the same length.
             if (_beamModel.Geometry.NumberOfSupports < 4)
             {
-                RectangleCrossSection = new Rectangle(18, top, 188, 3);
+                beamBar = new Rectangle(18, top, 188, 3);
             }
             else if (_beamModel.Geometry.NumberOfSupports == 4)
             {
                 // 188 + 93.16 = 281.16, rounded to 281.
-                RectangleCrossSection = new Rectangle(18, top, Convert.ToInt16(188 + 68 * spanSpace), 3);
+                beamBar = new Rectangle(18, top, Convert.ToInt16(188 + 68 * spanSpace), 3);
             }
             else if (_beamModel.Geometry.NumberOfSupports == 5)
             {
                 // 188 + 186.32 = 374.32, rounded to 374.
-                RectangleCrossSection = new Rectangle(18, top, Convert.ToInt16(188 + 136 * spanSpace), 3);
+                beamBar = new Rectangle(18, top, Convert.ToInt16(188 + 136 * spanSpace), 3);
             }
             else
             {
                 // 188 + 279.48 = 467.48, rounded to 467. This also applies to any count above 6.
-                RectangleCrossSection = new Rectangle(18, top, Convert.ToInt16(188 + 204 * spanSpace), 3);
+                beamBar = new Rectangle(18, top, Convert.ToInt16(188 + 204 * spanSpace), 3);
             }
             // This bar is drawn before the branches. When DeflectionCondensed is 0 and there is an
             // overhang, a wider bar is painted over it; in every other case it is the bar shown.
-            beamCrossSectionImageGraphic.FillRectangle(sandybrownColor, RectangleCrossSection);
-            beamCrossSectionImageGraphic.DrawRectangle(blackPen, RectangleCrossSection);
+            beamStripGraphic.FillRectangle(sandybrownColor, beamBar);
+            beamStripGraphic.DrawRectangle(blackPen, beamBar);
 
             // The support marker is a triangle with its apex at (0, top) and an 8 px wide base at
             // y = top - 5 = -2. The last point repeats the first to close the outline. The
             // triangle is defined around the origin and positioned only through the Graphics
             // transform.
-            GraphicsPath gpSpreadFooting = new GraphicsPath(
+            GraphicsPath supportTriangle = new GraphicsPath(
                 new Point[]
                  {
                     new Point(-4,top-5),
@@ -116,74 +116,74 @@ namespace BeamManager.Services
 
 
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1, beamBar.Top + 7);
                     // Rotating 180° after the move to (Left + 1, Top + 7) = (19, 10) flips the
                     // triangle. Its apex lands at (19, 7), just under the bar's bottom edge at y =
                     // 6, and its base is at y = 12. The rotation also reverses the x axis for
                     // everything after it. Each later TranslateTransform is prepended in the
                     // rotated frame, so a negative x offset moves the marker right on the bitmap.
                     // The offsets add up, and their order places the supports from left to right.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     // With two supports the second marker jumps two steps at once: -136 × 1.37 →
                     // -186, to x = 205. The bar's right end is at 18 + 188 = 206. The steps below
                     // still move the origin, but nothing more is drawn for this count.
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
                         // With three or more supports the step is a single 93 px, putting the
                         // second marker at x = 112.
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     // x = 205, the third support, drawn for three or more supports.
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     // x = 298, the fourth support. The four-support bar ends at 18 + 281 = 299.
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
                     // x = 391, the fifth support. The five-support bar ends at 392.
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
                     // x = 484, the sixth support. The widest bar ends at 485.
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -199,80 +199,80 @@ namespace BeamManager.Services
                     // of the first support; 206 = 188 + 18.
                     if (_beamModel.Geometry.NumberOfSupports < 4)
                     {
-                        RectangleCrossSection = new Rectangle(0, top, 206, 3);
+                        beamBar = new Rectangle(0, top, 206, 3);
                     }
                     else if (_beamModel.Geometry.NumberOfSupports == 4)
                     {
-                        RectangleCrossSection = new Rectangle(0, top, Convert.ToInt16(188 + 68 * spanSpace) + 18, 3);
+                        beamBar = new Rectangle(0, top, Convert.ToInt16(188 + 68 * spanSpace) + 18, 3);
                     }
                     else if (_beamModel.Geometry.NumberOfSupports == 5)
                     {
-                        RectangleCrossSection = new Rectangle(0, top, Convert.ToInt16(188 + 136 * spanSpace) + 18, 3);
+                        beamBar = new Rectangle(0, top, Convert.ToInt16(188 + 136 * spanSpace) + 18, 3);
                     }
                     else
                     {
-                        RectangleCrossSection = new Rectangle(0, top, Convert.ToInt16(188 + 204 * spanSpace) + 18, 3);
+                        beamBar = new Rectangle(0, top, Convert.ToInt16(188 + 204 * spanSpace) + 18, 3);
                     }
                     // Painting over the earlier bar also hides that bar's left end line at x = 18,
                     // which would otherwise show as a tick inside the overhang.
-                    beamCrossSectionImageGraphic.FillRectangle(sandybrownColor, RectangleCrossSection);
-                    beamCrossSectionImageGraphic.DrawRectangle(blackPen, RectangleCrossSection);
+                    beamStripGraphic.FillRectangle(sandybrownColor, beamBar);
+                    beamStripGraphic.DrawRectangle(blackPen, beamBar);
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1 + 18, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1 + 18, beamBar.Top + 7);
                     // The extra + 18 cancels the bar's shift to x = 0, so the markers land at the
                     // same x values (19, 112, 205, ...) as with no overhang.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -287,78 +287,78 @@ namespace BeamManager.Services
                     // last support while the markers keep the plain positions.
                     if (_beamModel.Geometry.NumberOfSupports < 4)
                     {
-                        RectangleCrossSection = new Rectangle(18, top, 206, 3);
+                        beamBar = new Rectangle(18, top, 206, 3);
                     }
                     else if (_beamModel.Geometry.NumberOfSupports == 4)
                     {
-                        RectangleCrossSection = new Rectangle(18, top, Convert.ToInt16(188 + 68 * spanSpace) + 18, 3);
+                        beamBar = new Rectangle(18, top, Convert.ToInt16(188 + 68 * spanSpace) + 18, 3);
                     }
                     else if (_beamModel.Geometry.NumberOfSupports == 5)
                     {
-                        RectangleCrossSection = new Rectangle(18, top, Convert.ToInt16(188 + 136 * spanSpace) + 18, 3);
+                        beamBar = new Rectangle(18, top, Convert.ToInt16(188 + 136 * spanSpace) + 18, 3);
                     }
                     else
                     {
-                        RectangleCrossSection = new Rectangle(18, top, Convert.ToInt16(188 + 204 * spanSpace) + 18, 3);
+                        beamBar = new Rectangle(18, top, Convert.ToInt16(188 + 204 * spanSpace) + 18, 3);
                     }
                     // Painting over the earlier bar hides its old right end line, which now falls
                     // inside the overhang.
-                    beamCrossSectionImageGraphic.FillRectangle(sandybrownColor, RectangleCrossSection);
-                    beamCrossSectionImageGraphic.DrawRectangle(blackPen, RectangleCrossSection);
+                    beamStripGraphic.FillRectangle(sandybrownColor, beamBar);
+                    beamStripGraphic.DrawRectangle(blackPen, beamBar);
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1, RectangleCrossSection.Top + 7);
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1, beamBar.Top + 7);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -374,78 +374,78 @@ namespace BeamManager.Services
                     // side; 224 = 188 + 36.
                     if (_beamModel.Geometry.NumberOfSupports < 4)
                     {
-                        RectangleCrossSection = new Rectangle(0, top, 224, 3);
+                        beamBar = new Rectangle(0, top, 224, 3);
                     }
                     else if (_beamModel.Geometry.NumberOfSupports == 4)
                     {
-                        RectangleCrossSection = new Rectangle(0, top, Convert.ToInt16(188 + 68 * spanSpace) + 36, 3);
+                        beamBar = new Rectangle(0, top, Convert.ToInt16(188 + 68 * spanSpace) + 36, 3);
                     }
                     else if (_beamModel.Geometry.NumberOfSupports == 5)
                     {
-                        RectangleCrossSection = new Rectangle(0, top, Convert.ToInt16(188 + 136 * spanSpace) + 36, 3);
+                        beamBar = new Rectangle(0, top, Convert.ToInt16(188 + 136 * spanSpace) + 36, 3);
                     }
                     else
                     {
-                        RectangleCrossSection = new Rectangle(0, top, Convert.ToInt16(188 + 204 * spanSpace) + 36, 3);
+                        beamBar = new Rectangle(0, top, Convert.ToInt16(188 + 204 * spanSpace) + 36, 3);
                     }
-                    beamCrossSectionImageGraphic.FillRectangle(sandybrownColor, RectangleCrossSection);
-                    beamCrossSectionImageGraphic.DrawRectangle(blackPen, RectangleCrossSection);
+                    beamStripGraphic.FillRectangle(sandybrownColor, beamBar);
+                    beamStripGraphic.DrawRectangle(blackPen, beamBar);
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1+18, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1+18, beamBar.Top + 7);
                     // Left + 1 + 18 again puts the first support at x = 19, with the 18 px of left
                     // overhang before it.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -467,59 +467,59 @@ namespace BeamManager.Services
 
 
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1, RectangleCrossSection.Top + 7);
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1, beamBar.Top + 7);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -531,63 +531,63 @@ namespace BeamManager.Services
                 else if (_beamModel.Geometry.LeftCantExists == "y" && _beamModel.Geometry.RightCantExists == "n")
                 {
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1 + 22, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1 + 22, beamBar.Top + 7);
                     // No wider bar is drawn here. The first support moves 22 px right, to x = 41.
                     // The first two steps shrink to 60 × 1.37 → 82 px, or 120 × 1.37 → 164 px for
                     // two supports. That lands the next supports at 123 and 205, the same places
                     // as in the plain layout, and the steps after that return to 93 px.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-120 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-120 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -599,64 +599,64 @@ namespace BeamManager.Services
                 else if (_beamModel.Geometry.LeftCantExists == "n" && _beamModel.Geometry.RightCantExists == "y")
                 {
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1, beamBar.Top + 7);
                     // The first support stays at x = 19 and every step is shortened: 60 × 1.37 →
                     // 82, then 64 × 1.37 → 88. The last support therefore falls short of the bar's
                     // end, leaving the overhang on the right. For example, four supports land at
                     // 19, 101, 183 and 271 on a bar ending at 299.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-120 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-120 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     // -87.68 rounds to -88 in Convert.ToInt16.
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -668,63 +668,63 @@ namespace BeamManager.Services
                 else if (_beamModel.Geometry.LeftCantExists == "y" && _beamModel.Geometry.RightCantExists == "y")
                 {
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1 + 22, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1 + 22, beamBar.Top + 7);
                     // The first support sits at x = 41, as with a left overhang. The first steps
                     // are 52 × 1.37 → 71, or 104 × 1.37 → 142 for two supports, giving supports at
                     // 41, 112 and 183. That leaves 206 − 183 = 23 px of right overhang for two or
                     // three supports; later steps are 93 px.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-104 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-104 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-52 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-52 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-52 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-52 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -734,7 +734,7 @@ namespace BeamManager.Services
                 }
             }
                 // Disposing the Graphics leaves the bitmap's pixels in place.
-                beamCrossSectionImageGraphic.Dispose();
+                beamStripGraphic.Dispose();
             blackPen.Dispose();
             blackPenBig.Dispose();
             blackPenBigger.Dispose();
@@ -749,7 +749,7 @@ namespace BeamManager.Services
             blackColor.Dispose();
 
 
-            return beamCrossSectionImage;
+            return beamStripImage;
         }
 
         /// <summary>
@@ -766,10 +766,10 @@ namespace BeamManager.Services
             // 1.5 = 90, 64 × 1.5 = 96 and 52 × 1.5 = 78.
             double spanSpace = 1.50;
             // The width of 570 fits the widest bar, whose right edge is at 18 + 510 = 528.
-            Image beamCrossSectionImage = new Bitmap(570, 17, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics beamCrossSectionImageGraphic = Graphics.FromImage(beamCrossSectionImage);
+            Image beamStripImage = new Bitmap(570, 17, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics beamStripGraphic = Graphics.FromImage(beamStripImage);
 
-            beamCrossSectionImageGraphic.Clear(Color.White);
+            beamStripGraphic.Clear(Color.White);
 
 
 
@@ -796,29 +796,29 @@ namespace BeamManager.Services
             SolidBrush sandybrownColor = new SolidBrush(Color.SandyBrown);
 
 
-            Rectangle RectangleCrossSection;
+            Rectangle beamBar;
             // The bar widths are 204, 306, 408 and 510 px for under four, four, five, and six or
             // more supports.
             if (_beamModel.Geometry.NumberOfSupports < 4)
             {
-                RectangleCrossSection = new Rectangle(18, top, 204, 3);
+                beamBar = new Rectangle(18, top, 204, 3);
             }
             else if (_beamModel.Geometry.NumberOfSupports == 4)
             {
-                RectangleCrossSection = new Rectangle(18, top, Convert.ToInt16(204 + 68 * spanSpace), 3);
+                beamBar = new Rectangle(18, top, Convert.ToInt16(204 + 68 * spanSpace), 3);
             }
             else if (_beamModel.Geometry.NumberOfSupports == 5)
             {
-                RectangleCrossSection = new Rectangle(18, top, Convert.ToInt16(204 + 136 * spanSpace), 3);
+                beamBar = new Rectangle(18, top, Convert.ToInt16(204 + 136 * spanSpace), 3);
             }
             else
             {
-                RectangleCrossSection = new Rectangle(18, top, Convert.ToInt16(204 + 204 * spanSpace), 3);
+                beamBar = new Rectangle(18, top, Convert.ToInt16(204 + 204 * spanSpace), 3);
             }
-            beamCrossSectionImageGraphic.FillRectangle(sandybrownColor, RectangleCrossSection);
-            beamCrossSectionImageGraphic.DrawRectangle(blackPen, RectangleCrossSection);
+            beamStripGraphic.FillRectangle(sandybrownColor, beamBar);
+            beamStripGraphic.DrawRectangle(blackPen, beamBar);
 
-            GraphicsPath gpSpreadFooting = new GraphicsPath(
+            GraphicsPath supportTriangle = new GraphicsPath(
                 new Point[]
                  {
                     new Point(-4,top-5),
@@ -840,61 +840,61 @@ namespace BeamManager.Services
         
 
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1, beamBar.Top + 7);
                     // After the 180° turn, negative x offsets move right. The markers land at 19,
                     // 121 (or 223 for two supports), 223, 325, 427 and 529.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -914,59 +914,59 @@ namespace BeamManager.Services
 
 
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1, RectangleCrossSection.Top + 7);
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1, beamBar.Top + 7);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-136 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -978,61 +978,61 @@ namespace BeamManager.Services
                 else if (_beamModel.Geometry.LeftCantExists == "y" && _beamModel.Geometry.RightCantExists == "n")
                 {
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1 + 22, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1 + 22, beamBar.Top + 7);
                     // The first support is at x = 41. The first two steps are 90 px (180 for two
                     // supports), reaching 221, and then the steps are 102 px.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-120 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-120 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -1044,62 +1044,62 @@ namespace BeamManager.Services
                 else if (_beamModel.Geometry.LeftCantExists == "n" && _beamModel.Geometry.RightCantExists == "y")
                 {
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1, beamBar.Top + 7);
                     // The first support is at x = 19, followed by steps of 90 and then 96 px: 19,
                     // 109, 199, 295, 391, 487. Each falls short of the plain position, which
                     // leaves the right end of the bar free.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-120 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-120 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-60 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-64 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -1111,61 +1111,61 @@ namespace BeamManager.Services
                 else if (_beamModel.Geometry.LeftCantExists == "y" && _beamModel.Geometry.RightCantExists == "y")
                 {
                     //kolone
-                    beamCrossSectionImageGraphic.TranslateTransform(RectangleCrossSection.Left + 1 + 22, RectangleCrossSection.Top + 7);
+                    beamStripGraphic.TranslateTransform(beamBar.Left + 1 + 22, beamBar.Top + 7);
                     // The first support is at x = 41 and the first steps are 78 px (156 for two
                     // supports): 41, 119, 197. After that the steps are 102 px.
-                    beamCrossSectionImageGraphic.RotateTransform(180);
-                    beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                    beamStripGraphic.RotateTransform(180);
+                    beamStripGraphic.DrawPath(blackPen, supportTriangle);
                     if (_beamModel.Geometry.NumberOfSupports == 2)
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-104 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-104 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
                     else
                     {
-                        beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-52 * spanSpace), 0);
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.TranslateTransform(Convert.ToInt16(-52 * spanSpace), 0);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-52 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-52 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 2)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 3)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 4)
                     {
 
 
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
 
                     }
-                    beamCrossSectionImageGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
+                    beamStripGraphic.TranslateTransform(Convert.ToInt16(-68 * spanSpace), 0);
                     if (_beamModel.Geometry.NumberOfSupports > 5)
                     {
 
 
-                        beamCrossSectionImageGraphic.DrawPath(blackPen, gpSpreadFooting);
+                        beamStripGraphic.DrawPath(blackPen, supportTriangle);
 
 
 
@@ -1174,8 +1174,8 @@ namespace BeamManager.Services
                     }
                 }
             }
-            beamCrossSectionImageGraphic.ResetTransform();
-            beamCrossSectionImageGraphic.Dispose();
+            beamStripGraphic.ResetTransform();
+            beamStripGraphic.Dispose();
             blackPen.Dispose();
             blackPenBig.Dispose();
             blackPenBigger.Dispose();
@@ -1190,7 +1190,7 @@ namespace BeamManager.Services
             blackColor.Dispose();
 
 
-            return beamCrossSectionImage;
+            return beamStripImage;
         }
 
 
@@ -1256,7 +1256,7 @@ namespace BeamManager.Services
             // The T outline is traced clockwise from the flange's top-left corner and ends back at
             // the start to close it. The web's upper part lies inside the flange, so only the
             // outer contour is traced.
-            GraphicsPath gpSpreadFooting = new GraphicsPath(
+            GraphicsPath teeSectionPath = new GraphicsPath(
                 new Point[]
                  {
                     new Point(topRect.Left,topRect.Top),
@@ -1285,8 +1285,8 @@ namespace BeamManager.Services
 
             // The fill goes before the outline so it does not cover the black edge. The stirrup
             // and bars are drawn after both, so they sit on top.
-            crossSectionGraphic.FillPath(sandybrownColor, gpSpreadFooting);
-            crossSectionGraphic.DrawPath(blackPen, gpSpreadFooting);
+            crossSectionGraphic.FillPath(sandybrownColor, teeSectionPath);
+            crossSectionGraphic.DrawPath(blackPen, teeSectionPath);
 
             Rebar.Rebar.DrawRoundedRectangle(crossSectionGraphic, smallRect, 2, blackPen);
 

@@ -34,7 +34,7 @@ namespace BeamManager.Services
             System.Drawing.Pen outline1 = new System.Drawing.Pen(System.Drawing.Color.Black, 3);
             System.Drawing.Pen outline2 = new System.Drawing.Pen(System.Drawing.Color.Blue, 3);
 
-            System.Drawing.Font Tahoma8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
+            System.Drawing.Font sansSerif8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
             System.Drawing.StringFormat drawFormat = new System.Drawing.StringFormat();
             System.Drawing.SolidBrush _lightblue = new System.Drawing.SolidBrush(Color.LightBlue);
             System.Drawing.SolidBrush _lightgreen = new System.Drawing.SolidBrush(Color.LightGreen);
@@ -95,17 +95,17 @@ namespace BeamManager.Services
 
             // rrect.Top - 30 is 0 here, so the labels touch the top edge. A larger bh moves
             // rrect.Top up and pushes these labels out of the bitmap.
-            gfx.DrawString("bfl", Tahoma8, System.Drawing.Brushes.Black, tfrect.Left + 8, rrect.Top - 30);
-            gfx.DrawString("b", Tahoma8, System.Drawing.Brushes.Black, rrect.Left + 15, rrect.Top - 30);
-            gfx.DrawString("bfr", Tahoma8, System.Drawing.Brushes.Black, rrect.Right + 8, rrect.Top - 30);
+            gfx.DrawString("bfl", sansSerif8, System.Drawing.Brushes.Black, tfrect.Left + 8, rrect.Top - 30);
+            gfx.DrawString("b", sansSerif8, System.Drawing.Brushes.Black, rrect.Left + 15, rrect.Top - 30);
+            gfx.DrawString("bfr", sansSerif8, System.Drawing.Brushes.Black, rrect.Right + 8, rrect.Top - 30);
 
             // After RotateTransform(-90), world (x, y) lands at device (y, -x) and text reads
             // upward. To place text at device (dx, dy), pass (-dy, dx). "h" at (-75, 2) lands at
             // (2, 75), left of the depth line. "tf" at (-105, 148) lands at (148, 105), right of
             // the thickness line.
             gfx.RotateTransform(-90);
-            gfx.DrawString("h", Tahoma8, System.Drawing.Brushes.Black, -75, 2);
-            gfx.DrawString("tf", Tahoma8, System.Drawing.Brushes.Black, -tfrect.Bottom + 5, tfrect.Right + 18);
+            gfx.DrawString("h", sansSerif8, System.Drawing.Brushes.Black, -75, 2);
+            gfx.DrawString("tf", sansSerif8, System.Drawing.Brushes.Black, -tfrect.Bottom + 5, tfrect.Right + 18);
             gfx.ResetTransform();
 
             gfx.Dispose();
@@ -113,7 +113,7 @@ namespace BeamManager.Services
             rcline.Dispose();
             outline1.Dispose();
             outline2.Dispose();
-            Tahoma8.Dispose();
+            sansSerif8.Dispose();
             _lightblue.Dispose();
             _lightgreen.Dispose();
             _khaki.Dispose();
@@ -143,7 +143,7 @@ namespace BeamManager.Services
             System.Drawing.Pen outline1 = new System.Drawing.Pen(System.Drawing.Color.Black, 3);
             System.Drawing.Pen outline2 = new System.Drawing.Pen(System.Drawing.Color.Blue, 3);
 
-            System.Drawing.Font Tahoma8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
+            System.Drawing.Font sansSerif8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
             System.Drawing.StringFormat drawFormat = new System.Drawing.StringFormat();
             System.Drawing.SolidBrush _lightblue = new System.Drawing.SolidBrush(Color.LightBlue);
             System.Drawing.SolidBrush _lightgreen = new System.Drawing.SolidBrush(Color.LightGreen);
@@ -170,7 +170,7 @@ namespace BeamManager.Services
             rcline.Dispose();
             outline1.Dispose();
             outline2.Dispose();
-            Tahoma8.Dispose();
+            sansSerif8.Dispose();
             _lightblue.Dispose();
             _lightgreen.Dispose();
             _khaki.Dispose();
@@ -199,7 +199,7 @@ namespace BeamManager.Services
             System.Drawing.Pen outline1 = new System.Drawing.Pen(System.Drawing.Color.Black, 3);
             System.Drawing.Pen outline2 = new System.Drawing.Pen(System.Drawing.Color.Blue, 3);
 
-            System.Drawing.Font Tahoma8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
+            System.Drawing.Font sansSerif8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
             System.Drawing.StringFormat drawFormat = new System.Drawing.StringFormat();
             System.Drawing.SolidBrush _lightblue = new System.Drawing.SolidBrush(Color.LightBlue);
             System.Drawing.SolidBrush _lightgreen = new System.Drawing.SolidBrush(Color.LightGreen);
@@ -254,14 +254,14 @@ namespace BeamManager.Services
             gfx.DrawLine(outline0, tfrect.Right + 15 - 3, tfrect.Bottom + 3, tfrect.Right + 15 + 3, tfrect.Bottom - 3);
 
 
-            gfx.DrawString("b", Tahoma8, System.Drawing.Brushes.Black, rrect.Left + 15, rrect.Top - 30);
-            gfx.DrawString("bf", Tahoma8, System.Drawing.Brushes.Black, rrect.Right + 8, rrect.Top - 30);
+            gfx.DrawString("b", sansSerif8, System.Drawing.Brushes.Black, rrect.Left + 15, rrect.Top - 30);
+            gfx.DrawString("bf", sansSerif8, System.Drawing.Brushes.Black, rrect.Right + 8, rrect.Top - 30);
 
             gfx.RotateTransform(-90);
             // "h" at world (-75, rrect.Left - 33) lands at device (17, 75). It follows the web's
             // left edge, whereas Graph4 uses a fixed x.
-            gfx.DrawString("h", Tahoma8, System.Drawing.Brushes.Black, -75, rrect.Left - 33);
-            gfx.DrawString("tf", Tahoma8, System.Drawing.Brushes.Black, -tfrect.Bottom + 5, tfrect.Right + 18);
+            gfx.DrawString("h", sansSerif8, System.Drawing.Brushes.Black, -75, rrect.Left - 33);
+            gfx.DrawString("tf", sansSerif8, System.Drawing.Brushes.Black, -tfrect.Bottom + 5, tfrect.Right + 18);
             gfx.ResetTransform();
 
 
@@ -270,7 +270,7 @@ namespace BeamManager.Services
             rcline.Dispose();
             outline1.Dispose();
             outline2.Dispose();
-            Tahoma8.Dispose();
+            sansSerif8.Dispose();
             _lightblue.Dispose();
             _lightgreen.Dispose();
             _khaki.Dispose();
@@ -298,7 +298,7 @@ namespace BeamManager.Services
             System.Drawing.Pen outline1 = new System.Drawing.Pen(System.Drawing.Color.Black, 3);
             System.Drawing.Pen outline2 = new System.Drawing.Pen(System.Drawing.Color.Blue, 3);
 
-            System.Drawing.Font Tahoma8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
+            System.Drawing.Font sansSerif8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
             System.Drawing.StringFormat drawFormat = new System.Drawing.StringFormat();
             System.Drawing.SolidBrush _lightblue = new System.Drawing.SolidBrush(Color.LightBlue);
             System.Drawing.SolidBrush _lightgreen = new System.Drawing.SolidBrush(Color.LightGreen);
@@ -325,7 +325,7 @@ namespace BeamManager.Services
             rcline.Dispose();
             outline1.Dispose();
             outline2.Dispose();
-            Tahoma8.Dispose();
+            sansSerif8.Dispose();
             _lightblue.Dispose();
             _lightgreen.Dispose();
             _khaki.Dispose();
@@ -354,7 +354,7 @@ namespace BeamManager.Services
             System.Drawing.Pen outline2 = new System.Drawing.Pen(System.Drawing.Color.Black, 3);
             System.Drawing.Pen outline3 = new System.Drawing.Pen(System.Drawing.Color.Blue, 3);
 
-            System.Drawing.Font Tahoma8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
+            System.Drawing.Font sansSerif8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
             System.Drawing.StringFormat drawFormat = new System.Drawing.StringFormat();
             System.Drawing.SolidBrush _lightblue = new System.Drawing.SolidBrush(Color.LightBlue);
             System.Drawing.SolidBrush _lightgreen = new System.Drawing.SolidBrush(Color.LightGreen);
@@ -426,13 +426,13 @@ namespace BeamManager.Services
 
             // With Alignment Center the x is the text's centre. Cantilever labels sit at 25 and
             // 405, and span labels at 78 + 68k, near each span's midpoint.
-            gfx.DrawString("L Cant", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 20, 2, drawFormat);
-            gfx.DrawString("Span  1", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 40 + 33, 2, drawFormat);
-            gfx.DrawString("Span  2", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 40 + 33 + 68, 2, drawFormat);
-            gfx.DrawString("Span  3", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 40 + 33 + 68 + 68, 2, drawFormat);
-            gfx.DrawString("Span  4", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 40 + 33 + 68 + 68 + 68, 2, drawFormat);
-            gfx.DrawString("Span  5", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 40 + 33 + 68 + 68 + 68 + 68, 2, drawFormat);
-            gfx.DrawString("R Cant", Tahoma8, System.Drawing.Brushes.Black, girder.Right - 20, 2, drawFormat);
+            gfx.DrawString("L Cant", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 20, 2, drawFormat);
+            gfx.DrawString("Span  1", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 40 + 33, 2, drawFormat);
+            gfx.DrawString("Span  2", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 40 + 33 + 68, 2, drawFormat);
+            gfx.DrawString("Span  3", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 40 + 33 + 68 + 68, 2, drawFormat);
+            gfx.DrawString("Span  4", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 40 + 33 + 68 + 68 + 68, 2, drawFormat);
+            gfx.DrawString("Span  5", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 40 + 33 + 68 + 68 + 68 + 68, 2, drawFormat);
+            gfx.DrawString("R Cant", sansSerif8, System.Drawing.Brushes.Black, girder.Right - 20, 2, drawFormat);
 
 
             // Five circles, one per span, at the 68-px pitch, centred at x = 94, 162, 230, 298,
@@ -455,12 +455,12 @@ namespace BeamManager.Services
             // Reset so the support numbers are not shifted by the accumulated circle translations.
             gfx.ResetTransform();
             // Support numbers 1..6 are centred at x = 57 + 68k, with their top at y=60.
-            gfx.DrawString("1", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 52, girder.Bottom + 10, drawFormat);
-            gfx.DrawString("2", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 52 + 68, girder.Bottom + 10, drawFormat);
-            gfx.DrawString("3", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 52 + 68 + 68, girder.Bottom + 10, drawFormat);
-            gfx.DrawString("4", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 52 + 68 + 68 + 68, girder.Bottom + 10, drawFormat);
-            gfx.DrawString("5", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 52 + 68 + 68 + 68 + 68, girder.Bottom + 10, drawFormat);
-            gfx.DrawString("6", Tahoma8, System.Drawing.Brushes.Black, girder.Left + 52 + 68 + 68 + 68 + 68 + 68, girder.Bottom + 10, drawFormat);
+            gfx.DrawString("1", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 52, girder.Bottom + 10, drawFormat);
+            gfx.DrawString("2", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 52 + 68, girder.Bottom + 10, drawFormat);
+            gfx.DrawString("3", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 52 + 68 + 68, girder.Bottom + 10, drawFormat);
+            gfx.DrawString("4", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 52 + 68 + 68 + 68, girder.Bottom + 10, drawFormat);
+            gfx.DrawString("5", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 52 + 68 + 68 + 68 + 68, girder.Bottom + 10, drawFormat);
+            gfx.DrawString("6", sansSerif8, System.Drawing.Brushes.Black, girder.Left + 52 + 68 + 68 + 68 + 68 + 68, girder.Bottom + 10, drawFormat);
 
             // Half-width in pixels of the hexagon drawn round each support number.
             double s = 8;
@@ -502,7 +502,7 @@ namespace BeamManager.Services
             outline1.Dispose();
             outline2.Dispose();
             outline3.Dispose();
-            Tahoma8.Dispose();
+            sansSerif8.Dispose();
             _lightblue.Dispose();
             _lightgreen.Dispose();
             _white.Dispose();
