@@ -42,12 +42,12 @@ namespace BeamManager.Services
                 // Each target size equals the source image's own pixel size, so with the factor of
                 // 1 there is no scaling. Math.Max keeps every dimension at least 1, so a 0-pixel
                 // image still gives a valid rectangle. For example, a 620×130 image gives 620×130.
-                var loadsWidth = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Width) * 1, 1);
-                var loadsHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Height) * 1, 1);
-                var shearHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage12.Height) * 1, 1);
-                var momentHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage13.Height) * 1, 1);
-                var elevationWidth = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Width) * 1, 1);
-                var elevationHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Height) * 1, 1);
+                var loadsWidth = Math.Max((_beamModel.GraphImages.GraphImage14.Width) * 1, 1);
+                var loadsHeight = Math.Max((_beamModel.GraphImages.GraphImage14.Height) * 1, 1);
+                var shearHeight = Math.Max((_beamModel.GraphImages.GraphImage12.Height) * 1, 1);
+                var momentHeight = Math.Max((_beamModel.GraphImages.GraphImage13.Height) * 1, 1);
+                var elevationWidth = Math.Max((_beamModel.GraphImages.GraphImage15.Width) * 1, 1);
+                var elevationHeight = Math.Max((_beamModel.GraphImages.GraphImage15.Height) * 1, 1);
 
                 // All four diagrams share the same column and width. Their fixed Y offsets (210,
                 // 350, 560, 760) assume the images are short enough not to overlap. For example, a
@@ -124,12 +124,12 @@ namespace BeamManager.Services
                 e.Graphics.ResetTransform();
                 e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
-                var loadsWidth = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Width) * 1, 1);
-                var loadsHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage14.Height) * 1, 1);
-                var shearHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage12.Height) * 1, 1);
-                var momentHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage13.Height) * 1, 1);
-                var elevationWidth = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Width) * 1, 1);
-                var elevationHeight = (int)Math.Max((_beamModel.GraphImages.GraphImage15.Height) * 1, 1);
+                var loadsWidth = Math.Max((_beamModel.GraphImages.GraphImage14.Width) * 1, 1);
+                var loadsHeight = Math.Max((_beamModel.GraphImages.GraphImage14.Height) * 1, 1);
+                var shearHeight = Math.Max((_beamModel.GraphImages.GraphImage12.Height) * 1, 1);
+                var momentHeight = Math.Max((_beamModel.GraphImages.GraphImage13.Height) * 1, 1);
+                var elevationWidth = Math.Max((_beamModel.GraphImages.GraphImage15.Width) * 1, 1);
+                var elevationHeight = Math.Max((_beamModel.GraphImages.GraphImage15.Height) * 1, 1);
 
                 e.Graphics.DrawImage(_beamModel.GraphImages.GraphImage14,
                     new Rectangle(90, 210, loadsWidth, loadsHeight),

@@ -1969,14 +1969,14 @@ namespace BeamManager.Services {
                 // a valid destination rectangle. GraphImage12 and 13 are drawn at GraphImage14's
                 // width so the three stack at one width. Only their heights come from their own
                 // images.
-                var imageWidth = (int)(Math.Max(_beamModel.GraphImages.GraphImage14.Width * 1, 1));
-                var imageHeight = (int)(Math.Max(_beamModel.GraphImages.GraphImage14.Height * 1, 1));
+                var imageWidth = Math.Max(_beamModel.GraphImages.GraphImage14.Width * 1, 1);
+                var imageHeight = Math.Max(_beamModel.GraphImages.GraphImage14.Height * 1, 1);
 
-                var imageHeight1 = (int)(Math.Max(_beamModel.GraphImages.GraphImage12.Height * 1, 1));
-                var imageHeight2 = (int)(Math.Max(_beamModel.GraphImages.GraphImage13.Height * 1, 1));
+                var imageHeight1 = Math.Max(_beamModel.GraphImages.GraphImage12.Height * 1, 1);
+                var imageHeight2 = Math.Max(_beamModel.GraphImages.GraphImage13.Height * 1, 1);
                 // GraphImage15 keeps its own width and is placed at x = 105, not 90.
-                var imageWidth3 = (int)(Math.Max(_beamModel.GraphImages.GraphImage15.Width * 1, 1));
-                var imageHeight3 = (int)(Math.Max(_beamModel.GraphImages.GraphImage15.Height * 1, 1));
+                var imageWidth3 = Math.Max(_beamModel.GraphImages.GraphImage15.Width * 1, 1);
+                var imageHeight3 = Math.Max(_beamModel.GraphImages.GraphImage15.Height * 1, 1);
 
                 // The destination is the source size in pixels at the given offset. The
                 // destination rectangle is in the graphics page unit, so the printed size follows
