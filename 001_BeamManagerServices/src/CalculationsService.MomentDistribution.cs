@@ -294,8 +294,7 @@ namespace BeamManager.Services
                     // 0 gives -1 / 1000 = -0.001 and is read at 0. A position past the span is
                     // read at its end.
                     _beamModel.OutputVariables.XPoint[point, span] = Math.Max(0, Math.Min(_beamModel.Geometry.SpanLength[span], (points[point] as Location).Loc / 1000));
-                    double xNumbers = _beamModel.OutputVariables.XPoint[point, span];
-                    ShearMoment_atX(_beamModel, point, span, xNumbers);
+                    ShearMoment_atX(_beamModel, point, span, _beamModel.OutputVariables.XPoint[point, span]);
                 }
             }
             // A flag is 1 when point load i sits exactly at the start (spanDead) or exactly at the

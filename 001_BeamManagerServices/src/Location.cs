@@ -22,8 +22,7 @@ namespace BeamManager.Services
         /// </summary>
         public int CompareTo(object obj)
         {
-            Location otherLine = obj as Location;
-            return this.Loc.CompareTo(otherLine.Loc);
+            return this.Loc.CompareTo((obj as Location).Loc);
         }
     }
 }
