@@ -75,8 +75,9 @@ namespace BeamManager.Services
             // Layout rule: 2 * cant + 4 * span = 80 + 340 = 420, the girder width. Supports fall
             // at x 45, 130, 215, 300 and 385, and the right cantilever is 425 - 385 = 40. The
             // right-end tick uses girAB.Right, so any shortfall in this sum lands in the right
-            // cantilever. The tripod, circle and hexagon offsets repeat 85 and the first support
-            // position as literals, so change them together with these constants.
+            // cantilever. The tripod steps repeat 85 as literals, and the tripod, circle and
+            // hexagon offsets repeat the first support position, so change them together with
+            // these constants.
             const int cant = 40;
             const int span = 85;
 
@@ -117,11 +118,11 @@ namespace BeamManager.Services
             // Every sketch keeps that 16 px offset, so move labels and circles together.
             g.TranslateTransform(95, 1);
             g.DrawEllipse(penStd, nodRect);
-            g.TranslateTransform(85, 0);
+            g.TranslateTransform(span, 0);
             g.DrawEllipse(penStd, nodRect);
-            g.TranslateTransform(85, 0);
+            g.TranslateTransform(span, 0);
             g.DrawEllipse(penStd, nodRect);
-            g.TranslateTransform(85, 0);
+            g.TranslateTransform(span, 0);
             g.DrawEllipse(penStd, nodRect);
             g.ResetTransform();
 
@@ -151,13 +152,13 @@ namespace BeamManager.Services
             // the two x offsets equal.
             g.TranslateTransform(57, 66);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(85, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(85, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(85, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(85, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
 
             g.ResetTransform();
@@ -258,9 +259,9 @@ namespace BeamManager.Services
             // Circle centre 113, 16 px right of the "Span 1" label at 97.
             g.TranslateTransform(106, 1);
             g.DrawEllipse(penStd, nodRect);
-            g.TranslateTransform(113, 0);
+            g.TranslateTransform(span, 0);
             g.DrawEllipse(penStd, nodRect);
-            g.TranslateTransform(113, 0);
+            g.TranslateTransform(span, 0);
             g.DrawEllipse(penStd, nodRect);
             g.ResetTransform();
 
@@ -277,11 +278,11 @@ namespace BeamManager.Services
 
             g.TranslateTransform(57, 66);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(113, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(113, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(113, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
 
             g.ResetTransform();
@@ -379,7 +380,7 @@ namespace BeamManager.Services
             g.TranslateTransform(140, 1);
             g.DrawEllipse(penStd, nodRect);
 
-            g.TranslateTransform(160, 0);
+            g.TranslateTransform(span, 0);
             g.DrawEllipse(penStd, nodRect);
             g.ResetTransform();
 
@@ -396,9 +397,9 @@ namespace BeamManager.Services
 
             g.TranslateTransform(67, 66);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(160, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(160, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
             g.ResetTransform();
 
@@ -502,7 +503,7 @@ namespace BeamManager.Services
 
             g.TranslateTransform(77, 66);
             g.DrawPath(penStd, hexagon);
-            g.TranslateTransform(300, 0);
+            g.TranslateTransform(span, 0);
             g.DrawPath(penStd, hexagon);
             g.ResetTransform();
 
