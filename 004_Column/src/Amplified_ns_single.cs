@@ -5,10 +5,10 @@ using System.Windows.Forms;
 namespace Column
 {
     /// <summary>
-    /// Non-sway moment magnifier for one pre-combined factored load set (Column.10.cs shows it,
-    /// Column_QuickCalc.cs runs its Calcs headless). Results sit at row 1, step 0 of the
-    /// [combination, lateral step] arrays, the layout the Amplified_ns dialog uses for its first
-    /// combination, so the model and the reports read them the same way.
+    /// Non-sway moment magnifier for one pre-combined factored load set
+    /// (Column.AmplifiedButton.cs shows it, Column.QuickCalc.cs runs its Calcs headless). Results
+    /// sit at row 1, step 0 of the [combination, lateral step] arrays, the layout the Amplified_ns
+    /// dialog uses for its first combination, so the model and the reports read them the same way.
     /// </summary>
     public partial class Amplified_ns_single : Form
     {

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 namespace Column
 {
     /// <summary>
-    /// Sway moment magnifier for one pre-combined factored load set (Column.10.cs shows it,
-    /// Column_QuickCalc.cs runs its Calcs headless). Results sit at row 1, step 0, like the first
-    /// combination of the Amplified_s dialog.
+    /// Sway moment magnifier for one pre-combined factored load set (Column.AmplifiedButton.cs
+    /// shows it, Column.QuickCalc.cs runs its Calcs headless). Results sit at row 1, step 0, like
+    /// the first combination of the Amplified_s dialog.
     /// </summary>
     public partial class Amplified_s_single : Form
     {
