@@ -40,7 +40,7 @@ namespace ColumnManager.Services
             // result truncates. It gives 7 at 96 DPI, but 672/120 = 5 at 120 DPI. This font sizes
             // the combination numbers drawn inside the 16 px circles.
             Font fontSmall2 = new Font("Microsoft Sans Serif", (float)(7 * 96 / currentDPI));
-            Pen blueRedPen = new Pen(Color.DarkRed);
+            Pen darkRedPen = new Pen(Color.DarkRed);
 
             //Geometry
             detail.DrawString("GEOMETRY", fontHead1, Brushes.Green, (float)(70 * 2), 20, center);
@@ -840,7 +840,7 @@ namespace ColumnManager.Services
                     for (int i = 1; i < _columnModel.Calculations.NumberOfCombs + 1; i++)
                     {
                         // The circle spans x = 22–38, centred at 30.
-                        detail.DrawEllipse(blueRedPen, 22, 278, 16, 16);
+                        detail.DrawEllipse(darkRedPen, 22, 278, 16, 16);
                         // One-digit numbers are centred 1 px right of two-digit ones so both look
                         // centred in the circle. For example, "7" is at x = 31 and "12" at x = 30.
                         if (i < 10)
@@ -910,7 +910,7 @@ namespace ColumnManager.Services
                         detail.DrawLine(Pens.Black, new Point(20, 275), new Point(540, 275));
                         for (int i = 1; i < _columnModel.Calculations.NumberOfCombs + 1; i++)
                         {
-                            detail.DrawEllipse(blueRedPen, 22, 278, 16, 16);
+                            detail.DrawEllipse(darkRedPen, 22, 278, 16, 16);
                             if (i < 10)
                             {
                                 detail.DrawString(i.ToString(), fontSmall2, Brushes.DarkRed, 31, 280, center);
@@ -997,7 +997,7 @@ namespace ColumnManager.Services
                     detail.DrawLine(Pens.Black, new Point(20, 275), new Point(540, 275));
                     for (int i = 1; i < _columnModel.Calculations.NumberOfCombs + 1; i++)
                     {
-                        detail.DrawEllipse(blueRedPen, 22, 278, 16, 16);
+                        detail.DrawEllipse(darkRedPen, 22, 278, 16, 16);
                         if (i < 10)
                         {
                             detail.DrawString(i.ToString(), fontSmall2, Brushes.DarkRed, 31, 280, center);
@@ -1088,7 +1088,7 @@ namespace ColumnManager.Services
                         detail.DrawLine(Pens.Black, new Point(20, 275), new Point(540, 275));
                         for (int i = 1; i < _columnModel.Calculations.NumberOfCombs + 1; i++)
                         {
-                            detail.DrawEllipse(blueRedPen, 22, 278, 16, 16);
+                            detail.DrawEllipse(darkRedPen, 22, 278, 16, 16);
                             if (i < 10)
                             {
                                 detail.DrawString(i.ToString(), fontSmall2, Brushes.DarkRed, 31, 280, center);
@@ -1424,7 +1424,7 @@ namespace ColumnManager.Services
                 detail.DrawLine(Pens.Black, new Point(25, 275), new Point(560, 275));
                 for (int i = 1; i < _columnModel.Calculations.NumberOfCombs + 1; i++)
                 {
-                    detail.DrawEllipse(blueRedPen, 31, 278, 16, 16);
+                    detail.DrawEllipse(darkRedPen, 31, 278, 16, 16);
                     if (i < 10)
                     {
                         detail.DrawString(i.ToString(), fontSmall2, Brushes.DarkRed, 40, 280, center);
@@ -1586,7 +1586,7 @@ namespace ColumnManager.Services
             fontHead1.Dispose();
             fontItalic.Dispose();
             fontSmall2.Dispose();
-            blueRedPen.Dispose();
+            darkRedPen.Dispose();
 
         }
 

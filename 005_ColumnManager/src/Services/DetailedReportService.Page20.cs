@@ -17,15 +17,15 @@ namespace ColumnManager.Services
         {
             var right = new StringFormat { Alignment = StringAlignment.Far };
             var center = new StringFormat { Alignment = StringAlignment.Center };
-            Font f1 = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular);
-            Font f2 = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font normalFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular);
+            Font boldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
             OutputVariables o = _columnModel.OutputVariables;
             UnitsVariables u = _columnModel.UnitsVariables;
 
             e.Graphics.TranslateTransform(0, 180);
 
             // Materials
-            e.Graphics.DrawString("MATERIALS", f2, Brushes.Green, (100 + endCoord) / 2, 20, center);
+            e.Graphics.DrawString("MATERIALS", boldFont, Brushes.Green, (100 + endCoord) / 2, 20, center);
             e.Graphics.DrawLine(Pens.Black, new Point(100, 35), new Point(endCoord, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(100, 37), new Point(endCoord, 37));
             string[,] rows =
@@ -37,10 +37,10 @@ namespace ColumnManager.Services
             };
             for (int r = 0; r < rows.GetLength(0); r++)
             {
-                e.Graphics.DrawString(rows[r, 0], f1, Brushes.Black, 100, 40 + 20 * r);
-                e.Graphics.DrawString(rows[r, 1], f1, Brushes.Blue, 410, 40 + 20 * r, right);
-                e.Graphics.DrawString(rows[r, 2], f1, Brushes.Black, 440, 40 + 20 * r);
-                e.Graphics.DrawString(rows[r, 3], f1, Brushes.Blue, endCoord, 40 + 20 * r, right);
+                e.Graphics.DrawString(rows[r, 0], normalFont, Brushes.Black, 100, 40 + 20 * r);
+                e.Graphics.DrawString(rows[r, 1], normalFont, Brushes.Blue, 410, 40 + 20 * r, right);
+                e.Graphics.DrawString(rows[r, 2], normalFont, Brushes.Black, 440, 40 + 20 * r);
+                e.Graphics.DrawString(rows[r, 3], normalFont, Brushes.Blue, endCoord, 40 + 20 * r, right);
             }
             if (_columnModel.GraphImages.GraphImage != null)
                 e.Graphics.DrawImage(_columnModel.GraphImages.GraphImage, new Rectangle(100, 125, 280, 180));
@@ -49,14 +49,14 @@ namespace ColumnManager.Services
 
             // Interaction diagram key points
             e.Graphics.TranslateTransform(0, 310);
-            e.Graphics.DrawString("INTERACTION DIAGRAM AT θ = " + o.RotationAngleMax.ToString("F0") + "°", f2, Brushes.Green, (100 + endCoord) / 2, 20, center);
+            e.Graphics.DrawString("INTERACTION DIAGRAM AT θ = " + o.RotationAngleMax.ToString("F0") + "°", boldFont, Brushes.Green, (100 + endCoord) / 2, 20, center);
             e.Graphics.DrawLine(Pens.Black, new Point(100, 35), new Point(endCoord, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(100, 37), new Point(endCoord, 37));
             string[] heads = { "k = c/d", "Steel Fs (" + u.Kip + ")", "Steel Ms (" + u.K_ft + ")", "Conc Fc (" + u.Kip + ")", "Conc Mc (" + u.K_ft + ")", "Pn (" + u.Kip + ")", "Mn (" + u.K_ft + ")" };
             int[] x = { 290, 360, 430, 500, 570, 640, 710 };
-            e.Graphics.DrawString("Condition", f1, Brushes.DarkRed, 100, 42);
+            e.Graphics.DrawString("Condition", normalFont, Brushes.DarkRed, 100, 42);
             for (int c = 0; c < heads.Length; c++)
-                e.Graphics.DrawString(heads[c], f1, Brushes.DarkRed, x[c], 42, center);
+                e.Graphics.DrawString(heads[c], normalFont, Brushes.DarkRed, x[c], 42, center);
             e.Graphics.DrawLine(Pens.Black, new Point(100, 58), new Point(endCoord, 58));
             string[] conditions = { "Pure Compression", "Max. Usable Axial", "Zero Steel Stress", "Steel Stress = 0.5 fy", "Balanced Condition",
                 _columnModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19" ? "Steel fy / Es + 0.003" : "Steel Strain = 0.005", "Pure Bending", "Pure Tension" };
@@ -73,21 +73,21 @@ namespace ColumnManager.Services
             };
             for (int r = 0; r < conditions.Length; r++)
             {
-                e.Graphics.DrawString(conditions[r], f1, Brushes.DarkRed, 100, 62 + 20 * r);
+                e.Graphics.DrawString(conditions[r], normalFont, Brushes.DarkRed, 100, 62 + 20 * r);
                 for (int c = 0; c < heads.Length; c++)
-                    e.Graphics.DrawString(double.IsNaN(points[r, c]) ? "Inf." : points[r, c].ToString(c == 0 ? "F2" : "F1"), f1, Brushes.Black, x[c], 62 + 20 * r, center);
+                    e.Graphics.DrawString(double.IsNaN(points[r, c]) ? "Inf." : points[r, c].ToString(c == 0 ? "F2" : "F1"), normalFont, Brushes.Black, x[c], 62 + 20 * r, center);
             }
 
             // Strength of each combination at its factored axial load
             e.Graphics.TranslateTransform(0, 240);
-            e.Graphics.DrawString("COLUMN STRENGTH", f2, Brushes.Green, (100 + endCoord) / 2, 20, center);
+            e.Graphics.DrawString("COLUMN STRENGTH", boldFont, Brushes.Green, (100 + endCoord) / 2, 20, center);
             e.Graphics.DrawLine(Pens.Black, new Point(100, 35), new Point(endCoord, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(100, 37), new Point(endCoord, 37));
             string[] strengthHeads = { "Pu (" + u.Kip + ")", "Mu (" + u.K_ft + ")", "k = c/d", "ϕ", "ϕPn (" + u.Kip + ")", "ϕMn (" + u.K_ft + ")", "Mu / ϕMn" };
             int[] sx = { 260, 340, 410, 470, 540, 620, 690 };
-            e.Graphics.DrawString("Combination", f1, Brushes.DarkRed, 100, 42);
+            e.Graphics.DrawString("Combination", normalFont, Brushes.DarkRed, 100, 42);
             for (int c = 0; c < strengthHeads.Length; c++)
-                e.Graphics.DrawString(strengthHeads[c], f1, Brushes.DarkRed, sx[c], 42, center);
+                e.Graphics.DrawString(strengthHeads[c], normalFont, Brushes.DarkRed, sx[c], 42, center);
             e.Graphics.DrawLine(Pens.Black, new Point(100, 58), new Point(endCoord, 58));
             bool preCombined = _columnModel.Loads.PreCombined == "y";
             int combs = preCombined ? 1 : _columnModel.Calculations.NumberOfCombs;
@@ -97,11 +97,11 @@ namespace ColumnManager.Services
                 double phiMn = o.Phi_atPu[i] * o.Mn_atPu[i];
                 double ratio = o.Mu[i] / phiMn;
                 Brush brush = i == o.I_ratioMax ? Brushes.DarkRed : Brushes.Black;
-                e.Graphics.DrawString(preCombined ? "User" : i + ":  " + _columnModel.CombinationsVariables.Combo[i], f1, brush, 100, 42 + 20 * i);
+                e.Graphics.DrawString(preCombined ? "User" : i + ":  " + _columnModel.CombinationsVariables.Combo[i], normalFont, brush, 100, 42 + 20 * i);
                 double[] values = { _columnModel.Amplified_ns.Pu[i, step], o.Mu[i], o.K_atPu[i], o.Phi_atPu[i], o.Phi_atPu[i] * o.Pn_atPu[i], phiMn, ratio };
                 for (int c = 0; c < values.Length; c++)
-                    e.Graphics.DrawString(values[c].ToString(c == 2 || c == 3 || c == 6 ? "F2" : "F1"), f1, brush, sx[c], 42 + 20 * i, center);
-                e.Graphics.DrawString(ratio > 1 ? "NG" : "OK", f1, ratio > 1 ? Brushes.Red : Brushes.Green, 720, 42 + 20 * i);
+                    e.Graphics.DrawString(values[c].ToString(c == 2 || c == 3 || c == 6 ? "F2" : "F1"), normalFont, brush, sx[c], 42 + 20 * i, center);
+                e.Graphics.DrawString(ratio > 1 ? "NG" : "OK", normalFont, ratio > 1 ? Brushes.Red : Brushes.Green, 720, 42 + 20 * i);
             }
 
             Footer(_columnModel, e, ref page, ref totalPages);

@@ -27,11 +27,11 @@ namespace ColumnManager.Services
             center.Alignment = StringAlignment.Center;
 
 
-            Font f1 = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular);
-            Font f2 = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
-            Font f3 = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
-            Font f9 = new Font("Wingdings", 8.25f, FontStyle.Regular);
-            Font f10 = new Font("Arial", 8.0f, FontStyle.Bold);
+            Font normalFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular);
+            Font boldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font italicFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
+            Font wingFont = new Font("Wingdings", 8.25f, FontStyle.Regular);
+            Font arialBoldFont = new Font("Arial", 8.0f, FontStyle.Bold);
 
             var pen1 = new Pen(Color.Black);
 
@@ -88,83 +88,83 @@ namespace ColumnManager.Services
 
                         if (_columnModel.Amplified_ns.SwayControls == "y")
                         {
-                            e.Graphics.DrawString("Sway amplified moments control", f2, Brushes.Black, 100, 780);
+                            e.Graphics.DrawString("Sway amplified moments control", boldFont, Brushes.Black, 100, 780);
 
-                            e.Graphics.DrawString("Amplified moment  Mcx = ", f1, Brushes.Black, 100, 800);
+                            e.Graphics.DrawString("Amplified moment  Mcx = ", normalFont, Brushes.Black, 100, 800);
 
-                            e.Graphics.DrawString("M2nsx + δsx * M2sx = ", f3, Brushes.Black, 235, 800);
+                            e.Graphics.DrawString("M2nsx + δsx * M2sx = ", italicFont, Brushes.Black, 235, 800);
 
                             // Sway case. Mcx = M2nsx + δsx * M2sx. For example 20.0 + 1.25 * 40.0
                             // = 70.0. The non-sway moment is indexed only by I_ratioMax, while the
                             // sway terms are also indexed by McStep.
                             e.Graphics.DrawString(_columnModel.Amplified_ns.M2x_ns[_columnModel.OutputVariables.I_ratioMax].ToString() + " + " + _columnModel.Amplified_s.Delta_sx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F2") + " * " + _columnModel.Amplified_ns.M2x_s[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1")
-                                + " = " + _columnModel.Amplified_ns.Mcx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, f1, Brushes.Black, 355, 800);
+                                + " = " + _columnModel.Amplified_ns.Mcx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.Black, 355, 800);
 
                             // The equation reference is chosen by code string. Any code that is
                             // neither "CSA A23.3-19" nor "ACI 318-11" falls through to the later
                             // ACI numbering.
                             if (_columnModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                             {
-                                e.Graphics.DrawString("CSA Eq. 10.23", f1, Brushes.DarkRed, endCoord, 800, right);
+                                e.Graphics.DrawString("CSA Eq. 10.23", normalFont, Brushes.DarkRed, endCoord, 800, right);
                             }
                             else
                             {
                                 if (_columnModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
                                 {
-                                    e.Graphics.DrawString("ACI Eq. (10-19)", f1, Brushes.DarkRed, endCoord, 800, right);
+                                    e.Graphics.DrawString("ACI Eq. (10-19)", normalFont, Brushes.DarkRed, endCoord, 800, right);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString("ACI Eq. (6.6.4.6.1b)", f1, Brushes.DarkRed, endCoord, 800, right);
+                                    e.Graphics.DrawString("ACI Eq. (6.6.4.6.1b)", normalFont, Brushes.DarkRed, endCoord, 800, right);
                                 }
                             }
                         }
                         else
                         {
-                            e.Graphics.DrawString("Non-sway amplified moments control", f2, Brushes.Black, 100, 780);
+                            e.Graphics.DrawString("Non-sway amplified moments control", boldFont, Brushes.Black, 100, 780);
 
-                            e.Graphics.DrawString("Amplified moment  Mcx = ", f1, Brushes.Black, 100, 800);
+                            e.Graphics.DrawString("Amplified moment  Mcx = ", normalFont, Brushes.Black, 100, 800);
 
-                            e.Graphics.DrawString("δnsx * M2x = ", f3, Brushes.Black, 235, 800);
+                            e.Graphics.DrawString("δnsx * M2x = ", italicFont, Brushes.Black, 235, 800);
 
                             // Non-sway case. Mcx = δnsx * M2x. For example 1.20 * 50.0 = 60.0.
                             e.Graphics.DrawString(_columnModel.Amplified_ns.Delta_nsx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F2") + " * " + _columnModel.Amplified_ns.M2x_NonSway[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " = "
-                                    + _columnModel.Amplified_ns.Mcx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, f1, Brushes.Black, 315, 800);
+                                    + _columnModel.Amplified_ns.Mcx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.Black, 315, 800);
 
                             if (_columnModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                             {
-                                e.Graphics.DrawString("CSA Eq. 10.17", f1, Brushes.DarkRed, endCoord, 800, right);
+                                e.Graphics.DrawString("CSA Eq. 10.17", normalFont, Brushes.DarkRed, endCoord, 800, right);
                             }
                             else
                             {
                                 if (_columnModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
                                 {
-                                    e.Graphics.DrawString("ACI Eq. (10-11)", f1, Brushes.DarkRed, endCoord, 800, right);
+                                    e.Graphics.DrawString("ACI Eq. (10-11)", normalFont, Brushes.DarkRed, endCoord, 800, right);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString("ACI Eq. (6.6.4.5.1)", f1, Brushes.DarkRed, endCoord, 800, right);
+                                    e.Graphics.DrawString("ACI Eq. (6.6.4.5.1)", normalFont, Brushes.DarkRed, endCoord, 800, right);
                                 }
                             }
                         }
 
                         if (_columnModel.Loads.BiaxialColumn == "y")
                         {
-                            e.Graphics.DrawString("Amplified moment  Mcy = ", f1, Brushes.Black, 100, 820);
+                            e.Graphics.DrawString("Amplified moment  Mcy = ", normalFont, Brushes.Black, 100, 820);
 
                             if (_columnModel.Amplified_ns.SwayControls == "y")
                             {
-                                e.Graphics.DrawString("M2nsy + δsy * M2sy = ", f3, Brushes.Black, 235, 820);
+                                e.Graphics.DrawString("M2nsy + δsy * M2sy = ", italicFont, Brushes.Black, 235, 820);
 
                                 e.Graphics.DrawString(_columnModel.Amplified_ns.M2y_ns[_columnModel.OutputVariables.I_ratioMax].ToString() + " + " + _columnModel.Amplified_s.Delta_sy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F2") + " * " + _columnModel.Amplified_ns.M2y_s[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1")
-                                    + " = " + _columnModel.Amplified_ns.Mcy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, f1, Brushes.Black, 355, 820);
+                                    + " = " + _columnModel.Amplified_ns.Mcy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.Black, 355, 820);
                             }
                             else
                             {
-                                e.Graphics.DrawString("δnsy * M2y = ", f3, Brushes.Black, 235, 820);
+                                e.Graphics.DrawString("δnsy * M2y = ", italicFont, Brushes.Black, 235, 820);
 
                                 e.Graphics.DrawString(_columnModel.Amplified_ns.Delta_nsy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F2") + " * " + _columnModel.Amplified_ns.M2y_NonSway[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " = "
-                                    + _columnModel.Amplified_ns.Mcy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, f1, Brushes.Black, 315, 820);
+                                    + _columnModel.Amplified_ns.Mcy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.Black, 315, 820);
                             }
                         }
                         else
@@ -176,28 +176,28 @@ namespace ColumnManager.Services
                             _columnModel.Amplified_ns.Mcy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep] = 0;
 
                             e.Graphics.DrawString("Amplified moment  Mcy = 0.0 " + _columnModel.UnitsVariables.K_ft
-                                   + "     (not a biaxial column)", f1, Brushes.Black, 100, 820);
+                                   + "     (not a biaxial column)", normalFont, Brushes.Black, 100, 820);
                         }
 
 
-                        e.Graphics.DrawString("Amplified moment  Mu = ", f1, Brushes.Black, 100, 840);
+                        e.Graphics.DrawString("Amplified moment  Mu = ", normalFont, Brushes.Black, 100, 840);
 
-                        e.Graphics.DrawString("√(Mcx² + Mcy²) = ", f3, Brushes.Black, 230, 840);
+                        e.Graphics.DrawString("√(Mcx² + Mcy²) = ", italicFont, Brushes.Black, 230, 840);
 
                         // Mu is read from OutputVariables rather than recomputed here, so the
                         // printed root only matches if Mu was stored as the vector sum. For
                         // example √(60.0² + 25.0²) = 65.0.
-                        e.Graphics.DrawString("√(" + _columnModel.Amplified_ns.Mcx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + "² + " + _columnModel.Amplified_ns.Mcy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + "²) = " + _columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, f1, Brushes.Black, 330, 840);
+                        e.Graphics.DrawString("√(" + _columnModel.Amplified_ns.Mcx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + "² + " + _columnModel.Amplified_ns.Mcy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + "²) = " + _columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.Black, 330, 840);
 
 
-                        e.Graphics.DrawString("Rotation angle ", f1, Brushes.Black, 100, 860);
+                        e.Graphics.DrawString("Rotation angle ", normalFont, Brushes.Black, 100, 860);
 
-                        e.Graphics.DrawString("θ = Arc Tan (Mcy / Mcx) = ", f3, Brushes.Black, 180, 860);
+                        e.Graphics.DrawString("θ = Arc Tan (Mcy / Mcx) = ", italicFont, Brushes.Black, 180, 860);
 
 
                         // The angle is printed with F0, so rounding can differ slightly from the
                         // arctangent of the printed one-decimal moments.
-                        e.Graphics.DrawString("Arc Tan (" + _columnModel.Amplified_ns.Mcy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " / " + _columnModel.Amplified_ns.Mcx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + ") = " + _columnModel.OutputVariables.RotationAngleMax.ToString("F0") + "°  from X-axis", f1, Brushes.Black, 320, 860);
+                        e.Graphics.DrawString("Arc Tan (" + _columnModel.Amplified_ns.Mcy[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " / " + _columnModel.Amplified_ns.Mcx[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + ") = " + _columnModel.OutputVariables.RotationAngleMax.ToString("F0") + "°  from X-axis", normalFont, Brushes.Black, 320, 860);
 
 
                         e.Graphics.TranslateTransform(0, 880);
@@ -207,21 +207,21 @@ namespace ColumnManager.Services
 
 
             // The title is centred halfway between the left margin (100) and endCoord.
-            e.Graphics.DrawString("COLUMN STRENGTH AT θ = " + _columnModel.OutputVariables.RotationAngleMax.ToString("F0") + "°", f2, Brushes.Green, (100 + endCoord) / 2, 20, center);
+            e.Graphics.DrawString("COLUMN STRENGTH AT θ = " + _columnModel.OutputVariables.RotationAngleMax.ToString("F0") + "°", boldFont, Brushes.Green, (100 + endCoord) / 2, 20, center);
 
             e.Graphics.DrawLine(Pens.Black, new Point(100, 35), new Point(endCoord, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(100, 37), new Point(endCoord, 37));
             e.Graphics.DrawString("- Check the bending capacity for Pu = " + _columnModel.Amplified_ns.Pu[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1")
-                  + " " + _columnModel.UnitsVariables.Kip + "  and  Mu = " + _columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, f1, Brushes.DarkRed, 100, 40);
+                  + " " + _columnModel.UnitsVariables.Kip + "  and  Mu = " + _columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.DarkRed, 100, 40);
 
-            e.Graphics.DrawString("By trial and error, neutral axis depth ", f1, Brushes.Black, 100, 60);
+            e.Graphics.DrawString("By trial and error, neutral axis depth ", normalFont, Brushes.Black, 100, 60);
 
-            e.Graphics.DrawString("k = c / d = ", f3, Brushes.Black, 285, 60);
-            e.Graphics.DrawString(_columnModel.OutputVariables.K_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F2"), f1, Brushes.Black, 340, 60);
+            e.Graphics.DrawString("k = c / d = ", italicFont, Brushes.Black, 285, 60);
+            e.Graphics.DrawString(_columnModel.OutputVariables.K_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F2"), normalFont, Brushes.Black, 340, 60);
 
-            e.Graphics.DrawString("Strain1 = ", f1, Brushes.Black, 100, 80);
+            e.Graphics.DrawString("Strain1 = ", normalFont, Brushes.Black, 100, 80);
 
-            e.Graphics.DrawString("(k * d - d1) / (k * d) * Max strain = ", f3, Brushes.Black, 150, 80);
+            e.Graphics.DrawString("(k * d - d1) / (k * d) * Max strain = ", italicFont, Brushes.Black, 150, 80);
 
             // The depth d is shown as 2 * CTop - DPrime, which is derived here for display only.
             // Strain1 itself comes from SteelStrain[1], the second layer index, even though the
@@ -229,7 +229,7 @@ namespace ColumnManager.Services
             e.Graphics.DrawString("(" + _columnModel.OutputVariables.K_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F2") + " * " + (2 * _columnModel.OutputVariables.CTop[_columnModel.OutputVariables.I_ratioMax]
                 - _columnModel.OutputVariables.DPrime).ToString("F1") + " - " + _columnModel.OutputVariables.D[1, _columnModel.OutputVariables.I_ratioMax].ToString("F1")
                 + ") / (" + _columnModel.OutputVariables.K_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F2") + " * " + (2 * _columnModel.OutputVariables.CTop[_columnModel.OutputVariables.I_ratioMax]
-                - _columnModel.OutputVariables.DPrime).ToString("F1") + ") * " + _columnModel.Materials.ConcreteStrainLimit.ToString("F4") + " =  " + _columnModel.OutputVariables.SteelStrain[1, _columnModel.OutputVariables.I_ratioMax].ToString("F4"), f1, Brushes.Black, 330, 80);
+                - _columnModel.OutputVariables.DPrime).ToString("F1") + ") * " + _columnModel.Materials.ConcreteStrainLimit.ToString("F4") + " =  " + _columnModel.OutputVariables.SteelStrain[1, _columnModel.OutputVariables.I_ratioMax].ToString("F4"), normalFont, Brushes.Black, 330, 80);
 
 
             // The table coordinates below, starting at y 377, assume this shift of 80 across and
@@ -238,50 +238,50 @@ namespace ColumnManager.Services
 
             e.Graphics.DrawLine(Pens.Black, new Point(20, 377), new Point(540, 377));
 
-            e.Graphics.DrawString("As", f1, Brushes.DarkRed, 50, 380, center);
-            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Inches + "²)", f1, Brushes.DarkRed, 50, 400, center);
+            e.Graphics.DrawString("As", normalFont, Brushes.DarkRed, 50, 380, center);
+            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Inches + "²)", normalFont, Brushes.DarkRed, 50, 400, center);
 
-            e.Graphics.DrawString("d", f1, Brushes.DarkRed, 110, 380, center);
-            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Inches + ")", f1, Brushes.DarkRed, 110, 400, center);
+            e.Graphics.DrawString("d", normalFont, Brushes.DarkRed, 110, 380, center);
+            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Inches + ")", normalFont, Brushes.DarkRed, 110, 400, center);
 
-            e.Graphics.DrawString("Strain", f1, Brushes.DarkRed, 160, 380, center);
+            e.Graphics.DrawString("Strain", normalFont, Brushes.DarkRed, 160, 380, center);
 
-            e.Graphics.DrawString("fs", f1, Brushes.DarkRed, 210, 380, center);
+            e.Graphics.DrawString("fs", normalFont, Brushes.DarkRed, 210, 380, center);
             // The stress unit label depends on the unit system: "us" uses the Ksi label, "si" uses
             // KN/cm², and any other value uses Tn/cm².
             if (_columnModel.UnitsVariables.Units == "us")
             {
-                e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Ksi + ")", f1, Brushes.DarkRed, 210, 400, center);
+                e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Ksi + ")", normalFont, Brushes.DarkRed, 210, 400, center);
 
-                e.Graphics.DrawString("fc", f1, Brushes.DarkRed, 260, 380, center);
-                e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Ksi + ")", f1, Brushes.DarkRed, 260, 400, center);
+                e.Graphics.DrawString("fc", normalFont, Brushes.DarkRed, 260, 380, center);
+                e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Ksi + ")", normalFont, Brushes.DarkRed, 260, 400, center);
             }
             else
             {
                 if (_columnModel.UnitsVariables.Units == "si")
                 {
-                    e.Graphics.DrawString("(KN/cm²)", f1, Brushes.DarkRed, 210, 400, center);
+                    e.Graphics.DrawString("(KN/cm²)", normalFont, Brushes.DarkRed, 210, 400, center);
 
-                    e.Graphics.DrawString("fc", f1, Brushes.DarkRed, 260, 380, center);
-                    e.Graphics.DrawString("(KN/cm²)", f1, Brushes.DarkRed, 260, 400, center);
+                    e.Graphics.DrawString("fc", normalFont, Brushes.DarkRed, 260, 380, center);
+                    e.Graphics.DrawString("(KN/cm²)", normalFont, Brushes.DarkRed, 260, 400, center);
                 }
                 else
                 {
-                    e.Graphics.DrawString("(Tn/cm²)", f1, Brushes.DarkRed, 210, 400, center);
+                    e.Graphics.DrawString("(Tn/cm²)", normalFont, Brushes.DarkRed, 210, 400, center);
 
-                    e.Graphics.DrawString("fc", f1, Brushes.DarkRed, 260, 380, center);
-                    e.Graphics.DrawString("(Tn/cm²)", f1, Brushes.DarkRed, 260, 400, center);
+                    e.Graphics.DrawString("fc", normalFont, Brushes.DarkRed, 260, 380, center);
+                    e.Graphics.DrawString("(Tn/cm²)", normalFont, Brushes.DarkRed, 260, 400, center);
                 }
             }
 
-            e.Graphics.DrawString("Fs = As(fs-fc)", f1, Brushes.DarkRed, 320, 380, center);
-            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Kip + ")", f1, Brushes.DarkRed, 320, 400, center);
+            e.Graphics.DrawString("Fs = As(fs-fc)", normalFont, Brushes.DarkRed, 320, 380, center);
+            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Kip + ")", normalFont, Brushes.DarkRed, 320, 400, center);
 
-            e.Graphics.DrawString("Ms = Fs(h/2-d)", f1, Brushes.DarkRed, 405, 380, center);
-            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.K_ft + ")", f1, Brushes.DarkRed, 405, 400, center);
+            e.Graphics.DrawString("Ms = Fs(h/2-d)", normalFont, Brushes.DarkRed, 405, 380, center);
+            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.K_ft + ")", normalFont, Brushes.DarkRed, 405, 400, center);
 
-            e.Graphics.DrawString("Is = As(h/2-d)²", f1, Brushes.DarkRed, 495, 380, center);
-            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Inches + "⁴)", f1, Brushes.DarkRed, 495, 400, center);
+            e.Graphics.DrawString("Is = As(h/2-d)²", normalFont, Brushes.DarkRed, 495, 380, center);
+            e.Graphics.DrawString("(" + _columnModel.UnitsVariables.Inches + "⁴)", normalFont, Brushes.DarkRed, 495, 400, center);
 
             e.Graphics.DrawLine(Pens.Black, new Point(20, 415), new Point(540, 415));
 
@@ -290,14 +290,14 @@ namespace ColumnManager.Services
             // follows. Every bar shows the same LongBarArea.
             for (int h = 0; h < _columnModel.OutputVariables.LongBarCount; h++)
             {
-                e.Graphics.DrawString("As" + (h + 1).ToString() + " = " + _columnModel.OutputVariables.LongBarArea.ToString("F2"), f1, Brushes.Black, 20, 420);
-                e.Graphics.DrawString(_columnModel.OutputVariables.D[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), f1, Brushes.Black, 110, 420, center);
-                e.Graphics.DrawString(_columnModel.OutputVariables.SteelStrain[h, _columnModel.OutputVariables.I_ratioMax].ToString("F4"), f1, Brushes.Black, 160, 420, center);
-                e.Graphics.DrawString(_columnModel.OutputVariables.SteelStress[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), f1, Brushes.Black, 210, 420, center);
-                e.Graphics.DrawString(_columnModel.OutputVariables.ConcStress[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), f1, Brushes.Black, 260, 420, center);
-                e.Graphics.DrawString(_columnModel.OutputVariables.SteelForce[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), f1, Brushes.Black, 320, 420, center);
-                e.Graphics.DrawString(_columnModel.OutputVariables.SteelMoment[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), f1, Brushes.Black, 405, 420, center);
-                e.Graphics.DrawString(_columnModel.OutputVariables.SteelInertia[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), f1, Brushes.Black, 495, 420, center);
+                e.Graphics.DrawString("As" + (h + 1).ToString() + " = " + _columnModel.OutputVariables.LongBarArea.ToString("F2"), normalFont, Brushes.Black, 20, 420);
+                e.Graphics.DrawString(_columnModel.OutputVariables.D[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), normalFont, Brushes.Black, 110, 420, center);
+                e.Graphics.DrawString(_columnModel.OutputVariables.SteelStrain[h, _columnModel.OutputVariables.I_ratioMax].ToString("F4"), normalFont, Brushes.Black, 160, 420, center);
+                e.Graphics.DrawString(_columnModel.OutputVariables.SteelStress[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), normalFont, Brushes.Black, 210, 420, center);
+                e.Graphics.DrawString(_columnModel.OutputVariables.ConcStress[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), normalFont, Brushes.Black, 260, 420, center);
+                e.Graphics.DrawString(_columnModel.OutputVariables.SteelForce[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), normalFont, Brushes.Black, 320, 420, center);
+                e.Graphics.DrawString(_columnModel.OutputVariables.SteelMoment[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), normalFont, Brushes.Black, 405, 420, center);
+                e.Graphics.DrawString(_columnModel.OutputVariables.SteelInertia[h, _columnModel.OutputVariables.I_ratioMax].ToString("F1"), normalFont, Brushes.Black, 495, 420, center);
 
                 e.Graphics.TranslateTransform(0, 20);
             }
@@ -313,37 +313,37 @@ namespace ColumnManager.Services
 
             e.Graphics.DrawLine(Pens.Black, new Point(470, 435), new Point(520, 435));
 
-            e.Graphics.DrawString("T = " + _columnModel.OutputVariables.Fs_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1"), f1, Brushes.Black, 320, 440, center);
+            e.Graphics.DrawString("T = " + _columnModel.OutputVariables.Fs_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1"), normalFont, Brushes.Black, 320, 440, center);
 
-            e.Graphics.DrawString("Ms = " + _columnModel.OutputVariables.Ms_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1"), f1, Brushes.Black, 405, 440, center);
+            e.Graphics.DrawString("Ms = " + _columnModel.OutputVariables.Ms_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1"), normalFont, Brushes.Black, 405, 440, center);
 
-            e.Graphics.DrawString("Is = " + _columnModel.OutputVariables.Is_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1"), f1, Brushes.Black, 495, 440, center);
+            e.Graphics.DrawString("Is = " + _columnModel.OutputVariables.Is_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1"), normalFont, Brushes.Black, 495, 440, center);
 
             // CSA prints the material factors on one extra line and shifts everything below it by
             // 20. The other codes reuse y 460 for the concrete force line.
             if (_columnModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
-                e.Graphics.DrawString("Concrete ϕc = " + 0.65.ToString(), f1, Brushes.Black, 20, 460);
+                e.Graphics.DrawString("Concrete ϕc = " + 0.65.ToString(), normalFont, Brushes.Black, 20, 460);
 
-                e.Graphics.DrawString("Steel ϕs = " + 0.85.ToString(), f1, Brushes.Black, 220, 460);
+                e.Graphics.DrawString("Steel ϕs = " + 0.85.ToString(), normalFont, Brushes.Black, 220, 460);
 
-                e.Graphics.DrawString("CSA 8.4.2 & 3", f1, Brushes.DarkRed, endCoord - 80, 460, right);
+                e.Graphics.DrawString("CSA 8.4.2 & 3", normalFont, Brushes.DarkRed, endCoord - 80, 460, right);
 
                 e.Graphics.TranslateTransform(0, 20);
             }
 
-            e.Graphics.DrawString("Conc. force  Fc = ", f1, Brushes.Black, 20, 460);
+            e.Graphics.DrawString("Conc. force  Fc = ", normalFont, Brushes.Black, 20, 460);
 
-            e.Graphics.DrawString("C =  Sum (Fci) =  Sum (fci * Aci) = ", f3, Brushes.Black, 112, 460);
+            e.Graphics.DrawString("C =  Sum (Fci) =  Sum (fci * Aci) = ", italicFont, Brushes.Black, 112, 460);
 
-            e.Graphics.DrawString(_columnModel.OutputVariables.Fc_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + "  " + _columnModel.UnitsVariables.Kip, f1, Brushes.Black, 285, 460);
+            e.Graphics.DrawString(_columnModel.OutputVariables.Fc_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + "  " + _columnModel.UnitsVariables.Kip, normalFont, Brushes.Black, 285, 460);
 
 
-            e.Graphics.DrawString("Conc. moment  Mc = ", f1, Brushes.Black, 20, 480);
+            e.Graphics.DrawString("Conc. moment  Mc = ", normalFont, Brushes.Black, 20, 480);
 
-            e.Graphics.DrawString("Sum (Mci) =  Sum (Fci * (h / 2 - di)) = ", f3, Brushes.Black, 125, 480);
+            e.Graphics.DrawString("Sum (Mci) =  Sum (Fci * (h / 2 - di)) = ", italicFont, Brushes.Black, 125, 480);
 
-            e.Graphics.DrawString(_columnModel.OutputVariables.Mc_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + "  " + _columnModel.UnitsVariables.K_ft, f1, Brushes.Black, 315, 480);
+            e.Graphics.DrawString(_columnModel.OutputVariables.Mc_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + "  " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.Black, 315, 480);
 
 
             // For ACI the lines start at Mn, then the phi slope and phi value are shown, and phi
@@ -351,74 +351,74 @@ namespace ColumnManager.Services
             // be inside Mr, so Mr is printed at the Mn position.
             if (_columnModel.CriteriaVariables.ConcreteCode != "CSA A23.3-19")
             {
-                e.Graphics.DrawString("Nominal flexural strength  Mn = ", f1, Brushes.Black, 20, 500);
+                e.Graphics.DrawString("Nominal flexural strength  Mn = ", normalFont, Brushes.Black, 20, 500);
 
-                e.Graphics.DrawString("Mc + Ms = ", f3, Brushes.Black, 180, 500);
+                e.Graphics.DrawString("Mc + Ms = ", italicFont, Brushes.Black, 180, 500);
 
-                e.Graphics.DrawString(_columnModel.OutputVariables.Mc_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " + " + _columnModel.OutputVariables.Ms_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " = " + _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + "  " + _columnModel.UnitsVariables.K_ft, f1, Brushes.Black, 240, 500);
+                e.Graphics.DrawString(_columnModel.OutputVariables.Mc_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " + " + _columnModel.OutputVariables.Ms_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " = " + _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + "  " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.Black, 240, 500);
 
                 // Spiral columns use 0.75 as the compression-controlled phi and other transverse
                 // types use 0.65. In both cases phi is capped at 0.9 and interpolated linearly by
                 // Pu between the two Pn points.
                 if (_columnModel.Geometry.TransvType == "Spiral")
                 {
-                    e.Graphics.DrawString("ϕ-factor slope = ", f1, Brushes.Black, 20, 520);
+                    e.Graphics.DrawString("ϕ-factor slope = ", normalFont, Brushes.Black, 20, 520);
 
-                    e.Graphics.DrawString("(0.75 - 0.90) / (0.75 * Pn (balanced) - 0.9 * Pn (Es tension)", f3, Brushes.Black, 100, 520);
+                    e.Graphics.DrawString("(0.75 - 0.90) / (0.75 * Pn (balanced) - 0.9 * Pn (Es tension)", italicFont, Brushes.Black, 100, 520);
 
-                    e.Graphics.DrawString("ϕ-factor slope = ", f1, Brushes.Black, 20, 540);
+                    e.Graphics.DrawString("ϕ-factor slope = ", normalFont, Brushes.Black, 20, 540);
 
                     // The slope is read from Slope_atPu. The printed expression only shows the
                     // inputs and does not recompute the slope.
                     e.Graphics.DrawString("(0.75 - 0.90) / (0.75 * " + _columnModel.OutputVariables.Pn_Balanced_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " - 0.9 * " +
-                    _columnModel.OutputVariables.Pn_Es005_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + ") = " + _columnModel.OutputVariables.Slope_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F4"), f1, Brushes.Black, 100, 540);
+                    _columnModel.OutputVariables.Pn_Es005_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + ") = " + _columnModel.OutputVariables.Slope_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F4"), normalFont, Brushes.Black, 100, 540);
 
                     if (_columnModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
                     {
-                        e.Graphics.DrawString("ACI 9.3.2.2", f1, Brushes.DarkRed, endCoord - 80, 540, right);
+                        e.Graphics.DrawString("ACI 9.3.2.2", normalFont, Brushes.DarkRed, endCoord - 80, 540, right);
                     }
                     else
                     {
-                        e.Graphics.DrawString("ACI 21.2.2", f1, Brushes.DarkRed, endCoord - 80, 540, right);
+                        e.Graphics.DrawString("ACI 21.2.2", normalFont, Brushes.DarkRed, endCoord - 80, 540, right);
                     }
 
-                    e.Graphics.DrawString("ϕ-factor = ", f1, Brushes.Black, 20, 560);
+                    e.Graphics.DrawString("ϕ-factor = ", normalFont, Brushes.Black, 20, 560);
 
-                    e.Graphics.DrawString("Min (0.9, Max (0.75, slope * (Pu - 0.9 * Pn (Es tension)) + 0.9))", f3, Brushes.Black, 75, 560);
+                    e.Graphics.DrawString("Min (0.9, Max (0.75, slope * (Pu - 0.9 * Pn (Es tension)) + 0.9))", italicFont, Brushes.Black, 75, 560);
 
-                    e.Graphics.DrawString("ϕ-factor = ", f1, Brushes.Black, 20, 580);
+                    e.Graphics.DrawString("ϕ-factor = ", normalFont, Brushes.Black, 20, 580);
 
                     e.Graphics.DrawString("Min (0.9, Max (0.75, " + _columnModel.OutputVariables.Slope_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F4") + " * (" + _columnModel.Amplified_ns.Pu[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " - 0.9 * " +
-                        _columnModel.OutputVariables.Pn_Es005_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + ") + 0.9)) = " + _columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F2"), f1, Brushes.Black, 75, 580);
+                        _columnModel.OutputVariables.Pn_Es005_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + ") + 0.9)) = " + _columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F2"), normalFont, Brushes.Black, 75, 580);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ϕ-factor slope = ", f1, Brushes.Black, 20, 520);
+                    e.Graphics.DrawString("ϕ-factor slope = ", normalFont, Brushes.Black, 20, 520);
 
-                    e.Graphics.DrawString("(0.65 - 0.90) / (0.65 * Pn (balanced) - 0.9 * Pn (Es tension)", f3, Brushes.Black, 100, 520);
+                    e.Graphics.DrawString("(0.65 - 0.90) / (0.65 * Pn (balanced) - 0.9 * Pn (Es tension)", italicFont, Brushes.Black, 100, 520);
 
-                    e.Graphics.DrawString("ϕ-factor slope = ", f1, Brushes.Black, 20, 540);
+                    e.Graphics.DrawString("ϕ-factor slope = ", normalFont, Brushes.Black, 20, 540);
 
                     e.Graphics.DrawString("(0.65 - 0.90) / (0.65 * " + _columnModel.OutputVariables.Pn_Balanced_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " - 0.9 * " +
-                     _columnModel.OutputVariables.Pn_Es005_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + ") = " + _columnModel.OutputVariables.Slope_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F4"), f1, Brushes.Black, 100, 540);
+                     _columnModel.OutputVariables.Pn_Es005_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + ") = " + _columnModel.OutputVariables.Slope_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F4"), normalFont, Brushes.Black, 100, 540);
 
                     if (_columnModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
                     {
-                        e.Graphics.DrawString("ACI 9.3.2.2", f1, Brushes.DarkRed, endCoord - 80, 540, right);
+                        e.Graphics.DrawString("ACI 9.3.2.2", normalFont, Brushes.DarkRed, endCoord - 80, 540, right);
                     }
                     else
                     {
-                        e.Graphics.DrawString("ACI 21.2.2", f1, Brushes.DarkRed, endCoord - 80, 540, right);
+                        e.Graphics.DrawString("ACI 21.2.2", normalFont, Brushes.DarkRed, endCoord - 80, 540, right);
                     }
 
-                    e.Graphics.DrawString("ϕ-factor = ", f1, Brushes.Black, 20, 560);
+                    e.Graphics.DrawString("ϕ-factor = ", normalFont, Brushes.Black, 20, 560);
 
-                    e.Graphics.DrawString("Min (0.9, Max (0.65, slope * (Pu - 0.9 * Pn (Es tension)) + 0.9))", f3, Brushes.Black, 75, 560);
+                    e.Graphics.DrawString("Min (0.9, Max (0.65, slope * (Pu - 0.9 * Pn (Es tension)) + 0.9))", italicFont, Brushes.Black, 75, 560);
 
-                    e.Graphics.DrawString("ϕ-factor = ", f1, Brushes.Black, 20, 580);
+                    e.Graphics.DrawString("ϕ-factor = ", normalFont, Brushes.Black, 20, 580);
 
                     e.Graphics.DrawString("Min (0.9, Max (0.65, " + _columnModel.OutputVariables.Slope_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F4") + " * (" + _columnModel.Amplified_ns.Pu[_columnModel.OutputVariables.I_ratioMax, _columnModel.Amplified_ns.McStep].ToString("F1") + " - 0.9 * " +
-                        _columnModel.OutputVariables.Pn_Es005_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + ") + 0.9)) = " + _columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F2"), f1, Brushes.Black, 75, 580);
+                        _columnModel.OutputVariables.Pn_Es005_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + ") + 0.9)) = " + _columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F2"), normalFont, Brushes.Black, 75, 580);
                 }
 
                 // The shift of 80 makes the design strength line at y 520 land at 600, below the
@@ -427,12 +427,12 @@ namespace ColumnManager.Services
                 e.Graphics.TranslateTransform(0, 80);
 
                 e.Graphics.DrawString("Design flexural strength  ϕMn = " + _columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F2") + " * " + _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " = "
-                    + (_columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax] * _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax]).ToString("F1") + "  " + _columnModel.UnitsVariables.K_ft, f1, Brushes.Black, 20, 520);
+                    + (_columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax] * _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax]).ToString("F1") + "  " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.Black, 20, 520);
             }
             else
             {
                 e.Graphics.DrawString("Design flexural strength  Mr = Mc + Ms = " + _columnModel.OutputVariables.Mc_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " + " +
-                    _columnModel.OutputVariables.Ms_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " = " + _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + "  " + _columnModel.UnitsVariables.K_ft, f1, Brushes.Black, 20, 500);
+                    _columnModel.OutputVariables.Ms_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " = " + _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + "  " + _columnModel.UnitsVariables.K_ft, normalFont, Brushes.Black, 20, 500);
                 e.Graphics.TranslateTransform(0, -20);
             }
 
@@ -440,70 +440,70 @@ namespace ColumnManager.Services
             // because the transforms above bring both to the same row.
             if (_columnModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
-                e.Graphics.DrawString("CSA 8.4.2", f1, Brushes.DarkRed, endCoord - 80, 520, right);
+                e.Graphics.DrawString("CSA 8.4.2", normalFont, Brushes.DarkRed, endCoord - 80, 520, right);
             }
             else
             {
                 if (_columnModel.CriteriaVariables.ConcreteCode == "ACI 318-14" || _columnModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {                   
-                    e.Graphics.DrawString("ACI 21.2.2", f1, Brushes.DarkRed, endCoord - 80, 520, right);
+                    e.Graphics.DrawString("ACI 21.2.2", normalFont, Brushes.DarkRed, endCoord - 80, 520, right);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 9.3.2.1", f1, Brushes.DarkRed, endCoord - 80, 520, right);
+                    e.Graphics.DrawString("ACI 9.3.2.1", normalFont, Brushes.DarkRed, endCoord - 80, 520, right);
                 }
             }
 
-            e.Graphics.DrawString("Flexural ratio = ", f1, Brushes.Black, 20, 540);
+            e.Graphics.DrawString("Flexural ratio = ", normalFont, Brushes.Black, 20, 540);
 
-            e.Graphics.DrawString("Mu / ϕMn = ", f3, Brushes.Black, 100, 540);
+            e.Graphics.DrawString("Mu / ϕMn = ", italicFont, Brushes.Black, 100, 540);
 
             if (_columnModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
                 // For CSA the ratio is Mu / Mn because Mn_atPu is treated as the factored
                 // resistance Mr. A Mn_atPu of zero gives infinity, which prints as NG.
                 e.Graphics.DrawString(_columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " / " + _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " = " + (_columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax] /
-                         _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax]).ToString("F2"), f1, Brushes.Black, 165, 540);
+                         _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax]).ToString("F2"), normalFont, Brushes.Black, 165, 540);
 
                 // A ratio of exactly 1.0 counts as OK, and the label then shows "< 1.0".
                 if ((_columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax] / _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax]) > 1)
                 {
-                    e.Graphics.DrawString(">  1.0", f1, Brushes.Black, 270, 540);
-                    e.Graphics.DrawString("NG", f1, Brushes.Red, 310, 540);
+                    e.Graphics.DrawString(">  1.0", normalFont, Brushes.Black, 270, 540);
+                    e.Graphics.DrawString("NG", normalFont, Brushes.Red, 310, 540);
                 }
                 else
                 {
-                    e.Graphics.DrawString("<  1.0", f1, Brushes.Black, 270, 540);
-                    e.Graphics.DrawString("OK", f1, Brushes.Green, 310, 540);
+                    e.Graphics.DrawString("<  1.0", normalFont, Brushes.Black, 270, 540);
+                    e.Graphics.DrawString("OK", normalFont, Brushes.Green, 310, 540);
                 }
             }
             else
             {
                 e.Graphics.DrawString(_columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax].ToString("F1") + " / " + (_columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax] * _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax]).ToString("F1") + " = "
                     + (_columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax] / (_columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax] *
-                        _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax])).ToString("F2"), f1, Brushes.Black, 165, 540);
+                        _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax])).ToString("F2"), normalFont, Brushes.Black, 165, 540);
 
                 // For ACI the ratio is Mu / (ϕ * Mn). For example 65.0 / (0.90 * 80.0) = 0.90,
                 // which is OK.
                 if ((_columnModel.OutputVariables.Mu[_columnModel.OutputVariables.I_ratioMax] / (_columnModel.OutputVariables.Phi_atPu[_columnModel.OutputVariables.I_ratioMax] *
                          _columnModel.OutputVariables.Mn_atPu[_columnModel.OutputVariables.I_ratioMax])) > 1)
                 {
-                    e.Graphics.DrawString(">  1.0", f1, Brushes.Black, 270, 540);
-                    e.Graphics.DrawString("NG", f1, Brushes.Red, 310, 540);
+                    e.Graphics.DrawString(">  1.0", normalFont, Brushes.Black, 270, 540);
+                    e.Graphics.DrawString("NG", normalFont, Brushes.Red, 310, 540);
                 }
                 else
                 {
-                    e.Graphics.DrawString("<  1.0", f1, Brushes.Black, 270, 540);
-                    e.Graphics.DrawString("OK", f1, Brushes.Green, 310, 540);
+                    e.Graphics.DrawString("<  1.0", normalFont, Brushes.Black, 270, 540);
+                    e.Graphics.DrawString("OK", normalFont, Brushes.Green, 310, 540);
                 }
 
                 if (_columnModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
                 {
-                    e.Graphics.DrawString("ACI 9.1", f1, Brushes.DarkRed, endCoord - 80, 540, right);
+                    e.Graphics.DrawString("ACI 9.1", normalFont, Brushes.DarkRed, endCoord - 80, 540, right);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 4.4.4", f1, Brushes.DarkRed, endCoord - 80, 540, right);
+                    e.Graphics.DrawString("ACI 4.4.4", normalFont, Brushes.DarkRed, endCoord - 80, 540, right);
                 }
             }
 
@@ -578,7 +578,7 @@ namespace ColumnManager.Services
                 e.Graphics.DrawImage(_columnModel.GraphImages.GraphImage3a, new Rectangle(120, 575, newWidth3a, newHeight3a),
                                      new Rectangle(0, 0, _columnModel.GraphImages.GraphImage3a.Width, _columnModel.GraphImages.GraphImage3a.Height), GraphicsUnit.Pixel);
 
-                e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", f10, Brushes.Black, 200, 970);
+                e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", arialBoldFont, Brushes.Black, 200, 970);
             }
 
 

@@ -24,17 +24,17 @@ namespace ColumnManager.Services
             Graphics g = Graphics.FromImage(b);
             g.Clear(Color.WhiteSmoke);
 
-            Pen p1 = new Pen(Color.Black, (float)1);
-            Pen p2 = new Pen(Color.Black, (float)2);
-            Pen p3 = new Pen(Color.Black, (float)3);
-            Pen p4 = new Pen(Color.Blue, (float)3);
-            Font font10 = new Font("Microsoft Sans Serif", 8);
-            SolidBrush brush1 = new SolidBrush(Color.LightBlue);
-            SolidBrush brush2 = new SolidBrush(Color.LightGreen);
-            SolidBrush brush3 = new SolidBrush(Color.White);
-            SolidBrush brush4 = new SolidBrush(Color.Red);
-            SolidBrush brush5 = new SolidBrush(Color.SandyBrown);
-            SolidBrush brush = new SolidBrush(Color.Black);
+            Pen pen = new Pen(Color.Black, (float)1);
+            Pen pen2 = new Pen(Color.Black, (float)2);
+            Pen pen3 = new Pen(Color.Black, (float)3);
+            Pen bluePen = new Pen(Color.Blue, (float)3);
+            Font drawFont = new Font("Microsoft Sans Serif", 8);
+            SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
+            SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
+            SolidBrush whiteBrush = new SolidBrush(Color.White);
+            SolidBrush redBrush = new SolidBrush(Color.Red);
+            SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
+            SolidBrush blackBrush = new SolidBrush(Color.Black);
 
             // The tie rectangle sits 8 px inside the gross section on every side (25+8=33,
             // 70-16=54, 90-16=74), which stands for the cover.
@@ -44,54 +44,55 @@ namespace ColumnManager.Services
             Point centroid = new Point(grossSectionRect.Left + (grossSectionRect.Width / 2), grossSectionRect.Top + (grossSectionRect.Height / 2));
 
 
-            g.FillRectangle(brush5, grossSectionRect);
-            g.DrawRectangle(p1, grossSectionRect);
+            g.FillRectangle(sandyBrush, grossSectionRect);
+            g.DrawRectangle(pen, grossSectionRect);
             // Corner radius 9 rounds the tie so the corner bars sit inside its bend.
-            Rebar.DrawRoundedRectangle(g, rebarPatternRect, 9, p2);
+            Rebar.DrawRoundedRectangle(g, rebarPatternRect, 9, pen2);
             // Bars are 6 px dots. The right and bottom ones are set 7 px in so the dot ends 1 px
             // inside the tie line, matching the +1 offset on the left and top.
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Left + 1), Convert.ToInt32(rebarPatternRect.Top + 1), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Right - 7), Convert.ToInt32(rebarPatternRect.Top + 1), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Left + 1), Convert.ToInt32(rebarPatternRect.Top + 1), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Right - 7), Convert.ToInt32(rebarPatternRect.Top + 1), 6, 6);
             // Mid-face bars are centred by subtracting half the 6 px dot; with width 54 this puts
             // the dot at x = 33+27-3 = 57.
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Left + (rebarPatternRect.Width / 2) - 3), Convert.ToInt32(rebarPatternRect.Top), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Left + 1), Convert.ToInt32(rebarPatternRect.Bottom - 7), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Right - 7), Convert.ToInt32(rebarPatternRect.Bottom - 7), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Left + (rebarPatternRect.Width / 2) - 3), Convert.ToInt32(rebarPatternRect.Bottom - 7), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Left + (rebarPatternRect.Width / 2) - 3), Convert.ToInt32(rebarPatternRect.Top), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Left + 1), Convert.ToInt32(rebarPatternRect.Bottom - 7), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Right - 7), Convert.ToInt32(rebarPatternRect.Bottom - 7), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Left + (rebarPatternRect.Width / 2) - 3), Convert.ToInt32(rebarPatternRect.Bottom - 7), 6, 6);
             // Side bars sit at the third points of the tie height: 74/3 = 24 and 74*2/3 = 49 with
             // integer division, each less 3 to centre the dot.
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Left), Convert.ToInt32(rebarPatternRect.Top + (rebarPatternRect.Height / 3) - 3), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Left), Convert.ToInt32(rebarPatternRect.Top + (rebarPatternRect.Height * 2 / 3) - 3), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Right - 7), Convert.ToInt32(rebarPatternRect.Top + (rebarPatternRect.Height / 3) - 3), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(rebarPatternRect.Right - 7), Convert.ToInt32(rebarPatternRect.Top + (rebarPatternRect.Height * 2 / 3) - 3), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Left), Convert.ToInt32(rebarPatternRect.Top + (rebarPatternRect.Height / 3) - 3), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Left), Convert.ToInt32(rebarPatternRect.Top + (rebarPatternRect.Height * 2 / 3) - 3), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Right - 7), Convert.ToInt32(rebarPatternRect.Top + (rebarPatternRect.Height / 3) - 3), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(rebarPatternRect.Right - 7), Convert.ToInt32(rebarPatternRect.Top + (rebarPatternRect.Height * 2 / 3) - 3), 6, 6);
 
 
-            // The dash style is set only after the solid section outline has been drawn with p1,
+            // The dash style is set only after the solid section outline has been drawn with pen,
             // so the outline stays solid.
-            p1.DashStyle = DashStyle.Dash;
+            pen.DashStyle = DashStyle.Dash;
 
             // The axes overshoot the section by 10 px on the 35 px half-width (45) and 10 px on
             // the 45 px half-height (55), so they stick out past the concrete.
-            g.DrawLine(p1, centroid.X - 45, centroid.Y, centroid.X + 45, centroid.Y);
-            g.DrawLine(p1, centroid.X, centroid.Y - 55, centroid.X, centroid.Y + 55);
+            g.DrawLine(pen, centroid.X - 45, centroid.Y, centroid.X + 45, centroid.Y);
+            g.DrawLine(pen, centroid.X, centroid.Y - 55, centroid.X, centroid.Y + 55);
             // The X labels go just beyond the axis ends: 60-59 = 1 on the left, and 60+47 = 107 on
             // the right.
-            g.DrawString("X", font10, Brushes.Black, (float)(centroid.X - 59), (float)(centroid.Y - 7));
-            g.DrawString("X", font10, Brushes.Black, (float)(centroid.X + 47), (float)(centroid.Y - 7));
-            g.DrawString("Y", font10, Brushes.Black, 55, 0);
-            g.DrawString("Y", font10, Brushes.Black, 55, 125);
+            g.DrawString("X", drawFont, Brushes.Black, (float)(centroid.X - 59), (float)(centroid.Y - 7));
+            g.DrawString("X", drawFont, Brushes.Black, (float)(centroid.X + 47), (float)(centroid.Y - 7));
+            g.DrawString("Y", drawFont, Brushes.Black, 55, 0);
+            g.DrawString("Y", drawFont, Brushes.Black, 55, 125);
 
-            // brush5 and brush are never disposed here; only the listed objects are released.
+            // sandyBrush and blackBrush are never disposed here; only the listed objects are
+            // released.
             g.Dispose();
-            p1.Dispose();
-            p2.Dispose();
-            p3.Dispose();
-            p4.Dispose();
-            font10.Dispose();
-            brush1.Dispose();
-            brush2.Dispose();
-            brush3.Dispose();
-            brush4.Dispose();
+            pen.Dispose();
+            pen2.Dispose();
+            pen3.Dispose();
+            bluePen.Dispose();
+            drawFont.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
+            whiteBrush.Dispose();
+            redBrush.Dispose();
 
             return b;
         }
@@ -110,17 +111,17 @@ namespace ColumnManager.Services
             Graphics g = Graphics.FromImage(g1);
             g.Clear(Color.WhiteSmoke);
 
-            Pen p1 = new Pen(Color.Black, (float)1);
-            Pen p2 = new Pen(Color.Black, (float)2);
-            Pen p3 = new Pen(Color.Black, (float)3);
-            Pen p4 = new Pen(Color.Blue, (float)3);
-            Font font10 = new Font("Microsoft Sans Serif", 8);
-            SolidBrush brush1 = new SolidBrush(Color.LightBlue);
-            SolidBrush brush2 = new SolidBrush(Color.LightGreen);
-            SolidBrush brush3 = new SolidBrush(Color.White);
-            SolidBrush brush4 = new SolidBrush(Color.Red);
-            SolidBrush brush5 = new SolidBrush(Color.SandyBrown);
-            SolidBrush brush = new SolidBrush(Color.Black);
+            Pen pen = new Pen(Color.Black, (float)1);
+            Pen pen2 = new Pen(Color.Black, (float)2);
+            Pen pen3 = new Pen(Color.Black, (float)3);
+            Pen bluePen = new Pen(Color.Blue, (float)3);
+            Font drawFont = new Font("Microsoft Sans Serif", 8);
+            SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
+            SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
+            SolidBrush whiteBrush = new SolidBrush(Color.White);
+            SolidBrush redBrush = new SolidBrush(Color.Red);
+            SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
+            SolidBrush blackBrush = new SolidBrush(Color.Black);
 
             // The column body is 15 px wide and runs from y=60 to y=260.
             Rectangle GrossSectionRect = new Rectangle(28, top, 15, bot - top);
@@ -128,47 +129,47 @@ namespace ColumnManager.Services
             Rectangle BottomRect = new Rectangle(10, bot - 8, 52, 35);
 
 
-            g.FillRectangle(brush5, GrossSectionRect);
-            g.DrawRectangle(p1, GrossSectionRect);
+            g.FillRectangle(sandyBrush, GrossSectionRect);
+            g.DrawRectangle(pen, GrossSectionRect);
             // The small circles mark the bar ends at each corner of the column end.
-            g.DrawEllipse(p1, 22, top, 5, 5);
-            g.DrawEllipse(p1, 43, top, 5, 5);
-            g.DrawEllipse(p1, 22, bot - 5, 5, 5);
-            g.DrawEllipse(p1, 43, bot - 5, 5, 5);
+            g.DrawEllipse(pen, 22, top, 5, 5);
+            g.DrawEllipse(pen, 43, top, 5, 5);
+            g.DrawEllipse(pen, 22, bot - 5, 5, 5);
+            g.DrawEllipse(pen, 43, bot - 5, 5, 5);
 
             // This is an open V arrowhead with its tip at (35, top). It is reused under several
             // transforms, so every placement is given relative to this tip.
             GraphicsPath myArrow = new GraphicsPath(new Point[] { new Point(27, top - 8), new Point(35, top), new Point(43, top - 8), }, new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line });
-            g.DrawPath(p2, myArrow);
+            g.DrawPath(pen2, myArrow);
             // The load shaft stops 2 px short of the tip so the 2 px pen does not blunt the
             // arrowhead.
-            g.DrawLine(p2, 35, top - 35, 35, top - 2);
+            g.DrawLine(pen2, 35, top - 35, 35, top - 2);
 
             // Rotating 180 degrees about the origin after translating by (70, 320) maps (35, top)
             // to (35, 260) = (35, bot). This gives the bottom reaction arrow pointing up at the
             // base.
             g.TranslateTransform(70, 320);
             g.RotateTransform(180);
-            g.DrawLine(p2, 35, top - 35, 35, top);
-            g.DrawPath(p2, myArrow);
+            g.DrawLine(pen2, 35, top - 35, 35, top);
+            g.DrawPath(pen2, myArrow);
             // The transform is reset after each placement because the Translate and Rotate calls
             // add onto the current transform.
             g.ResetTransform();
 
             // Drawn from 182 to 360 degrees, the arc forms the upper half of the moment curve. The
             // arrowhead below is tilted 15 degrees to sit on its left end.
-            g.DrawArc(p2, TopRect, 182, 178);
+            g.DrawArc(pen2, TopRect, 182, 178);
             g.TranslateTransform(13, 0);
             g.RotateTransform(-15);
-            g.DrawPath(p2, myArrow);
+            g.DrawPath(pen2, myArrow);
             g.ResetTransform();
 
             // The bottom moment arc uses the lower half, from -2 to 176 degrees, so it mirrors the
             // top one.
-            g.DrawArc(p2, BottomRect, -2, 178);
+            g.DrawArc(pen2, BottomRect, -2, 178);
             g.TranslateTransform(80, 337);
             g.RotateTransform(-165);
-            g.DrawPath(p2, myArrow);
+            g.DrawPath(pen2, myArrow);
             g.ResetTransform();
 
             // arrow2 repeats the first point, which closes the triangle.
@@ -179,43 +180,43 @@ namespace ColumnManager.Services
             // and error for this fixed 85x310 canvas.
             g.TranslateTransform(109, top - 32);
             g.RotateTransform(90);
-            g.DrawPath(p1, arrow2);
+            g.DrawPath(pen, arrow2);
             g.ResetTransform();
 
             g.TranslateTransform(109, bot - 38);
             g.RotateTransform(90);
-            g.DrawPath(p1, arrow2);
+            g.DrawPath(pen, arrow2);
             g.ResetTransform();
 
             g.TranslateTransform(-38, top + 38);
             g.RotateTransform(-90);
-            g.DrawPath(p1, arrow2);
+            g.DrawPath(pen, arrow2);
             g.ResetTransform();
 
             g.TranslateTransform(-38, top + 233);
             g.RotateTransform(-90);
-            g.DrawPath(p1, arrow2);
+            g.DrawPath(pen, arrow2);
             g.ResetTransform();
 
-            g.DrawString("P", font10, Brushes.Black, (float)15, (float)15);
-            g.DrawString("P", font10, Brushes.Black, (float)15, (float)(bot + 30));
-            g.DrawString("Top", font10, Brushes.Black, (float)62, (float)10);
-            g.DrawString("Mx", font10, Brushes.Black, (float)65, (float)25);
-            g.DrawString("Mx", font10, Brushes.Black, (float)65, (float)(bot + 20));
-            g.DrawString("Bott", font10, Brushes.Black, (float)62, (float)(bot + 32));
+            g.DrawString("P", drawFont, Brushes.Black, (float)15, (float)15);
+            g.DrawString("P", drawFont, Brushes.Black, (float)15, (float)(bot + 30));
+            g.DrawString("Top", drawFont, Brushes.Black, (float)62, (float)10);
+            g.DrawString("Mx", drawFont, Brushes.Black, (float)65, (float)25);
+            g.DrawString("Mx", drawFont, Brushes.Black, (float)65, (float)(bot + 20));
+            g.DrawString("Bott", drawFont, Brushes.Black, (float)62, (float)(bot + 32));
 
 
-            // brush5 and brush are not in the dispose list.
+            // sandyBrush and blackBrush are not in the dispose list.
             g.Dispose();
-            p1.Dispose();
-            p2.Dispose();
-            p3.Dispose();
-            p4.Dispose();
-            font10.Dispose();
-            brush1.Dispose();
-            brush2.Dispose();
-            brush3.Dispose();
-            brush4.Dispose();
+            pen.Dispose();
+            pen2.Dispose();
+            pen3.Dispose();
+            bluePen.Dispose();
+            drawFont.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
+            whiteBrush.Dispose();
+            redBrush.Dispose();
 
             return g1;
         }
@@ -234,17 +235,17 @@ namespace ColumnManager.Services
             // Windows theme.
             g.Clear(SystemColors.ControlLight);
 
-            Pen p1 = new Pen(Color.Black, (float)1);
-            Pen p2 = new Pen(Color.Black, (float)2);
-            Pen p3 = new Pen(Color.Black, (float)3);
-            Pen p4 = new Pen(Color.Blue, (float)3);
-            Font font10 = new Font("Microsoft Sans Serif", 8);
-            SolidBrush brush1 = new SolidBrush(Color.LightBlue);
-            SolidBrush brush2 = new SolidBrush(Color.LightGreen);
-            SolidBrush brush3 = new SolidBrush(Color.White);
-            SolidBrush brush4 = new SolidBrush(Color.Red);
-            SolidBrush brush5 = new SolidBrush(Color.SandyBrown);
-            SolidBrush brush = new SolidBrush(Color.Black);
+            Pen pen = new Pen(Color.Black, (float)1);
+            Pen pen2 = new Pen(Color.Black, (float)2);
+            Pen pen3 = new Pen(Color.Black, (float)3);
+            Pen bluePen = new Pen(Color.Blue, (float)3);
+            Font drawFont = new Font("Microsoft Sans Serif", 8);
+            SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
+            SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
+            SolidBrush whiteBrush = new SolidBrush(Color.White);
+            SolidBrush redBrush = new SolidBrush(Color.Red);
+            SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
+            SolidBrush blackBrush = new SolidBrush(Color.Black);
 
             Rectangle grossSectionRect = new Rectangle(20, 20, 80, 80);
             Rectangle rebarPatternRect = new Rectangle(27, 27, 66, 66);
@@ -253,33 +254,33 @@ namespace ColumnManager.Services
             // Every coordinate after this line is halved. For example, the 80-unit section becomes
             // 40 px and the label at x=108 lands at 54.
             g.ScaleTransform((float).5, (float).5);
-            g.FillEllipse(brush5, grossSectionRect);
-            g.DrawEllipse(p1, grossSectionRect);
-            g.DrawEllipse(p2, rebarPatternRect);
+            g.FillEllipse(sandyBrush, grossSectionRect);
+            g.DrawEllipse(pen, grossSectionRect);
+            g.DrawEllipse(pen2, rebarPatternRect);
 
             // Bar k sits at angle k*2pi/8 on a radius of (66-9)/2 = 28, after integer division,
             // measured from the centroid (60,60). The -3 centres each 6-unit dot.
-            g.FillEllipse(brush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(0 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(0 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(1 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(1 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(2 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(2 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(3 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(3 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(4 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(4 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(5 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(5 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(6 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(6 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(brush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(7 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(7 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(0 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(0 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(1 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(1 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(2 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(2 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(3 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(3 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(4 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(4 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(5 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(5 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(6 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(6 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(7 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(7 * 2 * 3.1416 / 8)), 6, 6);
             // k=8 gives the same angle as k=0, so this dot is drawn over the first one and the
             // image shows eight bars.
-            g.FillEllipse(brush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(8 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(8 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(8 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(8 * 2 * 3.1416 / 8)), 6, 6);
 
 
-            p1.DashStyle = DashStyle.Dash;
+            pen.DashStyle = DashStyle.Dash;
 
-            g.DrawLine(p1, 15, centroid.Y, 105, centroid.Y);
-            g.DrawLine(p1, centroid.X, 15, centroid.X, 105);
-            g.DrawString("X", font10, Brushes.Black, 0, 54);
-            g.DrawString("X", font10, Brushes.Black, 108, 54);
-            g.DrawString("Y", font10, Brushes.Black, 55, 0);
-            g.DrawString("Y", font10, Brushes.Black, 55, 105);
+            g.DrawLine(pen, 15, centroid.Y, 105, centroid.Y);
+            g.DrawLine(pen, centroid.X, 15, centroid.X, 105);
+            g.DrawString("X", drawFont, Brushes.Black, 0, 54);
+            g.DrawString("X", drawFont, Brushes.Black, 108, 54);
+            g.DrawString("Y", drawFont, Brushes.Black, 55, 0);
+            g.DrawString("Y", drawFont, Brushes.Black, 55, 105);
 
             // None of the pens, brushes, the font or the Graphics object are disposed in this
             // method.

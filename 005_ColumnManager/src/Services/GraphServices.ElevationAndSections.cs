@@ -23,20 +23,20 @@ namespace ColumnManager.Services
             Pen pen = new Pen(Color.Black, 1);
             Pen pen2 = new Pen(Color.Black, 2);
             Pen pen3 = new Pen(Color.Black, 3);
-            Pen pen4 = new Pen(Color.Blue, 3);
+            Pen bluePen = new Pen(Color.Blue, 3);
             // Converts an 11 px height to points for the given DPI, so text keeps the same pixel
             // size on the fixed size bitmap. For example, at 96 DPI this gives 11 * 72 / 96 = 8.25
             // pt. A currentDPI of zero gives an infinite size.
             Font drawFont = new Font("Microsoft Sans Serif", (float)(11 * 72d / currentDPI));
-            SolidBrush grayBrush = new SolidBrush(Color.LightBlue);
-            SolidBrush lightbrush = new SolidBrush(Color.LightGreen);
+            SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
+            SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
             SolidBrush whiteBrush = new SolidBrush(Color.White);
             SolidBrush redBrush = new SolidBrush(Color.Red);
             SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
             SolidBrush blackBrush = new SolidBrush(Color.Black);
 
-            StringFormat sf = new StringFormat();
-            sf.Alignment = StringAlignment.Center;
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
 
             // The column runs from y = 20 to y = 260 on the 270 px high bitmap. topbottom and
             // bottop are its top and bottom ends.
@@ -110,8 +110,8 @@ namespace ColumnManager.Services
             gr4.RotateTransform(-90);
 
             // Effective length is K times Length, shown with the Feet unit label.
-            gr4.DrawString("Kx Lu = " + (_columnModel.Geometry.Kx * _columnModel.Geometry.Length).ToString("F2") + " " + _columnModel.UnitsVariables.Feet, drawFont, System.Drawing.Brushes.Black, 35, 0, sf);
-            gr4.DrawString("Ky Lu = " + (_columnModel.Geometry.Ky * _columnModel.Geometry.Length).ToString("F2") + " " + _columnModel.UnitsVariables.Feet, drawFont, System.Drawing.Brushes.Black, 35, 20, sf);
+            gr4.DrawString("Kx Lu = " + (_columnModel.Geometry.Kx * _columnModel.Geometry.Length).ToString("F2") + " " + _columnModel.UnitsVariables.Feet, drawFont, System.Drawing.Brushes.Black, 35, 0, centerFormat);
+            gr4.DrawString("Ky Lu = " + (_columnModel.Geometry.Ky * _columnModel.Geometry.Length).ToString("F2") + " " + _columnModel.UnitsVariables.Feet, drawFont, System.Drawing.Brushes.Black, 35, 20, centerFormat);
 
             gr4.ResetTransform();
 
@@ -122,10 +122,10 @@ namespace ColumnManager.Services
             pen.Dispose();
             pen2.Dispose();
             pen3.Dispose();
-            pen4.Dispose();
+            bluePen.Dispose();
             drawFont.Dispose();
-            grayBrush.Dispose();
-            lightbrush.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
             whiteBrush.Dispose();
             redBrush.Dispose();
 
@@ -147,20 +147,20 @@ namespace ColumnManager.Services
             Pen pen = new Pen(Color.Black, 1);
             Pen pen2 = new Pen(Color.Black, 2);
             Pen pen3 = new Pen(Color.Black, 3);
-            Pen pen4 = new Pen(Color.Blue, 3);
+            Pen bluePen = new Pen(Color.Blue, 3);
             Font drawFont = new Font("Microsoft Sans Serif", (float)(11 * 72d / currentDPI));
-            SolidBrush grayBrush = new SolidBrush(Color.LightBlue);
-            SolidBrush lightbrush = new SolidBrush(Color.LightGreen);
+            SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
+            SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
             SolidBrush whiteBrush = new SolidBrush(Color.White);
             SolidBrush redBrush = new SolidBrush(Color.Red);
             SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
             SolidBrush blackBrush = new SolidBrush(Color.Black);
 
-            StringFormat sf = new StringFormat();
-            sf.Alignment = StringAlignment.Center;
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
 
-            StringFormat sf2 = new StringFormat();
-            sf2.Alignment = StringAlignment.Far;
+            StringFormat rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
 
             double Scale1 = 0.8;
 
@@ -263,14 +263,14 @@ namespace ColumnManager.Services
             // device y along the left dimension lines.
             gr5.RotateTransform(-90);
 
-            gr5.DrawString(_columnModel.Geometry.Diameter.ToString("F1") + " " + _columnModel.UnitsVariables.Inches, drawFont, System.Drawing.Brushes.Black, clearCover.Left - 112, clearCover.Top - 20, sf);
-            gr5.DrawString(_columnModel.Geometry.ClearCoverCirc.ToString("F1") + " " + _columnModel.UnitsVariables.Inches, drawFont, System.Drawing.Brushes.Black, clearCover.Left - 80, clearCover.Top + 5, sf2);
+            gr5.DrawString(_columnModel.Geometry.Diameter.ToString("F1") + " " + _columnModel.UnitsVariables.Inches, drawFont, System.Drawing.Brushes.Black, clearCover.Left - 112, clearCover.Top - 20, centerFormat);
+            gr5.DrawString(_columnModel.Geometry.ClearCoverCirc.ToString("F1") + " " + _columnModel.UnitsVariables.Inches, drawFont, System.Drawing.Brushes.Black, clearCover.Left - 80, clearCover.Top + 5, rightFormat);
 
             gr5.ResetTransform();
 
 
-            gr5.DrawString(_columnModel.Geometry.LongBarCountCirc.ToString() + "-" + _columnModel.Geometry.LongBarSizeCirc, drawFont, System.Drawing.Brushes.Black, 130, 0, sf);
-            gr5.DrawString(_columnModel.Geometry.TransvBarSizeCirc + " " + _columnModel.Geometry.TransvType, drawFont, System.Drawing.Brushes.Black, 140, 120, sf);
+            gr5.DrawString(_columnModel.Geometry.LongBarCountCirc.ToString() + "-" + _columnModel.Geometry.LongBarSizeCirc, drawFont, System.Drawing.Brushes.Black, 130, 0, centerFormat);
+            gr5.DrawString(_columnModel.Geometry.TransvBarSizeCirc + " " + _columnModel.Geometry.TransvType, drawFont, System.Drawing.Brushes.Black, 140, 120, centerFormat);
 
 
             gr5.Dispose();
@@ -278,10 +278,10 @@ namespace ColumnManager.Services
             pen.Dispose();
             pen2.Dispose();
             pen3.Dispose();
-            pen4.Dispose();
+            bluePen.Dispose();
             drawFont.Dispose();
-            grayBrush.Dispose();
-            lightbrush.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
             whiteBrush.Dispose();
             redBrush.Dispose();
 
@@ -300,15 +300,15 @@ namespace ColumnManager.Services
             Pen pen = new Pen(Color.Black, 1);
             Pen pen2 = new Pen(Color.Black, 2);
             Pen pen3 = new Pen(Color.Black, 3);
-            Pen pen4 = new Pen(Color.Blue, 3);
-            Pen pend2 = new Pen(Color.Black, 1);
-            pend2.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-            StringFormat sf2 = new StringFormat();
-            sf2.Alignment = StringAlignment.Center;
+            Pen bluePen = new Pen(Color.Blue, 3);
+            Pen dashPen = new Pen(Color.Black, 1);
+            dashPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
 
             Font drawFont = new Font("Microsoft Sans Serif", (float)(11 * 72d / currentDPI));
-            SolidBrush grayBrush = new SolidBrush(Color.LightBlue);
-            SolidBrush lightbrush = new SolidBrush(Color.LightGreen);
+            SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
+            SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
             SolidBrush whiteBrush = new SolidBrush(Color.White);
             SolidBrush redBrush = new SolidBrush(Color.Red);
 
@@ -325,19 +325,19 @@ namespace ColumnManager.Services
             // rectangle conversions below fail.
             double ZoomFactor = Math.Min(90 / _columnModel.Geometry.TotalHeight, 90 / _columnModel.Geometry.Width);
 
-            Rectangle beam2 = new Rectangle(40, 160 - Convert.ToInt32(_columnModel.Geometry.TotalHeight * ZoomFactor) - 40, Convert.ToInt32(_columnModel.Geometry.Width * ZoomFactor), Convert.ToInt32(_columnModel.Geometry.TotalHeight * ZoomFactor));
+            Rectangle grossSectionRect = new Rectangle(40, 160 - Convert.ToInt32(_columnModel.Geometry.TotalHeight * ZoomFactor) - 40, Convert.ToInt32(_columnModel.Geometry.Width * ZoomFactor), Convert.ToInt32(_columnModel.Geometry.TotalHeight * ZoomFactor));
             // The clear cover is inset from the section edge by ClearCover scaled to pixels, on
             // all four sides.
-            Rectangle clearCover = new Rectangle(Convert.ToInt32(beam2.Left + (_columnModel.OutputVariables.ClearCover) * ZoomFactor), Convert.ToInt32(beam2.Top + (_columnModel.OutputVariables.ClearCover) * ZoomFactor), Convert.ToInt32(beam2.Width - 2 * _columnModel.OutputVariables.ClearCover * ZoomFactor), Convert.ToInt32(beam2.Height - 2 * _columnModel.OutputVariables.ClearCover * ZoomFactor));
+            Rectangle clearCover = new Rectangle(Convert.ToInt32(grossSectionRect.Left + (_columnModel.OutputVariables.ClearCover) * ZoomFactor), Convert.ToInt32(grossSectionRect.Top + (_columnModel.OutputVariables.ClearCover) * ZoomFactor), Convert.ToInt32(grossSectionRect.Width - 2 * _columnModel.OutputVariables.ClearCover * ZoomFactor), Convert.ToInt32(grossSectionRect.Height - 2 * _columnModel.OutputVariables.ClearCover * ZoomFactor));
             Rectangle topbarw = new Rectangle(clearCover.Left - 2, clearCover.Top - 2, 12, 12);
             // The highlighted right-side bar is the first intermediate bar on the right face. Its
             // y position uses the same spacing as the loop below, so the circle lines up with that
             // bar.
             Rectangle rightbarw = new Rectangle((clearCover.Right - 10), (clearCover.Top + (clearCover.Height - 7) / (_columnModel.Geometry.LongBarCountRight + 1) - 2), 12, 12);
-            Rectangle angle = new Rectangle(beam2.Left - 5, beam2.Top + beam2.Height / 2 - Math.Max(beam2.Width / 2, beam2.Height / 2), beam2.Width + 35, Math.Max(beam2.Width, beam2.Height));
+            Rectangle angle = new Rectangle(grossSectionRect.Left - 5, grossSectionRect.Top + grossSectionRect.Height / 2 - Math.Max(grossSectionRect.Width / 2, grossSectionRect.Height / 2), grossSectionRect.Width + 35, Math.Max(grossSectionRect.Width, grossSectionRect.Height));
 
-            gr.FillRectangle(sandyBrush, beam2);
-            gr.DrawRectangle(pen, beam2);
+            gr.FillRectangle(sandyBrush, grossSectionRect);
+            gr.DrawRectangle(pen, grossSectionRect);
 
             Rebar.Rebar.DrawRoundedRectangle(gr, clearCover, 9, pen3);
 
@@ -364,71 +364,71 @@ namespace ColumnManager.Services
                 gr.FillEllipse(blackBrush, clearCover.Right - 8, clearCover.Top + (clearCover.Height - 7) * i / (_columnModel.Geometry.LongBarCountRight + 1), 7, 7);
             }
 
-            gr.DrawLine(pen, beam2.Left - 26, beam2.Bottom + 5, beam2.Left - 26, beam2.Top - 5);
-            gr.DrawLine(pen, beam2.Left - 26 - 5, beam2.Top, beam2.Left - 5, beam2.Top);
-            gr.DrawLine(pen, beam2.Left - 26 - 5, beam2.Bottom, beam2.Left - 5, beam2.Bottom);
-            gr.DrawLine(pen, beam2.Left - 26 - 4, beam2.Top + 4, beam2.Left - 26 + 4, beam2.Top - 4);
-            gr.DrawLine(pen, beam2.Left - 26 - 4, beam2.Bottom + 4, beam2.Left - 26 + 4, beam2.Bottom - 4);
+            gr.DrawLine(pen, grossSectionRect.Left - 26, grossSectionRect.Bottom + 5, grossSectionRect.Left - 26, grossSectionRect.Top - 5);
+            gr.DrawLine(pen, grossSectionRect.Left - 26 - 5, grossSectionRect.Top, grossSectionRect.Left - 5, grossSectionRect.Top);
+            gr.DrawLine(pen, grossSectionRect.Left - 26 - 5, grossSectionRect.Bottom, grossSectionRect.Left - 5, grossSectionRect.Bottom);
+            gr.DrawLine(pen, grossSectionRect.Left - 26 - 4, grossSectionRect.Top + 4, grossSectionRect.Left - 26 + 4, grossSectionRect.Top - 4);
+            gr.DrawLine(pen, grossSectionRect.Left - 26 - 4, grossSectionRect.Bottom + 4, grossSectionRect.Left - 26 + 4, grossSectionRect.Bottom - 4);
 
             gr.DrawLine(pen, clearCover.Left - 25, clearCover.Bottom, clearCover.Left - 5, clearCover.Bottom);
-            gr.DrawLine(pen, clearCover.Left - 20, beam2.Bottom + 5, clearCover.Left - 20, clearCover.Bottom - 5);
-            gr.DrawLine(pen, clearCover.Left - 20 - 4, beam2.Bottom + 4, clearCover.Left - 20 + 4, beam2.Bottom - 4);
+            gr.DrawLine(pen, clearCover.Left - 20, grossSectionRect.Bottom + 5, clearCover.Left - 20, clearCover.Bottom - 5);
+            gr.DrawLine(pen, clearCover.Left - 20 - 4, grossSectionRect.Bottom + 4, clearCover.Left - 20 + 4, grossSectionRect.Bottom - 4);
             gr.DrawLine(pen, clearCover.Left - 20 - 4, clearCover.Bottom + 4, clearCover.Left - 20 + 4, clearCover.Bottom - 4);
 
-            gr.DrawLine(pen, beam2.Left - 5, beam2.Bottom + 25, beam2.Right + 5, beam2.Bottom + 25);
-            gr.DrawLine(pen, beam2.Left, beam2.Bottom + 5, beam2.Left, beam2.Bottom + 25 + 5);
-            gr.DrawLine(pen, beam2.Right, beam2.Bottom + 5, beam2.Right, beam2.Bottom + 25 + 5);
-            gr.DrawLine(pen, beam2.Left - 4, beam2.Bottom + 25 + 4, beam2.Left + 4, beam2.Bottom + 25 - 4);
-            gr.DrawLine(pen, beam2.Right - 4, beam2.Bottom + 25 + 4, beam2.Right + 4, beam2.Bottom + 25 - 4);
+            gr.DrawLine(pen, grossSectionRect.Left - 5, grossSectionRect.Bottom + 25, grossSectionRect.Right + 5, grossSectionRect.Bottom + 25);
+            gr.DrawLine(pen, grossSectionRect.Left, grossSectionRect.Bottom + 5, grossSectionRect.Left, grossSectionRect.Bottom + 25 + 5);
+            gr.DrawLine(pen, grossSectionRect.Right, grossSectionRect.Bottom + 5, grossSectionRect.Right, grossSectionRect.Bottom + 25 + 5);
+            gr.DrawLine(pen, grossSectionRect.Left - 4, grossSectionRect.Bottom + 25 + 4, grossSectionRect.Left + 4, grossSectionRect.Bottom + 25 - 4);
+            gr.DrawLine(pen, grossSectionRect.Right - 4, grossSectionRect.Bottom + 25 + 4, grossSectionRect.Right + 4, grossSectionRect.Bottom + 25 - 4);
 
             gr.DrawEllipse(pen, rightbarw);
             gr.DrawEllipse(pen, topbarw);
 
-            gr.DrawLine(pen, rightbarw.Right, rightbarw.Top + 2, beam2.Right + 3, rightbarw.Top - 1);
+            gr.DrawLine(pen, rightbarw.Right, rightbarw.Top + 2, grossSectionRect.Right + 3, rightbarw.Top - 1);
             gr.DrawLine(pen, topbarw.Right - 2, topbarw.Top, topbarw.Right + 10, topbarw.Top - 15);
 
-            gr.DrawLine(pend2, beam2.Left - 5, beam2.Top + beam2.Height / 2, beam2.Right + 45, beam2.Top + beam2.Height / 2);
+            gr.DrawLine(dashPen, grossSectionRect.Left - 5, grossSectionRect.Top + grossSectionRect.Height / 2, grossSectionRect.Right + 45, grossSectionRect.Top + grossSectionRect.Height / 2);
             // This dashed line is tilted about 15 degrees from the horizontal centre line to mark
             // the angle θ. The two ends use different run lengths (Width/2 + 5 and Width/2 + 45),
             // so both ends reach outside the section.
-            gr.DrawLine(pend2, beam2.Left - 5, Convert.ToInt32(beam2.Top + beam2.Height / 2 - (beam2.Width / 2 + 5) * Math.Sin(15 * Math.PI / 180)), beam2.Right + 45, Convert.ToInt32(beam2.Top + beam2.Height / 2 + (beam2.Width / 2 + 45) * Math.Sin(15 * Math.PI / 180)));
+            gr.DrawLine(dashPen, grossSectionRect.Left - 5, Convert.ToInt32(grossSectionRect.Top + grossSectionRect.Height / 2 - (grossSectionRect.Width / 2 + 5) * Math.Sin(15 * Math.PI / 180)), grossSectionRect.Right + 45, Convert.ToInt32(grossSectionRect.Top + grossSectionRect.Height / 2 + (grossSectionRect.Width / 2 + 45) * Math.Sin(15 * Math.PI / 180)));
 
             // Arc from -5 to +20 degrees on an ellipse centred on the section, spanning between
             // the two dashed lines.
             gr.DrawArc(pen, angle, -5, 25);
 
-            gr.DrawString("θ", drawFont, System.Drawing.Brushes.Black, beam2.Right + 32, beam2.Top + beam2.Height / 2 + 3, sf);
+            gr.DrawString("θ", drawFont, System.Drawing.Brushes.Black, grossSectionRect.Right + 32, grossSectionRect.Top + grossSectionRect.Height / 2 + 3, sf);
 
             // Rotates the height label to read vertically. It is centred on the section's mid
             // height, 40 px left of the section.
-            gr.TranslateTransform(beam2.Left - 40, beam2.Top + beam2.Height / 2);
+            gr.TranslateTransform(grossSectionRect.Left - 40, grossSectionRect.Top + grossSectionRect.Height / 2);
             gr.RotateTransform(-90);
 
-            gr.DrawString(_columnModel.Geometry.TotalHeight.ToString("F1") + " " + _columnModel.UnitsVariables.Inches, drawFont, System.Drawing.Brushes.Black, 0, 0, sf2);
+            gr.DrawString(_columnModel.Geometry.TotalHeight.ToString("F1") + " " + _columnModel.UnitsVariables.Inches, drawFont, System.Drawing.Brushes.Black, 0, 0, centerFormat);
 
             gr.ResetTransform();
 
-            gr.TranslateTransform(beam2.Left - 18, clearCover.Bottom - 7);
+            gr.TranslateTransform(grossSectionRect.Left - 18, clearCover.Bottom - 7);
             gr.RotateTransform(-90);
 
             gr.DrawString(_columnModel.Geometry.ClearCoverRect.ToString("F1") + " " + _columnModel.UnitsVariables.Inches, drawFont, System.Drawing.Brushes.Black, 0, 0);
 
             gr.ResetTransform();
 
-            gr.DrawString(_columnModel.Geometry.Width.ToString("F1") + " " + _columnModel.UnitsVariables.Inches, drawFont, System.Drawing.Brushes.Black, beam2.Left + beam2.Width / 2, beam2.Bottom + 11, sf2);
+            gr.DrawString(_columnModel.Geometry.Width.ToString("F1") + " " + _columnModel.UnitsVariables.Inches, drawFont, System.Drawing.Brushes.Black, grossSectionRect.Left + grossSectionRect.Width / 2, grossSectionRect.Bottom + 11, centerFormat);
 
-            gr.DrawString(_columnModel.Geometry.LongBarCountTop.ToString("F0") + "-" + _columnModel.Geometry.LongBarSizeRect + " T&B", drawFont, System.Drawing.Brushes.Black, topbarw.Right + 15, beam2.Top - 18);
-            gr.DrawString(_columnModel.Geometry.LongBarCountRight.ToString("F0") + "-" + _columnModel.Geometry.LongBarSizeRect, drawFont, System.Drawing.Brushes.Black, beam2.Right + 5, rightbarw.Top - 25);
-            gr.DrawString("L&R", drawFont, System.Drawing.Brushes.Black, beam2.Right + 8, rightbarw.Top - 12);
+            gr.DrawString(_columnModel.Geometry.LongBarCountTop.ToString("F0") + "-" + _columnModel.Geometry.LongBarSizeRect + " T&B", drawFont, System.Drawing.Brushes.Black, topbarw.Right + 15, grossSectionRect.Top - 18);
+            gr.DrawString(_columnModel.Geometry.LongBarCountRight.ToString("F0") + "-" + _columnModel.Geometry.LongBarSizeRect, drawFont, System.Drawing.Brushes.Black, grossSectionRect.Right + 5, rightbarw.Top - 25);
+            gr.DrawString("L&R", drawFont, System.Drawing.Brushes.Black, grossSectionRect.Right + 8, rightbarw.Top - 12);
 
             gr.Dispose();
             pen.Dispose();
             pen2.Dispose();
             pen3.Dispose();
-            pen4.Dispose();
+            bluePen.Dispose();
             drawFont.Dispose();
-            grayBrush.Dispose();
-            lightbrush.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
             whiteBrush.Dispose();
             redBrush.Dispose();
 

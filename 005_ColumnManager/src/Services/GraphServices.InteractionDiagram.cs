@@ -54,10 +54,10 @@ namespace ColumnManager.Services
             Pen blackPen = new Pen(Color.Black, 1);
             Pen blackBoldPen = new Pen(Color.Black, 2);
             Pen blackVeryBoldPen = new Pen(Color.Black, 3);
-            Pen greenPenBold = new Pen(Color.Green, 1);
+            Pen greenPen = new Pen(Color.Green, 1);
             Pen lightGrayPen = new Pen(Color.LightGray, 1);
-            Pen greenPenBolddash = new Pen(Color.Green, 1);
-            greenPenBolddash.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+            Pen greenDashPen = new Pen(Color.Green, 1);
+            greenDashPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
             // The font size is divided by the screen DPI so the label keeps the same pixel height.
             // At 96 DPI this gives 8.25 pt.
@@ -80,10 +80,10 @@ namespace ColumnManager.Services
             SolidBrush brushMediumTurquoise = new SolidBrush(Color.MediumTurquoise);
             SolidBrush brushOrange = new SolidBrush(Color.Orange);
 
-            StringFormat graphicsStringFormat1 = new StringFormat();
+            StringFormat graphicsStringFormatRight = new StringFormat();
             // Right alignment (Far) lets the y-axis value labels end just left of the axis at
             // xShift - 5, whatever their width.
-            graphicsStringFormat1.Alignment = StringAlignment.Far;
+            graphicsStringFormatRight.Alignment = StringAlignment.Far;
 
             StringFormat graphicsStringFormatCenter = new StringFormat();
             // Centre alignment puts each x-axis value label under its tick mark.
@@ -269,104 +269,104 @@ namespace ColumnManager.Services
             if (_columnModel.GraphVariables.ShowNominal == "y")
             {
                 // 0 to 1
-                g.DrawLine(greenPenBolddash, xShift, yShift - Convert.ToInt32(-_columnModel.OutputVariables.Pn_tension / _columnModel.OutputVariables.Po * 100 * scale),
+                g.DrawLine(greenDashPen, xShift, yShift - Convert.ToInt32(-_columnModel.OutputVariables.Pn_tension / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[0, 8] / _columnModel.OutputVariables.MnMax * 100 * scale), yShift);
 
                 // 1 to 2
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[0, 8] / _columnModel.OutputVariables.MnMax * 100 * scale), yShift,
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[0, 8] / _columnModel.OutputVariables.MnMax * 100 * scale), yShift,
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[1, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[1, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 2 to 3
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[1, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[1, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                              (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[1, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[2, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[2, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 3 to 4
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[2, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[2, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[2, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[3, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[3, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 4 to 5
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[3, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[3, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[3, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[4, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[4, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 5 to 6
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[4, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[4, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[4, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[5, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[5, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 6 to 7
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[5, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[5, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[5, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[6, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[6, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 7 to 8
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[6, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[6, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[6, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[7, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[7, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 8 to 9
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[7, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[7, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[7, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[8, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[8, 8] / _columnModel.OutputVariables.Po * 100 * scale));
                 // 9 to 10
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[8, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[8, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[8, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[9, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[9, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 10 to 11
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[9, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[9, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[9, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[10, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[10, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 11 to 12
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[10, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[10, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[10, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[11, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[11, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 12 to 13
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[11, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[11, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[11, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[12, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[12, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 13 to 14
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[12, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[12, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[12, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[13, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[13, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 14 to 15
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[13, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[13, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[13, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[14, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[14, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // 15 to Pmax
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[14, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[14, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[14, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                 // Dashed line through Pmax
-                g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift, (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Po / _columnModel.OutputVariables.Po * 100 * scale));
 
                 //  Tick mark for Pmax
-                g.DrawLine(greenPenBolddash, xShift - 3, (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] / _columnModel.OutputVariables.Po * 100 * scale),
+                g.DrawLine(greenDashPen, xShift - 3, (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                         xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                        (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] / _columnModel.OutputVariables.Po * 100 * scale));
             }
@@ -382,208 +382,208 @@ namespace ColumnManager.Services
                 if (_columnModel.GraphVariables.ShowNominal == "y")
                 {
                     // 0 to 1
-                    g.DrawLine(greenPenBold, xShift, yShift - Convert.ToInt32(-_columnModel.OutputVariables.Pn_tension * 0.9 / _columnModel.OutputVariables.Po * 100 * scale),
+                    g.DrawLine(greenPen, xShift, yShift - Convert.ToInt32(-_columnModel.OutputVariables.Pn_tension * 0.9 / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[0, 8] * _columnModel.OutputVariables.Phi[0, 8] / _columnModel.OutputVariables.MnMax * 100 * scale), yShift);
 
                     // 1 to 2
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[0, 8] * _columnModel.OutputVariables.Phi[0, 8] / _columnModel.OutputVariables.MnMax * 100 * scale), yShift,
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[0, 8] * _columnModel.OutputVariables.Phi[0, 8] / _columnModel.OutputVariables.MnMax * 100 * scale), yShift,
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 2 to 3
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 3 to 4
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 4 to 5
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 5 to 6
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 6 to 7
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 7 to 8
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 8 to 9
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.Po * 100 * scale));
                     // 9 to 10
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 10 to 11
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 11 to 12
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 12 to 13
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 13 to 14
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 14 to 15
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // 15 to Pmax
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // Dashed line through Pmax
-                    g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
+                    g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                              xShift, (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Phi[15, 8] * 100 * scale));
 
                     // Tick mark for Pmax
-                    g.DrawLine(greenPenBold, xShift - 3, (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.Po * 100 * scale),
+                    g.DrawLine(greenPen, xShift - 3, (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.Po * 100 * scale),
                                             xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.MnMax * 100 * scale),
                                            (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.Po * 100 * scale));
                 }
                 else
                 {
                     // 0 to 1
-                    g.DrawLine(greenPenBold, xShift, yShift - Convert.ToInt32(-_columnModel.OutputVariables.PhiPn_tension / _columnModel.OutputVariables.PhiPo * 100 * scale),
+                    g.DrawLine(greenPen, xShift, yShift - Convert.ToInt32(-_columnModel.OutputVariables.PhiPn_tension / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[0, 8] * _columnModel.OutputVariables.Phi[0, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale), yShift);
 
                     // 1 to 2
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[0, 8] * _columnModel.OutputVariables.Phi[0, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale), yShift,
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[0, 8] * _columnModel.OutputVariables.Phi[0, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale), yShift,
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 2 to 3
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[1, 8] * _columnModel.OutputVariables.Phi[1, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 3 to 4
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[2, 8] * _columnModel.OutputVariables.Phi[2, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 4 to 5
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[3, 8] * _columnModel.OutputVariables.Phi[3, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 5 to 6
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[4, 8] * _columnModel.OutputVariables.Phi[4, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 6 to 7
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[5, 8] * _columnModel.OutputVariables.Phi[5, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 7 to 8
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[6, 8] * _columnModel.OutputVariables.Phi[6, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 8 to 9
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[7, 8] * _columnModel.OutputVariables.Phi[7, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
                     // 9 to 10
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[8, 8] * _columnModel.OutputVariables.Phi[8, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 10 to 11
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[9, 8] * _columnModel.OutputVariables.Phi[9, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 11 to 12
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[10, 8] * _columnModel.OutputVariables.Phi[10, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 12 to 13
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[11, 8] * _columnModel.OutputVariables.Phi[11, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 13 to 14
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[12, 8] * _columnModel.OutputVariables.Phi[12, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 14 to 15
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[13, 8] * _columnModel.OutputVariables.Phi[13, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // 15 to Pmax
-                    g.DrawLine(greenPenBold, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[14, 8] * _columnModel.OutputVariables.Phi[14, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // Dashed line through Pmax
-                    g.DrawLine(greenPenBolddash, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
+                    g.DrawLine(greenDashPen, xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                             (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                              xShift, (yShift) - Convert.ToInt32(100 * scale));
 
                     // Tick mark for Pmax
-                    g.DrawLine(greenPenBold, xShift - 3, (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
+                    g.DrawLine(greenPen, xShift - 3, (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale),
                                             xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                                            (yShift) - Convert.ToInt32(_columnModel.OutputVariables.Pn[15, 8] * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
                 }
@@ -597,12 +597,12 @@ namespace ColumnManager.Services
                 if (_columnModel.GraphVariables.ShowNominal == "y")
                 {
                     // fs = 0
-                    g.DrawLine(greenPenBolddash, xShift, yShift,
+                    g.DrawLine(greenDashPen, xShift, yShift,
                        xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn_fs0_Graph / _columnModel.OutputVariables.MnMax * 100 * scale),
                        yShift - Convert.ToInt32(_columnModel.OutputVariables.Pn_fs0_Graph / _columnModel.OutputVariables.Po * 100 * scale));
 
                     // fs = 0.5fy
-                    g.DrawLine(greenPenBolddash, xShift, yShift,
+                    g.DrawLine(greenDashPen, xShift, yShift,
                        xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn_fs05_Graph / _columnModel.OutputVariables.MnMax * 100 * scale),
                        yShift - Convert.ToInt32(_columnModel.OutputVariables.Pn_fs05_Graph / _columnModel.OutputVariables.Po * 100 * scale));
 
@@ -627,12 +627,12 @@ namespace ColumnManager.Services
                 else
                 {
                     // fs = 0
-                    g.DrawLine(greenPenBolddash, xShift, yShift,
+                    g.DrawLine(greenDashPen, xShift, yShift,
                        xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn_fs0_Graph * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                        yShift - Convert.ToInt32(_columnModel.OutputVariables.Pn_fs0_Graph * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
                     // fs = 0.5fy
-                    g.DrawLine(greenPenBolddash, xShift, yShift,
+                    g.DrawLine(greenDashPen, xShift, yShift,
                        xShift + Convert.ToInt32(_columnModel.OutputVariables.Mn_fs05_Graph * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiMnMax * 100 * scale),
                        yShift - Convert.ToInt32(_columnModel.OutputVariables.Pn_fs05_Graph * _columnModel.OutputVariables.Phi[15, 8] / _columnModel.OutputVariables.PhiPo * 100 * scale));
 
@@ -803,7 +803,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift + Convert.ToInt32(_columnModel.OutputVariables.Pn_tension / _columnModel.OutputVariables.Po * 100 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // 0.2Po label - if the actual 0.2Po is greater than Po-Tension. Suppress +0.2Po & -0.2Po
                 if (0.2 * (_columnModel.OutputVariables.Po) < 0.9 * (_columnModel.OutputVariables.Pn_tension))
@@ -815,7 +815,7 @@ namespace ColumnManager.Services
                                      Brushes.Black,
                                      xShift - 5,
                                      yShift + Convert.ToInt32((2e1 * scale)) - 5,
-                                     graphicsStringFormat1);
+                                     graphicsStringFormatRight);
                 }
 
                 // "0" is placed 7 px left of the axis instead of 5, to keep it clear of the x-axis
@@ -825,7 +825,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 7,
                 yShift - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // This label gives 0.2 Po at the +20% tick, rounded by "F0".
                 g.DrawString((0.2 * _columnModel.OutputVariables.Po).ToString("F0"),
@@ -833,7 +833,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(20 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // This label gives 0.4 Po at the +40% tick.
                 g.DrawString((0.4 * _columnModel.OutputVariables.Po).ToString("F0"),
@@ -841,7 +841,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(40 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // This label gives 0.6 Po at the +60% tick.
                 g.DrawString((0.6 * _columnModel.OutputVariables.Po).ToString("F0"),
@@ -849,7 +849,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(60 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // This label gives 0.8 Po at the +80% tick.
                 g.DrawString((0.8 * _columnModel.OutputVariables.Po).ToString("F0"),
@@ -857,7 +857,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(80 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // The P0_Factor level is labelled at P0_Factor × 100% of the height. For example,
                 // a factor of 0.8 puts it 0.8 × 270 = 216 px above the axis, the same row as the
@@ -867,7 +867,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(_columnModel.OutputVariables.P0_Factor * 100 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // Po is at 100%, the top of the grid.
                 g.DrawString(_columnModel.OutputVariables.Po.ToString("F0"),
@@ -875,7 +875,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(100 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // The name labels sit to the right of the axis and 9 px higher than the value
                 // labels, so names and values do not overlap.
@@ -902,7 +902,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift + Convert.ToInt32(_columnModel.OutputVariables.PhiPn_tension / _columnModel.OutputVariables.PhiPo * 100 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // 0.2Po label - if the actual 0.2Po is greater than Po-Tension. Suppress +0.2Po & -0.2Po
                 if (0.2 * (_columnModel.OutputVariables.PhiPo) < 0.9 * (_columnModel.OutputVariables.PhiPn_tension))
@@ -914,7 +914,7 @@ namespace ColumnManager.Services
                      Brushes.Black,
                      xShift - 5,
                      yShift + Convert.ToInt32((2e1 * scale)) - 5,
-                     graphicsStringFormat1);
+                     graphicsStringFormatRight);
                 }
 
                 // "0" is placed 7 px left of the axis to keep it clear of the x-axis line, as in
@@ -924,7 +924,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 7,
                 yShift - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // This label gives 0.2 ϕPo at the +20% tick.
                 g.DrawString((0.2 * _columnModel.OutputVariables.PhiPo).ToString("F0"),
@@ -932,7 +932,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(20 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // This label gives 0.4 ϕPo at the +40% tick.
                 g.DrawString((0.4 * _columnModel.OutputVariables.PhiPo).ToString("F0"),
@@ -940,7 +940,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(40 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // This label gives 0.6 ϕPo at the +60% tick.
                 g.DrawString((0.6 * _columnModel.OutputVariables.PhiPo).ToString("F0"),
@@ -948,7 +948,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(60 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // This label gives 0.8 ϕPo at the +80% tick.
                 g.DrawString((0.8 * _columnModel.OutputVariables.PhiPo).ToString("F0"),
@@ -956,7 +956,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(80 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // The P0_Factor level is placed at the same height as in nominal mode, but its
                 // value is taken from PhiPo.
@@ -965,7 +965,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(_columnModel.OutputVariables.P0_Factor * 100 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // ϕPo is at 100%, the top of the grid.
                 g.DrawString(_columnModel.OutputVariables.PhiPo.ToString("F0"),
@@ -973,7 +973,7 @@ namespace ColumnManager.Services
                 Brushes.Black,
                 xShift - 5,
                 yShift - Convert.ToInt32(100 * scale) - 5,
-                graphicsStringFormat1);
+                graphicsStringFormatRight);
 
                 // The name sits to the right of the axis and 9 px higher than the value label.
                 g.DrawString("ϕPo",
@@ -1438,7 +1438,7 @@ namespace ColumnManager.Services
             blackPen.Dispose();
             blackBoldPen.Dispose();
             blackVeryBoldPen.Dispose();
-            greenPenBold.Dispose();
+            greenPen.Dispose();
             drawFontLabel.Dispose();
             brushBlue.Dispose();
             brushGreen.Dispose();

@@ -159,14 +159,13 @@ namespace ColumnManager.Services
         public void Footer(ColumnModel _columnModel, PrintPageEventArgs e, ref int page, ref int totalPages)
         {
             //footer text
-            StringFormat format_center = new StringFormat();
-            // Despite the variable's name, Far alignment puts the right edge of the page count at
-            // x=750.
-            format_center.Alignment = StringAlignment.Far;
+            StringFormat format_right = new StringFormat();
+            // Far alignment puts the right edge of the page count at x=750.
+            format_right.Alignment = StringAlignment.Far;
             // The transform is reset first so that any transform left over from drawing the body
             // does not shift the footer.
             e.Graphics.ResetTransform();
-            e.Graphics.DrawString(page.ToString() + " of " + totalPages.ToString(), new Font("Arial", 8), Brushes.Black, 750, 1040, format_center);
+            e.Graphics.DrawString(page.ToString() + " of " + totalPages.ToString(), new Font("Arial", 8), Brushes.Black, 750, 1040, format_right);
 
             // The demo watermark is drawn at 1.5x its pixel size. The academic one is drawn at
             // 1.7x. When both flags are set, both are drawn.
