@@ -258,10 +258,10 @@ namespace Column
 
                     // The governing case is picked by the vector sum of the two amplified moments.
                     // McStep stores only the lateral case index, not the combination.
-                    double temp = Math.Sqrt(Math.Pow(Mcx[ii, jj], 2) + Math.Pow((Mcy[ii, jj]), 2));
-                    if (McMax < temp)
+                    double resultantMc = Math.Sqrt(Math.Pow(Mcx[ii, jj], 2) + Math.Pow((Mcy[ii, jj]), 2));
+                    if (McMax < resultantMc)
                     {
-                        McMax = temp;
+                        McMax = resultantMc;
                         McStep = jj;
                     }
                 }

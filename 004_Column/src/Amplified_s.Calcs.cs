@@ -238,10 +238,10 @@ namespace Column
                     // Governing moment is the vector sum of the X and Y magnified moments. McStep
                     // keeps only the lateral case j of the largest value, not which combination
                     // produced it.
-                    double num1 = Math.Sqrt(Math.Pow(Mcx[l, j], 2.0) + Math.Pow(Mcy[l, j], 2.0));
-                    if (McMax < num1)
+                    double resultantMc = Math.Sqrt(Math.Pow(Mcx[l, j], 2.0) + Math.Pow(Mcy[l, j], 2.0));
+                    if (McMax < resultantMc)
                     {
-                        McMax = num1;
+                        McMax = resultantMc;
                         McStep = j;
                     }
                 }

@@ -159,7 +159,7 @@ namespace Column
                 // The smallest allowed diameter depends on the unit system: 8 when Units is "us",
                 // and 20 for any other value. For example, typing 6 under "us" is raised to 8,
                 // while typing 6 under other units is raised to 20.
-                double num = this._columnModel.UnitsVariables.Units != "us" ? 20.0 : 8.0;
+                double minDiameter = this._columnModel.UnitsVariables.Units != "us" ? 20.0 : 8.0;
                 // Every key that is not a digit, backspace, '.' or ',' is swallowed, so geometry
                 // fields never receive a minus sign. Both separators pass because the value is
                 // parsed with the current culture, which may use either one. Enter ('\r') is also
@@ -174,8 +174,8 @@ namespace Column
                 // Parsing uses NumberStyles.Number and the current culture, so "1,5" and "1.5" are
                 // read according to the user's locale. Empty or non-numeric text throws
                 // FormatException, which the catch below reports.
-                if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture) < num)
-                    this.ActiveControl.Text = num.ToString();
+                if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture) < minDiameter)
+                    this.ActiveControl.Text = minDiameter.ToString();
                 // The committed text is stored again after any clamping, so textInControl holds
                 // what the box now shows rather than what was typed.
                 this.textInControl = this.ActiveControl.Text;
@@ -195,11 +195,11 @@ namespace Column
 
         private void textBox15_Leave(object sender, EventArgs e)
         {
-            double num = this._columnModel.UnitsVariables.Units != "us" ? 20.0 : 8.0;
+            double minDiameter = this._columnModel.UnitsVariables.Units != "us" ? 20.0 : 8.0;
             try
             {
-                if (double.Parse(this.textBox_Diameter.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture) < num)
-                    this.textBox_Diameter.Text = num.ToString();
+                if (double.Parse(this.textBox_Diameter.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture) < minDiameter)
+                    this.textBox_Diameter.Text = minDiameter.ToString();
                 this.Refreshing();
                 this.SaveUndo();
             }
