@@ -185,7 +185,7 @@ namespace Column
                         _columnModel.CriteriaVariables.CombinationsCode = "ASCE 7-10/16";
 
                     else
-                        _columnModel.CriteriaVariables.CombinationsCode = (string)initial.combinationsCode;
+                        _columnModel.CriteriaVariables.CombinationsCode = initial.combinationsCode;
                 }
             }
             catch (SerializationException serExc)

@@ -591,7 +591,7 @@ namespace Column
                 // The box is parsed with NumberStyles.Number and the current culture, so a group
                 // separator is accepted as well. Writing Bmin back with ToString uses the same
                 // culture, so the text parses again.
-                if ((double)(double.Parse(textBox_Width.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < Bmin)
+                if (double.Parse(textBox_Width.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < Bmin)
                 {
                     textBox_Width.Text = Bmin.ToString();
                 }
@@ -630,7 +630,7 @@ namespace Column
 
                 if (e.KeyChar == (char)13)
                 {
-                    if ((double)(double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < Bmin)
+                    if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < Bmin)
                     {
                         this.ActiveControl.Text = Bmin.ToString();
                     }
@@ -668,7 +668,7 @@ namespace Column
 
             try
             {
-                if ((double)(double.Parse(textBox_Height.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < Hmin)
+                if (double.Parse(textBox_Height.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < Hmin)
                 {
                     textBox_Height.Text = Hmin.ToString();
                 }
@@ -705,7 +705,7 @@ namespace Column
 
                 if (e.KeyChar == (char)13)
                 {
-                    if ((double)(double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < Hmin)
+                    if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < Hmin)
                     {
                         this.ActiveControl.Text = Hmin.ToString();
                     }
@@ -751,14 +751,14 @@ namespace Column
 
             try
             {
-                if ((double)(double.Parse(textBox_fc.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < fcMin)
+                if (double.Parse(textBox_fc.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < fcMin)
                 {
                     textBox_fc.Text = fcMin.ToString();
                 }
 
                 // The text is parsed again after the lower clamp, so the upper check sees the
                 // value that was just written back.
-                if ((double)(double.Parse(textBox_fc.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) > fcMax)
+                if (double.Parse(textBox_fc.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) > fcMax)
                 {
                     textBox_fc.Text = fcMax.ToString();
                 }
@@ -802,12 +802,12 @@ namespace Column
 
                 if (e.KeyChar == (char)13)
                 {
-                    if ((double)(double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < fcMin)
+                    if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < fcMin)
                     {
                         this.ActiveControl.Text = fcMin.ToString();
                     }
 
-                    if ((double)(double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) > fcMax)
+                    if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) > fcMax)
                     {
                         this.ActiveControl.Text = fcMax.ToString();
                     }
@@ -852,12 +852,12 @@ namespace Column
 
             try
             {
-                if ((double)(double.Parse(textBox_Fy.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < FyMin)
+                if (double.Parse(textBox_Fy.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < FyMin)
                 {
                     textBox_Fy.Text = FyMin.ToString();
                 }
 
-                if ((double)(double.Parse(textBox_Fy.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) > FyMax)
+                if (double.Parse(textBox_Fy.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) > FyMax)
                 {
                     textBox_Fy.Text = FyMax.ToString();
                 }
@@ -901,12 +901,12 @@ namespace Column
 
                 if (e.KeyChar == (char)13)
                 {
-                    if ((double)(double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < FyMin)
+                    if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < FyMin)
                     {
                         this.ActiveControl.Text = FyMin.ToString();
                     }
 
-                    if ((double)(double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) > FyMax)
+                    if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) > FyMax)
                     {
                         this.ActiveControl.Text = FyMax.ToString();
                     }
@@ -941,12 +941,12 @@ namespace Column
                 }
                 else
                 {
-                    if ((double)(double.Parse(textBox_StrainLimit.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < 0.002)
+                    if (double.Parse(textBox_StrainLimit.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < 0.002)
                     {
                         textBox_StrainLimit.Text = 0.002.ToString();
                     }
 
-                    if ((double)(double.Parse(textBox_StrainLimit.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) > 0.005)
+                    if (double.Parse(textBox_StrainLimit.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) > 0.005)
                     {
                         textBox_StrainLimit.Text = 0.005.ToString();
                     }
@@ -983,12 +983,12 @@ namespace Column
                     }
                     else
                     {
-                        if ((double)(double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) < 0.002)
+                        if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < 0.002)
                         {
                             this.ActiveControl.Text = 0.002.ToString();
                         }
 
-                        if ((double)(double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture)) > 0.005)
+                        if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) > 0.005)
                         {
                             this.ActiveControl.Text = 0.005.ToString();
                         }

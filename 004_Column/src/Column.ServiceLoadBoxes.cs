@@ -174,7 +174,7 @@ namespace Column
                 // Parsing uses NumberStyles.Number and the current culture, so "1,5" and "1.5" are
                 // read according to the user's locale. Empty or non-numeric text throws
                 // FormatException, which the catch below reports.
-                if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture) < minDiameter)
+                if (double.Parse(this.ActiveControl.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < minDiameter)
                     this.ActiveControl.Text = minDiameter.ToString();
                 // The committed text is stored again after any clamping, so textInControl holds
                 // what the box now shows rather than what was typed.
@@ -198,7 +198,7 @@ namespace Column
             double minDiameter = this._columnModel.UnitsVariables.Units != "us" ? 20.0 : 8.0;
             try
             {
-                if (double.Parse(this.textBox_Diameter.Text, System.Globalization.NumberStyles.Number, (IFormatProvider)System.Globalization.CultureInfo.CurrentCulture) < minDiameter)
+                if (double.Parse(this.textBox_Diameter.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < minDiameter)
                     this.textBox_Diameter.Text = minDiameter.ToString();
                 this.Refreshing();
                 this.SaveUndo();

@@ -26,9 +26,9 @@ namespace Column
             };
             // Point sizes are scaled by the screen DPI so the text keeps a fixed pixel height. At
             // 96 DPI, 792 / 96 gives 8.25 points, 1152 / 96 gives 12 and 672 / 96 gives 7.
-            Font plainFont = new Font("Microsoft Sans Serif", (float)(792.0 / (double)currentDPI));
-            Font headingFont = new Font("Microsoft Sans Serif", (float)(792.0 / (double)currentDPI), FontStyle.Bold | FontStyle.Underline);
-            Font italicFont = new Font("Microsoft Sans Serif", (float)(792.0 / (double)currentDPI), FontStyle.Italic);
+            Font plainFont = new Font("Microsoft Sans Serif", (float)(792.0 / currentDPI));
+            Font headingFont = new Font("Microsoft Sans Serif", (float)(792.0 / currentDPI), FontStyle.Bold | FontStyle.Underline);
+            Font italicFont = new Font("Microsoft Sans Serif", (float)(792.0 / currentDPI), FontStyle.Italic);
             // The Wingdings font turns the "ü" strings below into the pass mark; drawn in any
             // other font they show as the letter.
             Font wingdings = new Font("Wingdings", (float)(1152 / currentDPI));
