@@ -466,7 +466,7 @@ namespace ColumnManager.Services
             }
             // The graph at the user's chosen angle goes into column 8. Columns 0 to 6 stay
             // reserved for the fixed angles.
-            _interaction.RotationAngle = (double)_columnModel.GraphVariables.RotationAngleGraph;
+            _interaction.RotationAngle = _columnModel.GraphVariables.RotationAngleGraph;
             textBox_rotationAngle.Text = _columnModel.GraphVariables.RotationAngleGraph.ToString("F0");
             InteractionGraph(_columnModel, _interaction, 8);
             // The points below are recomputed at the user's angle. The values stored earlier were

@@ -43,7 +43,7 @@ namespace ColumnManager.Services
             Pen darkRedPen = new Pen(Color.DarkRed);
 
             //Geometry
-            detail.DrawString("GEOMETRY", fontHead1, Brushes.Green, (float)(70 * 2), 20, center);
+            detail.DrawString("GEOMETRY", fontHead1, Brushes.Green, 70 * 2, 20, center);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(260, 35));
             detail.DrawLine(Pens.Black, new Point(20, 37), new Point(260, 37));
 
@@ -156,7 +156,7 @@ namespace ColumnManager.Services
             detail.TranslateTransform(300, 0);
 
             //Slenderness
-            detail.DrawString("SLENDERNESS", fontHead1, Brushes.Green, (float)(70 * 2), 20, center);
+            detail.DrawString("SLENDERNESS", fontHead1, Brushes.Green, 70 * 2, 20, center);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(260, 35));
             detail.DrawLine(Pens.Black, new Point(20, 37), new Point(260, 37));
             detail.DrawString("Clear Member Length  Lu  .......", fontBasic, Brushes.Black, 20, 40);
@@ -218,11 +218,11 @@ namespace ColumnManager.Services
                         // px.
                         detail.TranslateTransform(-300, -20);
                     }
-                    detail.DrawString("FACTORED LOADS (2nd-Order Analysis)", fontHead1, Brushes.Green, (float)(70 * 2), 240, center);
+                    detail.DrawString("FACTORED LOADS (2nd-Order Analysis)", fontHead1, Brushes.Green, 70 * 2, 240, center);
                 }
                 else
                 {
-                    detail.DrawString("FACTORED LOADS (1st-Order Analysis)", fontHead1, Brushes.Green, (float)(70 * 2), 240, center);
+                    detail.DrawString("FACTORED LOADS (1st-Order Analysis)", fontHead1, Brushes.Green, 70 * 2, 240, center);
                 }
 
                 detail.DrawLine(Pens.Black, new Point(20, 255), new Point(260, 255));
@@ -314,11 +314,11 @@ namespace ColumnManager.Services
                 detail.TranslateTransform(0, -80);
                 if (_columnModel.Loads.SecondOrder == "y")
                 {
-                    detail.DrawString("UNFACTORED LOADS (Elastic Second-Order Analysis)", fontHead1, Brushes.Green, (float)(70 * 4), 240, center);
+                    detail.DrawString("UNFACTORED LOADS (Elastic Second-Order Analysis)", fontHead1, Brushes.Green, 70 * 4, 240, center);
                 }
                 else
                 {
-                    detail.DrawString("UNFACTORED LOADS (Elastic First-Order Analysis)", fontHead1, Brushes.Green, (float)(70 * 4), 240, center);
+                    detail.DrawString("UNFACTORED LOADS (Elastic First-Order Analysis)", fontHead1, Brushes.Green, 70 * 4, 240, center);
                 }
 
                 detail.DrawLine(Pens.Black, new Point(20, 255), new Point(540, 255));
@@ -487,7 +487,7 @@ namespace ColumnManager.Services
                         // above.
                         detail.TranslateTransform(autoScrollPositionX, autoScrollPositionY);
                         detail.TranslateTransform(0, -80);
-                        detail.DrawString("AMPLIFIED FACTORED LOADS", fontHead1, Brushes.Green, (float)(70 * 2), 220, center);
+                        detail.DrawString("AMPLIFIED FACTORED LOADS", fontHead1, Brushes.Green, 70 * 2, 220, center);
                         detail.DrawLine(Pens.Black, new Point(20, 235), new Point(260, 235));
                         detail.DrawLine(Pens.Black, new Point(20, 237), new Point(260, 237));
                         detail.DrawString("Pu / Pc Capacity Ratio  ..........", fontBasic, Brushes.Black, 20, 240);
@@ -581,7 +581,7 @@ namespace ColumnManager.Services
                         // Sway pre-combined results go in the right-hand column, 100 px up, beside
                         // the pre-combined loads table.
                         detail.TranslateTransform(300, -100);
-                        detail.DrawString("AMPLIFIED FACTORED LOADS", fontHead1, Brushes.Green, (float)(70 * 2), 260, center);
+                        detail.DrawString("AMPLIFIED FACTORED LOADS", fontHead1, Brushes.Green, 70 * 2, 260, center);
                         detail.DrawLine(Pens.Black, new Point(20, 275), new Point(260, 275));
                         detail.DrawLine(Pens.Black, new Point(20, 277), new Point(260, 277));
                         if (_columnModel.Loads.BiaxialColumn == "n")
@@ -816,7 +816,7 @@ namespace ColumnManager.Services
                     }
                     detail.TranslateTransform(autoScrollPositionX, autoScrollPositionY);
                     detail.TranslateTransform(0, 60);
-                    detail.DrawString("AMPLIFIED FACTORED LOADS (Non-sway Column)", fontHead1, Brushes.Green, (float)(70 * 4), 220, center);
+                    detail.DrawString("AMPLIFIED FACTORED LOADS (Non-sway Column)", fontHead1, Brushes.Green, 70 * 4, 220, center);
                     detail.DrawLine(Pens.Black, new Point(20, 235), new Point(540, 235));
                     detail.DrawLine(Pens.Black, new Point(20, 237), new Point(540, 237));
                     detail.DrawString("Load combination", fontBasic, Brushes.DarkRed, 80, 250, center);
@@ -952,11 +952,11 @@ namespace ColumnManager.Services
                     detail.TranslateTransform(0, 100);
                     if (_columnModel.Amplified_s.MagnifierMethod == "n")
                     {
-                        detail.DrawString("AMPLIFIED FACTORED LOADS (Sway Column by Approx. 2nd-Order Method)", fontHead1, Brushes.Green, (float)(70 * 4), 220, center);
+                        detail.DrawString("AMPLIFIED FACTORED LOADS (Sway Column by Approx. 2nd-Order Method)", fontHead1, Brushes.Green, 70 * 4, 220, center);
                     }
                     else
                     {
-                        detail.DrawString("AMPLIFIED FACTORED LOADS (Sway Column by Approx. Magnifier Method)", fontHead1, Brushes.Green, (float)(70 * 4), 220, center);
+                        detail.DrawString("AMPLIFIED FACTORED LOADS (Sway Column by Approx. Magnifier Method)", fontHead1, Brushes.Green, 70 * 4, 220, center);
                     }
 
                     detail.DrawLine(Pens.Black, new Point(20, 235), new Point(540, 235));
@@ -1273,7 +1273,7 @@ namespace ColumnManager.Services
 
             // The header is drawn at y = 20 in the current origin. The -200 shift that follows
             // lets the table rows reuse the y = 243–420 coordinates of the other tables.
-            detail.DrawString("INTERACTION DIAGRAM AT θ = " + _columnModel.OutputVariables.RotationAngleMax.ToString("F0") + "°", fontHead1, Brushes.Green, (float)(70 * 4), (float)20, center);
+            detail.DrawString("INTERACTION DIAGRAM AT θ = " + _columnModel.OutputVariables.RotationAngleMax.ToString("F0") + "°", fontHead1, Brushes.Green, 70 * 4, 20, center);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(540, 35));
             detail.DrawLine(Pens.Black, new Point(20, 37), new Point(540, 37));
             detail.TranslateTransform(0, -200);
@@ -1390,7 +1390,7 @@ namespace ColumnManager.Services
             if (_columnModel.Loads.PreCombined == "n")
             {
                 detail.TranslateTransform(0, 440);
-                detail.DrawString("COLUMN STRENGTH", fontHead1, Brushes.Green, (float)(70 * 4), (float)20, center);
+                detail.DrawString("COLUMN STRENGTH", fontHead1, Brushes.Green, 70 * 4, 20, center);
                 detail.DrawLine(Pens.Black, new Point(20, 35), new Point(555, 35));
                 detail.DrawLine(Pens.Black, new Point(20, 37), new Point(555, 37));
                 // The table is drawn 5 px left. That shift is undone after the loop.
@@ -1474,7 +1474,7 @@ namespace ColumnManager.Services
                 {
                     detail.TranslateTransform(0, 440);
                 }
-                detail.DrawString("COLUMN STRENGTH", fontHead1, Brushes.Green, (float)(70 * 4), (float)20, center);
+                detail.DrawString("COLUMN STRENGTH", fontHead1, Brushes.Green, 70 * 4, 20, center);
                 detail.DrawLine(Pens.Black, new Point(20, 35), new Point(555, 35));
                 detail.DrawLine(Pens.Black, new Point(20, 37), new Point(555, 37));
                 detail.TranslateTransform(-5, -200);
@@ -1543,7 +1543,7 @@ namespace ColumnManager.Services
             // Moves left and 280 px down, placing the design codes block under the strength table
             // at x = 300–540.
             detail.TranslateTransform(-280, 280);
-            detail.DrawString("DESIGN CODES", fontHead1, Brushes.Green, 420, (float)20, center);
+            detail.DrawString("DESIGN CODES", fontHead1, Brushes.Green, 420, 20, center);
             detail.DrawLine(Pens.Black, new Point(300, 35), new Point(540, 35));
             detail.DrawLine(Pens.Black, new Point(300, 37), new Point(540, 37));
             detail.DrawString("Concrete Design  ..................", fontBasic, Brushes.Black, 300, 40);
@@ -1564,7 +1564,7 @@ namespace ColumnManager.Services
             // its own 20–260 coordinates.
             detail.TranslateTransform(580, 0);
 
-            detail.DrawString("MATERIALS", fontHead1, Brushes.Green, (float)(70 * 2), (float)20, center);
+            detail.DrawString("MATERIALS", fontHead1, Brushes.Green, 70 * 2, 20, center);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(260, 35));
             detail.DrawLine(Pens.Black, new Point(20, 37), new Point(260, 37));
             detail.DrawString("Concrete Strength  f'c  .............", fontBasic, Brushes.Black, 20, 40);

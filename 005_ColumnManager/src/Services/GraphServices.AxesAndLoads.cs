@@ -24,10 +24,10 @@ namespace ColumnManager.Services
             Graphics g = Graphics.FromImage(b);
             g.Clear(Color.WhiteSmoke);
 
-            Pen pen = new Pen(Color.Black, (float)1);
-            Pen pen2 = new Pen(Color.Black, (float)2);
-            Pen pen3 = new Pen(Color.Black, (float)3);
-            Pen bluePen = new Pen(Color.Blue, (float)3);
+            Pen pen = new Pen(Color.Black, 1);
+            Pen pen2 = new Pen(Color.Black, 2);
+            Pen pen3 = new Pen(Color.Black, 3);
+            Pen bluePen = new Pen(Color.Blue, 3);
             Font drawFont = new Font("Microsoft Sans Serif", 8);
             SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
             SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
@@ -76,8 +76,8 @@ namespace ColumnManager.Services
             g.DrawLine(pen, centroid.X, centroid.Y - 55, centroid.X, centroid.Y + 55);
             // The X labels go just beyond the axis ends: 60-59 = 1 on the left, and 60+47 = 107 on
             // the right.
-            g.DrawString("X", drawFont, Brushes.Black, (float)(centroid.X - 59), (float)(centroid.Y - 7));
-            g.DrawString("X", drawFont, Brushes.Black, (float)(centroid.X + 47), (float)(centroid.Y - 7));
+            g.DrawString("X", drawFont, Brushes.Black, centroid.X - 59, centroid.Y - 7);
+            g.DrawString("X", drawFont, Brushes.Black, centroid.X + 47, centroid.Y - 7);
             g.DrawString("Y", drawFont, Brushes.Black, 55, 0);
             g.DrawString("Y", drawFont, Brushes.Black, 55, 125);
 
@@ -111,10 +111,10 @@ namespace ColumnManager.Services
             Graphics g = Graphics.FromImage(g1);
             g.Clear(Color.WhiteSmoke);
 
-            Pen pen = new Pen(Color.Black, (float)1);
-            Pen pen2 = new Pen(Color.Black, (float)2);
-            Pen pen3 = new Pen(Color.Black, (float)3);
-            Pen bluePen = new Pen(Color.Blue, (float)3);
+            Pen pen = new Pen(Color.Black, 1);
+            Pen pen2 = new Pen(Color.Black, 2);
+            Pen pen3 = new Pen(Color.Black, 3);
+            Pen bluePen = new Pen(Color.Blue, 3);
             Font drawFont = new Font("Microsoft Sans Serif", 8);
             SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
             SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
@@ -198,12 +198,12 @@ namespace ColumnManager.Services
             g.DrawPath(pen, arrow2);
             g.ResetTransform();
 
-            g.DrawString("P", drawFont, Brushes.Black, (float)15, (float)15);
-            g.DrawString("P", drawFont, Brushes.Black, (float)15, (float)(bot + 30));
-            g.DrawString("Top", drawFont, Brushes.Black, (float)62, (float)10);
-            g.DrawString("Mx", drawFont, Brushes.Black, (float)65, (float)25);
-            g.DrawString("Mx", drawFont, Brushes.Black, (float)65, (float)(bot + 20));
-            g.DrawString("Bott", drawFont, Brushes.Black, (float)62, (float)(bot + 32));
+            g.DrawString("P", drawFont, Brushes.Black, 15, 15);
+            g.DrawString("P", drawFont, Brushes.Black, 15, bot + 30);
+            g.DrawString("Top", drawFont, Brushes.Black, 62, 10);
+            g.DrawString("Mx", drawFont, Brushes.Black, 65, 25);
+            g.DrawString("Mx", drawFont, Brushes.Black, 65, bot + 20);
+            g.DrawString("Bott", drawFont, Brushes.Black, 62, bot + 32);
 
 
             // sandyBrush and blackBrush are not in the dispose list.
@@ -235,10 +235,10 @@ namespace ColumnManager.Services
             // Windows theme.
             g.Clear(SystemColors.ControlLight);
 
-            Pen pen = new Pen(Color.Black, (float)1);
-            Pen pen2 = new Pen(Color.Black, (float)2);
-            Pen pen3 = new Pen(Color.Black, (float)3);
-            Pen bluePen = new Pen(Color.Blue, (float)3);
+            Pen pen = new Pen(Color.Black, 1);
+            Pen pen2 = new Pen(Color.Black, 2);
+            Pen pen3 = new Pen(Color.Black, 3);
+            Pen bluePen = new Pen(Color.Blue, 3);
             Font drawFont = new Font("Microsoft Sans Serif", 8);
             SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
             SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
