@@ -42,8 +42,7 @@ namespace Column
                     {
                         // Only the Enter path copies Pux into Puy, so after Enter both axes carry
                         // the same axial load.
-                        var withBlock = textBox_Puy;
-                        withBlock.Text = textBox_Pux.Text;
+                        textBox_Puy.Text = textBox_Pux.Text;
                     }
 
                     // Refreshing comes before SaveUndo, so the undo snapshot is taken after the
@@ -1116,8 +1115,7 @@ namespace Column
             string argument;
             // The argument passes this form's window handle after "/w:", followed by the address
             // of a setup text file.
-            IntPtr winHandle = Handle;
-            argument = "/w:" + winHandle + " " + "https://www.vendor.example/Download/Concrete5-Setup.txt";
+            argument = "/w:" + Handle + " " + "https://www.vendor.example/Download/Concrete5-Setup.txt";
             var proc = new Process();
             proc.StartInfo.FileName = fileTwuX;
             proc.StartInfo.Arguments = argument;
