@@ -55,7 +55,7 @@ namespace ColumnManager.Services
                 _columnModel.OutputVariables.LongBarCount = _columnModel.Geometry.LongBarCountCirc;
 
                 _columnModel.OutputVariables.ColumnAs = _columnModel.OutputVariables.LongBarArea * _columnModel.Geometry.LongBarCountCirc;
-                _columnModel.OutputVariables.ColumnArea = 3.1416 * Math.Pow(_columnModel.Geometry.Diameter, 2.0) / 4.0;
+                _columnModel.OutputVariables.ColumnArea = Geometry.Pi * Math.Pow(_columnModel.Geometry.Diameter, 2.0) / 4.0;
                 _columnModel.OutputVariables.InertiaGross_X = _columnModel.OutputVariables.InertiaGross_Y = Math.PI * Math.Pow(_columnModel.Geometry.Diameter, 4.0) / 64.0;
 
                 _columnModel.OutputVariables.ClearCover = _columnModel.Geometry.ClearCoverCirc;

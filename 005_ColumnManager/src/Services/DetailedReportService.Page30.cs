@@ -323,9 +323,9 @@ namespace ColumnManager.Services
             // 20. The other codes reuse y 460 for the concrete force line.
             if (_columnModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
-                e.Graphics.DrawString("Concrete ϕc = " + 0.65.ToString(), normalFont, Brushes.Black, 20, 460);
+                e.Graphics.DrawString("Concrete ϕc = " + OutputVariables.Phi_c.ToString(), normalFont, Brushes.Black, 20, 460);
 
-                e.Graphics.DrawString("Steel ϕs = " + 0.85.ToString(), normalFont, Brushes.Black, 220, 460);
+                e.Graphics.DrawString("Steel ϕs = " + OutputVariables.Phi_s.ToString(), normalFont, Brushes.Black, 220, 460);
 
                 e.Graphics.DrawString("CSA 8.4.2 & 3", normalFont, Brushes.DarkRed, endCoord - 80, 460, right);
 

@@ -260,17 +260,17 @@ namespace ColumnManager.Services
 
             // Bar k sits at angle k*2pi/8 on a radius of (66-9)/2 = 28, after integer division,
             // measured from the centroid (60,60). The -3 centres each 6-unit dot.
-            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(0 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(0 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(1 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(1 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(2 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(2 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(3 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(3 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(4 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(4 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(5 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(5 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(6 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(6 * 2 * 3.1416 / 8)), 6, 6);
-            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(7 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(7 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(0 * 2 * Geometry.Pi / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(0 * 2 * Geometry.Pi / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(1 * 2 * Geometry.Pi / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(1 * 2 * Geometry.Pi / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(2 * 2 * Geometry.Pi / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(2 * 2 * Geometry.Pi / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(3 * 2 * Geometry.Pi / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(3 * 2 * Geometry.Pi / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(4 * 2 * Geometry.Pi / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(4 * 2 * Geometry.Pi / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(5 * 2 * Geometry.Pi / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(5 * 2 * Geometry.Pi / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(6 * 2 * Geometry.Pi / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(6 * 2 * Geometry.Pi / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(7 * 2 * Geometry.Pi / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(7 * 2 * Geometry.Pi / 8)), 6, 6);
             // k=8 gives the same angle as k=0, so this dot is drawn over the first one and the
             // image shows eight bars.
-            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(8 * 2 * 3.1416 / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(8 * 2 * 3.1416 / 8)), 6, 6);
+            g.FillEllipse(blackBrush, Convert.ToInt32(centroid.X - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Cos(8 * 2 * Geometry.Pi / 8)), Convert.ToInt32(centroid.Y - 3 + ((rebarPatternRect.Width - 9) / 2) * Math.Sin(8 * 2 * Geometry.Pi / 8)), 6, 6);
 
 
             pen.DashStyle = DashStyle.Dash;

@@ -180,7 +180,7 @@ namespace ColumnManager.Services
             // Angular spacing between bars in radians. For example, 8 bars give 360/8 = 45
             // degrees, about 0.785 rad. A bar count of zero makes this infinite, and the loop
             // below then draws nothing.
-            double theta1 = 360.0 / _columnModel.Geometry.LongBarCountCirc * 3.1416 / 180;
+            double theta1 = 360.0 / _columnModel.Geometry.LongBarCountCirc * Geometry.Pi / 180;
 
             double theta0;
 
@@ -189,11 +189,11 @@ namespace ColumnManager.Services
             // points down.
             if (_columnModel.Geometry.LongBarCountCirc == 4)
             {
-                theta0 = 45 * 3.1416 / 180;
+                theta0 = 45 * Geometry.Pi / 180;
             }
             else if (_columnModel.Geometry.LongBarCountCirc == 5)
             {
-                theta0 = 54 * 3.1416 / 180;
+                theta0 = 54 * Geometry.Pi / 180;
             }
             else if (_columnModel.Geometry.LongBarCountCirc == 6)
             {
@@ -201,7 +201,7 @@ namespace ColumnManager.Services
             }
             else if (_columnModel.Geometry.LongBarCountCirc == 7)
             {
-                theta0 = 12.85 * 3.1416 / 180;
+                theta0 = 12.85 * Geometry.Pi / 180;
             }
             else if (_columnModel.Geometry.LongBarCountCirc == 8)
             {
@@ -209,15 +209,15 @@ namespace ColumnManager.Services
             }
             else if (_columnModel.Geometry.LongBarCountCirc == 9)
             {
-                theta0 = 30 * 3.1416 / 180;
+                theta0 = 30 * Geometry.Pi / 180;
             }
             else if (_columnModel.Geometry.LongBarCountCirc == 10)
             {
-                theta0 = 18 * 3.1416 / 180;
+                theta0 = 18 * Geometry.Pi / 180;
             }
             else if (_columnModel.Geometry.LongBarCountCirc == 11)
             {
-                theta0 = 8.18 * 3.1416 / 180;
+                theta0 = 8.18 * Geometry.Pi / 180;
             }
             else theta0 = 0;
 
@@ -256,7 +256,7 @@ namespace ColumnManager.Services
 
             // The leader for the tie label sits at a fixed 55 degree point on the circle and does
             // not depend on the bar count.
-            gr5.DrawLine(pen, Convert.ToInt32(center.X - 3 + (tieRebar.Width - 9) / 2 * Math.Cos(55 * 3.1416 / 180)) + 15, Convert.ToInt32(center.Y - 3 + (tieRebar.Width - 9) / 2 * Math.Sin(55 * 3.1416 / 180)) - 5, 140, 115);
+            gr5.DrawLine(pen, Convert.ToInt32(center.X - 3 + (tieRebar.Width - 9) / 2 * Math.Cos(55 * Geometry.Pi / 180)) + 15, Convert.ToInt32(center.Y - 3 + (tieRebar.Width - 9) / 2 * Math.Sin(55 * Geometry.Pi / 180)) - 5, 140, 115);
 
             // After rotating by -90, drawing coordinates map as (x, y) to the device point (y,
             // -x). The negative x values in the next two calls therefore put the text at positive
