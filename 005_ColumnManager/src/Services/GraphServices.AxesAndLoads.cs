@@ -107,8 +107,8 @@ namespace ColumnManager.Services
         {
             int top = 60;
             int bot = 260;
-            Image g1 = new Bitmap(85, 310, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            Graphics g = Graphics.FromImage(g1);
+            Image b = new Bitmap(85, 310, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Graphics g = Graphics.FromImage(b);
             g.Clear(Color.WhiteSmoke);
 
             Pen pen = new Pen(Color.Black, 1);
@@ -218,7 +218,7 @@ namespace ColumnManager.Services
             whiteBrush.Dispose();
             redBrush.Dispose();
 
-            return g1;
+            return b;
         }
         #endregion
 
