@@ -210,7 +210,7 @@ public partial class OneWaySlab : Form
 	{
 		// Minimum spacing floor: 2.0 when units are "us", otherwise 5.0; a smaller entry is raised
 		// to the floor on Enter, e.g. 1.5 in "us" becomes "2.0".
-		double num = ((_oneWaySlabModel.UnitsVariables.Units == "us") ? 2.0 : 5.0);
+		double minSpacing = ((_oneWaySlabModel.UnitsVariables.Units == "us") ? 2.0 : 5.0);
 		try
 		{
 			if (!char.IsDigit(e.KeyChar) && e.KeyChar != '\b' && e.KeyChar != '.' && e.KeyChar != ',')
@@ -221,9 +221,9 @@ public partial class OneWaySlab : Form
 			{
 				// Parsed with the current culture, so the decimal separator the user typed must
 				// match the system locale or a FormatException is shown.
-				if (double.Parse(textBox_stirrupsBarSpacingLeft.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < num)
+				if (double.Parse(textBox_stirrupsBarSpacingLeft.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < minSpacing)
 				{
-					textBox_stirrupsBarSpacingLeft.Text = num.ToString("F1");
+					textBox_stirrupsBarSpacingLeft.Text = minSpacing.ToString("F1");
 				}
 				textInControl = ActiveControl.Text;
 				Refreshing();
@@ -238,12 +238,12 @@ public partial class OneWaySlab : Form
 
 	private void textBox47_Validating(object sender, CancelEventArgs e)
 	{
-		double num = ((_oneWaySlabModel.UnitsVariables.Units == "us") ? 2.0 : 5.0);
+		double minSpacing = ((_oneWaySlabModel.UnitsVariables.Units == "us") ? 2.0 : 5.0);
 		try
 		{
-			if (double.Parse(textBox_stirrupsBarSpacingLeft.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < num)
+			if (double.Parse(textBox_stirrupsBarSpacingLeft.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < minSpacing)
 			{
-				textBox_stirrupsBarSpacingLeft.Text = num.ToString("F1");
+				textBox_stirrupsBarSpacingLeft.Text = minSpacing.ToString("F1");
 			}
 			Refreshing();
 			SaveUndo();

@@ -23,19 +23,17 @@ namespace OneWaySlabManager.Services
         public void Page50(PrintPageEventArgs e, OneWaySlabModel _oneWaySlabModel, ref int endCoord,
             ref int deflectionPoints, ref int page, StringFormat sf, int firstSection = 1)
         {
-            // Despite its name, this format centres text, so the title is centred between x = 20
-            // and endCoord + 50.
-            StringFormat rightAlignment = new StringFormat();
-            rightAlignment.Alignment = StringAlignment.Center;
+            // This format centres text, so the title is centred between x = 20 and endCoord + 50.
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
 
-            // These fonts and the pen are made on every page print. The "Courier9" names refer to
-            // an 8.25 pt Microsoft Sans Serif face, not Courier.
-            Font Courier9 = new Font("Microsoft Sans Serif", 8.25f);
-            Font Courier9Bold = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
-            Font Courier9Italic = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
-            Font WingDings = new Font("Wingdings", 12);
-            Font Courier9Underline = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
-            Font Courier9BU = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold | FontStyle.Underline);
+            // These fonts and the pen are made on every page print.
+            Font regularFont = new Font("Microsoft Sans Serif", 8.25f);
+            Font boldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font italicFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
+            Font wingdings = new Font("Wingdings", 12);
+            Font underlineFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
+            Font boldUnderlineFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold | FontStyle.Underline);
             Pen pen1 = new Pen(Color.Black);
 
             #region //Global
@@ -47,8 +45,8 @@ namespace OneWaySlabManager.Services
             #region //Deflections
 
             // DEFLECTIONS
-            e.Graphics.DrawString("DEFLECTIONS", Courier9Bold, Brushes.Green, (20 + endCoord + 50) / 2, 240,
-                rightAlignment);
+            e.Graphics.DrawString("DEFLECTIONS", boldFont, Brushes.Green, (20 + endCoord + 50) / 2, 240,
+                centerFormat);
             // Two rules 2 px apart form a double underline under the title, spanning the same
             // width the title is centred on.
             e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(endCoord + 50, 255));
@@ -59,9 +57,9 @@ namespace OneWaySlabManager.Services
 
             // EI
             e.Graphics.DrawString("Segment = " + _oneWaySlabModel.OutputVariables.Segment_MmaxDeflection,
-                Courier9, Brushes.Black, 20, 240);
-            e.Graphics.DrawString("c = Neutral axis depth ,", Courier9, Brushes.Black, 200, 240);
-            e.Graphics.DrawString("a1 * c" + '\u00B2' + " + a2 * c + a3 = 0", Courier9Italic, Brushes.Black, 340,
+                regularFont, Brushes.Black, 20, 240);
+            e.Graphics.DrawString("c = Neutral axis depth ,", regularFont, Brushes.Black, 200, 240);
+            e.Graphics.DrawString("a1 * c" + '\u00B2' + " + a2 * c + a3 = 0", italicFont, Brushes.Black, 340,
                 240);
 
             // After this shift the running offset is 40 px. The section blocks below add to this
@@ -86,18 +84,18 @@ namespace OneWaySlabManager.Services
                 // At left suppport
                 #region //At left suppport
 
-                e.Graphics.DrawString("-At left support", Courier9Underline, Brushes.DarkRed, 20, 240);
+                e.Graphics.DrawString("-At left support", underlineFont, Brushes.DarkRed, 20, 240);
                 // a1, a2 and a3 are the coefficients of a1·c² + a2·c + a3 = 0 for the neutral axis
                 // depth c. For example, b = 12.0 gives a1 = 12.0 / 2 = 6.0.
-                e.Graphics.DrawString("a1 = b / 2 = ", Courier9Italic, Brushes.Black, 20, 260);
+                e.Graphics.DrawString("a1 = b / 2 = ", italicFont, Brushes.Black, 20, 260);
                 e.Graphics.DrawString(
                     _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " / 2 = " +
-                    _oneWaySlabModel.Calculations.A1_Left.ToString("F1"), Courier9, Brushes.Black, 80, 260);
+                    _oneWaySlabModel.Calculations.A1_Left.ToString("F1"), regularFont, Brushes.Black, 80, 260);
 
                 // At the support the top bars are the ones in tension. The bottom continuous bars
                 // are the compression steel, so half of that area comes off a2.
                 e.Graphics.DrawString("a2 = n * (top As cont + top As left + bot As cont) - bot As cont / 2",
-                    Courier9Italic, Brushes.Black, 20, 280);
+                    italicFont, Brushes.Black, 20, 280);
                 // a2 needs two lines, so the offset moves down 20 here. That shift must be undone
                 // at the end of this block.
                 e.Graphics.TranslateTransform(0, 20);
@@ -113,10 +111,10 @@ namespace OneWaySlabManager.Services
                                       _oneWaySlabModel.OutputVariables.BottomContAs[_oneWaySlabModel.OutputVariables
                                           .K_maxDeflectionLT].ToString("F2") + " / 2 = " +
                                       _oneWaySlabModel.Calculations.A2_Left_Array[_oneWaySlabModel.OutputVariables
-                                          .K_maxDeflectionLT].ToString("F1"), Courier9, Brushes.Black, 40, 280);
+                                          .K_maxDeflectionLT].ToString("F1"), regularFont, Brushes.Black, 40, 280);
                 e.Graphics.DrawString(
                     "a3 = - n * (top As cont * (h - d') + top As left * (h - d') + bot As cont * d')",
-                    Courier9Italic, Brushes.Black, 20, 300);
+                    italicFont, Brushes.Black, 20, 300);
                 // The factor -n is printed with its sign already applied. The sum in brackets is
                 // shown unsigned, the same way as in the formula line above.
                 e.Graphics.DrawString("= " + (-_oneWaySlabModel.Calculations.EsEcRatio).ToString("F1") + " * (" +
@@ -135,14 +133,14 @@ namespace OneWaySlabManager.Services
                                       _oneWaySlabModel.Reinforcement.BottomContDPrime[_oneWaySlabModel.OutputVariables
                                           .K_maxDeflectionLT].ToString("F1") + ") = " +
                                       _oneWaySlabModel.Calculations.A3_Left[_oneWaySlabModel.OutputVariables
-                                          .K_maxDeflectionLT].ToString("F1"), Courier9, Brushes.Black, 40, 320);
+                                          .K_maxDeflectionLT].ToString("F1"), regularFont, Brushes.Black, 40, 320);
                 // Row 0 of NeutralAxis, Igross, Icr and Mcr is the left support, row 1 is mid-span
                 // and row 2 is the right support.
                 e.Graphics.DrawString(
                     "Solving the quadratic equation,  c = " +
                     _oneWaySlabModel.OutputVariables.NeutralAxis[0,
                             _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + " " +
-                    _oneWaySlabModel.UnitsVariables.Inches, Courier9,
+                    _oneWaySlabModel.UnitsVariables.Inches, regularFont,
                     Brushes.Black, 20, 340);
 
                 // The US and the other branches print the same formulas. They differ only in how
@@ -156,7 +154,7 @@ namespace OneWaySlabManager.Services
                     e.Graphics.DrawString(
                         "Igross = b * h" + '\u00B3' + " / 12 + (n - 1) * (top As cont * (h / 2 - d')" + '\u00B2' +
                         " + bot As cont * (h / 2 - d')" + '\u00B2' +
-                        " + top As left * (h / 2 - d')" + '\u00B2' + ')', Courier9Italic, Brushes.Black, 20,
+                        " + top As left * (h / 2 - d')" + '\u00B2' + ')', italicFont, Brushes.Black, 20,
                         360);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -182,13 +180,13 @@ namespace OneWaySlabManager.Services
                                                   .K_maxDeflectionLT].ToString("F1") + ")" + '\u00B2' +
                                           ") = " + _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
-                                          _oneWaySlabModel.UnitsVariables.In4, Courier9, Brushes.Black, 20, 380);
+                                          _oneWaySlabModel.UnitsVariables.In4, regularFont, Brushes.Black, 20, 380);
                     // In the cracked section the bottom bars act in compression with (n - 1)·As,
                     // and the top bars in tension with n·As. The distances use the c solved above.
                     e.Graphics.DrawString(
                         "Icr = b * c" + '\u00B3' + " / 3 + (n - 1) * bottom As cont * (c - d')" + '\u00B2' +
                         " + n * (top As cont * (h - c - d')" + '\u00B2' +
-                        " + top As left * (h - c - d')" + '\u00B2' + ')', Courier9Italic, Brushes.Black, 20,
+                        " + top As left * (h - c - d')" + '\u00B2' + ')', italicFont, Brushes.Black, 20,
                         400);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -224,13 +222,13 @@ namespace OneWaySlabManager.Services
                                           ") = " + _oneWaySlabModel.OutputVariables.Icr[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 20, 420);
+                        regularFont, Brushes.Black, 20, 420);
                 }
                 else
                 {
                     e.Graphics.DrawString("Igross = b * h" + '\u00B3' + " / 12 + (n - 1) * (top As cont * (h / 2 - d')"
                                           + '\u00B2' + " + bot As cont * (h / 2 - d')" + '\u00B2'
-                                          + " + top As left * (h / 2 - d')" + '\u00B2' + ')', Courier9Italic,
+                                          + " + top As left * (h / 2 - d')" + '\u00B2' + ')', italicFont,
                         Brushes.Black, 20, 360);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -253,11 +251,11 @@ namespace OneWaySlabManager.Services
                                               .K_maxDeflectionLT].ToString("F1") + ")" + '\u00B2' +
                                           ") = " + _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
-                                          _oneWaySlabModel.UnitsVariables.In4, Courier9, Brushes.Black, 20, 380);
+                                          _oneWaySlabModel.UnitsVariables.In4, regularFont, Brushes.Black, 20, 380);
                     e.Graphics.DrawString(
                         "Icr = b * c" + '\u00B3' + " / 3 + (n - 1) * bottom As cont * (c - d')" + '\u00B2' +
                         " + n * (top As cont * (h - c - d')" + '\u00B2' +
-                        " + top As left * (h - c - d')" + '\u00B2' + ')', Courier9Italic, Brushes.Black, 20,
+                        " + top As left * (h - c - d')" + '\u00B2' + ')', italicFont, Brushes.Black, 20,
                         400);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -292,7 +290,7 @@ namespace OneWaySlabManager.Services
                                           ") = " +
                                           _oneWaySlabModel.OutputVariables.Icr[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
-                                          _oneWaySlabModel.UnitsVariables.In4, Courier9, Brushes.Black, 20, 420);
+                                          _oneWaySlabModel.UnitsVariables.In4, regularFont, Brushes.Black, 20, 420);
                 }
 
                 // The divisor turns Igross·fr/Ctop into the unit printed from K_ft. It is 12 for
@@ -301,7 +299,7 @@ namespace OneWaySlabManager.Services
                 if (_oneWaySlabModel.UnitsVariables.Units == "us")
                 {
                     e.Graphics.DrawString(
-                        "Mcr = Igross * fr / Ctop / 12 = ", Courier9Italic, Brushes.Black, 20, 440);
+                        "Mcr = Igross * fr / Ctop / 12 = ", italicFont, Brushes.Black, 20, 440);
                     e.Graphics.DrawString(_oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " * " +
                                           _oneWaySlabModel.OutputVariables.Fr.ToString("F2") +
@@ -309,12 +307,12 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.Mcr[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F1") + " " +
                                           _oneWaySlabModel.UnitsVariables.K_ft,
-                        Courier9, Brushes.Black, 170, 440);
+                        regularFont, Brushes.Black, 170, 440);
                 }
                 else if (_oneWaySlabModel.UnitsVariables.Units == "si")
                 {
                     e.Graphics.DrawString(
-                        "Mcr = Igross * fr / Ctop / 1000 = ", Courier9Italic, Brushes.Black, 20, 440);
+                        "Mcr = Igross * fr / Ctop / 1000 = ", italicFont, Brushes.Black, 20, 440);
                     e.Graphics.DrawString(_oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " * " +
                                           _oneWaySlabModel.OutputVariables.Fr.ToString("F1") +
@@ -322,12 +320,12 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.Mcr[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F1") + " " +
                                           _oneWaySlabModel.UnitsVariables.K_ft,
-                        Courier9, Brushes.Black, 182, 440);
+                        regularFont, Brushes.Black, 182, 440);
                 }
                 else
                 {
                     e.Graphics.DrawString(
-                        "Mcr = Igross * fr / Ctop / 100000 = ", Courier9Italic, Brushes.Black, 20, 440);
+                        "Mcr = Igross * fr / Ctop / 100000 = ", italicFont, Brushes.Black, 20, 440);
                     e.Graphics.DrawString(_oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " * " +
                                           _oneWaySlabModel.OutputVariables.Fr.ToString("F1") +
@@ -335,31 +333,31 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.Mcr[0, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F1") + " " +
                                           _oneWaySlabModel.UnitsVariables.K_ft,
-                        Courier9, Brushes.Black, 195, 440);
+                        regularFont, Brushes.Black, 195, 440);
                 }
 
                 // Equation references are matched to the code string exactly. Any code that is not
                 // one of the three named ones falls through to the last label.
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA Eq. 9.2", Courier9, Brushes.DarkRed, endCoord + 60, 440,
+                    e.Graphics.DrawString("CSA Eq. 9.2", regularFont, Brushes.DarkRed, endCoord + 60, 440,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5)", regularFont, Brushes.DarkRed, endCoord + 60,
                         440,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5b)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5b)", regularFont, Brushes.DarkRed, endCoord + 60,
                         440,
                         sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI Eq. (9-9)", Courier9, Brushes.DarkRed, endCoord + 60, 440,
+                    e.Graphics.DrawString("ACI Eq. (9-9)", regularFont, Brushes.DarkRed, endCoord + 60, 440,
                         sf);
                 }
 
@@ -390,18 +388,18 @@ namespace OneWaySlabManager.Services
                 // shift moves the offset down by one block height.
                 e.Graphics.TranslateTransform(0, 420);
 
-                e.Graphics.DrawString("-At mid-span", Courier9Underline, Brushes.DarkRed, 20, 240);
-                e.Graphics.DrawString("a1 = b / 2 = ", Courier9Italic, Brushes.Black, 20, 260);
+                e.Graphics.DrawString("-At mid-span", underlineFont, Brushes.DarkRed, 20, 240);
+                e.Graphics.DrawString("a1 = b / 2 = ", italicFont, Brushes.Black, 20, 260);
                 e.Graphics.DrawString(
                     _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " / 2 = " +
-                    _oneWaySlabModel.Calculations.A1_Center.ToString("F1"), Courier9, Brushes.Black, 80,
+                    _oneWaySlabModel.Calculations.A1_Center.ToString("F1"), regularFont, Brushes.Black, 80,
                     260);
 
                 // At mid-span the bottom bars are in tension and the top continuous bars are in
                 // compression. The tension and compression roles are the reverse of the support
                 // block.
                 e.Graphics.DrawString("a2 = n * (bot As cont + bot As center + top As cont) - top As cont / 2",
-                    Courier9Italic, Brushes.Black, 20, 280);
+                    italicFont, Brushes.Black, 20, 280);
                 e.Graphics.TranslateTransform(0, 20);
 
                 e.Graphics.DrawString("= " + _oneWaySlabModel.Calculations.EsEcRatio.ToString("F1") + " * (" +
@@ -414,11 +412,11 @@ namespace OneWaySlabManager.Services
                                           .K_maxDeflectionLT].ToString("F2") + ") - " +
                                       _oneWaySlabModel.OutputVariables.TopContAs[_oneWaySlabModel.OutputVariables
                                           .K_maxDeflectionLT].ToString("F2") + " / 2 = " +
-                                      _oneWaySlabModel.Calculations.A2_Center_Array[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1"), Courier9, Brushes.Black, 40,
+                                      _oneWaySlabModel.Calculations.A2_Center_Array[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1"), regularFont, Brushes.Black, 40,
                     280);
                 e.Graphics.DrawString(
                     "a3 = - n * (bot As cont * (h - d') + bot As center * (h - d') + top As cont * d')",
-                    Courier9Italic, Brushes.Black, 20, 300);
+                    italicFont, Brushes.Black, 20, 300);
                 e.Graphics.DrawString("= " + (-_oneWaySlabModel.Calculations.EsEcRatio).ToString("F1") + " * (" +
                                       _oneWaySlabModel.OutputVariables.BottomContAs[_oneWaySlabModel.OutputVariables
                                           .K_maxDeflectionLT].ToString("F2") + " * (" +
@@ -437,14 +435,14 @@ namespace OneWaySlabManager.Services
                                       _oneWaySlabModel.Reinforcement.TopContDPrime[_oneWaySlabModel.OutputVariables
                                           .K_maxDeflectionLT].ToString("F1") + ") = " +
                                       _oneWaySlabModel.Calculations.A3_Center[_oneWaySlabModel.OutputVariables
-                                          .K_maxDeflectionLT].ToString("F1"), Courier9, Brushes.Black, 40, 320);
+                                          .K_maxDeflectionLT].ToString("F1"), regularFont, Brushes.Black, 40, 320);
                 // Row 1 holds the mid-span values. The support blocks must keep using rows 0 and
                 // 2.
                 e.Graphics.DrawString(
                     "Solving the quadratic equation,  c = " +
                     _oneWaySlabModel.OutputVariables.NeutralAxis[1,
                             _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + " " +
-                    _oneWaySlabModel.UnitsVariables.Inches, Courier9,
+                    _oneWaySlabModel.UnitsVariables.Inches, regularFont,
                     Brushes.Black, 20, 340);
 
                 if (_oneWaySlabModel.UnitsVariables.Units == "us")
@@ -452,7 +450,7 @@ namespace OneWaySlabManager.Services
                     e.Graphics.DrawString(
                         "Igross = b * h" + '\u00B3' + " / 12 + (n - 1) * (top As cont * (h / 2 - d')" + '\u00B2' +
                         " + bot As cont * (h / 2 - d')" + '\u00B2' +
-                        " + bot As center * (h / 2 - d')" + '\u00B2' + ')', Courier9Italic, Brushes.Black, 20,
+                        " + bot As center * (h / 2 - d')" + '\u00B2' + ')', italicFont, Brushes.Black, 20,
                         360);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -478,12 +476,12 @@ namespace OneWaySlabManager.Services
                                                   .K_maxDeflectionLT].ToString("F1") + ")" + '\u00B2' +
                                           ") = " + _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
-                                          _oneWaySlabModel.UnitsVariables.In4, Courier9, Brushes.Black, 20, 380);
+                                          _oneWaySlabModel.UnitsVariables.In4, regularFont, Brushes.Black, 20, 380);
 
                     e.Graphics.DrawString(
                         "Icr = b * c" + '\u00B3' + " / 3 + (n - 1) * top As cont * (c - d')" + '\u00B2' +
                         " + n * (bot As cont * (h - c - d')" + '\u00B2' +
-                        " + bot As center * (h - c - d')" + '\u00B2' + ')', Courier9Italic, Brushes.Black, 20,
+                        " + bot As center * (h - c - d')" + '\u00B2' + ')', italicFont, Brushes.Black, 20,
                         400);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -520,13 +518,13 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.Icr[1, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 20, 420);
+                        regularFont, Brushes.Black, 20, 420);
                 }
                 else
                 {
                     e.Graphics.DrawString("Igross = b * h" + '\u00B3' + " / 12 + (n - 1) * (top As cont * (h / 2 - d')"
                                           + '\u00B2' + " + bot As cont * (h / 2 - d')" + '\u00B2'
-                                          + " + bot As center * (h / 2 - d')" + '\u00B2' + ')', Courier9Italic,
+                                          + " + bot As center * (h / 2 - d')" + '\u00B2' + ')', italicFont,
                         Brushes.Black, 20, 360);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -549,11 +547,11 @@ namespace OneWaySlabManager.Services
                                               .K_maxDeflectionLT].ToString("F1") + ")" + '\u00B2' +
                                           ") = " + _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
-                                          _oneWaySlabModel.UnitsVariables.In4, Courier9, Brushes.Black, 20, 380);
+                                          _oneWaySlabModel.UnitsVariables.In4, regularFont, Brushes.Black, 20, 380);
                     e.Graphics.DrawString(
                         "Icr = b * c" + '\u00B3' + " / 3 + (n - 1) * top As cont * (c - d')" + '\u00B2' +
                         " + n * (bot As cont * (h - c - d')" + '\u00B2' +
-                        " + bot As center * (h - c - d')" + '\u00B2' + ')', Courier9Italic, Brushes.Black, 20,
+                        " + bot As center * (h - c - d')" + '\u00B2' + ')', italicFont, Brushes.Black, 20,
                         400);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -589,14 +587,14 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.Icr[1, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 20, 420);
+                        regularFont, Brushes.Black, 20, 420);
                 }
 
                 // The Mcr divisors follow the same units rule as at the left support.
                 if (_oneWaySlabModel.UnitsVariables.Units == "us")
                 {
                     e.Graphics.DrawString(
-                        "Mcr = Igross * fr / Ctop / 12 = ", Courier9Italic, Brushes.Black, 20, 440);
+                        "Mcr = Igross * fr / Ctop / 12 = ", italicFont, Brushes.Black, 20, 440);
                     e.Graphics.DrawString(
                         _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables
                             .K_maxDeflectionLT].ToString("F0") +
@@ -605,12 +603,12 @@ namespace OneWaySlabManager.Services
                         _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]
                             .ToString("F1") +
                         " " + _oneWaySlabModel.UnitsVariables.K_ft,
-                        Courier9, Brushes.Black, 170, 440);
+                        regularFont, Brushes.Black, 170, 440);
                 }
                 else if (_oneWaySlabModel.UnitsVariables.Units == "si")
                 {
                     e.Graphics.DrawString(
-                        "Mcr = Igross * fr / Ctop / 1000 = ", Courier9Italic, Brushes.Black, 20, 440);
+                        "Mcr = Igross * fr / Ctop / 1000 = ", italicFont, Brushes.Black, 20, 440);
                     e.Graphics.DrawString(
                         _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables
                             .K_maxDeflectionLT].ToString("F0") +
@@ -619,12 +617,12 @@ namespace OneWaySlabManager.Services
                         _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]
                             .ToString("F1") +
                         " " + _oneWaySlabModel.UnitsVariables.K_ft,
-                        Courier9, Brushes.Black, 182, 440);
+                        regularFont, Brushes.Black, 182, 440);
                 }
                 else
                 {
                     e.Graphics.DrawString(
-                        "Mcr = Igross * fr / Ctop / 100000 = ", Courier9Italic, Brushes.Black, 20, 440);
+                        "Mcr = Igross * fr / Ctop / 100000 = ", italicFont, Brushes.Black, 20, 440);
                     e.Graphics.DrawString(
                         _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables
                             .K_maxDeflectionLT].ToString("F0") +
@@ -633,29 +631,29 @@ namespace OneWaySlabManager.Services
                         _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]
                             .ToString("F1") +
                         " " + _oneWaySlabModel.UnitsVariables.K_ft,
-                        Courier9, Brushes.Black, 195, 440);
+                        regularFont, Brushes.Black, 195, 440);
                 }
 
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA Eq. 9.2", Courier9, Brushes.DarkRed, endCoord + 60, 440,
+                    e.Graphics.DrawString("CSA Eq. 9.2", regularFont, Brushes.DarkRed, endCoord + 60, 440,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60, 440,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60, 440,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5b)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5b)", regularFont, Brushes.DarkRed,
                         endCoord + 60,
                         440,
                         sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI Eq. (9-9)", Courier9, Brushes.DarkRed, endCoord + 60, 440,
+                    e.Graphics.DrawString("ACI Eq. (9-9)", regularFont, Brushes.DarkRed, endCoord + 60, 440,
                         sf);
                 }
 
@@ -677,15 +675,15 @@ namespace OneWaySlabManager.Services
                 // This moves down one block height below whatever was printed last.
                 e.Graphics.TranslateTransform(0, 420);
 
-                e.Graphics.DrawString("-At right support", Courier9Underline, Brushes.DarkRed, 20, 240);
-                e.Graphics.DrawString("a1 = b / 2 = ", Courier9Italic, Brushes.Black, 20, 260);
+                e.Graphics.DrawString("-At right support", underlineFont, Brushes.DarkRed, 20, 240);
+                e.Graphics.DrawString("a1 = b / 2 = ", italicFont, Brushes.Black, 20, 260);
                 e.Graphics.DrawString(
                     _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " / 2 = " +
-                    _oneWaySlabModel.Calculations.A1_Right.ToString("F1"), Courier9, Brushes.Black, 80,
+                    _oneWaySlabModel.Calculations.A1_Right.ToString("F1"), regularFont, Brushes.Black, 80,
                     260);
 
                 e.Graphics.DrawString("a2 = n * (top As cont + top As right + bot As cont) - bot As cont / 2",
-                    Courier9Italic, Brushes.Black, 20, 280);
+                    italicFont, Brushes.Black, 20, 280);
                 e.Graphics.TranslateTransform(0, 20);
 
                 e.Graphics.DrawString("= " + _oneWaySlabModel.Calculations.EsEcRatio.ToString("F1") + " * (" +
@@ -697,10 +695,10 @@ namespace OneWaySlabManager.Services
                                           .K_maxDeflectionLT].ToString("F2") + ") - " +
                                       _oneWaySlabModel.OutputVariables.BottomContAs[_oneWaySlabModel.OutputVariables
                                           .K_maxDeflectionLT].ToString("F2") + " / 2 = " +
-                                      _oneWaySlabModel.Calculations.A2_Right_Array[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1"), Courier9, Brushes.Black, 40, 280);
+                                      _oneWaySlabModel.Calculations.A2_Right_Array[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1"), regularFont, Brushes.Black, 40, 280);
                 e.Graphics.DrawString(
                     "a3 = - n * (top As cont * (h - d') + top As right * (h - d') + bot As cont * d')",
-                    Courier9Italic, Brushes.Black, 20, 300);
+                    italicFont, Brushes.Black, 20, 300);
                 e.Graphics.DrawString("= " + (-_oneWaySlabModel.Calculations.EsEcRatio).ToString("F1") + " * (" +
                                       _oneWaySlabModel.OutputVariables.TopContAs[_oneWaySlabModel.OutputVariables
                                           .K_maxDeflectionLT].ToString("F2") + " * (" +
@@ -719,13 +717,13 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F1") + ") = " +
                                       _oneWaySlabModel.Calculations.A3_Right[_oneWaySlabModel.OutputVariables
-                                          .K_maxDeflectionLT].ToString("F1"), Courier9, Brushes.Black, 40, 320);
+                                          .K_maxDeflectionLT].ToString("F1"), regularFont, Brushes.Black, 40, 320);
                 // Row 2 of the result arrays is the right support.
                 e.Graphics.DrawString(
                     "Solving the quadratic equation,  c = " +
                     _oneWaySlabModel.OutputVariables.NeutralAxis[2,
                             _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + " " +
-                    _oneWaySlabModel.UnitsVariables.Inches, Courier9,
+                    _oneWaySlabModel.UnitsVariables.Inches, regularFont,
                     Brushes.Black, 20, 340);
 
                 if (_oneWaySlabModel.UnitsVariables.Units == "us")
@@ -733,7 +731,7 @@ namespace OneWaySlabManager.Services
                     e.Graphics.DrawString(
                         "Igross = b * h" + '\u00B3' + " / 12 + (n - 1) * (top As cont * (h / 2 - d')" + '\u00B2' +
                         " + bot As cont * (h / 2 - d')" + '\u00B2' +
-                        " + top As right * (h / 2 - d')" + '\u00B2' + ')', Courier9Italic, Brushes.Black, 20,
+                        " + top As right * (h / 2 - d')" + '\u00B2' + ')', italicFont, Brushes.Black, 20,
                         360);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -759,11 +757,11 @@ namespace OneWaySlabManager.Services
                                                   .K_maxDeflectionLT].ToString("F1") + ")" + '\u00B2' +
                                           ") = " + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
-                                          _oneWaySlabModel.UnitsVariables.In4, Courier9, Brushes.Black, 20, 380);
+                                          _oneWaySlabModel.UnitsVariables.In4, regularFont, Brushes.Black, 20, 380);
                     e.Graphics.DrawString(
                         "Icr = b * c" + '\u00B3' + " / 3 + (n - 1) * bottom As cont * (c - d')" + '\u00B2' +
                         " + n * (top As cont * (h - c - d')" + '\u00B2' +
-                        " + top As right * (h - c - d')" + '\u00B2' + ')', Courier9Italic, Brushes.Black, 20,
+                        " + top As right * (h - c - d')" + '\u00B2' + ')', italicFont, Brushes.Black, 20,
                         400);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -800,13 +798,13 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.Icr[2, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 20, 420);
+                        regularFont, Brushes.Black, 20, 420);
                 }
                 else
                 {
                     e.Graphics.DrawString("Igross = b * h" + '\u00B3' + " / 12 + (n - 1) * (top As cont * (h / 2 - d')"
                                           + '\u00B2' + " + bot As cont * (h / 2 - d')" + '\u00B2'
-                                          + " + top As right * (h / 2 - d')" + '\u00B2' + ')', Courier9Italic,
+                                          + " + top As right * (h / 2 - d')" + '\u00B2' + ')', italicFont,
                         Brushes.Black, 20, 360);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -829,12 +827,12 @@ namespace OneWaySlabManager.Services
                                               .K_maxDeflectionLT].ToString("F1") + ")" + '\u00B2' +
                                           ") = " + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
-                                          _oneWaySlabModel.UnitsVariables.In4, Courier9, Brushes.Black, 20,
+                                          _oneWaySlabModel.UnitsVariables.In4, regularFont, Brushes.Black, 20,
                         380);
                     e.Graphics.DrawString(
                         "Icr = b * c" + '\u00B3' + " / 3 + (n - 1) * bottom As cont * (c - d')" + '\u00B2' +
                         " + n * (top As cont * (h - c - d')" + '\u00B2' +
-                        " + top As right * (h - c - d')" + '\u00B2' + ')', Courier9Italic, Brushes.Black, 20,
+                        " + top As right * (h - c - d')" + '\u00B2' + ')', italicFont, Brushes.Black, 20,
                         400);
                     e.Graphics.DrawString("= " +
                                           _oneWaySlabModel.Geometry.SlabWidth.ToString("F1") + " * " +
@@ -869,7 +867,7 @@ namespace OneWaySlabManager.Services
                                           ") = " +
                                           _oneWaySlabModel.OutputVariables.Icr[2, _oneWaySlabModel.OutputVariables
                                               .K_maxDeflectionLT].ToString("F0") + " " +
-                                          _oneWaySlabModel.UnitsVariables.In4, Courier9, Brushes.Black, 20,
+                                          _oneWaySlabModel.UnitsVariables.In4, regularFont, Brushes.Black, 20,
                         420);
                 }
 
@@ -877,7 +875,7 @@ namespace OneWaySlabManager.Services
                 if (_oneWaySlabModel.UnitsVariables.Units == "us")
                 {
                     e.Graphics.DrawString(
-                        "Mcr = Igross * fr / Ctop / 12 = ", Courier9Italic, Brushes.Black, 20, 440);
+                        "Mcr = Igross * fr / Ctop / 12 = ", italicFont, Brushes.Black, 20, 440);
                     e.Graphics.DrawString(
                         _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables
                             .K_maxDeflectionLT].ToString("F0") +
@@ -886,12 +884,12 @@ namespace OneWaySlabManager.Services
                         _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]
                             .ToString("F1") +
                         " " + _oneWaySlabModel.UnitsVariables.K_ft,
-                        Courier9, Brushes.Black, 170, 440);
+                        regularFont, Brushes.Black, 170, 440);
                 }
                 else if (_oneWaySlabModel.UnitsVariables.Units == "si")
                 {
                     e.Graphics.DrawString(
-                        "Mcr = Igross * fr / Ctop / 1000 = ", Courier9Italic, Brushes.Black, 20, 440);
+                        "Mcr = Igross * fr / Ctop / 1000 = ", italicFont, Brushes.Black, 20, 440);
                     e.Graphics.DrawString(
                         _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables
                             .K_maxDeflectionLT].ToString("F0") +
@@ -900,12 +898,12 @@ namespace OneWaySlabManager.Services
                         _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]
                             .ToString("F1") +
                         " " + _oneWaySlabModel.UnitsVariables.K_ft,
-                        Courier9, Brushes.Black, 182, 440);
+                        regularFont, Brushes.Black, 182, 440);
                 }
                 else
                 {
                     e.Graphics.DrawString(
-                        "Mcr = Igross * fr / Ctop / 100000 = ", Courier9Italic, Brushes.Black, 20, 440);
+                        "Mcr = Igross * fr / Ctop / 100000 = ", italicFont, Brushes.Black, 20, 440);
                     e.Graphics.DrawString(
                         _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables
                             .K_maxDeflectionLT].ToString("F0") +
@@ -914,29 +912,29 @@ namespace OneWaySlabManager.Services
                         _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]
                             .ToString("F1") +
                         " " + _oneWaySlabModel.UnitsVariables.K_ft,
-                        Courier9, Brushes.Black, 195, 440);
+                        regularFont, Brushes.Black, 195, 440);
                 }
 
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA Eq. 9.2", Courier9, Brushes.DarkRed, endCoord + 60, 440,
+                    e.Graphics.DrawString("CSA Eq. 9.2", regularFont, Brushes.DarkRed, endCoord + 60, 440,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60, 440,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60, 440,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5b)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5b)", regularFont, Brushes.DarkRed,
                         endCoord + 60,
                         440,
                         sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI Eq. (9-9)", Courier9, Brushes.DarkRed, endCoord + 60, 440,
+                    e.Graphics.DrawString("ACI Eq. (9-9)", regularFont, Brushes.DarkRed, endCoord + 60, 440,
                         sf);
                 }
 
@@ -1001,14 +999,14 @@ namespace OneWaySlabManager.Services
                     e.Graphics.DrawString("Mcr / Ma D = " + _oneWaySlabModel.OutputVariables.Mcr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 1].ToString("F1") +
                                           ") = " + _oneWaySlabModel.OutputVariables.McrMaDead[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 460);
+                        regularFont, Brushes.Black, 20, 460);
 
                     e.Graphics.DrawString("Mcr / Ma D+L = " + _oneWaySlabModel.OutputVariables.Mcr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 1].ToString("F1") +
                                           " + " + _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 2].ToString("F1") + " + " +
                                           _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 3].ToString("F1") + ") = " +
                                           _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 480);
+                        regularFont, Brushes.Black, 20, 480);
 
                     // Sustained live moment is dead load plus LiveContinuousPercent / 100 of the
                     // live load. For example, 25 % of (4.0 + 2.0) added to 10.0 gives 11.5.
@@ -1018,7 +1016,7 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 2].ToString("F1") + " + " +
                                           _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 3].ToString("F1") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.McrMaLiveSustained[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 500);
+                        regularFont, Brushes.Black, 20, 500);
                 }
                 else
                 {
@@ -1026,7 +1024,7 @@ namespace OneWaySlabManager.Services
                                           " / Abs(" + (_oneWaySlabModel.Loads.DeadPercent / 100).ToString("F2") + " * " +
                                           _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 1].ToString("F1") +
                                           ") = " + _oneWaySlabModel.OutputVariables.McrMaDead[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 460);
+                        regularFont, Brushes.Black, 20, 460);
 
                     e.Graphics.DrawString("Mcr / Ma D+L = " + _oneWaySlabModel.OutputVariables.Mcr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + (_oneWaySlabModel.Loads.DeadPercent / 100).ToString("F2") + " * " +
@@ -1035,7 +1033,7 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 2].ToString("F1") + " + " +
                                           _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 3].ToString("F1") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 480);
+                        regularFont, Brushes.Black, 20, 480);
 
                     e.Graphics.DrawString("Mcr / Ma LS = " + _oneWaySlabModel.OutputVariables.Mcr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + (_oneWaySlabModel.Loads.DeadPercent / 100).ToString("F2") + " * " +
@@ -1044,7 +1042,7 @@ namespace OneWaySlabManager.Services
                                           " * (" + _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 2].ToString("F1") +
                                           " + " + _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 3].ToString("F1") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.McrMaLiveSustained[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 500);
+                        regularFont, Brushes.Black, 20, 500);
                 }
 
                 // ACI 318-19 uses the 2/3·Mcr threshold. Below it Ie is taken as Ig. Above it Ie =
@@ -1063,7 +1061,7 @@ namespace OneWaySlabManager.Services
                                               " >  2/3 Mcr = " +
                                               (2f / 3 * _oneWaySlabModel.OutputVariables.Mcr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1") +
                                               ",   Ie D = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]",
-                            Courier9Italic,
+                            italicFont,
                             Brushes.Black, 20,
                             520);
                         e.Graphics.DrawString("Ie D = " +
@@ -1073,7 +1071,7 @@ namespace OneWaySlabManager.Services
                                               _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                               _oneWaySlabModel.OutputVariables.IeffDead[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 540);
+                            regularFont, Brushes.Black, 30, 540);
                     }
                     else
                     {
@@ -1082,11 +1080,11 @@ namespace OneWaySlabManager.Services
                                                   _oneWaySlabModel.OutputVariables.K_maxDeflectionLT, 1]).ToString("F1") +
                                               " <  2/3 Mcr = " +
                                               (2f / 3 * _oneWaySlabModel.OutputVariables.Mcr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1"),
-                            Courier9, Brushes.Black, 20, 520);
+                            regularFont, Brushes.Black, 20, 520);
                         e.Graphics.DrawString("Ie D = Ig = " +
                                               _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 540);
+                            regularFont, Brushes.Black, 30, 540);
                     }
 
                     // This dead-plus-live moment adds only columns 1 and 2. The printed Mcr/Ma D+L
@@ -1102,7 +1100,7 @@ namespace OneWaySlabManager.Services
                                               " >  2/3 Mcr = " +
                                               twothird_mcr.ToString("F1") +
                                               ",   Ie D+L = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]",
-                            Courier9Italic, Brushes.Black, 20,
+                            italicFont, Brushes.Black, 20,
                             560);
                         e.Graphics.DrawString("Ie D+L = " + _oneWaySlabModel.OutputVariables.Icr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
                                               " / (1 - (2/3 * " + _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B2' +
@@ -1110,18 +1108,18 @@ namespace OneWaySlabManager.Services
                                               _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                               _oneWaySlabModel.OutputVariables.IeffDeadPlusLive[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 580);
+                            regularFont, Brushes.Black, 30, 580);
                     }
                     else
                     {
                         e.Graphics.DrawString("Ma D+L = " + sum_dead_live.ToString("F1") +
                                               " <  2/3 Mcr = " +
                                               twothird_mcr.ToString("F1"),
-                            Courier9, Brushes.Black, 20, 560);
+                            regularFont, Brushes.Black, 20, 560);
                         e.Graphics.DrawString("Ie D+L = Ig = " +
                                               _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 580);
+                            regularFont, Brushes.Black, 30, 580);
                     }
 
                     // The same variable is reused for the sustained moment. The threshold is
@@ -1136,7 +1134,7 @@ namespace OneWaySlabManager.Services
                                               " >  2/3 Mcr = " +
                                               twothird_mcr.ToString("F1") +
                                               ",   Ie LS = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]",
-                            Courier9Italic, Brushes.Black, 20,
+                            italicFont, Brushes.Black, 20,
                             600);
                         e.Graphics.DrawString("Ie LS = " + _oneWaySlabModel.OutputVariables.Icr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
                                               " / (1 - (2/3 * " + _oneWaySlabModel.OutputVariables.McrMaLiveSustained[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B2' +
@@ -1144,7 +1142,7 @@ namespace OneWaySlabManager.Services
                                               _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                               _oneWaySlabModel.OutputVariables.IeffLiveSustained[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 620);
+                            regularFont, Brushes.Black, 30, 620);
                     }
                     else
                     {
@@ -1152,11 +1150,11 @@ namespace OneWaySlabManager.Services
                                               sum_dead_live.ToString("F1") +
                                               " <  2/3 Mcr = " +
                                               twothird_mcr.ToString("F1"),
-                            Courier9, Brushes.Black, 20, 600);
+                            regularFont, Brushes.Black, 20, 600);
                         e.Graphics.DrawString("Ie LS = Ig = " +
                                               _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 620);
+                            regularFont, Brushes.Black, 30, 620);
                     }
                 }
                 else
@@ -1165,7 +1163,7 @@ namespace OneWaySlabManager.Services
                     // Min keeps the result no larger than Igross.
                     e.Graphics.DrawString("Ie D = Min (Igross, (Mcr / Ma D)" + '\u00B3' + " * Igross + (1 - (Mcr / Ma D)" + '\u00B3' +
                                           " * Icr))",
-                        Courier9Italic, Brushes.Black, 20, 520);
+                        italicFont, Brushes.Black, 20, 520);
                     e.Graphics.DrawString("= Min (" + _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ", (" +
                                           _oneWaySlabModel.OutputVariables.McrMaDead[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B3' +
                                           " * " + _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " + (1 - (" +
@@ -1173,9 +1171,9 @@ namespace OneWaySlabManager.Services
                                           " * " + _oneWaySlabModel.OutputVariables.Icr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.IeffDead[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 40, 540);
+                        regularFont, Brushes.Black, 40, 540);
                     e.Graphics.DrawString("Ie D+L = Min (Igross, (Mcr / Ma D+L)" + '\u00B3' + " * Igross + (1 - (Mcr / Ma D+L)" + '\u00B3' +
-                                          " * Icr))", Courier9Italic, Brushes.Black, 20, 560);
+                                          " * Icr))", italicFont, Brushes.Black, 20, 560);
                     e.Graphics.DrawString("= Min (" + _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ", (" +
                                           _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B3' +
                                           " * " + _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " + (1 - (" +
@@ -1183,9 +1181,9 @@ namespace OneWaySlabManager.Services
                                           " * " + _oneWaySlabModel.OutputVariables.Icr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.IeffDeadPlusLive[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 40, 580);
+                        regularFont, Brushes.Black, 40, 580);
                     e.Graphics.DrawString("Ie LS = Min (Igross, (Mcr / Ma LS)" + '\u00B3' + " * Igross + (1 - (Mcr / Ma LS)" + '\u00B3' +
-                                          " * Icr))", Courier9Italic, Brushes.Black, 20, 600);
+                                          " * Icr))", italicFont, Brushes.Black, 20, 600);
                     e.Graphics.DrawString("= Min (" + _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ", (" +
                                           _oneWaySlabModel.OutputVariables.McrMaLiveSustained[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B3' +
                                           " * " + _oneWaySlabModel.OutputVariables.Igross[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " + (1 - (" +
@@ -1193,44 +1191,44 @@ namespace OneWaySlabManager.Services
                                           " * " + _oneWaySlabModel.OutputVariables.Icr[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.IeffLiveSustained[0, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 40, 620);
+                        regularFont, Brushes.Black, 40, 620);
                 }
 
                 // Three labels are drawn, one beside each Ie formula line at y = 520, 560 and 600.
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA Eq. 9.1", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("CSA Eq. 9.1", regularFont, Brushes.DarkRed, endCoord + 60,
                         520, sf);
-                    e.Graphics.DrawString("CSA Eq. 9.1", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("CSA Eq. 9.1", regularFont, Brushes.DarkRed, endCoord + 60,
                         560, sf);
-                    e.Graphics.DrawString("CSA Eq. 9.1", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("CSA Eq. 9.1", regularFont, Brushes.DarkRed, endCoord + 60,
                         600, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60,
                         520, sf);
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60,
                         560, sf);
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60,
                         600, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", regularFont, Brushes.DarkRed,
                         endCoord + 60, 520, sf);
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", regularFont, Brushes.DarkRed,
                         endCoord + 60, 560, sf);
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", regularFont, Brushes.DarkRed,
                         endCoord + 60, 600, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI Eq. (9-8)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (9-8)", regularFont, Brushes.DarkRed, endCoord + 60,
                         520, sf);
-                    e.Graphics.DrawString("ACI Eq. (9-8)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (9-8)", regularFont, Brushes.DarkRed, endCoord + 60,
                         560, sf);
-                    e.Graphics.DrawString("ACI Eq. (9-8)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (9-8)", regularFont, Brushes.DarkRed, endCoord + 60,
                         600, sf);
                 }
             }
@@ -1276,14 +1274,14 @@ namespace OneWaySlabManager.Services
                     e.Graphics.DrawString("Mcr / Ma D = " + _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           ") = " + _oneWaySlabModel.OutputVariables.McrMaDead[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 460);
+                        regularFont, Brushes.Black, 20, 460);
 
                     e.Graphics.DrawString("Mcr / Ma D+L = " + _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " + " + _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + " + " +
                                           _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[3, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + ") = " +
                                           _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 480);
+                        regularFont, Brushes.Black, 20, 480);
 
                     e.Graphics.DrawString("Mcr / Ma LS = " + _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
@@ -1291,7 +1289,7 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + " + " +
                                           _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[3, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.McrMaLiveSustained[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 500);
+                        regularFont, Brushes.Black, 20, 500);
                 }
                 else
                 {
@@ -1299,7 +1297,7 @@ namespace OneWaySlabManager.Services
                                           " / Abs(" + (_oneWaySlabModel.Loads.DeadPercent / 100).ToString("F2") + " * " +
                                           _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           ") = " + _oneWaySlabModel.OutputVariables.McrMaDead[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 460);
+                        regularFont, Brushes.Black, 20, 460);
 
                     e.Graphics.DrawString("Mcr / Ma D+L = " + _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + (_oneWaySlabModel.Loads.DeadPercent / 100).ToString("F2") + " * " +
@@ -1308,7 +1306,7 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + " + " +
                                           _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[3, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 480);
+                        regularFont, Brushes.Black, 20, 480);
 
                     e.Graphics.DrawString("Mcr / Ma LS = " + _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + (_oneWaySlabModel.Loads.DeadPercent / 100).ToString("F2") + " * " +
@@ -1317,7 +1315,7 @@ namespace OneWaySlabManager.Services
                                           _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + " + " +
                                           _oneWaySlabModel.OutputVariables.MmaxPosUnfactored[3, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.McrMaLiveSustained[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 500);
+                        regularFont, Brushes.Black, 20, 500);
                 }
 
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
@@ -1330,14 +1328,14 @@ namespace OneWaySlabManager.Services
                                                   .ToString("F1") + " >  2/3 Mcr = " +
                                               (2f / 3 *
                                                _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1") + ",   Ie D = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' +
-                                              " * (1 - Icr / Ig)]", Courier9Italic, Brushes.Black, 20, 520);
+                                              " * (1 - Icr / Ig)]", italicFont, Brushes.Black, 20, 520);
                         e.Graphics.DrawString("Ie D = " +
                                               _oneWaySlabModel.OutputVariables.Icr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " / (1 - (2/3 * " +
                                               _oneWaySlabModel.OutputVariables.McrMaDead[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B2' +
                                               " * (1 - " + _oneWaySlabModel.OutputVariables.Icr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " / " +
                                               _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                               _oneWaySlabModel.OutputVariables.IeffDead[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " + _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 540);
+                            regularFont, Brushes.Black, 30, 540);
                     }
                     else
                     {
@@ -1345,10 +1343,10 @@ namespace OneWaySlabManager.Services
                                               Math.Abs(_oneWaySlabModel.OutputVariables.MmaxPosUnfactored[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT])
                                                   .ToString("F1") + " <  2/3 Mcr = " +
                                               (2f / 3 *
-                                               _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1"), Courier9, Brushes.Black, 20, 520);
+                                               _oneWaySlabModel.OutputVariables.Mcr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1"), regularFont, Brushes.Black, 20, 520);
                         e.Graphics.DrawString("Ie D = Ig = " +
                                               _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " + _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 540);
+                            regularFont, Brushes.Black, 30, 540);
                     }
 
                     // At mid-span the dead-plus-live magnitude also adds only rows 1 and 2.
@@ -1360,7 +1358,7 @@ namespace OneWaySlabManager.Services
                         e.Graphics.DrawString("Ma D+L = " + sum_dead_live.ToString("F1") +
                                               " >  2/3 Mcr = " +
                                               twothird_mcr.ToString("F1") + ",   Ie D+L = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]",
-                            Courier9Italic, Brushes.Black, 20,
+                            italicFont, Brushes.Black, 20,
                             560);
                         e.Graphics.DrawString("Ie D+L = " + _oneWaySlabModel.OutputVariables.Icr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " / (1 - (2/3 * " +
                                               _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B2' + " * (1 - " +
@@ -1368,17 +1366,17 @@ namespace OneWaySlabManager.Services
                                               _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                               _oneWaySlabModel.OutputVariables.IeffDeadPlusLive[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
                                               " " + _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 580);
+                            regularFont, Brushes.Black, 30, 580);
                     }
                     else
                     {
                         e.Graphics.DrawString("Ma D+L = " + sum_dead_live.ToString("F1") +
                                               " <  2/3 Mcr = " +
                                               twothird_mcr.ToString("F1"),
-                            Courier9, Brushes.Black, 20, 560);
+                            regularFont, Brushes.Black, 20, 560);
                         e.Graphics.DrawString("Ie D+L = Ig = " + _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
                                               " " + _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 580);
+                            regularFont, Brushes.Black, 30, 580);
                     }
 
                     // This reuses the mid-span threshold, Mcr row 1.
@@ -1392,7 +1390,7 @@ namespace OneWaySlabManager.Services
                                               sum_dead_live.ToString("F1") +
                                               " >  2/3 Mcr = " +
                                               twothird_mcr.ToString("F1") +
-                                              ",   Ie LS = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]", Courier9Italic, Brushes.Black,
+                                              ",   Ie LS = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]", italicFont, Brushes.Black,
                             20,
                             600);
                         e.Graphics.DrawString("Ie LS = " + _oneWaySlabModel.OutputVariables.Icr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
@@ -1401,7 +1399,7 @@ namespace OneWaySlabManager.Services
                                               _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                               _oneWaySlabModel.OutputVariables.IeffLiveSustained[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 620);
+                            regularFont, Brushes.Black, 30, 620);
                     }
                     else
                     {
@@ -1409,18 +1407,18 @@ namespace OneWaySlabManager.Services
                                               sum_dead_live.ToString("F1") +
                                               " <  2/3 Mcr = " +
                                               twothird_mcr.ToString("F1"),
-                            Courier9, Brushes.Black, 20, 600);
+                            regularFont, Brushes.Black, 20, 600);
                         e.Graphics.DrawString("Ie LS = Ig = " +
                                               _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 620);
+                            regularFont, Brushes.Black, 30, 620);
                     }
                 }
                 else
                 {
                     e.Graphics.DrawString("Ie D = Min (Igross, (Mcr / Ma D)" + '\u00B3' + " * Igross + (1 - (Mcr / Ma D)" + '\u00B3' +
                                           " * Icr))",
-                        Courier9Italic, Brushes.Black, 20, 520);
+                        italicFont, Brushes.Black, 20, 520);
                     e.Graphics.DrawString("= Min (" + _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ", (" +
                                           _oneWaySlabModel.OutputVariables.McrMaDead[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B3' +
                                           " * " + _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " + (1 - (" +
@@ -1428,9 +1426,9 @@ namespace OneWaySlabManager.Services
                                           " * " + _oneWaySlabModel.OutputVariables.Icr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.IeffDead[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 40, 540);
+                        regularFont, Brushes.Black, 40, 540);
                     e.Graphics.DrawString("Ie D+L = Min (Igross, (Mcr / Ma D+L)" + '\u00B3' + " * Igross + (1 - (Mcr / Ma D+L)" + '\u00B3' +
-                                          " * Icr))", Courier9Italic, Brushes.Black, 20, 560);
+                                          " * Icr))", italicFont, Brushes.Black, 20, 560);
                     e.Graphics.DrawString("= Min (" + _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ", (" +
                                           _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B3' +
                                           " * " + _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " + (1 - (" +
@@ -1438,9 +1436,9 @@ namespace OneWaySlabManager.Services
                                           " * " + _oneWaySlabModel.OutputVariables.Icr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.IeffDeadPlusLive[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 40, 580);
+                        regularFont, Brushes.Black, 40, 580);
                     e.Graphics.DrawString("Ie LS = Min (Igross, (Mcr / Ma LS)" + '\u00B3' + " * Igross + (1 - (Mcr / Ma LS)" + '\u00B3' +
-                                          " * Icr))", Courier9Italic, Brushes.Black, 20, 600);
+                                          " * Icr))", italicFont, Brushes.Black, 20, 600);
                     e.Graphics.DrawString("= Min (" + _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ", (" +
                                           _oneWaySlabModel.OutputVariables.McrMaLiveSustained[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B3' +
                                           " * " + _oneWaySlabModel.OutputVariables.Igross[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " + (1 - (" +
@@ -1448,51 +1446,51 @@ namespace OneWaySlabManager.Services
                                           " * " + _oneWaySlabModel.OutputVariables.Icr[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.IeffLiveSustained[1, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
                                           " " + _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 40, 620);
+                        regularFont, Brushes.Black, 40, 620);
                 }
 
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA Eq. 9.1", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("CSA Eq. 9.1", regularFont, Brushes.DarkRed, endCoord + 60,
                         520,
                         sf);
-                    e.Graphics.DrawString("CSA Eq. 9.1", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("CSA Eq. 9.1", regularFont, Brushes.DarkRed, endCoord + 60,
                         560,
                         sf);
-                    e.Graphics.DrawString("CSA Eq. 9.1", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("CSA Eq. 9.1", regularFont, Brushes.DarkRed, endCoord + 60,
                         600,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60,
                         520,
                         sf);
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60,
                         560,
                         sf);
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60,
                         600,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", regularFont, Brushes.DarkRed,
                         endCoord + 60, 520, sf);
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", regularFont, Brushes.DarkRed,
                         endCoord + 60, 560, sf);
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", regularFont, Brushes.DarkRed,
                         endCoord + 60, 600, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI Eq. (9-8)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (9-8)", regularFont, Brushes.DarkRed, endCoord + 60,
                         520,
                         sf);
-                    e.Graphics.DrawString("ACI Eq. (9-8)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (9-8)", regularFont, Brushes.DarkRed, endCoord + 60,
                         560,
                         sf);
-                    e.Graphics.DrawString("ACI Eq. (9-8)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (9-8)", regularFont, Brushes.DarkRed, endCoord + 60,
                         600,
                         sf);
                 }
@@ -1525,7 +1523,7 @@ namespace OneWaySlabManager.Services
                         " / Abs(" + _oneWaySlabModel.OutputVariables.M_Support[
                             _oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 1].ToString("F1") +
                         ") = " + _oneWaySlabModel.OutputVariables.McrMaDead[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 460);
+                        regularFont, Brushes.Black, 20, 460);
 
                     e.Graphics.DrawString("Mcr / Ma D+L = " + _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 1]
@@ -1534,7 +1532,7 @@ namespace OneWaySlabManager.Services
                                               .ToString("F1") + " + " +
                                           _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 3].ToString("F1") +
                                           ") = " + _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 480);
+                        regularFont, Brushes.Black, 20, 480);
 
                     e.Graphics.DrawString("Mcr / Ma LS = " + _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + _oneWaySlabModel.OutputVariables.M_Support[
@@ -1546,7 +1544,7 @@ namespace OneWaySlabManager.Services
                                               _oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 3].ToString("F1") +
                                           ")) = " + _oneWaySlabModel.OutputVariables.McrMaLiveSustained[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]
                                               .ToString("F2"),
-                        Courier9, Brushes.Black, 20, 500);
+                        regularFont, Brushes.Black, 20, 500);
                 }
                 else
                 {
@@ -1556,7 +1554,7 @@ namespace OneWaySlabManager.Services
                                               _oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 1].ToString("F1") +
                                           ") = " + _oneWaySlabModel.OutputVariables.McrMaDead[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]
                                               .ToString("F2"),
-                        Courier9, Brushes.Black, 20, 460);
+                        regularFont, Brushes.Black, 20, 460);
 
                     e.Graphics.DrawString("Mcr / Ma D+L = " +
                         _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
@@ -1568,7 +1566,7 @@ namespace OneWaySlabManager.Services
                             .ToString("F1") + " + " +
                         _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 3].ToString("F1") +
                         ")) = " + _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 480);
+                        regularFont, Brushes.Black, 20, 480);
 
                     e.Graphics.DrawString("Mcr / Ma LS = " + _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F1") +
                                           " / Abs(" + (_oneWaySlabModel.Loads.DeadPercent / 100).ToString("F2") + " * " +
@@ -1580,7 +1578,7 @@ namespace OneWaySlabManager.Services
                                               .ToString("F1") + " + " +
                                           _oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 3].ToString("F1") +
                                           ")) = " + _oneWaySlabModel.OutputVariables.McrMaLiveSustained[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2"),
-                        Courier9, Brushes.Black, 20, 500);
+                        regularFont, Brushes.Black, 20, 500);
                 }
 
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
@@ -1593,7 +1591,7 @@ namespace OneWaySlabManager.Services
                                                   _oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 1]).ToString("F1") +
                                               " >  2/3 Mcr = " +
                                               (2f / 3 * _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1") +
-                                              ",   Ie D = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]", Courier9Italic, Brushes.Black, 20,
+                                              ",   Ie D = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]", italicFont, Brushes.Black, 20,
                             520);
                         e.Graphics.DrawString("Ie D = " +
                                               _oneWaySlabModel.OutputVariables.Icr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " / (1 - (2/3 * " +
@@ -1602,7 +1600,7 @@ namespace OneWaySlabManager.Services
                                               " / " + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                               _oneWaySlabModel.OutputVariables.IeffDead[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 540);
+                            regularFont, Brushes.Black, 30, 540);
                     }
                     else
                     {
@@ -1611,11 +1609,11 @@ namespace OneWaySlabManager.Services
                                                   _oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 1]).ToString("F1") +
                                               " <  2/3 Mcr = " +
                                               (2f / 3 * _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1"),
-                            Courier9, Brushes.Black, 20, 520);
+                            regularFont, Brushes.Black, 20, 520);
                         e.Graphics.DrawString("Ie D = Ig = " +
                                               _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 540);
+                            regularFont, Brushes.Black, 30, 540);
                     }
 
                     // Unlike the left support and mid-span, here dead plus live adds all three
@@ -1631,7 +1629,7 @@ namespace OneWaySlabManager.Services
                                               sum_dead_live.ToString("F1") +
                                               " >  2/3 Mcr = " +
                                               (2f / 3 * _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1") +
-                                              ",   Ie D+L = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]", Courier9Italic, Brushes.Black,
+                                              ",   Ie D+L = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]", italicFont, Brushes.Black,
                             20,
                             560);
                         e.Graphics.DrawString("Ie D+L = " +
@@ -1641,7 +1639,7 @@ namespace OneWaySlabManager.Services
                                               _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                               _oneWaySlabModel.OutputVariables.IeffDeadPlusLive[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 580);
+                            regularFont, Brushes.Black, 30, 580);
                     }
                     else
                     {
@@ -1650,11 +1648,11 @@ namespace OneWaySlabManager.Services
                                               (2f / 3 * _oneWaySlabModel.OutputVariables.Mcr[2,
                                                    _oneWaySlabModel.OutputVariables.K_maxDeflectionLT])
                                               .ToString("F1"),
-                            Courier9, Brushes.Black, 20, 560);
+                            regularFont, Brushes.Black, 20, 560);
                         e.Graphics.DrawString("Ie D+L = Ig = " +
                                               _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 580);
+                            regularFont, Brushes.Black, 30, 580);
                     }
 
                     sum_dead_live = Math.Abs(_oneWaySlabModel.OutputVariables.M_Support[_oneWaySlabModel.OutputVariables.K_maxDeflectionLT + 1, 1] +
@@ -1668,7 +1666,7 @@ namespace OneWaySlabManager.Services
                                               sum_dead_live.ToString("F1") +
                                               " >  2/3 Mcr = " +
                                               (2f / 3 * _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1") +
-                                              ",   Ie LS = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]", Courier9Italic, Brushes.Black,
+                                              ",   Ie LS = Icr / [1 - (2/3 * Mcr / Ma D)" + '\u00B2' + " * (1 - Icr / Ig)]", italicFont, Brushes.Black,
                             20,
                             600);
                         e.Graphics.DrawString("Ie LS = " +
@@ -1678,7 +1676,7 @@ namespace OneWaySlabManager.Services
                                               " / " + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
                                               ")) = " + _oneWaySlabModel.OutputVariables.IeffLiveSustained[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
                                               " " + _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 620);
+                            regularFont, Brushes.Black, 30, 620);
                     }
                     else
                     {
@@ -1686,18 +1684,18 @@ namespace OneWaySlabManager.Services
                                               sum_dead_live.ToString("F1") +
                                               " <  2/3 Mcr = " +
                                               (2f / 3 * _oneWaySlabModel.OutputVariables.Mcr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT]).ToString("F1"),
-                            Courier9, Brushes.Black, 20, 600);
+                            regularFont, Brushes.Black, 20, 600);
                         e.Graphics.DrawString("Ie LS = Ig = " +
                                               _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                               _oneWaySlabModel.UnitsVariables.In4,
-                            Courier9, Brushes.Black, 30, 620);
+                            regularFont, Brushes.Black, 30, 620);
                     }
                 }
                 else
                 {
                     e.Graphics.DrawString("Ie D = Min (Igross, (Mcr / Ma D)" + '\u00B3' + " * Igross + (1 - (Mcr / Ma D)" + '\u00B3' +
                                           " * Icr))",
-                        Courier9Italic, Brushes.Black, 20, 520);
+                        italicFont, Brushes.Black, 20, 520);
                     e.Graphics.DrawString("= Min (" + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ", (" +
                                           _oneWaySlabModel.OutputVariables.McrMaDead[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B3' +
                                           " * " + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
@@ -1705,9 +1703,9 @@ namespace OneWaySlabManager.Services
                                           ")" + '\u00B3' + " * " + _oneWaySlabModel.OutputVariables.Icr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.IeffDead[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 40, 540);
+                        regularFont, Brushes.Black, 40, 540);
                     e.Graphics.DrawString("Ie D+L = Min (Igross, (Mcr / Ma D+L)" + '\u00B3' + " * Igross + (1 - (Mcr / Ma D+L)" + '\u00B3' +
-                                          " * Icr))", Courier9Italic, Brushes.Black, 20, 560);
+                                          " * Icr))", italicFont, Brushes.Black, 20, 560);
                     e.Graphics.DrawString("= Min (" + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ", (" +
                                           _oneWaySlabModel.OutputVariables.McrMaDeadPlusLive[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B3' +
                                           " * " + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
@@ -1715,9 +1713,9 @@ namespace OneWaySlabManager.Services
                                           ")" + '\u00B3' + " * " + _oneWaySlabModel.OutputVariables.Icr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.IeffDeadPlusLive[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 40, 580);
+                        regularFont, Brushes.Black, 40, 580);
                     e.Graphics.DrawString("Ie LS = Min (Igross, (Mcr / Ma LS)" + '\u00B3' + " * Igross + (1 - (Mcr / Ma LS)" + '\u00B3' +
-                                          " * Icr))", Courier9Italic, Brushes.Black, 20, 600);
+                                          " * Icr))", italicFont, Brushes.Black, 20, 600);
                     e.Graphics.DrawString("= Min (" + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ", (" +
                                           _oneWaySlabModel.OutputVariables.McrMaLiveSustained[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F2") + ")" + '\u00B3' +
                                           " * " + _oneWaySlabModel.OutputVariables.Igross[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") +
@@ -1725,51 +1723,51 @@ namespace OneWaySlabManager.Services
                                           ")" + '\u00B3' + " * " + _oneWaySlabModel.OutputVariables.Icr[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + ")) = " +
                                           _oneWaySlabModel.OutputVariables.IeffLiveSustained[2, _oneWaySlabModel.OutputVariables.K_maxDeflectionLT].ToString("F0") + " " +
                                           _oneWaySlabModel.UnitsVariables.In4,
-                        Courier9, Brushes.Black, 40, 620);
+                        regularFont, Brushes.Black, 40, 620);
                 }
 
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA Eq. 9.1", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("CSA Eq. 9.1", regularFont, Brushes.DarkRed, endCoord + 60,
                         520,
                         sf);
-                    e.Graphics.DrawString("CSA Eq. 9.1", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("CSA Eq. 9.1", regularFont, Brushes.DarkRed, endCoord + 60,
                         560,
                         sf);
-                    e.Graphics.DrawString("CSA Eq. 9.1", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("CSA Eq. 9.1", regularFont, Brushes.DarkRed, endCoord + 60,
                         600,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60,
                         520,
                         sf);
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60,
                         560,
                         sf);
-                    e.Graphics.DrawString("ACI 24.2.3.5", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI 24.2.3.5", regularFont, Brushes.DarkRed, endCoord + 60,
                         600,
                         sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", regularFont, Brushes.DarkRed,
                         endCoord + 60, 520, sf);
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", regularFont, Brushes.DarkRed,
                         endCoord + 60, 560, sf);
-                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", Courier9, Brushes.DarkRed,
+                    e.Graphics.DrawString("ACI Eq. (24.2.3.5a)", regularFont, Brushes.DarkRed,
                         endCoord + 60, 600, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI Eq. (9-8)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (9-8)", regularFont, Brushes.DarkRed, endCoord + 60,
                         520,
                         sf);
-                    e.Graphics.DrawString("ACI Eq. (9-8)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (9-8)", regularFont, Brushes.DarkRed, endCoord + 60,
                         560,
                         sf);
-                    e.Graphics.DrawString("ACI Eq. (9-8)", Courier9, Brushes.DarkRed, endCoord + 60,
+                    e.Graphics.DrawString("ACI Eq. (9-8)", regularFont, Brushes.DarkRed, endCoord + 60,
                         600,
                         sf);
                 }

@@ -82,8 +82,8 @@ namespace OneWaySlabManager.Services
         /// </summary>
         private void DeflectionResults(PrintPageEventArgs e, OneWaySlabModel _oneWaySlabModel, ref int endCoord, StringFormat sf)
         {
-            var rightFormat = new StringFormat();
-            rightFormat.Alignment = StringAlignment.Center;
+            var centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
 
             var ft10 = new Font("Microsoft Sans Serif", 8.25f);
             var ft10b = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);

@@ -25,10 +25,10 @@ namespace OneWaySlabManager.Services
             StringFormat drawFormat = new StringFormat();
             drawFormat.Alignment = StringAlignment.Center;
 
-            Font myFont = new Font("Microsoft Sans Serif", 8.25f);
-            Font plainFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font regularFont = new Font("Microsoft Sans Serif", 8.25f);
+            Font boldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
             Font italicFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
-            Font symbolFontGreek = new Font("Wingdings", 12f);
+            Font wingdings = new Font("Wingdings", 12f);
             Font underlineFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
             Font headingUnderlineFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold | FontStyle.Underline);
             Pen blackPen = new Pen(Color.Black);
@@ -77,10 +77,10 @@ namespace OneWaySlabManager.Services
             StringFormat drawFormat = new StringFormat();
             drawFormat.Alignment = StringAlignment.Center;
 
-            Font myFont = new Font("Microsoft Sans Serif", 8.25f);
-            Font plainFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font regularFont = new Font("Microsoft Sans Serif", 8.25f);
+            Font boldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
             Font italicFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
-            Font symbolFontGreek = new Font("Wingdings", 12f);
+            Font wingdings = new Font("Wingdings", 12f);
             Font smallerFont = new Font("Microsoft Sans Serif", 6.3f, FontStyle.Italic);
             Font underlineFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
             Font smallFont = new Font("Microsoft Sans Serif", 7f);
@@ -102,16 +102,16 @@ namespace OneWaySlabManager.Services
 
                 if (_oneWaySlabModel.Loads.SelfWeightCalc == "y")
                 {
-                    e.Graphics.DrawString("UNFACTORED FINAL LOADS (Selfweight calculated internally)  (" + _oneWaySlabModel.UnitsVariables.Kip + ", " + _oneWaySlabModel.UnitsVariables.Feet + ", " + _oneWaySlabModel.UnitsVariables.K_ft + ", " + _oneWaySlabModel.UnitsVariables.Ksf + ")", plainFont, Brushes.Green, 295, 220, drawFormat);
+                    e.Graphics.DrawString("UNFACTORED FINAL LOADS (Selfweight calculated internally)  (" + _oneWaySlabModel.UnitsVariables.Kip + ", " + _oneWaySlabModel.UnitsVariables.Feet + ", " + _oneWaySlabModel.UnitsVariables.K_ft + ", " + _oneWaySlabModel.UnitsVariables.Ksf + ")", boldFont, Brushes.Green, 295, 220, drawFormat);
                 }
                 else
                 {
-                    e.Graphics.DrawString("UNFACTORED FINAL LOADS (Selfweight not calculated internally)  (" + _oneWaySlabModel.UnitsVariables.Kip + ", " + _oneWaySlabModel.UnitsVariables.Feet + ", " + _oneWaySlabModel.UnitsVariables.K_ft + ", " + _oneWaySlabModel.UnitsVariables.Ksf + ")", plainFont, Brushes.Green, 295, 220, drawFormat);
+                    e.Graphics.DrawString("UNFACTORED FINAL LOADS (Selfweight not calculated internally)  (" + _oneWaySlabModel.UnitsVariables.Kip + ", " + _oneWaySlabModel.UnitsVariables.Feet + ", " + _oneWaySlabModel.UnitsVariables.K_ft + ", " + _oneWaySlabModel.UnitsVariables.Ksf + ")", boldFont, Brushes.Green, 295, 220, drawFormat);
                 }
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 235), new Point(570, 235));
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 237), new Point(570, 237));
-                e.Graphics.DrawString("Start          End", myFont, Brushes.DarkRed, 80, 240);
-                e.Graphics.DrawString("Width           Dead           Live           RLive          Snow          Wind        Seismic", myFont, Brushes.DarkRed, 180, 240);
+                e.Graphics.DrawString("Start          End", regularFont, Brushes.DarkRed, 80, 240);
+                e.Graphics.DrawString("Width           Dead           Live           RLive          Snow          Wind        Seismic", regularFont, Brushes.DarkRed, 180, 240);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(570, 255));
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 235), new Point(70, 255));
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(170, 235), new Point(170, 255));
@@ -137,10 +137,10 @@ namespace OneWaySlabManager.Services
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(170, 255), new Point(170, 275));
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(225, 255), new Point(225, 275));
-                                e.Graphics.DrawString("w" + l.ToString(), myFont, Brushes.Black, 30f, 260f);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEnd[l, 1, i].ToString("F2"), myFont, Brushes.Blue, 110f, 260f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEnd[l, 2, i].ToString("F2"), myFont, Brushes.Blue, 160f, 260f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.TribWidth[l, i].ToString("F2"), myFont, Brushes.Blue, 210f, 260f, farFormat);
+                                e.Graphics.DrawString("w" + l.ToString(), regularFont, Brushes.Black, 30f, 260f);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEnd[l, 1, i].ToString("F2"), regularFont, Brushes.Blue, 110f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEnd[l, 2, i].ToString("F2"), regularFont, Brushes.Blue, 160f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.TribWidth[l, i].ToString("F2"), regularFont, Brushes.Blue, 210f, 260f, farFormat);
                                 // Six load cases in header order: Dead, Live, RLive, Snow, Wind,
                                 // Seismic. Each value is right-aligned at x 270 and the origin
                                 // then moves 60 right, so the sixth ends at 270 + 5 × 60 = 570,
@@ -148,7 +148,7 @@ namespace OneWaySlabManager.Services
                                 for (int u = 1; u < 7; u++)
                                 {
 
-                                    e.Graphics.DrawString(_oneWaySlabModel.Loads.Uniform[l, u, i].ToString("F1"), myFont, Brushes.Blue, 270f, 260f, farFormat);
+                                    e.Graphics.DrawString(_oneWaySlabModel.Loads.Uniform[l, u, i].ToString("F1"), regularFont, Brushes.Blue, 270f, 260f, farFormat);
                                     e.Graphics.TranslateTransform(60, 0);
                                 }
                                 j++;
@@ -182,14 +182,14 @@ namespace OneWaySlabManager.Services
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(225, 255), new Point(225, 295));
                                 // Drawn at y 270, the label sits midway between the line's two
                                 // rows.
-                                e.Graphics.DrawString("s" + o.ToString(), myFont, Brushes.Black, 30f, 270f);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEndVariable[o, 1, i].ToString("F2"), myFont, Brushes.Blue, 110f, 260f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEndVariable[o, 2, i].ToString("F2"), myFont, Brushes.Blue, 160f, 280f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.TribWidthVariable[o, i].ToString("F2"), myFont, Brushes.Blue, 210f, 260f, farFormat);
+                                e.Graphics.DrawString("s" + o.ToString(), regularFont, Brushes.Black, 30f, 270f);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEndVariable[o, 1, i].ToString("F2"), regularFont, Brushes.Blue, 110f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEndVariable[o, 2, i].ToString("F2"), regularFont, Brushes.Blue, 160f, 280f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.TribWidthVariable[o, i].ToString("F2"), regularFont, Brushes.Blue, 210f, 260f, farFormat);
                                 for (int q = 1; q < 7; q++)
                                 {
-                                    e.Graphics.DrawString(_oneWaySlabModel.Loads.Variable[o, 1, q, i].ToString("F1"), myFont, Brushes.Blue, 270f, 260f, farFormat);
-                                    e.Graphics.DrawString(_oneWaySlabModel.Loads.Variable[o, 2, q, i].ToString("F1"), myFont, Brushes.Blue, 270f, 280f, farFormat);
+                                    e.Graphics.DrawString(_oneWaySlabModel.Loads.Variable[o, 1, q, i].ToString("F1"), regularFont, Brushes.Blue, 270f, 260f, farFormat);
+                                    e.Graphics.DrawString(_oneWaySlabModel.Loads.Variable[o, 2, q, i].ToString("F1"), regularFont, Brushes.Blue, 270f, 280f, farFormat);
                                     e.Graphics.TranslateTransform(60, 0);
                                 }
                                 // Two rows were used, so both counters and the following 40-unit
@@ -207,15 +207,15 @@ namespace OneWaySlabManager.Services
                             // The origin has moved down j × 20 over this group, so 240 - j × 20
                             // puts the label one row above the group's first load row. Example: j
                             // = 3 gives 180, which is 240 in the frame the group started in.
-                            e.Graphics.DrawString("Span " + i.ToString(), myFont, Brushes.DarkRed, 20f, 240 - j * 20);
+                            e.Graphics.DrawString("Span " + i.ToString(), regularFont, Brushes.DarkRed, 20f, 240 - j * 20);
                         }
                         else if (i == 6)
                         {
-                            e.Graphics.DrawString("L Cant", myFont, Brushes.DarkRed, 20f, 240 - j * 20);
+                            e.Graphics.DrawString("L Cant", regularFont, Brushes.DarkRed, 20f, 240 - j * 20);
                         }
                         else if (i == 7)
                         {
-                            e.Graphics.DrawString("R Cant", myFont, Brushes.DarkRed, 20f, 240 - j * 20);
+                            e.Graphics.DrawString("R Cant", regularFont, Brushes.DarkRed, 20f, 240 - j * 20);
                         }
                         // Drawn in the current frame, this rule falls under the group's last row.
                         e.Graphics.DrawLine(Pens.DarkGray, new Point(20, 255), new Point(570, 255));
@@ -236,7 +236,7 @@ namespace OneWaySlabManager.Services
                 }
                 // In the unfactored layout, the point-load and moment table continues directly
                 // below the uniform table.
-                e.Graphics.DrawString("Dist           Dead            Live           RLive          Snow           Wind         Seismic", myFont, Brushes.DarkRed, 90, 240);
+                e.Graphics.DrawString("Dist           Dead            Live           RLive          Snow           Wind         Seismic", regularFont, Brushes.DarkRed, 90, 240);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(480, 255));
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 235), new Point(70, 255));
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 235), new Point(130, 255));
@@ -256,11 +256,11 @@ namespace OneWaySlabManager.Services
                         {
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 255), new Point(130, 275));
-                            e.Graphics.DrawString("P" + r.ToString(), myFont, Brushes.Black, 30f, 260f);
-                            e.Graphics.DrawString(_oneWaySlabModel.Loads.Dist[r, i].ToString("F2"), myFont, Brushes.Blue, 115f, 260f, farFormat);
+                            e.Graphics.DrawString("P" + r.ToString(), regularFont, Brushes.Black, 30f, 260f);
+                            e.Graphics.DrawString(_oneWaySlabModel.Loads.Dist[r, i].ToString("F2"), regularFont, Brushes.Blue, 115f, 260f, farFormat);
                             for (int v = 1; v < 7; v++)
                             {
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Concentrated[r, v, i].ToString("F1"), myFont, Brushes.Blue, 170f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Concentrated[r, v, i].ToString("F1"), regularFont, Brushes.Blue, 170f, 260f, farFormat);
                                 // Same 60-unit column step as the uniform table, starting at x
                                 // 170, so the last column ends at 470.
                                 e.Graphics.TranslateTransform(60, 0);
@@ -281,11 +281,11 @@ namespace OneWaySlabManager.Services
                         {
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 255), new Point(130, 275));
-                            e.Graphics.DrawString("M" + s.ToString(), myFont, Brushes.Black, 30f, 260f);
-                            e.Graphics.DrawString(_oneWaySlabModel.Loads.DistMoment[s, i].ToString("F2"), myFont, Brushes.Blue, 115f, 260f, farFormat);
+                            e.Graphics.DrawString("M" + s.ToString(), regularFont, Brushes.Black, 30f, 260f);
+                            e.Graphics.DrawString(_oneWaySlabModel.Loads.DistMoment[s, i].ToString("F2"), regularFont, Brushes.Blue, 115f, 260f, farFormat);
                             for (int t = 1; t < 7; t++)
                             {
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Moment[s, t, i].ToString("F1"), myFont, Brushes.Blue, 170f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Moment[s, t, i].ToString("F1"), regularFont, Brushes.Blue, 170f, 260f, farFormat);
                                 e.Graphics.TranslateTransform(60, 0);
                             }
                             k++;
@@ -297,15 +297,15 @@ namespace OneWaySlabManager.Services
                     {
                         if (i < 6)
                         {
-                            e.Graphics.DrawString("Span " + i.ToString(), myFont, Brushes.DarkRed, 20f, 240 - k * 20);
+                            e.Graphics.DrawString("Span " + i.ToString(), regularFont, Brushes.DarkRed, 20f, 240 - k * 20);
                         }
                         else if (i == 6)
                         {
-                            e.Graphics.DrawString("L Cant", myFont, Brushes.DarkRed, 20f, 240 - k * 20);
+                            e.Graphics.DrawString("L Cant", regularFont, Brushes.DarkRed, 20f, 240 - k * 20);
                         }
                         else if (i == 7)
                         {
-                            e.Graphics.DrawString("R Cant", myFont, Brushes.DarkRed, 20f, 240 - k * 20);
+                            e.Graphics.DrawString("R Cant", regularFont, Brushes.DarkRed, 20f, 240 - k * 20);
                         }
 
                         e.Graphics.DrawLine(Pens.DarkGray, new Point(20, 255), new Point(480, 255));
@@ -319,13 +319,13 @@ namespace OneWaySlabManager.Services
             else
             {
                 //for precombed
-                e.Graphics.DrawString("FACTORED FINAL LOADS  (" + _oneWaySlabModel.UnitsVariables.Kip + ", " + _oneWaySlabModel.UnitsVariables.Feet + ", " + _oneWaySlabModel.UnitsVariables.K_ft + ", " + _oneWaySlabModel.UnitsVariables.Ksf + ")", plainFont, Brushes.Green, 295, 220, drawFormat);
+                e.Graphics.DrawString("FACTORED FINAL LOADS  (" + _oneWaySlabModel.UnitsVariables.Kip + ", " + _oneWaySlabModel.UnitsVariables.Feet + ", " + _oneWaySlabModel.UnitsVariables.K_ft + ", " + _oneWaySlabModel.UnitsVariables.Ksf + ")", boldFont, Brushes.Green, 295, 220, drawFormat);
                 // The factored table has one load column, so rows move only downward and no
                 // horizontal step is undone.
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 235), new Point(570, 235));
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 237), new Point(570, 237));
-                e.Graphics.DrawString("Start          End", myFont, Brushes.DarkRed, 80, 240);
-                e.Graphics.DrawString("Width           Load", myFont, Brushes.DarkRed, 180, 240);
+                e.Graphics.DrawString("Start          End", regularFont, Brushes.DarkRed, 80, 240);
+                e.Graphics.DrawString("Width           Load", regularFont, Brushes.DarkRed, 180, 240);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(280, 255));
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 235), new Point(70, 255));
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(170, 235), new Point(170, 255));
@@ -344,11 +344,11 @@ namespace OneWaySlabManager.Services
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(170, 255), new Point(170, 275));
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(225, 255), new Point(225, 275));
-                                e.Graphics.DrawString("w" + q.ToString(), myFont, Brushes.Black, 30f, 260f);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEnd_Precomb[q, 1, i].ToString("F2"), myFont, Brushes.Blue, 110f, 260f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEnd_Precomb[q, 2, i].ToString("F2"), myFont, Brushes.Blue, 160f, 260f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.TribWidth_Precomb[q, i].ToString("F2"), myFont, Brushes.Blue, 210f, 260f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Uniform_Precomb[q, i].ToString("F1"), myFont, Brushes.Blue, 270f, 260f, farFormat);
+                                e.Graphics.DrawString("w" + q.ToString(), regularFont, Brushes.Black, 30f, 260f);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEnd_Precomb[q, 1, i].ToString("F2"), regularFont, Brushes.Blue, 110f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEnd_Precomb[q, 2, i].ToString("F2"), regularFont, Brushes.Blue, 160f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.TribWidth_Precomb[q, i].ToString("F2"), regularFont, Brushes.Blue, 210f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Uniform_Precomb[q, i].ToString("F1"), regularFont, Brushes.Blue, 270f, 260f, farFormat);
                                 j++;
                                 m++;
                                 e.Graphics.TranslateTransform(0, 20);
@@ -369,12 +369,12 @@ namespace OneWaySlabManager.Services
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 295));
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(170, 255), new Point(170, 295));
                                 e.Graphics.DrawLine(Pens.DarkGray, new Point(225, 255), new Point(225, 295));
-                                e.Graphics.DrawString("s" + r.ToString(), myFont, Brushes.Black, 30f, 270f);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEndVariable_Precomb[r, 1, i].ToString("F2"), myFont, Brushes.Blue, 110f, 260f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEndVariable_Precomb[r, 2, i].ToString("F2"), myFont, Brushes.Blue, 160f, 280f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.TribWidthVariable_Precomb[r, i].ToString("F2"), myFont, Brushes.Blue, 210f, 260f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Variable_Precomb[r, 1, i].ToString("F1"), myFont, Brushes.Blue, 270f, 260f, farFormat);
-                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Variable_Precomb[r, 2, i].ToString("F1"), myFont, Brushes.Blue, 270f, 280f, farFormat);
+                                e.Graphics.DrawString("s" + r.ToString(), regularFont, Brushes.Black, 30f, 270f);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEndVariable_Precomb[r, 1, i].ToString("F2"), regularFont, Brushes.Blue, 110f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.StartEndVariable_Precomb[r, 2, i].ToString("F2"), regularFont, Brushes.Blue, 160f, 280f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.TribWidthVariable_Precomb[r, i].ToString("F2"), regularFont, Brushes.Blue, 210f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Variable_Precomb[r, 1, i].ToString("F1"), regularFont, Brushes.Blue, 270f, 260f, farFormat);
+                                e.Graphics.DrawString(_oneWaySlabModel.Loads.Variable_Precomb[r, 2, i].ToString("F1"), regularFont, Brushes.Blue, 270f, 280f, farFormat);
                                 j += 2;
                                 m += 2;
                                 e.Graphics.TranslateTransform(0, 40);
@@ -385,15 +385,15 @@ namespace OneWaySlabManager.Services
                     {
                         if (i < 6)
                         {
-                            e.Graphics.DrawString("Span " + i.ToString(), myFont, Brushes.DarkRed, 20f, 240 - j * 20);
+                            e.Graphics.DrawString("Span " + i.ToString(), regularFont, Brushes.DarkRed, 20f, 240 - j * 20);
                         }
                         else if (i == 6)
                         {
-                            e.Graphics.DrawString("L Cant", myFont, Brushes.DarkRed, 20f, 240 - j * 20);
+                            e.Graphics.DrawString("L Cant", regularFont, Brushes.DarkRed, 20f, 240 - j * 20);
                         }
                         else if (i == 7)
                         {
-                            e.Graphics.DrawString("R Cant", myFont, Brushes.DarkRed, 20f, 240 - j * 20);
+                            e.Graphics.DrawString("R Cant", regularFont, Brushes.DarkRed, 20f, 240 - j * 20);
                         }
                         e.Graphics.DrawLine(Pens.DarkGray, new Point(20, 255), new Point(280, 255));
                         e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 235 - j * 20), new Point(70, 255 - j * 20));
@@ -409,7 +409,7 @@ namespace OneWaySlabManager.Services
                 // lift. Any new vertical step in this table must also raise m or the two tables
                 // misalign.
                 e.Graphics.TranslateTransform(380, -m * 20);
-                e.Graphics.DrawString("Dist           Load", myFont, Brushes.DarkRed, 90, 240);
+                e.Graphics.DrawString("Dist           Load", regularFont, Brushes.DarkRed, 90, 240);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(180, 255));
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 235), new Point(70, 255));
                 e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 235), new Point(130, 255));
@@ -424,9 +424,9 @@ namespace OneWaySlabManager.Services
                         {
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 255), new Point(130, 275));
-                            e.Graphics.DrawString("P" + s.ToString(), myFont, Brushes.Black, 30f, 260f);
-                            e.Graphics.DrawString(_oneWaySlabModel.Loads.Dist_Precomb[s, i].ToString("F2"), myFont, Brushes.Blue, 115f, 260f, farFormat);
-                            e.Graphics.DrawString(_oneWaySlabModel.Loads.Concentrated_Precomb[s, i].ToString("F1"), myFont, Brushes.Blue, 170f, 260f, farFormat);
+                            e.Graphics.DrawString("P" + s.ToString(), regularFont, Brushes.Black, 30f, 260f);
+                            e.Graphics.DrawString(_oneWaySlabModel.Loads.Dist_Precomb[s, i].ToString("F2"), regularFont, Brushes.Blue, 115f, 260f, farFormat);
+                            e.Graphics.DrawString(_oneWaySlabModel.Loads.Concentrated_Precomb[s, i].ToString("F1"), regularFont, Brushes.Blue, 170f, 260f, farFormat);
                             k++;
                             n++;
                             e.Graphics.TranslateTransform(0, 20);
@@ -438,9 +438,9 @@ namespace OneWaySlabManager.Services
                         {
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(70, 255), new Point(70, 275));
                             e.Graphics.DrawLine(Pens.DarkGray, new Point(130, 255), new Point(130, 275));
-                            e.Graphics.DrawString("M" + t.ToString(), myFont, Brushes.Black, 30f, 260f);
-                            e.Graphics.DrawString(_oneWaySlabModel.Loads.DistMoment_Precomb[t, i].ToString("F2"), myFont, Brushes.Blue, 115f, 260f, farFormat);
-                            e.Graphics.DrawString(_oneWaySlabModel.Loads.Moment_Precomb[t, i].ToString("F1"), myFont, Brushes.Blue, 170f, 260f, farFormat);
+                            e.Graphics.DrawString("M" + t.ToString(), regularFont, Brushes.Black, 30f, 260f);
+                            e.Graphics.DrawString(_oneWaySlabModel.Loads.DistMoment_Precomb[t, i].ToString("F2"), regularFont, Brushes.Blue, 115f, 260f, farFormat);
+                            e.Graphics.DrawString(_oneWaySlabModel.Loads.Moment_Precomb[t, i].ToString("F1"), regularFont, Brushes.Blue, 170f, 260f, farFormat);
                             k++;
                             n++;
                             e.Graphics.TranslateTransform(0, 20);
@@ -450,15 +450,15 @@ namespace OneWaySlabManager.Services
                     {
                         if (i < 6)
                         {
-                            e.Graphics.DrawString("Span " + i.ToString(), myFont, Brushes.DarkRed, 20f, 240 - k * 20);
+                            e.Graphics.DrawString("Span " + i.ToString(), regularFont, Brushes.DarkRed, 20f, 240 - k * 20);
                         }
                         else if (i == 6)
                         {
-                            e.Graphics.DrawString("L Cant", myFont, Brushes.DarkRed, 20f, 240 - k * 20);
+                            e.Graphics.DrawString("L Cant", regularFont, Brushes.DarkRed, 20f, 240 - k * 20);
                         }
                         else if (i == 7)
                         {
-                            e.Graphics.DrawString("R Cant", myFont, Brushes.DarkRed, 20f, 240 - k * 20);
+                            e.Graphics.DrawString("R Cant", regularFont, Brushes.DarkRed, 20f, 240 - k * 20);
                         }
 
                         e.Graphics.DrawLine(Pens.DarkGray, new Point(20, 255), new Point(180, 255));

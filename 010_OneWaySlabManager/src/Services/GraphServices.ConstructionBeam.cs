@@ -87,7 +87,7 @@ namespace OneWaySlabManager.Services
             out Rectangle leftCol, out Rectangle rightCol)
         {
             // Used to present the slab construction. This procedure sets the sizes of the slab, left and right columns, rebar and dashed lines
-            SolidBrush brown = new SolidBrush(Color.Black);
+            SolidBrush blackBrush = new SolidBrush(Color.Black);
             // The slab starts at a fixed (15, 70) and is 18 high. Its width is the span length
             // times factor, so a 20 ft span with factor 10 gives 200 px. Convert.ToInt32 rounds
             // halves to even, so 2.5 becomes 2.
@@ -191,35 +191,35 @@ namespace OneWaySlabManager.Services
             // and the y offset alternates +3/-3 at the ends. The -280/-3 reset at the end must
             // keep the net translation at zero, or every drawing made afterwards is shifted.
             surface.TranslateTransform(0, 3);
-            surface.FillEllipse(brown, dot);
+            surface.FillEllipse(blackBrush, dot);
             surface.TranslateTransform(40, -3);
-            surface.FillEllipse(brown, dot);
+            surface.FillEllipse(blackBrush, dot);
 
             surface.TranslateTransform(40, 0);
             // A dot is drawn only when the slab is wide enough to hold it. Each width threshold
             // steps by 40, the same step as the translation.
             if (slab.Width > 72)
-                surface.FillEllipse(brown, dot);
+                surface.FillEllipse(blackBrush, dot);
 
             surface.TranslateTransform(40, 0);
             if (slab.Width > 112)
-                surface.FillEllipse(brown, dot);
+                surface.FillEllipse(blackBrush, dot);
 
             surface.TranslateTransform(40, 0);
             if (slab.Width > 152)
-                surface.FillEllipse(brown, dot);
+                surface.FillEllipse(blackBrush, dot);
 
             surface.TranslateTransform(40, 0);
             if (slab.Width > 192)
-                surface.FillEllipse(brown, dot);
+                surface.FillEllipse(blackBrush, dot);
 
             surface.TranslateTransform(40, 0);
             if (slab.Width > 232)
-                surface.FillEllipse(brown, dot);
+                surface.FillEllipse(blackBrush, dot);
 
             surface.TranslateTransform(40, 3);
             if (slab.Width > 272)
-                surface.FillEllipse(brown, dot);
+                surface.FillEllipse(blackBrush, dot);
 
             surface.TranslateTransform(-280, -3);
             surface.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;

@@ -120,10 +120,10 @@ namespace OneWaySlabManager.Services
             // the fixed-size bitmap at any display scaling.
             Font txtFont = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
             Font titleFont = new Font("Arial", (float)(864 / currentDPI), FontStyle.Bold);
-            StringFormat format = new StringFormat();
-            format.Alignment = StringAlignment.Center;
-            StringFormat format2 = new StringFormat();
-            format2.Alignment = StringAlignment.Far;
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
+            StringFormat farFormat = new StringFormat();
+            farFormat.Alignment = StringAlignment.Far;
             SolidBrush blueBrush = new SolidBrush(Color.LightBlue);
             SolidBrush greenBrush = new SolidBrush(Color.LightGreen);
             SolidBrush whiteBrush = new SolidBrush(Color.White);
@@ -344,21 +344,21 @@ namespace OneWaySlabManager.Services
             }
             // Print text labels for the gridlnes:
             // y-axis text
-            g.DrawString(Mmax.ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top - 6, format2);
+            g.DrawString(Mmax.ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top - 6, farFormat);
             // Each label is Mmax minus k/6 of the full range, matching the gridline 20k px down.
             // Example: Mmax 8, Mmin 4 gives 8, 6, 4, 2, 0, -2, -4. The text is shifted up 6 px so
             // it is vertically centred on its line.
-            g.DrawString((Mmax - (Mmax + Mmin) / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 20 - 6, format2);
-            g.DrawString((Mmax - (Mmax + Mmin) * 2 / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 40 - 6, format2);
-            g.DrawString((Mmax - (Mmax + Mmin) * 3 / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 60 - 6, format2);
-            g.DrawString((Mmax - (Mmax + Mmin) * 4 / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 80 - 6, format2);
-            g.DrawString((Mmax - (Mmax + Mmin) * 5 / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 100 - 6, format2);
-            g.DrawString((-Mmin).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 120 - 6, format2);
+            g.DrawString((Mmax - (Mmax + Mmin) / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 20 - 6, farFormat);
+            g.DrawString((Mmax - (Mmax + Mmin) * 2 / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 40 - 6, farFormat);
+            g.DrawString((Mmax - (Mmax + Mmin) * 3 / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 60 - 6, farFormat);
+            g.DrawString((Mmax - (Mmax + Mmin) * 4 / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 80 - 6, farFormat);
+            g.DrawString((Mmax - (Mmax + Mmin) * 5 / 6).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 100 - 6, farFormat);
+            g.DrawString((-Mmin).ToString("F1"), txtFont, Brushes.Black, moment.Left - 10, moment.Top + 120 - 6, farFormat);
 
             // The title is centred under the plot at 13 px below its bottom edge. The unit label
             // comes from the model's unit settings.
             g.DrawString("MOMENT DIAGRAM (" + _oneWaySlabModel.UnitsVariables.K_ft_per_ft + ")",
-                         titleFont, Brushes.Black, moment.Left + moment.Width / 2 - 45 + 35, moment.Bottom + 13, format);
+                         titleFont, Brushes.Black, moment.Left + moment.Width / 2 - 45 + 35, moment.Bottom + 13, centerFormat);
 
             // dispose of the graphics things
             g.Dispose();
