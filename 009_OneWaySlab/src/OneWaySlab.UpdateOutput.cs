@@ -1113,14 +1113,14 @@ namespace OneWaySlab
             if (_oneWaySlabModel.Loads.PreCombined == "y")
             {
                 panel_Detailed.AutoScrollMinSize =
-                    new Size(590, (int)(3100 + 100 * (_oneWaySlabModel.OutputVariables.NumberOfSegments - 1)
-                    + 200 * Math.Max(0, deflectionPoints - 2)));
+                    new Size(590, 3100 + 100 * (_oneWaySlabModel.OutputVariables.NumberOfSegments - 1)
+                    + 200 * Math.Max(0, deflectionPoints - 2));
             }
             else
             {
                 panel_Detailed.AutoScrollMinSize =
-                    new Size(590, (int)(3400 + 220 * (_oneWaySlabModel.OutputVariables.NumberOfSegments - 1)
-                    + 200 * Math.Max(0, deflectionPoints - 2)));
+                    new Size(590, 3400 + 220 * (_oneWaySlabModel.OutputVariables.NumberOfSegments - 1)
+                    + 200 * Math.Max(0, deflectionPoints - 2));
             }
 
             // A chained assignment evaluates from the right, so every label in the chain gets the

@@ -335,7 +335,7 @@ namespace OneWaySlabManager.Services
       {
         _oneWaySlabModel.Reinforcement.NoStirrups[i] = true;
         _rebar.BarProperties(_oneWaySlabModel.Reinforcement.TopContBarSize[i]);
-        _oneWaySlabModel.OutputVariables.TopContAs[i] = (double)_oneWaySlabModel.Reinforcement.TopContBarCount[i] * _rebar.barArea;
+        _oneWaySlabModel.OutputVariables.TopContAs[i] = _oneWaySlabModel.Reinforcement.TopContBarCount[i] * _rebar.barArea;
         _oneWaySlabModel.OutputVariables.TopContBarDiameter[i] = _rebar.barDiameter;
         _rebar.BarProperties(_oneWaySlabModel.Reinforcement.TopLeftBarSize[i]);
         // Spacing-based areas are set only for segments with a real span. Other segments keep the
@@ -699,9 +699,9 @@ namespace OneWaySlabManager.Services
         }
         else
         {
-          _oneWaySlabModel.OutputVariables.AvS_Left[i] = (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsLeftAs[i] / _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i];
-          _oneWaySlabModel.OutputVariables.AvS_Right[i] = (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsRightAs[i] / _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i];
-          _oneWaySlabModel.OutputVariables.AvS_Center[i] = (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsCenterAs[i] / _oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i];
+          _oneWaySlabModel.OutputVariables.AvS_Left[i] = _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsLeftAs[i] / _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i];
+          _oneWaySlabModel.OutputVariables.AvS_Right[i] = _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsRightAs[i] / _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i];
+          _oneWaySlabModel.OutputVariables.AvS_Center[i] = _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsCenterAs[i] / _oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i];
         }
 
         if (_oneWaySlabModel.UnitsVariables.Units == "us")
@@ -713,7 +713,7 @@ namespace OneWaySlabManager.Services
           {
             // Vs is capped at the unfactored maximum, PhiVsMax / PhiV. Max(0.1, spacing) keeps a
             // zero spacing from dividing by zero.
-            _oneWaySlabModel.OutputVariables.Vs_Left[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsLeftAs[i] * _oneWaySlabModel.Materials.Fy * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i]));
+            _oneWaySlabModel.OutputVariables.Vs_Left[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsLeftAs[i] * _oneWaySlabModel.Materials.Fy * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i]));
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
               _oneWaySlabModel.OutputVariables.Vc_Left[i] = _oneWaySlabModel.Calculations.Vc_AvGreaterAvmin;
@@ -738,7 +738,7 @@ namespace OneWaySlabManager.Services
 
           if (_oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i] <= (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / 2.0 && _oneWaySlabModel.OutputVariables.AvS_Right[i] >= _oneWaySlabModel.OutputVariables.AvS_Min && !_oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
-            _oneWaySlabModel.OutputVariables.Vs_Right[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsRightAs[i] * _oneWaySlabModel.Materials.Fy * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i]));
+            _oneWaySlabModel.OutputVariables.Vs_Right[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsRightAs[i] * _oneWaySlabModel.Materials.Fy * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i]));
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
               _oneWaySlabModel.OutputVariables.Vc_Right[i] = _oneWaySlabModel.Calculations.Vc_AvGreaterAvmin;
@@ -763,7 +763,7 @@ namespace OneWaySlabManager.Services
 
           if (_oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i] <= (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / 2.0 && _oneWaySlabModel.OutputVariables.AvS_Center[i] >= _oneWaySlabModel.OutputVariables.AvS_Min && !_oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
-            _oneWaySlabModel.OutputVariables.Vs_Center[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsCenterAs[i] * _oneWaySlabModel.Materials.Fy * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i]));
+            _oneWaySlabModel.OutputVariables.Vs_Center[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsCenterAs[i] * _oneWaySlabModel.Materials.Fy * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i]));
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
               _oneWaySlabModel.OutputVariables.Vc_Center[i] = _oneWaySlabModel.Calculations.Vc_AvGreaterAvmin;
@@ -791,7 +791,7 @@ namespace OneWaySlabManager.Services
           if (_oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i] <= (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / 2.0 && _oneWaySlabModel.OutputVariables.AvS_Left[i] >= _oneWaySlabModel.OutputVariables.AvS_Min && !_oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
             // Dividing Fy by 10 turns MPa times cm² into kN, matching the Vc units in this branch.
-            _oneWaySlabModel.OutputVariables.Vs_Left[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsLeftAs[i] * _oneWaySlabModel.Materials.Fy / 10.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i]));
+            _oneWaySlabModel.OutputVariables.Vs_Left[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsLeftAs[i] * _oneWaySlabModel.Materials.Fy / 10.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i]));
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
               _oneWaySlabModel.OutputVariables.Vc_Left[i] = _oneWaySlabModel.Calculations.Vc_AvGreaterAvmin;
@@ -816,7 +816,7 @@ namespace OneWaySlabManager.Services
 
           if (_oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i] <= (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / 2.0 && _oneWaySlabModel.OutputVariables.AvS_Right[i] >= _oneWaySlabModel.OutputVariables.AvS_Min && !_oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
-            _oneWaySlabModel.OutputVariables.Vs_Right[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsRightAs[i] * _oneWaySlabModel.Materials.Fy / 10.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i]));
+            _oneWaySlabModel.OutputVariables.Vs_Right[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsRightAs[i] * _oneWaySlabModel.Materials.Fy / 10.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i]));
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
               _oneWaySlabModel.OutputVariables.Vc_Right[i] = _oneWaySlabModel.Calculations.Vc_AvGreaterAvmin;
@@ -841,7 +841,7 @@ namespace OneWaySlabManager.Services
 
           if (_oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i] <= (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / 2.0 && _oneWaySlabModel.OutputVariables.AvS_Center[i] >= _oneWaySlabModel.OutputVariables.AvS_Min && !_oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
-            _oneWaySlabModel.OutputVariables.Vs_Center[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsCenterAs[i] * _oneWaySlabModel.Materials.Fy / 10.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i]));
+            _oneWaySlabModel.OutputVariables.Vs_Center[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsCenterAs[i] * _oneWaySlabModel.Materials.Fy / 10.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i]));
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
               _oneWaySlabModel.OutputVariables.Vc_Center[i] = _oneWaySlabModel.Calculations.Vc_AvGreaterAvmin;
@@ -868,7 +868,7 @@ namespace OneWaySlabManager.Services
         {
           if (_oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i] <= (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / 2.0 && _oneWaySlabModel.OutputVariables.AvS_Left[i] >= _oneWaySlabModel.OutputVariables.AvS_Min && !_oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
-            _oneWaySlabModel.OutputVariables.Vs_Left[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsLeftAs[i] * _oneWaySlabModel.Materials.Fy / 1000.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i]));
+            _oneWaySlabModel.OutputVariables.Vs_Left[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsLeftAs[i] * _oneWaySlabModel.Materials.Fy / 1000.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i]));
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
               _oneWaySlabModel.OutputVariables.Vc_Left[i] = _oneWaySlabModel.Calculations.Vc_AvGreaterAvmin;
@@ -893,7 +893,7 @@ namespace OneWaySlabManager.Services
 
           if (_oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i] <= (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / 2.0 && _oneWaySlabModel.OutputVariables.AvS_Right[i] >= _oneWaySlabModel.OutputVariables.AvS_Min && !_oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
-            _oneWaySlabModel.OutputVariables.Vs_Right[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsRightAs[i] * _oneWaySlabModel.Materials.Fy / 1000.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i]));
+            _oneWaySlabModel.OutputVariables.Vs_Right[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsRightAs[i] * _oneWaySlabModel.Materials.Fy / 1000.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i]));
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
               _oneWaySlabModel.OutputVariables.Vc_Right[i] = _oneWaySlabModel.Calculations.Vc_AvGreaterAvmin;
@@ -918,7 +918,7 @@ namespace OneWaySlabManager.Services
 
           if (_oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i] <= (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / 2.0 && _oneWaySlabModel.OutputVariables.AvS_Center[i] >= _oneWaySlabModel.OutputVariables.AvS_Min && !_oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
-            _oneWaySlabModel.OutputVariables.Vs_Center[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, (double)_oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsCenterAs[i] * _oneWaySlabModel.Materials.Fy / 1000.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i]));
+            _oneWaySlabModel.OutputVariables.Vs_Center[i] = Math.Min(_oneWaySlabModel.OutputVariables.PhiVsMax / _oneWaySlabModel.OutputVariables.PhiV, _oneWaySlabModel.Reinforcement.StirrupsType[i] * _oneWaySlabModel.OutputVariables.StirrupsCenterAs[i] * _oneWaySlabModel.Materials.Fy / 1000.0 * (_oneWaySlabModel.Geometry.SlabThickness - _oneWaySlabModel.Reinforcement.BottomContDPrime[i]) / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarSpacingCenter[i]));
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
               _oneWaySlabModel.OutputVariables.Vc_Center[i] = _oneWaySlabModel.Calculations.Vc_AvGreaterAvmin;
@@ -1257,7 +1257,7 @@ namespace OneWaySlabManager.Services
           // half the support length plus (count - 1) spacings. X_64 and X_65 are converted to
           // section units through UnitDivider. Example: a 12 in support with 5 stirrups at 3 in
           // gives 6 + 12 = 18 in, compared with X_64 × 12.
-          if (_oneWaySlabModel.Geometry.SupportLength / 2.0 + (double)Math.Max(0, _oneWaySlabModel.Reinforcement.StirrupsBarCountLeft[i] - 1) * _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i] >= _oneWaySlabModel.Calculations.X_64[i] * _oneWaySlabModel.UnitsVariables.UnitDivider && _oneWaySlabModel.Geometry.SupportLength / 2.0 + (double)Math.Max(0, _oneWaySlabModel.Reinforcement.StirrupsBarCountRight[i] - 1) * _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i] >= _oneWaySlabModel.Calculations.X_65[i] * _oneWaySlabModel.UnitsVariables.UnitDivider || _oneWaySlabModel.Reinforcement.NoStirrups[i])
+          if (_oneWaySlabModel.Geometry.SupportLength / 2.0 + Math.Max(0, _oneWaySlabModel.Reinforcement.StirrupsBarCountLeft[i] - 1) * _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i] >= _oneWaySlabModel.Calculations.X_64[i] * _oneWaySlabModel.UnitsVariables.UnitDivider && _oneWaySlabModel.Geometry.SupportLength / 2.0 + Math.Max(0, _oneWaySlabModel.Reinforcement.StirrupsBarCountRight[i] - 1) * _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i] >= _oneWaySlabModel.Calculations.X_65[i] * _oneWaySlabModel.UnitsVariables.UnitDivider || _oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
             _oneWaySlabModel.OutputVariables.StirrupsMaxSpacingCenter[i] = 24.0;
             _oneWaySlabModel.OutputVariables.StirrupsMaxLegSpacingCenter[i] = 24.0;
@@ -1342,7 +1342,7 @@ namespace OneWaySlabManager.Services
             _oneWaySlabModel.OutputVariables.StirrupsMaxLegSpacingLeft[i] = Math.Truncate(Math.Min(60.0, _oneWaySlabModel.OutputVariables.D));
           }
 
-          if (_oneWaySlabModel.Geometry.SupportLength / 2.0 + (double)Math.Max(0, _oneWaySlabModel.Reinforcement.StirrupsBarCountLeft[i] - 1) * _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i] >= _oneWaySlabModel.Calculations.X_64[i] * _oneWaySlabModel.UnitsVariables.UnitDivider && _oneWaySlabModel.Geometry.SupportLength / 2.0 + (double)Math.Max(0, _oneWaySlabModel.Reinforcement.StirrupsBarCountRight[i] - 1) * _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i] >= _oneWaySlabModel.Calculations.X_65[i] * _oneWaySlabModel.UnitsVariables.UnitDivider || _oneWaySlabModel.Reinforcement.NoStirrups[i])
+          if (_oneWaySlabModel.Geometry.SupportLength / 2.0 + Math.Max(0, _oneWaySlabModel.Reinforcement.StirrupsBarCountLeft[i] - 1) * _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i] >= _oneWaySlabModel.Calculations.X_64[i] * _oneWaySlabModel.UnitsVariables.UnitDivider && _oneWaySlabModel.Geometry.SupportLength / 2.0 + Math.Max(0, _oneWaySlabModel.Reinforcement.StirrupsBarCountRight[i] - 1) * _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i] >= _oneWaySlabModel.Calculations.X_65[i] * _oneWaySlabModel.UnitsVariables.UnitDivider || _oneWaySlabModel.Reinforcement.NoStirrups[i])
           {
             _oneWaySlabModel.OutputVariables.StirrupsMaxSpacingCenter[i] = 60.0;
             _oneWaySlabModel.OutputVariables.StirrupsMaxLegSpacingCenter[i] = 60.0;
@@ -1402,8 +1402,8 @@ namespace OneWaySlabManager.Services
           // Spacing used divided by the allowed maximum. The factor count / Max(0.1, count) is 1
           // whenever at least one stirrup is placed and 0 when none are, so empty end zones add
           // nothing to the ratio.
-          rightRatio = _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i] / _oneWaySlabModel.OutputVariables.StirrupsMaxSpacingRight[i] * (double)_oneWaySlabModel.Reinforcement.StirrupsBarCountRight[i] / Math.Max(0.1, (double)_oneWaySlabModel.Reinforcement.StirrupsBarCountRight[i]);
-          leftRatio = _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i] / _oneWaySlabModel.OutputVariables.StirrupsMaxSpacingLeft[i] * (double)_oneWaySlabModel.Reinforcement.StirrupsBarCountLeft[i] / Math.Max(0.1, (double)_oneWaySlabModel.Reinforcement.StirrupsBarCountLeft[i]);
+          rightRatio = _oneWaySlabModel.Reinforcement.StirrupsBarSpacingRight[i] / _oneWaySlabModel.OutputVariables.StirrupsMaxSpacingRight[i] * _oneWaySlabModel.Reinforcement.StirrupsBarCountRight[i] / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarCountRight[i]);
+          leftRatio = _oneWaySlabModel.Reinforcement.StirrupsBarSpacingLeft[i] / _oneWaySlabModel.OutputVariables.StirrupsMaxSpacingLeft[i] * _oneWaySlabModel.Reinforcement.StirrupsBarCountLeft[i] / Math.Max(0.1, _oneWaySlabModel.Reinforcement.StirrupsBarCountLeft[i]);
         }
 
         // StirrupsSpacingRatio keeps the worst end-zone ratio over all segments. A value above 1
@@ -1428,9 +1428,9 @@ namespace OneWaySlabManager.Services
           // Leg spacing is the width less 1.5 in cover (scaled to the unit system by InchDivider)
           // and half a bar diameter on each side, divided by legs - 1. Example: 12 in width, 0.375
           // in bar, 2 legs gives 12 - 2·(1.5 + 0.1875) = 8.625 in.
-          _oneWaySlabModel.Calculations.StirrupsLegSpacingLeft[i] = (_oneWaySlabModel.Geometry.SlabWidth - 2.0 * (1.5 * _oneWaySlabModel.UnitsVariables.InchDivider + _oneWaySlabModel.OutputVariables.StirrupsLeftDiameter[i] / 2.0)) / (double)(_oneWaySlabModel.Reinforcement.StirrupsType[i] - 1);
-          _oneWaySlabModel.Calculations.StirrupsLegSpacingCenter[i] = (_oneWaySlabModel.Geometry.SlabWidth - 2.0 * (1.5 * _oneWaySlabModel.UnitsVariables.InchDivider + _oneWaySlabModel.OutputVariables.StirrupsCenterDiameter[i] / 2.0)) / (double)(_oneWaySlabModel.Reinforcement.StirrupsType[i] - 1);
-          _oneWaySlabModel.Calculations.StirrupsLegSpacingRight[i] = (_oneWaySlabModel.Geometry.SlabWidth - 2.0 * (1.5 * _oneWaySlabModel.UnitsVariables.InchDivider + _oneWaySlabModel.OutputVariables.StirrupsRightDiameter[i] / 2.0)) / (double)(_oneWaySlabModel.Reinforcement.StirrupsType[i] - 1);
+          _oneWaySlabModel.Calculations.StirrupsLegSpacingLeft[i] = (_oneWaySlabModel.Geometry.SlabWidth - 2.0 * (1.5 * _oneWaySlabModel.UnitsVariables.InchDivider + _oneWaySlabModel.OutputVariables.StirrupsLeftDiameter[i] / 2.0)) / (_oneWaySlabModel.Reinforcement.StirrupsType[i] - 1);
+          _oneWaySlabModel.Calculations.StirrupsLegSpacingCenter[i] = (_oneWaySlabModel.Geometry.SlabWidth - 2.0 * (1.5 * _oneWaySlabModel.UnitsVariables.InchDivider + _oneWaySlabModel.OutputVariables.StirrupsCenterDiameter[i] / 2.0)) / (_oneWaySlabModel.Reinforcement.StirrupsType[i] - 1);
+          _oneWaySlabModel.Calculations.StirrupsLegSpacingRight[i] = (_oneWaySlabModel.Geometry.SlabWidth - 2.0 * (1.5 * _oneWaySlabModel.UnitsVariables.InchDivider + _oneWaySlabModel.OutputVariables.StirrupsRightDiameter[i] / 2.0)) / (_oneWaySlabModel.Reinforcement.StirrupsType[i] - 1);
         }
 
         _oneWaySlabModel.Calculations.StirrupsLegSpacingRatio[i] = Math.Max(Math.Max(_oneWaySlabModel.Calculations.StirrupsLegSpacingLeft[i] / _oneWaySlabModel.OutputVariables.StirrupsMaxLegSpacingLeft[i], _oneWaySlabModel.Calculations.StirrupsLegSpacingCenter[i] / _oneWaySlabModel.OutputVariables.StirrupsMaxLegSpacingCenter[i]), _oneWaySlabModel.Calculations.StirrupsLegSpacingRight[i] / _oneWaySlabModel.OutputVariables.StirrupsMaxLegSpacingRight[i]);

@@ -31,15 +31,15 @@ namespace OneWaySlabManager.Services
             // Each size is the image's own pixel size at scale 1.0, clamped to at least 1, so a
             // zero-sized image gets a 1x1 destination. Images 12 and 13 are drawn at image 14's
             // width.
-            int img14Width = (int)Math.Max((double)_oneWaySlabModel.GraphImages.GraphImage14.Width * 1.0, 1.0);
-            int img14Height = (int)Math.Max((double)_oneWaySlabModel.GraphImages.GraphImage14.Height * 1.0, 1.0);
+            int img14Width = (int)Math.Max(_oneWaySlabModel.GraphImages.GraphImage14.Width * 1.0, 1.0);
+            int img14Height = (int)Math.Max(_oneWaySlabModel.GraphImages.GraphImage14.Height * 1.0, 1.0);
 
-            int img12Height = (int)Math.Max((double)_oneWaySlabModel.GraphImages.GraphImage12.Height * 1.0, 1.0);
+            int img12Height = (int)Math.Max(_oneWaySlabModel.GraphImages.GraphImage12.Height * 1.0, 1.0);
 
-            int img13Height = (int)Math.Max((double)_oneWaySlabModel.GraphImages.GraphImage13.Height * 1.0, 1.0);
+            int img13Height = (int)Math.Max(_oneWaySlabModel.GraphImages.GraphImage13.Height * 1.0, 1.0);
 
-            int img15Width = (int)Math.Max((double)_oneWaySlabModel.GraphImages.GraphImage15.Width * 1.0, 1.0);
-            int img15Height = (int)Math.Max((double)_oneWaySlabModel.GraphImages.GraphImage15.Height * 1.0, 1.0);
+            int img15Width = (int)Math.Max(_oneWaySlabModel.GraphImages.GraphImage15.Width * 1.0, 1.0);
+            int img15Height = (int)Math.Max(_oneWaySlabModel.GraphImages.GraphImage15.Height * 1.0, 1.0);
 
             // Section #14
             e.Graphics.DrawImage(_oneWaySlabModel.GraphImages.GraphImage14,

@@ -155,15 +155,15 @@ namespace OneWaySlabManager.Services
                 // it appear on the Mr line.
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA 8.4.2", regularFont, Brushes.DarkRed, (float)endCoord, 520f, sf);
+                    e.Graphics.DrawString("CSA 8.4.2", regularFont, Brushes.DarkRed, endCoord, 520f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14" || _oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 520f, sf);
+                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 520f, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 9.3.2.1", regularFont, Brushes.DarkRed, (float)endCoord, 520f, sf);
+                    e.Graphics.DrawString("ACI 9.3.2.1", regularFont, Brushes.DarkRed, endCoord, 520f, sf);
                 }
                 e.Graphics.DrawString("Flexural ratio = ", regularFont, Brushes.Black, 20f, 540f);
                 e.Graphics.DrawString("Mu / ϕMn = ", italicFont, Brushes.Black, 100f, 540f);
@@ -206,11 +206,11 @@ namespace OneWaySlabManager.Services
                     }
                     if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14" || _oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                     {
-                        e.Graphics.DrawString("ACI 4.4.4", regularFont, Brushes.DarkRed, (float)endCoord, 540f, sf);
+                        e.Graphics.DrawString("ACI 4.4.4", regularFont, Brushes.DarkRed, endCoord, 540f, sf);
                     }
                     else
                     {
-                        e.Graphics.DrawString("ACI 9.1", regularFont, Brushes.DarkRed, (float)endCoord, 540f, sf);
+                        e.Graphics.DrawString("ACI 9.1", regularFont, Brushes.DarkRed, endCoord, 540f, sf);
                     }
                 }
                 // Moves up 40 so the minimum-steel rows, drawn at a fixed y = 600, start directly
@@ -231,19 +231,19 @@ namespace OneWaySlabManager.Services
                 }
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA 7.8.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("CSA 7.8.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 7.6.1.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 7.6.1.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI 7.6.1.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 7.6.1.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 // From here each check row draws at the same y = 600 and moves down by 20 first.
                 // The row order is set by the order of these shifts.
@@ -286,17 +286,17 @@ namespace OneWaySlabManager.Services
                     // The ACI rows draw their clause label here, and the block after the verdict
                     // draws a label at the same spot again.
                     e.Graphics.DrawString("Max. steel area for fy/Es + 0.003 tension strain =  " + _oneWaySlabModel.OutputVariables.AsMax.ToString("F2") + " " + _oneWaySlabModel.UnitsVariables.In2_per_ft, regularFont, Brushes.Black, 20f, 600f);
-                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
                     e.Graphics.DrawString("Max. steel area for 0.005 tension strain =  " + _oneWaySlabModel.OutputVariables.AsMax.ToString("F2") + " " + _oneWaySlabModel.UnitsVariables.In2_per_ft, regularFont, Brushes.Black, 20f, 600f);
-                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else
                 {
                     e.Graphics.DrawString("Max. steel area for 0.005 tension strain =  " + _oneWaySlabModel.OutputVariables.AsMax.ToString("F2") + " " + _oneWaySlabModel.UnitsVariables.In2_per_ft, regularFont, Brushes.Black, 20f, 600f);
-                    e.Graphics.DrawString("ACI 10.3.5", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 10.3.5", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 // A max-steel ratio above 1.0 means the provided steel exceeds AsMax. The "<"
                 // therefore reads as "AsMax is less than the provided steel" before NG.
@@ -312,19 +312,19 @@ namespace OneWaySlabManager.Services
                 }
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA Eq. 10.5", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("CSA Eq. 10.5", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 e.Graphics.TranslateTransform(0f, 20f);
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
@@ -341,19 +341,19 @@ namespace OneWaySlabManager.Services
                 }
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA 7.8.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("CSA 7.8.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 24.4.3.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 24.4.3.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI 24.4.3.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 24.4.3.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 e.Graphics.TranslateTransform(0f, 20f);
                 e.Graphics.DrawString("Min. steel S&T ratio = ", regularFont, Brushes.Black, 20f, 600f);
@@ -481,19 +481,19 @@ namespace OneWaySlabManager.Services
                 }
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
-                    e.Graphics.DrawString("CSA Eq. 10.6", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("CSA Eq. 10.6", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 24.3.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 24.3.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
                 {
-                    e.Graphics.DrawString("ACI 24.3.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 24.3.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                    e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
                 }
             }
             // Pushes the negative-bending section below the positive block, but only when that
@@ -664,15 +664,15 @@ namespace OneWaySlabManager.Services
             }
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
-                e.Graphics.DrawString("CSA 8.4.2", regularFont, Brushes.DarkRed, (float)endCoord, 520f, sf);
+                e.Graphics.DrawString("CSA 8.4.2", regularFont, Brushes.DarkRed, endCoord, 520f, sf);
             }
             else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14" || _oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
-                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 520f, sf);
+                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 520f, sf);
             }
             else
             {
-                e.Graphics.DrawString("ACI 9.3.2.1", regularFont, Brushes.DarkRed, (float)endCoord, 520f, sf);
+                e.Graphics.DrawString("ACI 9.3.2.1", regularFont, Brushes.DarkRed, endCoord, 520f, sf);
             }
             e.Graphics.DrawString("Flexural ratio = ", regularFont, Brushes.Black, 20f, 540f);
             e.Graphics.DrawString("Mu / ϕMn = ", italicFont, Brushes.Black, 100f, 540f);
@@ -709,11 +709,11 @@ namespace OneWaySlabManager.Services
                 }
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14" || _oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
                 {
-                    e.Graphics.DrawString("ACI 4.4.4", regularFont, Brushes.DarkRed, (float)endCoord, 540f, sf);
+                    e.Graphics.DrawString("ACI 4.4.4", regularFont, Brushes.DarkRed, endCoord, 540f, sf);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 9.1", regularFont, Brushes.DarkRed, (float)endCoord, 540f, sf);
+                    e.Graphics.DrawString("ACI 9.1", regularFont, Brushes.DarkRed, endCoord, 540f, sf);
                 }
             }
             // Moves up 40 so the minimum-steel rows at y = 600 follow the flexural ratio line.
@@ -730,19 +730,19 @@ namespace OneWaySlabManager.Services
             }
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
-                e.Graphics.DrawString("CSA 7.8.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("CSA 7.8.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
-                e.Graphics.DrawString("ACI 7.6.1.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("ACI 7.6.1.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
             {
-                e.Graphics.DrawString("ACI 7.6.1.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("ACI 7.6.1.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             else
             {
-                e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             e.Graphics.TranslateTransform(0f, 20f);
             e.Graphics.DrawString("Min. steel area ratio = ", regularFont, Brushes.Black, 20f, 600f);
@@ -780,17 +780,17 @@ namespace OneWaySlabManager.Services
             else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
                 e.Graphics.DrawString("Max. steel area for fy/Es + 0.003 tension strain =  " + _oneWaySlabModel.OutputVariables.AsMax.ToString("F2") + " " + _oneWaySlabModel.UnitsVariables.In2_per_ft, regularFont, Brushes.Black, 20f, 600f);
-                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
             {
                 e.Graphics.DrawString("Max. steel area for 0.005 tension strain =  " + _oneWaySlabModel.OutputVariables.AsMax.ToString("F2") + " " + _oneWaySlabModel.UnitsVariables.In2_per_ft, regularFont, Brushes.Black, 20f, 600f);
-                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             else
             {
                 e.Graphics.DrawString("Max. steel area for 0.005 tension strain =  " + _oneWaySlabModel.OutputVariables.AsMax.ToString("F2") + " " + _oneWaySlabModel.UnitsVariables.In2_per_ft, regularFont, Brushes.Black, 20f, 600f);
-                e.Graphics.DrawString("ACI 10.3.5", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("ACI 10.3.5", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             // A max-steel ratio above 1.0 prints "<" before the provided area, meaning AsMax is
             // below it, then NG.
@@ -806,19 +806,19 @@ namespace OneWaySlabManager.Services
             }
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
-                e.Graphics.DrawString("CSA Eq. 10.5", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("CSA Eq. 10.5", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
-                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             else if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "ACI 318-14")
             {
-                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             else
             {
-                e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, (float)endCoord, 600f, sf);
+                e.Graphics.DrawString("ACI 7.12.2.1", regularFont, Brushes.DarkRed, endCoord, 600f, sf);
             }
             e.Graphics.TranslateTransform(0f, -20f);
             // Clears all accumulated shifts so the footer draws in page coordinates.

@@ -49,10 +49,10 @@ namespace OneWaySlabManager.Services
 			// The web is centred on (width, height) = (80,70). D is used as the horizontal size
 			// and B as the vertical size. The integer halves are exact only because D and B are
 			// even.
-			Rectangle rct = new Rectangle((int)(width - D / 2), (int)(height - B / 2), D, B);
+			Rectangle rct = new Rectangle(width - D / 2, height - B / 2, D, B);
 			// The flange's bottom is placed at the web's bottom (70+40 = 110), so the two
 			// rectangles share a base line. Changing Tf moves only the flange top.
-			Rectangle rctf = new Rectangle((int)(width - W / 2), (int)(height + B / 2 - Tf), W, Tf);
+			Rectangle rctf = new Rectangle(width - W / 2, height + B / 2 - Tf, W, Tf);
 
 			// One closed outline traced clockwise from the flange's bottom-right corner, with the
 			// last point repeating the first. Fill and border therefore come from the same shape,
@@ -162,10 +162,10 @@ namespace OneWaySlabManager.Services
 			SolidBrush redBrush = new SolidBrush(Color.Red);
 			SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
 
-			Rectangle rct = new Rectangle((int)(width - D / 2), (int)(height - B / 2), D, B);
+			Rectangle rct = new Rectangle(width - D / 2, height - B / 2, D, B);
 			// Odd sizes such as Tf = 7 are fine here because only the even halves B/2 and W/2 are
 			// divided.
-			Rectangle rctf = new Rectangle((int)(width - W / 2), (int)(height + B / 2 - Tf), W, Tf);
+			Rectangle rctf = new Rectangle(width - W / 2, height + B / 2 - Tf, W, Tf);
 
 			GraphicsPath gp = new GraphicsPath(
 				new Point[]
@@ -233,10 +233,10 @@ namespace OneWaySlabManager.Services
 			SolidBrush redBrush = new SolidBrush(Color.Red);
 			SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
 
-			Rectangle rct = new Rectangle((int)(height - D / 2), (int)(height - B / 2), D, B);
+			Rectangle rct = new Rectangle(height - D / 2, height - B / 2, D, B);
 			// The flange's left edge is taken from the web's left edge, not from a centre, so the
 			// flange grows only to the right as W increases.
-			Rectangle rctf = new Rectangle((int)(height - D / 2), (int)(height + B / 2 - Tf), W, Tf);
+			Rectangle rctf = new Rectangle(height - D / 2, height + B / 2 - Tf, W, Tf);
 
 			// With rctf.Left equal to rct.Left, the third and fourth points coincide. The outline
 			// still closes, because a zero-length segment draws nothing.
@@ -336,8 +336,8 @@ namespace OneWaySlabManager.Services
 			SolidBrush redBrush = new SolidBrush(Color.Red);
 			SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
 
-			Rectangle rct = new Rectangle((int)(width - D / 2), (int)(height - B / 2), D, B);
-			Rectangle rctf = new Rectangle((int)(width - D / 2), (int)(height + B / 2 - Tf), W, Tf);
+			Rectangle rct = new Rectangle(width - D / 2, height - B / 2, D, B);
+			Rectangle rctf = new Rectangle(width - D / 2, height + B / 2 - Tf, W, Tf);
 
 			GraphicsPath gp = new GraphicsPath(
 				new Point[]
