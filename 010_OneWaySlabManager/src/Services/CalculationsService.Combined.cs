@@ -99,8 +99,8 @@ namespace OneWaySlabManager.Services
                     // The CSA maximum steel applies the 0.65 concrete and 0.85 steel factors, and
                     // there is no compression-steel term. Any common divisor on Fc and Fy cancels,
                     // so the unit branches below give the same result.
-                    AsMaxForce = alpha1 * 0.65 * _oneWaySlabModel.Materials.Fc * _oneWaySlabModel.Geometry.SlabWidth * c;
-                    _oneWaySlabModel.OutputVariables.AsMax = (AsMaxForce + AsMaxcontribution) / (0.85 * _oneWaySlabModel.Materials.Fy);
+                    AsMaxForce = alpha1 * OutputVariables.Phi_c * _oneWaySlabModel.Materials.Fc * _oneWaySlabModel.Geometry.SlabWidth * c;
+                    _oneWaySlabModel.OutputVariables.AsMax = (AsMaxForce + AsMaxcontribution) / (OutputVariables.Phi_s * _oneWaySlabModel.Materials.Fy);
                 }
                 else
                 {
@@ -115,8 +115,8 @@ namespace OneWaySlabManager.Services
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
                     // Fc and Fy are divided by the same 10, so the divisor cancels in AsMax.
-                    AsMaxForce = alpha1 * 0.65 * (_oneWaySlabModel.Materials.Fc / 10) * _oneWaySlabModel.Geometry.SlabWidth * c;
-                    _oneWaySlabModel.OutputVariables.AsMax = (AsMaxForce + AsMaxcontribution) / (0.85 * _oneWaySlabModel.Materials.Fy / 10);
+                    AsMaxForce = alpha1 * OutputVariables.Phi_c * (_oneWaySlabModel.Materials.Fc / 10) * _oneWaySlabModel.Geometry.SlabWidth * c;
+                    _oneWaySlabModel.OutputVariables.AsMax = (AsMaxForce + AsMaxcontribution) / (OutputVariables.Phi_s * _oneWaySlabModel.Materials.Fy / 10);
                 }
                 else
                 {
@@ -131,8 +131,8 @@ namespace OneWaySlabManager.Services
                 if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                 {
                     // The divisor of 1000 on Fc and Fy cancels in the same way.
-                    AsMaxForce = alpha1 * 0.65 * (_oneWaySlabModel.Materials.Fc / 1000) * _oneWaySlabModel.Geometry.SlabWidth * c;
-                    _oneWaySlabModel.OutputVariables.AsMax = (AsMaxForce + AsMaxcontribution) / (0.85 * _oneWaySlabModel.Materials.Fy / 1000);
+                    AsMaxForce = alpha1 * OutputVariables.Phi_c * (_oneWaySlabModel.Materials.Fc / 1000) * _oneWaySlabModel.Geometry.SlabWidth * c;
+                    _oneWaySlabModel.OutputVariables.AsMax = (AsMaxForce + AsMaxcontribution) / (OutputVariables.Phi_s * _oneWaySlabModel.Materials.Fy / 1000);
                 }
                 else
                 {

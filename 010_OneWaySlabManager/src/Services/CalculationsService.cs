@@ -556,7 +556,7 @@ namespace OneWaySlabManager.Services
         // Under CSA the interaction object receives 0.65·Fc and 0.85·Fy, so material resistance
         // factors are built into the strengths it uses. Both branches use the bottom cover of
         // segment 1.
-        _interaction = new Interaction.Interaction(_oneWaySlabModel.Geometry.BeamType, 0.65 * _oneWaySlabModel.Materials.Fc, 0.85 * _oneWaySlabModel.Materials.Fy, _oneWaySlabModel.Materials.ConcreteStrainLimit, _oneWaySlabModel.Reinforcement.BottomContDPrime[1]);
+        _interaction = new Interaction.Interaction(_oneWaySlabModel.Geometry.BeamType, OutputVariables.Phi_c * _oneWaySlabModel.Materials.Fc, OutputVariables.Phi_s * _oneWaySlabModel.Materials.Fy, _oneWaySlabModel.Materials.ConcreteStrainLimit, _oneWaySlabModel.Reinforcement.BottomContDPrime[1]);
       }
       else
       {

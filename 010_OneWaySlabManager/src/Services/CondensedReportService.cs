@@ -386,21 +386,21 @@ namespace OneWaySlabManager.Services
                     // therefore tested against the capacities of both adjacent spans. Positive
                     // span moments keep their sign and are compared against row 2. A single
                     // exceedance anywhere in the row makes the whole combination NG.
-                    if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 2]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 2]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 3]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 3]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 4]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[5, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 4]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[5, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 5]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[6, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 5]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 2] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 2]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 3] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 3]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 4] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 4]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 5] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 5])
+                    if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 2]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 2]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 3]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 3]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 4]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[5, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 4]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[5, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 5]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[6, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 5]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 2] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 2]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 3] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 3]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 4] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 4]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 5] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 5])
                     {
                         // The NG or OK flag goes just right of the last column, so its x depends
                         // on the support count.
@@ -415,18 +415,18 @@ namespace OneWaySlabManager.Services
                 {
                     // Same rule as the six-support case, limited to 4 spans. Support 5 is only
                     // checked against span 4's right-end capacity (row 6, column 4).
-                    if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 2]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 2]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 3]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 3]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 4]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[5, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 4]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 2] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 2]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 3] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 3]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 4] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 4])
+                    if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 2]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 2]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 3]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 3]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 4]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[5, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 4]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 2] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 2]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 3] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 3]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 4] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 4])
                     {
                         e.Graphics.DrawString("NG", myB, Brushes.Red, 637, 40);
                     }
@@ -439,15 +439,15 @@ namespace OneWaySlabManager.Services
                 {
                     // Same rule limited to 3 spans. The last support, 4, is checked only against
                     // span 3's right-end capacity.
-                    if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 2]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 2]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 3]
-                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 3]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 2] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 2]
-                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 3] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 3])
+                    if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 2]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 2]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 3]
+                        || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[4, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 3]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 2] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 2]
+                        || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 3] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 3])
                     {
                         e.Graphics.DrawString("NG", myB, Brushes.Red, 527, 40);
                     }
@@ -460,12 +460,12 @@ namespace OneWaySlabManager.Services
                 {
                     // Same rule for 2 spans. Support 2 is tested against both span 1's right-end
                     // and span 2's left-end capacity.
-                    if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
-                    || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
-                    || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 2]
-                    || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 2]
-                    || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1]
-                    || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 2] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 2])
+                    if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
+                    || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
+                    || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 2]
+                    || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[3, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 2]
+                    || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1]
+                    || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 2] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 2])
                     {
                         e.Graphics.DrawString("NG", myB, Brushes.Red, 417, 40);
                     }
@@ -474,9 +474,9 @@ namespace OneWaySlabManager.Services
                         e.Graphics.DrawString("OK", myB, Brushes.Green, 417, 40);
                     }
                 }
-                else if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
-                || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
-                || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > 0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1])
+                else if (Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[1, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[4, 1]
+                || Math.Abs(_oneWaySlabModel.OutputVariables._Mu_Support[2, i]) > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[6, 1]
+                || _oneWaySlabModel.OutputVariables.Mu_MaxPos[i, 1] > OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, 1])
                 {
                     e.Graphics.DrawString("NG", myB, Brushes.Red, 417, 40);
                 }

@@ -202,7 +202,7 @@ namespace OneWaySlabManager.Services
                 // The ACI strength reduction factor 0.9 is hard-coded, and the product is
                 // recomputed here rather than read from the model. For example, Mn = 25.0 gives
                 // ϕMn = 22.5.
-                e.Graphics.DrawString("Design flexural strength  ϕMn = " + 0.9.ToString() + " * " + _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos].ToString("F1") + " = " + (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]).ToString("F1") + "  " + _oneWaySlabModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 20, 520);
+                e.Graphics.DrawString("Design flexural strength  ϕMn = " + OutputVariables.PhiM.ToString() + " * " + _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos].ToString("F1") + " = " + (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]).ToString("F1") + "  " + _oneWaySlabModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 20, 520);
             }
             // The clause tag is drawn at endCoord using the caller's sf, not the local centred
             // stringFormat. This keeps all code references in one column at the page edge.
@@ -246,8 +246,8 @@ namespace OneWaySlabManager.Services
                 // Under ACI the divisor is 0.9 * Mn. For example, Mu = 20.0 and Mn = 25.0 gives
                 // 20.0 / 22.5 = 0.89. The value is recomputed here, so it must match the factor
                 // used on the strength line.
-                e.Graphics.DrawString(_oneWaySlabModel.OutputVariables.MMaxPos.ToString("F1") + " / " + (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]).ToString("F1") + " = " + (_oneWaySlabModel.OutputVariables.MMaxPos / (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos])).ToString("F2"), regularFont, Brushes.Black, 165, 540);
-                if ((_oneWaySlabModel.OutputVariables.MMaxPos / (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos])) > 1)
+                e.Graphics.DrawString(_oneWaySlabModel.OutputVariables.MMaxPos.ToString("F1") + " / " + (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]).ToString("F1") + " = " + (_oneWaySlabModel.OutputVariables.MMaxPos / (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos])).ToString("F2"), regularFont, Brushes.Black, 165, 540);
+                if ((_oneWaySlabModel.OutputVariables.MMaxPos / (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos])) > 1)
                 {
                     e.Graphics.DrawString(">  1.0", regularFont, Brushes.Black, 270, 540);
                     e.Graphics.DrawString("NG", regularFont, Brushes.Red, 310, 540);

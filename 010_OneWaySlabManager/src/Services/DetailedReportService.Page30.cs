@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
+using OneWaySlabManager.Models;
 
 namespace OneWaySlabManager.Services
 {
@@ -147,9 +148,9 @@ namespace OneWaySlabManager.Services
                     e.Graphics.DrawString("Mc + Ms = ", italicFont, Brushes.Black, 180f, 500f);
                     e.Graphics.DrawString(_oneWaySlabModel.OutputVariables.Mc_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos].ToString("F1") + " + " + _oneWaySlabModel.OutputVariables.Ms_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos].ToString("F1") + " = " + _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos].ToString("F1") + "  " + _oneWaySlabModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 240f, 500f);
                     // Under ACI the design strength is 0.9 × Mn. With Mn = 50.0 this prints 0.9 *
-                    // 50.0 = 45.0. 0.9.ToString() follows the current culture, so it can show a
-                    // comma decimal separator.
-                    e.Graphics.DrawString("Design flexural strength  ϕMn = " + 0.9.ToString() + " * " + _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos].ToString("F1") + " = " + (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]).ToString("F1") + "  " + _oneWaySlabModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 20f, 520f);
+                    // 50.0 = 45.0. PhiM.ToString() follows the current culture, so it can show a comma
+                    // decimal separator.
+                    e.Graphics.DrawString("Design flexural strength  ϕMn = " + OutputVariables.PhiM.ToString() + " * " + _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos].ToString("F1") + " = " + (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]).ToString("F1") + "  " + _oneWaySlabModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 20f, 520f);
                 }
                 // The clause label is drawn at y = 520. In the CSA case the -20 shift above makes
                 // it appear on the Mr line.
@@ -193,8 +194,8 @@ namespace OneWaySlabManager.Services
                     // The displayed quotient and the tested quotient are computed separately from
                     // the same expression. Both must change together, or the printed number and
                     // the verdict can disagree.
-                    e.Graphics.DrawString(_oneWaySlabModel.OutputVariables.MMaxPos.ToString("F1") + " / " + (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]).ToString("F1") + " = " + (_oneWaySlabModel.OutputVariables.MMaxPos / (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos])).ToString("F2"), regularFont, Brushes.Black, 165f, 540f);
-                    if (_oneWaySlabModel.OutputVariables.MMaxPos / (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]) > 1.0)
+                    e.Graphics.DrawString(_oneWaySlabModel.OutputVariables.MMaxPos.ToString("F1") + " / " + (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]).ToString("F1") + " = " + (_oneWaySlabModel.OutputVariables.MMaxPos / (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos])).ToString("F2"), regularFont, Brushes.Black, 165f, 540f);
+                    if (_oneWaySlabModel.OutputVariables.MMaxPos / (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.K_MmaxPos]) > 1.0)
                     {
                         e.Graphics.DrawString(">  1.0", regularFont, Brushes.Black, 270f, 540f);
                         e.Graphics.DrawString("NG", regularFont, Brushes.Red, 310f, 540f);
@@ -660,7 +661,7 @@ namespace OneWaySlabManager.Services
                 e.Graphics.DrawString("Nominal flexural strength  Mn = ", regularFont, Brushes.Black, 20f, 500f);
                 e.Graphics.DrawString("Mc + Ms = ", italicFont, Brushes.Black, 180f, 500f);
                 e.Graphics.DrawString(_oneWaySlabModel.OutputVariables.Mc_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)].ToString("F1") + " + " + _oneWaySlabModel.OutputVariables.Ms_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)].ToString("F1") + " = " + _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)].ToString("F1") + "  " + _oneWaySlabModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 240f, 500f);
-                e.Graphics.DrawString("Design flexural strength  ϕMn = " + 0.9.ToString() + " * " + _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)].ToString("F1") + " = " + (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)]).ToString("F1") + "  " + _oneWaySlabModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 20f, 520f);
+                e.Graphics.DrawString("Design flexural strength  ϕMn = " + OutputVariables.PhiM.ToString() + " * " + _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)].ToString("F1") + " = " + (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)]).ToString("F1") + "  " + _oneWaySlabModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 20f, 520f);
             }
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
@@ -696,8 +697,8 @@ namespace OneWaySlabManager.Services
             }
             else
             {
-                e.Graphics.DrawString(Math.Abs(_oneWaySlabModel.OutputVariables.MMaxNeg).ToString("F1") + " / " + (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)]).ToString("F1") + " = " + (Math.Abs(_oneWaySlabModel.OutputVariables.MMaxNeg) / (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)])).ToString("F2"), regularFont, Brushes.Black, 165f, 540f);
-                if (Math.Abs(_oneWaySlabModel.OutputVariables.MMaxNeg) / (0.9 * _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)]) > 1.0)
+                e.Graphics.DrawString(Math.Abs(_oneWaySlabModel.OutputVariables.MMaxNeg).ToString("F1") + " / " + (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)]).ToString("F1") + " = " + (Math.Abs(_oneWaySlabModel.OutputVariables.MMaxNeg) / (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)])).ToString("F2"), regularFont, Brushes.Black, 165f, 540f);
+                if (Math.Abs(_oneWaySlabModel.OutputVariables.MMaxNeg) / (OutputVariables.PhiM * _oneWaySlabModel.OutputVariables.Mn_P0[_oneWaySlabModel.OutputVariables.Location_MmaxNeg, Math.Min(_oneWaySlabModel.OutputVariables.K_MmaxNeg, _oneWaySlabModel.Geometry.NumberOfSupports - 1)]) > 1.0)
                 {
                     e.Graphics.DrawString(">  1.0", regularFont, Brushes.Black, 270f, 540f);
                     e.Graphics.DrawString("NG", regularFont, Brushes.Red, 310f, 540f);

@@ -270,25 +270,25 @@ namespace OneWaySlabManager.Services
             {
                 Vc = _oneWaySlabModel.OutputVariables.Vc;
             }
-            // CSA uses a fixed 0.65 factor written directly in the code. The other codes use
-            // OutputVariables.PhiV. For example, Vc 20.0 gives 0.65 * 20.0 = 13.0.
+            // CSA uses the fixed factor Phi_c (0.65). The other codes use OutputVariables.PhiV.
+            // For example, Vc 20.0 gives 0.65 * 20.0 = 13.0.
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
                 // The comparison uses the signed Vu, while the printed line shows |Vu|. A negative
                 // Vu therefore always passes as OK. Equality falls into the NG branch, so the test
                 // is strict.
-                if (_oneWaySlabModel.Calculations.VuLeft[_oneWaySlabModel.Calculations.K_VmaxPos] < 0.65 * Vc)
+                if (_oneWaySlabModel.Calculations.VuLeft[_oneWaySlabModel.Calculations.K_VmaxPos] < OutputVariables.Phi_c * Vc)
                 {
-                    // 0.65.ToString() and PhiV.ToString() below use the current culture, so the
+                    // Phi_c.ToString() and PhiV.ToString() below use the current culture, so the
                     // decimal separator can differ from the F-formatted numbers.
-                    e.Graphics.DrawString("Vu = " + Math.Abs(_oneWaySlabModel.Calculations.VuLeft[_oneWaySlabModel.Calculations.K_VmaxPos]).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip + "  <  ϕc * Vc = " + 0.65.ToString() + " * " + Vc.ToString("F1") + " = " + (0.65 * Vc).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip, regularFont, Brushes.Black, 20, 280);
+                    e.Graphics.DrawString("Vu = " + Math.Abs(_oneWaySlabModel.Calculations.VuLeft[_oneWaySlabModel.Calculations.K_VmaxPos]).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip + "  <  ϕc * Vc = " + OutputVariables.Phi_c.ToString() + " * " + Vc.ToString("F1") + " = " + (OutputVariables.Phi_c * Vc).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip, regularFont, Brushes.Black, 20, 280);
                     // OK and NG are drawn at x 240 on the same row as the long comparison text, so
                     // they can overlap it when the text is wide.
                     e.Graphics.DrawString("OK", regularFont, Brushes.Green, 240, 280);
                 }
                 else
                 {
-                    e.Graphics.DrawString("Vu = " + Math.Abs(_oneWaySlabModel.Calculations.VuLeft[_oneWaySlabModel.Calculations.K_VmaxPos]).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip + "  >  ϕc * Vc = " + 0.65.ToString() + " * " + Vc.ToString("F1") + " = " + (0.65 * Vc).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip, regularFont, Brushes.Black, 20, 280);
+                    e.Graphics.DrawString("Vu = " + Math.Abs(_oneWaySlabModel.Calculations.VuLeft[_oneWaySlabModel.Calculations.K_VmaxPos]).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip + "  >  ϕc * Vc = " + OutputVariables.Phi_c.ToString() + " * " + Vc.ToString("F1") + " = " + (OutputVariables.Phi_c * Vc).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip, regularFont, Brushes.Black, 20, 280);
                     e.Graphics.DrawString("NG", regularFont, Brushes.Red, 240, 280);
                 }
             }
@@ -361,14 +361,14 @@ namespace OneWaySlabManager.Services
                 // The same strict signed comparison as the positive check. If VuRight holds
                 // negative values, the test passes whatever their size, while the printed line
                 // shows the absolute value.
-                if (_oneWaySlabModel.Calculations.VuRight[_oneWaySlabModel.Calculations.K_VmaxNeg] < 0.65 * Vc)
+                if (_oneWaySlabModel.Calculations.VuRight[_oneWaySlabModel.Calculations.K_VmaxNeg] < OutputVariables.Phi_c * Vc)
                 {
-                    e.Graphics.DrawString("Vu = " + Math.Abs(_oneWaySlabModel.Calculations.VuRight[_oneWaySlabModel.Calculations.K_VmaxNeg]).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip + "  <  ϕc * Vc = " + 0.65.ToString() + " * " + Vc.ToString("F1") + " = " + (0.65 * Vc).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip, regularFont, Brushes.Black, 20, 280);
+                    e.Graphics.DrawString("Vu = " + Math.Abs(_oneWaySlabModel.Calculations.VuRight[_oneWaySlabModel.Calculations.K_VmaxNeg]).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip + "  <  ϕc * Vc = " + OutputVariables.Phi_c.ToString() + " * " + Vc.ToString("F1") + " = " + (OutputVariables.Phi_c * Vc).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip, regularFont, Brushes.Black, 20, 280);
                     e.Graphics.DrawString("OK", regularFont, Brushes.Green, 240, 280);
                 }
                 else
                 {
-                    e.Graphics.DrawString("Vu = " + Math.Abs(_oneWaySlabModel.Calculations.VuRight[_oneWaySlabModel.Calculations.K_VmaxNeg]).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip + "  >  ϕc * Vc = " + 0.65.ToString() + " * " + Vc.ToString("F1") + " = " + (0.65 * Vc).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip, regularFont, Brushes.Black, 20, 280);
+                    e.Graphics.DrawString("Vu = " + Math.Abs(_oneWaySlabModel.Calculations.VuRight[_oneWaySlabModel.Calculations.K_VmaxNeg]).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip + "  >  ϕc * Vc = " + OutputVariables.Phi_c.ToString() + " * " + Vc.ToString("F1") + " = " + (OutputVariables.Phi_c * Vc).ToString("F1") + " " + _oneWaySlabModel.UnitsVariables.Kip, regularFont, Brushes.Black, 20, 280);
                     e.Graphics.DrawString("NG", regularFont, Brushes.Red, 240, 280);
                 }
             }

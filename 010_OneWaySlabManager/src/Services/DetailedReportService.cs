@@ -497,8 +497,8 @@ namespace OneWaySlabManager.Services
             // ϕc and ϕs print only for CSA, as fixed numbers rather than values from the model.
             if (_oneWaySlabModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
             {
-                e.Graphics.DrawString("ϕc = " + 0.65.ToString(), verySmallFont, Brushes.Black, 320, 340);
-                e.Graphics.DrawString("ϕs = " + 0.85.ToString(), verySmallFont, Brushes.Black, 420, 340);
+                e.Graphics.DrawString("ϕc = " + OutputVariables.Phi_c.ToString(), verySmallFont, Brushes.Black, 320, 340);
+                e.Graphics.DrawString("ϕs = " + OutputVariables.Phi_s.ToString(), verySmallFont, Brushes.Black, 420, 340);
                 e.Graphics.DrawString("CSA 8.4.2 & 3", verySmallFont, Brushes.DarkRed, endCoord, 340, sf);
             }
 

@@ -46,7 +46,7 @@ namespace OneWaySlabManager.Services
                     // Columns 1 to 3 of Mn_P0 hold the positive capacities and columns 4 to 6 the
                     // negative ones. The largest of each group is multiplied by 0.9 to give the
                     // reduced capacity. The 0.001 floor keeps the value positive.
-                    Mn_P0_max_pos_a = 0.9 * Math.Max(
+                    Mn_P0_max_pos_a = OutputVariables.PhiM * Math.Max(
                                         Math.Max(
                                             Math.Max(_oneWaySlabModel.OutputVariables.Mn_P0[1, span], _oneWaySlabModel.OutputVariables.Mn_P0[2, span]),
                                                      _oneWaySlabModel.OutputVariables.Mn_P0[3, span]),
@@ -57,7 +57,7 @@ namespace OneWaySlabManager.Services
                         Mn_P0_max_pos = Mn_P0_max_pos_a;
                     }
 
-                    Mn_P0_max_neg_a = 0.9 * Math.Max(
+                    Mn_P0_max_neg_a = OutputVariables.PhiM * Math.Max(
                                         Math.Max(
                                             Math.Max(_oneWaySlabModel.OutputVariables.Mn_P0[4, span], _oneWaySlabModel.OutputVariables.Mn_P0[5, span]),
                                                      _oneWaySlabModel.OutputVariables.Mn_P0[6, span]),
@@ -71,14 +71,14 @@ namespace OneWaySlabManager.Services
             }
             else
             {
-                Mn_P0_max_pos = 0.9 * Math.Max(
+                Mn_P0_max_pos = OutputVariables.PhiM * Math.Max(
                                         Math.Max(
                                             Math.Max(_oneWaySlabModel.OutputVariables.Mn_P0[1, _oneWaySlabModel.OutputVariables.SegmentInDiagramsIndex], _oneWaySlabModel.OutputVariables.Mn_P0[2, _oneWaySlabModel.OutputVariables.SegmentInDiagramsIndex]),
                                                      _oneWaySlabModel.OutputVariables.Mn_P0[3, _oneWaySlabModel.OutputVariables.SegmentInDiagramsIndex]),
                                                      0.001);
 
 
-                Mn_P0_max_neg = 0.9 * Math.Max(
+                Mn_P0_max_neg = OutputVariables.PhiM * Math.Max(
                                     Math.Max(
                                         Math.Max(_oneWaySlabModel.OutputVariables.Mn_P0[4, _oneWaySlabModel.OutputVariables.SegmentInDiagramsIndex], _oneWaySlabModel.OutputVariables.Mn_P0[5, _oneWaySlabModel.OutputVariables.SegmentInDiagramsIndex]),
                                                  _oneWaySlabModel.OutputVariables.Mn_P0[6, _oneWaySlabModel.OutputVariables.SegmentInDiagramsIndex]),
