@@ -24,17 +24,17 @@ namespace ShearWall
         /// </summary>
         public void Page30(System.Drawing.Printing.PrintPageEventArgs e)
         {
-            StringFormat format1 = new StringFormat();
-            format1.Alignment = StringAlignment.Far;
-            StringFormat format0 = new StringFormat();
-            format0.Alignment = StringAlignment.Center;
+            StringFormat rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
 
-            Font regularArial = new Font("Microsoft Sans Serif", 8.25f);
-            Font boldArial = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
-            Font italicArial = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
+            Font regularFont = new Font("Microsoft Sans Serif", 8.25f);
+            Font boldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font italicFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
             Font wingding = new Font("Wingdings", 8.25f);
             Font smallBoldArial = new Font("Arial", 8, FontStyle.Bold);
-            Pen P = new Pen(Color.Black);
+            Pen blackPen = new Pen(Color.Black);
 
             // The text block's vertical offset depends on the column and load flags. Both
             // BiaxialColumn branches give the same values: 180 when PreCombined is "n", otherwise
@@ -70,7 +70,7 @@ namespace ShearWall
             }
             // The title is centered between the left margin at 100 and endCoord. With endCoord at
             // 750 that is x 425. RotationAngleMax is rounded to whole degrees.
-            e.Graphics.DrawString("COLUMN STRENGTH AT θ = " + _shearWallModel.OutputVariables.RotationAngleMax.ToString("F0") + "°", boldArial, Brushes.Green, (100 + endCoord) / 2, 20f, format0);
+            e.Graphics.DrawString("COLUMN STRENGTH AT θ = " + _shearWallModel.OutputVariables.RotationAngleMax.ToString("F0") + "°", boldFont, Brushes.Green, (100 + endCoord) / 2, 20f, centerFormat);
 
             e.Graphics.DrawLine(Pens.Black, new System.Drawing.Point(100, 35), new System.Drawing.Point(endCoord, 35));
             e.Graphics.DrawLine(Pens.Black, new System.Drawing.Point(100, 37), new System.Drawing.Point(endCoord, 37));
@@ -78,16 +78,16 @@ namespace ShearWall
             // MomentIndex and MomentStep select the load case whose Pu and Mux are checked. Every
             // later value on the page is read with the same MomentIndex.
             e.Graphics.DrawString("- Check the bending capacity for Pu = " + _shearWallModel.OutputVariables.Pu[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.Kip +
-                "  and  Mu = " + _shearWallModel.OutputVariables.Mux[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.K_ft, regularArial, Brushes.DarkRed, 100, 40);
-            e.Graphics.DrawString("By trial and error, neutral axis depth ", regularArial, Brushes.Black, 100, 60);
-            e.Graphics.DrawString("k = c / d = ", italicArial, Brushes.Black, 285, 60);
-            e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2"), regularArial, Brushes.Black, 340, 60);
-            e.Graphics.DrawString("Strain1 = ", regularArial, Brushes.Black, 100, 80);
-            e.Graphics.DrawString("(k * d - d1) / (k * d) * Max strain = ", italicArial, Brushes.Black, 150, 80);
+                "  and  Mu = " + _shearWallModel.OutputVariables.Mux[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep].ToString("F1") + " " + _shearWallModel.UnitsVariables.K_ft, regularFont, Brushes.DarkRed, 100, 40);
+            e.Graphics.DrawString("By trial and error, neutral axis depth ", regularFont, Brushes.Black, 100, 60);
+            e.Graphics.DrawString("k = c / d = ", italicFont, Brushes.Black, 285, 60);
+            e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2"), regularFont, Brushes.Black, 340, 60);
+            e.Graphics.DrawString("Strain1 = ", regularFont, Brushes.Black, 100, 80);
+            e.Graphics.DrawString("(k * d - d1) / (k * d) * Max strain = ", italicFont, Brushes.Black, 150, 80);
             // The depth d printed here is 2 * CTop - DPrimeBoundary. The d1 and the strain come
             // from row 1 of D and SteelStrain, not row 0, and the strain value is printed as
             // stored, not recomputed from the shown terms.
-            e.Graphics.DrawString("(" + _shearWallModel.OutputVariables.K_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2") + " * " + ((2 * _shearWallModel.OutputVariables.CTop[_shearWallModel.OutputVariables.MomentIndex]) - (_shearWallModel.OutputVariables.DPrimeBoundary)).ToString("F1") + " - " + _shearWallModel.OutputVariables.D[1, _shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") / (" + _shearWallModel.OutputVariables.K_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2") + " * " + ((2 * _shearWallModel.OutputVariables.CTop[_shearWallModel.OutputVariables.MomentIndex]) - (_shearWallModel.OutputVariables.DPrimeBoundary)).ToString("F1") + ") * " + _shearWallModel.Materials.ConcreteStrainLimit.ToString("F4") + " =  " + _shearWallModel.OutputVariables.SteelStrain[1, _shearWallModel.OutputVariables.MomentIndex].ToString("F4"), regularArial, Brushes.Black, 330, 80);
+            e.Graphics.DrawString("(" + _shearWallModel.OutputVariables.K_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2") + " * " + ((2 * _shearWallModel.OutputVariables.CTop[_shearWallModel.OutputVariables.MomentIndex]) - (_shearWallModel.OutputVariables.DPrimeBoundary)).ToString("F1") + " - " + _shearWallModel.OutputVariables.D[1, _shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") / (" + _shearWallModel.OutputVariables.K_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2") + " * " + ((2 * _shearWallModel.OutputVariables.CTop[_shearWallModel.OutputVariables.MomentIndex]) - (_shearWallModel.OutputVariables.DPrimeBoundary)).ToString("F1") + ") * " + _shearWallModel.Materials.ConcreteStrainLimit.ToString("F4") + " =  " + _shearWallModel.OutputVariables.SteelStrain[1, _shearWallModel.OutputVariables.MomentIndex].ToString("F4"), regularFont, Brushes.Black, 330, 80);
 
             // The offsets add to the one set above, so the table sits at the page offset plus (80,
             // -275). For the 180 case the header rule at y 377 lands at page y 102, just under the
@@ -96,38 +96,38 @@ namespace ShearWall
 
             e.Graphics.DrawLine(Pens.Black, new System.Drawing.Point(20, 377), new System.Drawing.Point(540, 377));
 
-            e.Graphics.DrawString("As", regularArial, Brushes.DarkRed, 50, 380, format0);
-            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Inches + "²)", regularArial, Brushes.DarkRed, 50, 400, format0);
-            e.Graphics.DrawString("d", regularArial, Brushes.DarkRed, 110, 380, format0);
-            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Inches + ")", regularArial, Brushes.DarkRed, 110, 400, format0);
-            e.Graphics.DrawString("Strain", regularArial, Brushes.DarkRed, 160, 380, format0);
-            e.Graphics.DrawString("fs", regularArial, Brushes.DarkRed, 210, 380, format0);
+            e.Graphics.DrawString("As", regularFont, Brushes.DarkRed, 50, 380, centerFormat);
+            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Inches + "²)", regularFont, Brushes.DarkRed, 50, 400, centerFormat);
+            e.Graphics.DrawString("d", regularFont, Brushes.DarkRed, 110, 380, centerFormat);
+            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Inches + ")", regularFont, Brushes.DarkRed, 110, 400, centerFormat);
+            e.Graphics.DrawString("Strain", regularFont, Brushes.DarkRed, 160, 380, centerFormat);
+            e.Graphics.DrawString("fs", regularFont, Brushes.DarkRed, 210, 380, centerFormat);
             // The units flag picks the stress units in the header. "us" uses the Ksi label, "si"
             // uses KN/cm², and any other value falls to Tn/cm².
             if (_shearWallModel.UnitsVariables.Units == "us")
             {
-                e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Ksi + ")", regularArial, Brushes.DarkRed, 210, 400, format0);
-                e.Graphics.DrawString("fc", regularArial, Brushes.DarkRed, 260, 380, format0);
-                e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Ksi + ")", regularArial, Brushes.DarkRed, 260, 400, format0);
+                e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 210, 400, centerFormat);
+                e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, centerFormat);
+                e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Ksi + ")", regularFont, Brushes.DarkRed, 260, 400, centerFormat);
             }
             else if (_shearWallModel.UnitsVariables.Units == "si")
             {
-                e.Graphics.DrawString("(KN/cm²)", regularArial, Brushes.DarkRed, 210, 400, format0);
-                e.Graphics.DrawString("fc", regularArial, Brushes.DarkRed, 260, 380, format0);
-                e.Graphics.DrawString("(KN/cm²)", regularArial, Brushes.DarkRed, 260, 400, format0);
+                e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 210, 400, centerFormat);
+                e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, centerFormat);
+                e.Graphics.DrawString("(KN/cm²)", regularFont, Brushes.DarkRed, 260, 400, centerFormat);
             }
             else
             {
-                e.Graphics.DrawString("(Tn/cm²)", regularArial, Brushes.DarkRed, 210, 400, format0);
-                e.Graphics.DrawString("fc", regularArial, Brushes.DarkRed, 260, 380, format0);
-                e.Graphics.DrawString("(Tn/cm²)", regularArial, Brushes.DarkRed, 260, 400, format0);
+                e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 210, 400, centerFormat);
+                e.Graphics.DrawString("fc", regularFont, Brushes.DarkRed, 260, 380, centerFormat);
+                e.Graphics.DrawString("(Tn/cm²)", regularFont, Brushes.DarkRed, 260, 400, centerFormat);
             }
-            e.Graphics.DrawString("Fs = As(fs-fc)", regularArial, Brushes.DarkRed, 320, 380, format0);
-            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularArial, Brushes.DarkRed, 320, 400, format0);
-            e.Graphics.DrawString("Ms = Fs(h/2-d)", regularArial, Brushes.DarkRed, 405, 380, format0);
-            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularArial, Brushes.DarkRed, 405, 400, format0);
-            e.Graphics.DrawString("Is = As(h/2-d)²", regularArial, Brushes.DarkRed, 495, 380, format0);
-            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Inches + "⁴)", regularArial, Brushes.DarkRed, 495, 400, format0);
+            e.Graphics.DrawString("Fs = As(fs-fc)", regularFont, Brushes.DarkRed, 320, 380, centerFormat);
+            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 320, 400, centerFormat);
+            e.Graphics.DrawString("Ms = Fs(h/2-d)", regularFont, Brushes.DarkRed, 405, 380, centerFormat);
+            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 405, 400, centerFormat);
+            e.Graphics.DrawString("Is = As(h/2-d)²", regularFont, Brushes.DarkRed, 495, 380, centerFormat);
+            e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Inches + "⁴)", regularFont, Brushes.DarkRed, 495, 400, centerFormat);
             e.Graphics.DrawLine(Pens.Black, new System.Drawing.Point(20, 415), new System.Drawing.Point(540, 415));
 
             // Rows come from LongBarCount and index D, SteelStrain and the other arrays as [bar,
@@ -136,14 +136,14 @@ namespace ShearWall
             for (int i = 0; i < _shearWallModel.OutputVariables.LongBarCount; i++)
             {
                 // Every row prints the same LongBarArea, so all bars are shown with one area.
-                e.Graphics.DrawString("As" + (i + 1).ToString() + " = " + _shearWallModel.OutputVariables.LongBarArea.ToString("F2"), regularArial, Brushes.Black, 20, 420);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.D[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularArial, Brushes.Black, 110, 420, format0);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelStrain[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F4"), regularArial, Brushes.Black, 160, 420, format0);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelStress[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularArial, Brushes.Black, 210, 420, format0);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.ConcStress[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularArial, Brushes.Black, 260, 420, format0);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelForce[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularArial, Brushes.Black, 320, 420, format0);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelMoment[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularArial, Brushes.Black, 405, 420, format0);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelInertia[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularArial, Brushes.Black, 495, 420, format0);
+                e.Graphics.DrawString("As" + (i + 1).ToString() + " = " + _shearWallModel.OutputVariables.LongBarArea.ToString("F2"), regularFont, Brushes.Black, 20, 420);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.D[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularFont, Brushes.Black, 110, 420, centerFormat);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelStrain[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F4"), regularFont, Brushes.Black, 160, 420, centerFormat);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelStress[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularFont, Brushes.Black, 210, 420, centerFormat);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.ConcStress[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularFont, Brushes.Black, 260, 420, centerFormat);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelForce[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularFont, Brushes.Black, 320, 420, centerFormat);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelMoment[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularFont, Brushes.Black, 405, 420, centerFormat);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.SteelInertia[i, _shearWallModel.OutputVariables.MomentIndex]).ToString("F1"), regularFont, Brushes.Black, 495, 420, centerFormat);
                 // Each bar row is drawn at the same y of 420 and the transform moves down 20 per
                 // bar. With 4 bars the last row sits 60 below the first and the transform has
                 // moved 80 in total.
@@ -157,19 +157,19 @@ namespace ShearWall
             e.Graphics.DrawLine(Pens.Black, new System.Drawing.Point(380, 435), new System.Drawing.Point(430, 435));
             e.Graphics.DrawLine(Pens.Black, new System.Drawing.Point(470, 435), new System.Drawing.Point(520, 435));
 
-            e.Graphics.DrawString("T = " + _shearWallModel.OutputVariables.Fs_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1"), regularArial, Brushes.Black, 320, 440, format0);
-            e.Graphics.DrawString("Ms = " + _shearWallModel.OutputVariables.Ms_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1"), regularArial, Brushes.Black, 405, 440, format0);
-            e.Graphics.DrawString("Is = " + _shearWallModel.OutputVariables.Is_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1"), regularArial, Brushes.Black, 495, 440, format0);
+            e.Graphics.DrawString("T = " + _shearWallModel.OutputVariables.Fs_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1"), regularFont, Brushes.Black, 320, 440, centerFormat);
+            e.Graphics.DrawString("Ms = " + _shearWallModel.OutputVariables.Ms_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1"), regularFont, Brushes.Black, 405, 440, centerFormat);
+            e.Graphics.DrawString("Is = " + _shearWallModel.OutputVariables.Is_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1"), regularFont, Brushes.Black, 495, 440, centerFormat);
 
-            e.Graphics.DrawString("Conc. force  Fc = ", regularArial, Brushes.Black, 20, 460);
-            e.Graphics.DrawString("C =  Sum (Fci) =  Sum (fci * Aci) = ", italicArial, Brushes.Black, 112, 460);
-            e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + "  " + _shearWallModel.UnitsVariables.Kip, regularArial, Brushes.Black, 295, 460);
-            e.Graphics.DrawString("Conc. moment  Mc = ", regularArial, Brushes.Black, 20, 480);
-            e.Graphics.DrawString("Sum (Mci) =  Sum (Fci * (h / 2 - di)) = ", italicArial, Brushes.Black, 130, 480);
-            e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + "  " + _shearWallModel.UnitsVariables.K_ft, regularArial, Brushes.Black, 325, 480);
-            e.Graphics.DrawString("Nominal flexural strength  Mn = ", regularArial, Brushes.Black, 20, 500);
-            e.Graphics.DrawString("Ms + Mc = ", italicArial, Brushes.Black, 185, 500);
-            e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + " + " + _shearWallModel.OutputVariables.Mc_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + " = " + _shearWallModel.OutputVariables.Mn_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + "  " + _shearWallModel.UnitsVariables.K_ft, regularArial, Brushes.Black, 250, 500);
+            e.Graphics.DrawString("Conc. force  Fc = ", regularFont, Brushes.Black, 20, 460);
+            e.Graphics.DrawString("C =  Sum (Fci) =  Sum (fci * Aci) = ", italicFont, Brushes.Black, 112, 460);
+            e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + "  " + _shearWallModel.UnitsVariables.Kip, regularFont, Brushes.Black, 295, 460);
+            e.Graphics.DrawString("Conc. moment  Mc = ", regularFont, Brushes.Black, 20, 480);
+            e.Graphics.DrawString("Sum (Mci) =  Sum (Fci * (h / 2 - di)) = ", italicFont, Brushes.Black, 130, 480);
+            e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + "  " + _shearWallModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 325, 480);
+            e.Graphics.DrawString("Nominal flexural strength  Mn = ", regularFont, Brushes.Black, 20, 500);
+            e.Graphics.DrawString("Ms + Mc = ", italicFont, Brushes.Black, 185, 500);
+            e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + " + " + _shearWallModel.OutputVariables.Mc_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + " = " + _shearWallModel.OutputVariables.Mn_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + "  " + _shearWallModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 250, 500);
 
             // Only the "Spiral" transverse type uses the 0.75 lower bound in the printed formula.
             // Every other type prints 0.65. These lines only print the formula, and the ϕ and
@@ -177,44 +177,44 @@ namespace ShearWall
             if (_shearWallModel.Geometry.TransvType == "Spiral")
             {
                 //. Spiral
-                e.Graphics.DrawString("ϕ-factor slope = ", regularArial, Brushes.Black, 20, 520);
-                e.Graphics.DrawString("(0.75 - 0.90) / (0.75 * Pn (balanced) - 0.9 * Pn (Es = 0.005)", italicArial, Brushes.Black, 110, 520);
-                e.Graphics.DrawString("ϕ-factor slope = ", regularArial, Brushes.Black, 20, 540);
-                e.Graphics.DrawString("(0.75 - 0.90) / (0.75 * " + _shearWallModel.OutputVariables.Pn_Balanced_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + " - 0.9 * " + _shearWallModel.OutputVariables.Pn_Es005_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") = " + _shearWallModel.OutputVariables.Slope_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F4"), regularArial, Brushes.Black, 110, 540);
+                e.Graphics.DrawString("ϕ-factor slope = ", regularFont, Brushes.Black, 20, 520);
+                e.Graphics.DrawString("(0.75 - 0.90) / (0.75 * Pn (balanced) - 0.9 * Pn (Es = 0.005)", italicFont, Brushes.Black, 110, 520);
+                e.Graphics.DrawString("ϕ-factor slope = ", regularFont, Brushes.Black, 20, 540);
+                e.Graphics.DrawString("(0.75 - 0.90) / (0.75 * " + _shearWallModel.OutputVariables.Pn_Balanced_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + " - 0.9 * " + _shearWallModel.OutputVariables.Pn_Es005_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") = " + _shearWallModel.OutputVariables.Slope_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F4"), regularFont, Brushes.Black, 110, 540);
                 // Only "ACI 318-11" gets the older section numbers, and any other code string gets
                 // the newer ones.
                 if (_shearWallModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
                 {
-                    e.Graphics.DrawString("ACI 9.3.2.2", regularArial, Brushes.DarkRed, endCoord - 80, 540, format1);
+                    e.Graphics.DrawString("ACI 9.3.2.2", regularFont, Brushes.DarkRed, endCoord - 80, 540, rightFormat);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 21.2.2", regularArial, Brushes.DarkRed, endCoord - 80, 540, format1);
+                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord - 80, 540, rightFormat);
                 }
-                e.Graphics.DrawString("ϕ-factor = ", regularArial, Brushes.Black, 20, 560);
-                e.Graphics.DrawString("Min (0.9, Max (0.75, slope * (Pu - 0.9 * Pn (Es = 0.005)) + 0.9))", italicArial, Brushes.Black, 85, 560);
-                e.Graphics.DrawString("ϕ-factor = ", regularArial, Brushes.Black, 20, 580);
-                e.Graphics.DrawString("Min (0.9, Max (0.75, " + _shearWallModel.OutputVariables.Slope_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F4") + " * (" + _shearWallModel.OutputVariables.Pu[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep].ToString("F1") + " - 0.9 * " + _shearWallModel.OutputVariables.Pn_Es005_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") + 0.9)) = " + _shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2"), regularArial, Brushes.Black, 85, 580);
+                e.Graphics.DrawString("ϕ-factor = ", regularFont, Brushes.Black, 20, 560);
+                e.Graphics.DrawString("Min (0.9, Max (0.75, slope * (Pu - 0.9 * Pn (Es = 0.005)) + 0.9))", italicFont, Brushes.Black, 85, 560);
+                e.Graphics.DrawString("ϕ-factor = ", regularFont, Brushes.Black, 20, 580);
+                e.Graphics.DrawString("Min (0.9, Max (0.75, " + _shearWallModel.OutputVariables.Slope_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F4") + " * (" + _shearWallModel.OutputVariables.Pu[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep].ToString("F1") + " - 0.9 * " + _shearWallModel.OutputVariables.Pn_Es005_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") + 0.9)) = " + _shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2"), regularFont, Brushes.Black, 85, 580);
             }
             else
             {
                 //.Rectangular
-                e.Graphics.DrawString("ϕ-factor slope = ", regularArial, Brushes.Black, 20, 520);
-                e.Graphics.DrawString("(0.65 - 0.90) / (0.65 * Pn (balanced) - 0.9 * Pn (Es = 0.005)", italicArial, Brushes.Black, 110, 520);
-                e.Graphics.DrawString("ϕ-factor slope = ", regularArial, Brushes.Black, 20, 540);
-                e.Graphics.DrawString("(0.65 - 0.90) / (0.65 * " + _shearWallModel.OutputVariables.Pn_Balanced_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + " - 0.9 * " + _shearWallModel.OutputVariables.Pn_Es005_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") = " + _shearWallModel.OutputVariables.Slope_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F4"), regularArial, Brushes.Black, 110, 540);
+                e.Graphics.DrawString("ϕ-factor slope = ", regularFont, Brushes.Black, 20, 520);
+                e.Graphics.DrawString("(0.65 - 0.90) / (0.65 * Pn (balanced) - 0.9 * Pn (Es = 0.005)", italicFont, Brushes.Black, 110, 520);
+                e.Graphics.DrawString("ϕ-factor slope = ", regularFont, Brushes.Black, 20, 540);
+                e.Graphics.DrawString("(0.65 - 0.90) / (0.65 * " + _shearWallModel.OutputVariables.Pn_Balanced_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + " - 0.9 * " + _shearWallModel.OutputVariables.Pn_Es005_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") = " + _shearWallModel.OutputVariables.Slope_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F4"), regularFont, Brushes.Black, 110, 540);
                 if (_shearWallModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
                 {
-                    e.Graphics.DrawString("ACI 9.3.2.2", regularArial, Brushes.DarkRed, endCoord - 80, 540, format1);
+                    e.Graphics.DrawString("ACI 9.3.2.2", regularFont, Brushes.DarkRed, endCoord - 80, 540, rightFormat);
                 }
                 else
                 {
-                    e.Graphics.DrawString("ACI 21.2.2", regularArial, Brushes.DarkRed, endCoord - 80, 540, format1);
+                    e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord - 80, 540, rightFormat);
                 }
-                e.Graphics.DrawString("ϕ-factor = ", regularArial, Brushes.Black, 20, 560);
-                e.Graphics.DrawString("Min (0.9, Max (0.65, slope * (Pu - 0.9 * Pn (Es = 0.005)) + 0.9))", italicArial, Brushes.Black, 85, 560);
-                e.Graphics.DrawString("ϕ-factor = ", regularArial, Brushes.Black, 20, 580);
-                e.Graphics.DrawString("Min (0.9, Max (0.65, " + _shearWallModel.OutputVariables.Slope_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F4") + " * (" + _shearWallModel.OutputVariables.Pu[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep].ToString("F1") + " - 0.9 * " + _shearWallModel.OutputVariables.Pn_Es005_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") + 0.9)) = " + _shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2"), regularArial, Brushes.Black, 85, 580);
+                e.Graphics.DrawString("ϕ-factor = ", regularFont, Brushes.Black, 20, 560);
+                e.Graphics.DrawString("Min (0.9, Max (0.65, slope * (Pu - 0.9 * Pn (Es = 0.005)) + 0.9))", italicFont, Brushes.Black, 85, 560);
+                e.Graphics.DrawString("ϕ-factor = ", regularFont, Brushes.Black, 20, 580);
+                e.Graphics.DrawString("Min (0.9, Max (0.65, " + _shearWallModel.OutputVariables.Slope_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F4") + " * (" + _shearWallModel.OutputVariables.Pu[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep].ToString("F1") + " - 0.9 * " + _shearWallModel.OutputVariables.Pn_Es005_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + ") + 0.9)) = " + _shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2"), regularFont, Brushes.Black, 85, 580);
             }
 
             // The transform moves down 80 so the lines below, written at y 520 and 540, print at
@@ -224,41 +224,41 @@ namespace ShearWall
             // ϕMn is computed inline from Phi_atPu and Mn_atPu. The same product is recomputed for
             // the ratio below, so both must use the same index pair.
             e.Graphics.DrawString("Design flexural strength  ϕMn = " + _shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F2") + " * " + _shearWallModel.OutputVariables.Mn_atPu[_shearWallModel.OutputVariables.MomentIndex].ToString("F1") + " = " +
-                (_shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex] * _shearWallModel.OutputVariables.Mn_atPu[_shearWallModel.OutputVariables.MomentIndex]).ToString("F1") + "  " + _shearWallModel.UnitsVariables.K_ft, regularArial, Brushes.Black, 20, 520);
+                (_shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex] * _shearWallModel.OutputVariables.Mn_atPu[_shearWallModel.OutputVariables.MomentIndex]).ToString("F1") + "  " + _shearWallModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 20, 520);
             if (_shearWallModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
             {
-                e.Graphics.DrawString("ACI 9.3.2.1", regularArial, Brushes.DarkRed, endCoord - 80, 520, format1);
+                e.Graphics.DrawString("ACI 9.3.2.1", regularFont, Brushes.DarkRed, endCoord - 80, 520, rightFormat);
             }
             else
             {
-                e.Graphics.DrawString("ACI 21.2.2", regularArial, Brushes.DarkRed, endCoord - 80, 520, format1);
+                e.Graphics.DrawString("ACI 21.2.2", regularFont, Brushes.DarkRed, endCoord - 80, 520, rightFormat);
             }
-            e.Graphics.DrawString("Flexural ratio = ", regularArial, Brushes.Black, 20, 540);
-            e.Graphics.DrawString("Mu / ϕMn = ", italicArial, Brushes.Black, 100, 540);
+            e.Graphics.DrawString("Flexural ratio = ", regularFont, Brushes.Black, 20, 540);
+            e.Graphics.DrawString("Mu / ϕMn = ", italicFont, Brushes.Black, 100, 540);
             e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep].ToString("F1") + " / " + (_shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex] * _shearWallModel.OutputVariables.Mn_atPu[_shearWallModel.OutputVariables.MomentIndex]).ToString("F1") + " = " +
-                (_shearWallModel.OutputVariables.Mux[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex] * _shearWallModel.OutputVariables.Mn_atPu[_shearWallModel.OutputVariables.MomentIndex])).ToString("F2"), regularArial, Brushes.Black, 165, 540);
+                (_shearWallModel.OutputVariables.Mux[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex] * _shearWallModel.OutputVariables.Mn_atPu[_shearWallModel.OutputVariables.MomentIndex])).ToString("F2"), regularFont, Brushes.Black, 165, 540);
             // A ratio of exactly 1.0 counts as OK. If ϕMn is 0 and Mu is positive the ratio is
             // infinite and shows NG. If both are 0 the ratio is NaN, the comparison is false, and
             // the branch shows OK.
             if ((_shearWallModel.OutputVariables.Mux[_shearWallModel.OutputVariables.MomentIndex, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Phi_atPu[_shearWallModel.OutputVariables.MomentIndex] * _shearWallModel.OutputVariables.Mn_atPu[_shearWallModel.OutputVariables.MomentIndex])) > 1.0)
             {
-                e.Graphics.DrawString(">  1.0", regularArial, Brushes.Black, 270, 540);
-                e.Graphics.DrawString("NG", regularArial, Brushes.Red, 310, 540);
+                e.Graphics.DrawString(">  1.0", regularFont, Brushes.Black, 270, 540);
+                e.Graphics.DrawString("NG", regularFont, Brushes.Red, 310, 540);
 
             }
             else
             {
-                e.Graphics.DrawString("<  1.0", regularArial, Brushes.Black, 270, 540);
-                e.Graphics.DrawString("OK", regularArial, Brushes.Green, 310, 540);
+                e.Graphics.DrawString("<  1.0", regularFont, Brushes.Black, 270, 540);
+                e.Graphics.DrawString("OK", regularFont, Brushes.Green, 310, 540);
 
             }
             if (_shearWallModel.CriteriaVariables.ConcreteCode == "ACI 318-11")
             {
-                e.Graphics.DrawString("ACI 9.1", regularArial, Brushes.DarkRed, endCoord - 80, 540, format1);
+                e.Graphics.DrawString("ACI 9.1", regularFont, Brushes.DarkRed, endCoord - 80, 540, rightFormat);
             }
             else
             {
-                e.Graphics.DrawString("ACI 4.4.4", regularArial, Brushes.DarkRed, endCoord - 80, 540, format1);
+                e.Graphics.DrawString("ACI 4.4.4", regularFont, Brushes.DarkRed, endCoord - 80, 540, rightFormat);
             }
 
             // The table and result transforms are dropped here, so the image offsets below start
@@ -342,17 +342,17 @@ namespace ShearWall
         /// </summary>
         public void Page40(System.Drawing.Printing.PrintPageEventArgs e)
         {
-            StringFormat format1 = new StringFormat();
-            format1.Alignment = StringAlignment.Far;
-            StringFormat format0 = new StringFormat();
-            format0.Alignment = StringAlignment.Center;
+            StringFormat rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
 
-            Font regularArial = new Font("Microsoft Sans Serif", 8.25f);
-            Font boldArial = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
-            Font italicArial = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
+            Font regularFont = new Font("Microsoft Sans Serif", 8.25f);
+            Font boldFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+            Font italicFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
             Font wingding = new Font("Wingdings", 8.25f);
             Font smallBoldArial = new Font("Arial", 8, FontStyle.Bold);
-            Pen P = new Pen(Color.Black);
+            Pen blackPen = new Pen(Color.Black);
 
 
             // Draw the images with higher quality by adjusting the Graphics.InterpolationMode

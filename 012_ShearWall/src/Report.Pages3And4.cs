@@ -29,9 +29,9 @@ namespace ShearWall
 			Font fMediumBig = new Font("Arial", (float)10);
 			Font fMedium = new Font("Arial", (float)8);
 			Font fWing = new Font("Wingdings", (float)10);
-			Font f80 = new Font("Microsoft Sans Serif", (float)7);
-			Font f105 = new Font("Microsoft Sans Serif", (float)7, FontStyle.Bold);
-			Pen p = new Pen(Color.Black);
+			Font f70 = new Font("Microsoft Sans Serif", (float)7);
+			Font f70b = new Font("Microsoft Sans Serif", (float)7, FontStyle.Bold);
+			Pen blackPen = new Pen(Color.Black);
 
 			// Shifts everything on this page 10 units left. In the image branch, only the first
 			// image gets this shift, because the transform is reset right after it.
@@ -108,8 +108,8 @@ namespace ShearWall
 						// Each row is drawn at the same coordinates, and the transform shift at
 						// the end of the loop moves it down. For example, the third combination
 						// draws at 280 + 2 × 20 = 320 before the -20 offset.
-						e.Graphics.DrawEllipse(p, 112, 278, 16, 16);
-						e.Graphics.DrawString(i.ToString(), f80, Brushes.DarkRed, (float)120, (float)280, sfCenter);
+						e.Graphics.DrawEllipse(blackPen, 112, 278, 16, 16);
+						e.Graphics.DrawString(i.ToString(), f70, Brushes.DarkRed, (float)120, (float)280, sfCenter);
 						// Pu and Mux are read at the column MomentStep, so every row shows the
 						// same load step.
 						e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[i, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, (float)170, (float)280, sfCenter);
@@ -327,9 +327,9 @@ namespace ShearWall
 			Font f825b = new Font("Microsoft Sans Serif", (float)8.25, FontStyle.Bold);
 			Font f825i = new Font("Microsoft Sans Serif", (float)8.25, FontStyle.Italic);
 			Font fwing = new Font("Wingdings", (float)8.25);
-			Font f80 = new Font("Microsoft Sans Serif", (float)7, FontStyle.Bold);
+			Font f70b = new Font("Microsoft Sans Serif", (float)7, FontStyle.Bold);
 
-			Pen p = new Pen(Color.Black);
+			Pen blackPen = new Pen(Color.Black);
 
 			e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
@@ -372,7 +372,7 @@ namespace ShearWall
 
 				// This caption uses a 7-point bold font, while the third page uses 8-point
 				// regular.
-				e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", f80, Brushes.Black, (float)200, (float)970);
+				e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", f70b, Brushes.Black, (float)200, (float)970);
 			}
 
 			Footer(e);

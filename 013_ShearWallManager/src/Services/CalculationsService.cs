@@ -16,7 +16,7 @@ namespace ShearWallManager.Services
         /// </summary>
         public void Calcs(ShearWallModel _shearWallModel, ref string controllingComb)
         {
-            double maxVuy, maxMux, MomentRatioMax, CTopPnMaxIndex;
+            double maxVuy, maxMux, MomentRatioMax, ConcStressAtLimit;
             int CombNum;
             Rebar.Rebar rebarModel;
             Stresses.Stresses stressesModel;
@@ -443,29 +443,29 @@ namespace ShearWallManager.Services
                     // The concrete stress at the strain limit is taken from the chosen stress
                     // distribution. The same call is repeated in every unit branch, and only the
                     // force scaling differs.
-                    CTopPnMaxIndex = stressesModel.ConcreteStress(_shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.Fc, _shearWallModel.OutputVariables.Ec, _shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.ConcDistribution, _shearWallModel.UnitsVariables.Units, "Concrete");
+                    ConcStressAtLimit = stressesModel.ConcreteStress(_shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.Fc, _shearWallModel.OutputVariables.Ec, _shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.ConcDistribution, _shearWallModel.UnitsVariables.Units, "Concrete");
                     // Po subtracts the concrete displaced by steel: fc·Ag + (fy - fc)·As. Example:
                     // 3.4·1400 + (60 - 3.4)·20 = 5892.
-                    _shearWallModel.OutputVariables.Po = CTopPnMaxIndex * _shearWallModel.Calculations.WallArea + (_shearWallModel.Materials.Fy - CTopPnMaxIndex) * _shearWallModel.OutputVariables.WallAs;
-                    _shearWallModel.OutputVariables.Fs_Po = (_shearWallModel.Materials.Fy - CTopPnMaxIndex) * _shearWallModel.OutputVariables.WallAs;
-                    _shearWallModel.OutputVariables.Fc_Po = CTopPnMaxIndex * _shearWallModel.Calculations.WallArea;
+                    _shearWallModel.OutputVariables.Po = ConcStressAtLimit * _shearWallModel.Calculations.WallArea + (_shearWallModel.Materials.Fy - ConcStressAtLimit) * _shearWallModel.OutputVariables.WallAs;
+                    _shearWallModel.OutputVariables.Fs_Po = (_shearWallModel.Materials.Fy - ConcStressAtLimit) * _shearWallModel.OutputVariables.WallAs;
+                    _shearWallModel.OutputVariables.Fc_Po = ConcStressAtLimit * _shearWallModel.Calculations.WallArea;
                     _shearWallModel.OutputVariables.Pn_tension = _shearWallModel.OutputVariables.WallAs * _shearWallModel.Materials.Fy;
                 }
                 else if (_shearWallModel.UnitsVariables.Units == "si")
                 {
-                    CTopPnMaxIndex = stressesModel.ConcreteStress(_shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.Fc, _shearWallModel.OutputVariables.Ec, _shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.ConcDistribution, _shearWallModel.UnitsVariables.Units, "Concrete");
+                    ConcStressAtLimit = stressesModel.ConcreteStress(_shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.Fc, _shearWallModel.OutputVariables.Ec, _shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.ConcDistribution, _shearWallModel.UnitsVariables.Units, "Concrete");
                     // A /10 stress-area factor is used here, the same scaling as the shear checks.
-                    _shearWallModel.OutputVariables.Po = CTopPnMaxIndex / 10 * _shearWallModel.Calculations.WallArea + (_shearWallModel.Materials.Fy - CTopPnMaxIndex) / 10 * _shearWallModel.OutputVariables.WallAs;
-                    _shearWallModel.OutputVariables.Fs_Po = (_shearWallModel.Materials.Fy - CTopPnMaxIndex) / 10 * _shearWallModel.OutputVariables.WallAs;
-                    _shearWallModel.OutputVariables.Fc_Po = CTopPnMaxIndex / 10 * _shearWallModel.Calculations.WallArea;
+                    _shearWallModel.OutputVariables.Po = ConcStressAtLimit / 10 * _shearWallModel.Calculations.WallArea + (_shearWallModel.Materials.Fy - ConcStressAtLimit) / 10 * _shearWallModel.OutputVariables.WallAs;
+                    _shearWallModel.OutputVariables.Fs_Po = (_shearWallModel.Materials.Fy - ConcStressAtLimit) / 10 * _shearWallModel.OutputVariables.WallAs;
+                    _shearWallModel.OutputVariables.Fc_Po = ConcStressAtLimit / 10 * _shearWallModel.Calculations.WallArea;
                     _shearWallModel.OutputVariables.Pn_tension = _shearWallModel.OutputVariables.WallAs * _shearWallModel.Materials.Fy / 10;
                 }
                 else
                 {
-                    CTopPnMaxIndex = stressesModel.ConcreteStress(_shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.Fc, _shearWallModel.OutputVariables.Ec, _shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.ConcDistribution, _shearWallModel.UnitsVariables.Units, "Concrete");
-                    _shearWallModel.OutputVariables.Po = CTopPnMaxIndex / 1000 * _shearWallModel.Calculations.WallArea + (_shearWallModel.Materials.Fy - CTopPnMaxIndex) / 1000 * _shearWallModel.OutputVariables.WallAs;
-                    _shearWallModel.OutputVariables.Fs_Po = (_shearWallModel.Materials.Fy - CTopPnMaxIndex) / 1000 * _shearWallModel.OutputVariables.WallAs;
-                    _shearWallModel.OutputVariables.Fc_Po = CTopPnMaxIndex / 1000 * _shearWallModel.Calculations.WallArea;
+                    ConcStressAtLimit = stressesModel.ConcreteStress(_shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.Fc, _shearWallModel.OutputVariables.Ec, _shearWallModel.Materials.ConcreteStrainLimit, _shearWallModel.Materials.ConcDistribution, _shearWallModel.UnitsVariables.Units, "Concrete");
+                    _shearWallModel.OutputVariables.Po = ConcStressAtLimit / 1000 * _shearWallModel.Calculations.WallArea + (_shearWallModel.Materials.Fy - ConcStressAtLimit) / 1000 * _shearWallModel.OutputVariables.WallAs;
+                    _shearWallModel.OutputVariables.Fs_Po = (_shearWallModel.Materials.Fy - ConcStressAtLimit) / 1000 * _shearWallModel.OutputVariables.WallAs;
+                    _shearWallModel.OutputVariables.Fc_Po = ConcStressAtLimit / 1000 * _shearWallModel.Calculations.WallArea;
                     _shearWallModel.OutputVariables.Pn_tension = _shearWallModel.OutputVariables.WallAs * _shearWallModel.Materials.Fy / 1000;
                 }
 

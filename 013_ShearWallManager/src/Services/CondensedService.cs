@@ -21,10 +21,10 @@ namespace ShearWallManager.Services
             // followed by this same translation again, or that section will not scroll with the
             // rest.
             detail.TranslateTransform(autoScrollPositionX, autoScrollPositionY);
-            StringFormat f1 = new StringFormat();
-            f1.Alignment = StringAlignment.Far;
-            StringFormat f = new StringFormat();
-            f.Alignment = StringAlignment.Center;
+            StringFormat rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
             // 792 / DPI points always renders at 11 px, since pixels = points × DPI / 72. At 96
             // DPI that is 8.25 pt; at 120 DPI it is 6.6 pt. This keeps the fixed pixel layout
             // below aligned at any screen scaling.
@@ -38,21 +38,21 @@ namespace ShearWallManager.Services
             Pen colorPen = new Pen(Color.DarkRed);
 
             //LEFT SIDE
-            detail.DrawString("GEOMETRY", boldFont, Brushes.Green, 290, 20, f);
+            detail.DrawString("GEOMETRY", boldFont, Brushes.Green, 290, 20, centerFormat);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(560, 35));
             detail.DrawLine(Pens.Black, new Point(20, 37), new Point(560, 37));
 
             detail.DrawString("Wall Length = ", regularFont, Brushes.Black, 20, 40);
-            detail.DrawString(_shearWallModel.Geometry.WallLength.ToString("F2"), regularFont, Brushes.Blue, 120, 40, f1);
+            detail.DrawString(_shearWallModel.Geometry.WallLength.ToString("F2"), regularFont, Brushes.Blue, 120, 40, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Feet + "  ,", regularFont, Brushes.Black, 125, 40);
 
             detail.DrawString("Thickness = ", regularFont, Brushes.Black, 150, 40);
-            detail.DrawString(_shearWallModel.Geometry.WallThickness.ToString("F1"), regularFont, Brushes.Blue, 240, 40, f1);
+            detail.DrawString(_shearWallModel.Geometry.WallThickness.ToString("F1"), regularFont, Brushes.Blue, 240, 40, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Inches, regularFont, Brushes.Black, 245, 40);
 
             detail.DrawString("Use " + _shearWallModel.Geometry.Curtains.ToString() + "-" + _shearWallModel.Geometry.VertBarSize + " @ " + _shearWallModel.Geometry.VertBarSpacing.ToString("F1") + " " + _shearWallModel.UnitsVariables.Inches + " Vert. Bars ,", italicFont, Brushes.Blue, 20, 60);
             detail.DrawString("Cover =", regularFont, Brushes.Black, 180, 60);
-            detail.DrawString(_shearWallModel.Geometry.ClearCoverWeb.ToString("F1"), regularFont, Brushes.Blue, 240, 60, f1);
+            detail.DrawString(_shearWallModel.Geometry.ClearCoverWeb.ToString("F1"), regularFont, Brushes.Blue, 240, 60, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Inches, regularFont, Brushes.Black, 245, 60);
 
             detail.DrawString("Vertical ρ = " + _shearWallModel.OutputVariables.RhoVertWeb.ToString("F4"), regularFont, Brushes.Black, 20, 80);
@@ -85,24 +85,24 @@ namespace ShearWallManager.Services
             detail.TranslateTransform(300, 0);
 
             detail.DrawString("Total Wall Height  Hw  ............", regularFont, Brushes.Black, 20, 40);
-            detail.DrawString(_shearWallModel.Geometry.WallHeight.ToString("F2"), regularFont, Brushes.Blue, 220, 40, f1);
+            detail.DrawString(_shearWallModel.Geometry.WallHeight.ToString("F2"), regularFont, Brushes.Blue, 220, 40, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Feet, regularFont, Brushes.Black, 230, 40);
 
             detail.DrawString("Unsupported Height = ", regularFont, Brushes.Black, 20, 60);
-            detail.DrawString(_shearWallModel.Geometry.UnsupportedHeight.ToString("F2"), regularFont, Brushes.Blue, 160, 60, f1);
+            detail.DrawString(_shearWallModel.Geometry.UnsupportedHeight.ToString("F2"), regularFont, Brushes.Blue, 160, 60, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Feet + " , ", regularFont, Brushes.Black, 165, 60);
 
             detail.DrawString("Stories = ", regularFont, Brushes.Black, 195, 60);
-            detail.DrawString(_shearWallModel.Geometry.NumberOfStories.ToString(), regularFont, Brushes.Blue, 260, 60, f1);
+            detail.DrawString(_shearWallModel.Geometry.NumberOfStories.ToString(), regularFont, Brushes.Blue, 260, 60, rightFormat);
 
             detail.DrawLine(Pens.LightGray, new Point(20, 77), new Point(260, 77));
 
             detail.DrawString("Boundary Width = ", regularFont, Brushes.Black, 20, 80);
-            detail.DrawString(_shearWallModel.Geometry.BoundaryWidth.ToString("F1"), regularFont, Brushes.Blue, 140, 80, f1);
+            detail.DrawString(_shearWallModel.Geometry.BoundaryWidth.ToString("F1"), regularFont, Brushes.Blue, 140, 80, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Inches + " , ", regularFont, Brushes.Black, 145, 80);
 
             detail.DrawString("Length = ", regularFont, Brushes.Black, 170, 80);
-            detail.DrawString(_shearWallModel.Geometry.BoundaryLength.ToString("F1"), regularFont, Brushes.Blue, 245, 80, f1);
+            detail.DrawString(_shearWallModel.Geometry.BoundaryLength.ToString("F1"), regularFont, Brushes.Blue, 245, 80, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Inches, regularFont, Brushes.Black, 250, 80);
 
             // The longitudinal bar count is (TB + LR) × 2. For example, 3 + 2 gives 10 bars.
@@ -121,7 +121,7 @@ namespace ShearWallManager.Services
                 // Shifting up 80 px puts the header, drawn at y = 240, at y = 160, just under the
                 // geometry block, which ends near y = 120.
                 detail.TranslateTransform(0, -80);
-                detail.DrawString("FACTORED LOADS", boldFont, Brushes.Green, 140, 240, f);
+                detail.DrawString("FACTORED LOADS", boldFont, Brushes.Green, 140, 240, centerFormat);
                 detail.DrawLine(Pens.Black, new Point(20, 255), new Point(260, 255));
                 detail.DrawLine(Pens.Black, new Point(20, 257), new Point(260, 257));
 
@@ -133,9 +133,9 @@ namespace ShearWallManager.Services
                     detail.DrawString("Moment  Mux  ................", regularFont, Brushes.Black, 20, 280);
                     detail.DrawString("Shear  Vuy .....................", regularFont, Brushes.Black, 20, 300);
 
-                    detail.DrawString(_shearWallModel.Loads.P_Factored.ToString("F1"), regularFont, Brushes.Blue, 200, 260, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_Factored.ToString("F1"), regularFont, Brushes.Blue, 200, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Factored.ToString("F1"), regularFont, Brushes.Blue, 200, 300, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_Factored.ToString("F1"), regularFont, Brushes.Blue, 200, 260, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_Factored.ToString("F1"), regularFont, Brushes.Blue, 200, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Factored.ToString("F1"), regularFont, Brushes.Blue, 200, 300, rightFormat);
                     detail.DrawString(_shearWallModel.UnitsVariables.Kip, regularFont, Brushes.Black, 210, 260);
                     detail.DrawString(_shearWallModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 210, 280);
                     detail.DrawString(_shearWallModel.UnitsVariables.Kip, regularFont, Brushes.Black, 210, 300);
@@ -144,7 +144,7 @@ namespace ShearWallManager.Services
             else
             {
                 detail.TranslateTransform(0, -80);
-                detail.DrawString("UNFACTORED LOADS", boldFont, Brushes.Green, 280, 240, f);
+                detail.DrawString("UNFACTORED LOADS", boldFont, Brushes.Green, 280, 240, centerFormat);
                 detail.DrawLine(Pens.Black, new Point(20, 255), new Point(540, 255));
                 detail.DrawLine(Pens.Black, new Point(20, 257), new Point(540, 257));
                 detail.DrawString(" Dead            Live           RLive          Snow         Wind        Seismic", regularFont, Brushes.DarkRed, 165, 260);
@@ -156,31 +156,31 @@ namespace ShearWallManager.Services
 
                 if (_shearWallModel.Loads.BiaxialColumn == "n")
                 {
-                    detail.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 320, rightFormat);
 
-                    detail.DrawString(_shearWallModel.Loads.P_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 320, rightFormat);
 
-                    detail.DrawString(_shearWallModel.Loads.P_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 320, rightFormat);
 
-                    detail.DrawString(_shearWallModel.Loads.P_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 320, rightFormat);
 
                     // Wind and seismic loads are arrays indexed by MomentStep, so MomentStep must
                     // lie within their bounds. Dead, live, roof live and snow are single values.
-                    detail.DrawString(_shearWallModel.Loads.P_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 320, rightFormat);
 
-                    detail.DrawString(_shearWallModel.Loads.P_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 320, rightFormat);
 
                     detail.DrawString(_shearWallModel.UnitsVariables.Kip, regularFont, Brushes.Black, 505, 280);
                     detail.DrawString(_shearWallModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 505, 300);
@@ -191,29 +191,29 @@ namespace ShearWallManager.Services
                     detail.DrawString("Moment My  ................", regularFont, Brushes.Black, 20, 340);
                     detail.DrawString("Shear Vx  ......................", regularFont, Brushes.Black, 20, 360);
 
-                    detail.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Dead.ToString("F1"), regularFont, Brushes.Blue, 200, 320, rightFormat);
 
-                    detail.DrawString(_shearWallModel.Loads.P_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Live.ToString("F1"), regularFont, Brushes.Blue, 257, 320, rightFormat);
 
-                    detail.DrawString(_shearWallModel.Loads.P_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_RoofLive.ToString("F1"), regularFont, Brushes.Blue, 315, 320, rightFormat);
 
-                    detail.DrawString(_shearWallModel.Loads.P_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_Snow.ToString("F1"), regularFont, Brushes.Blue, 369, 320, rightFormat);
 
-                    detail.DrawString(_shearWallModel.Loads.P_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_WindImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 423, 320, rightFormat);
 
-                    detail.DrawString(_shearWallModel.Loads.P_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 280, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotMx_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 300, f1);
-                    detail.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 320, f1);
+                    detail.DrawString(_shearWallModel.Loads.P_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 280, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotMx_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 300, rightFormat);
+                    detail.DrawString(_shearWallModel.Loads.BotVy_SeismicImport[_shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Blue, 480, 320, rightFormat);
 
                     detail.DrawString(_shearWallModel.UnitsVariables.Kip, regularFont, Brushes.Black, 505, 280);
                     detail.DrawString(_shearWallModel.UnitsVariables.K_ft, regularFont, Brushes.Black, 505, 300);
@@ -240,143 +240,143 @@ namespace ShearWallManager.Services
                 detail.TranslateTransform(0, 300);
             }
 
-            detail.DrawString("INTERACTION DIAGRAM", boldFont, Brushes.Green, 290, 20, f);
+            detail.DrawString("INTERACTION DIAGRAM", boldFont, Brushes.Green, 290, 20, centerFormat);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(560, 35));
             detail.DrawLine(Pens.Black, new Point(20, 37), new Point(560, 37));
 
             // Shifting up 200 px lets the rows be written at y = 250 and below while appearing
             // just under the section header.
             detail.TranslateTransform(0, -200);
-            detail.DrawString("Condition", regularFont, Brushes.DarkRed, 90, 250, f);
+            detail.DrawString("Condition", regularFont, Brushes.DarkRed, 90, 250, centerFormat);
             detail.DrawLine(Pens.Black, new Point(20, 275), new Point(560, 275));
-            detail.DrawString("Pure Compression", regularFont, Brushes.DarkRed, 90, 280, f);
-            detail.DrawString("Max. Usable Axial", regularFont, Brushes.DarkRed, 90, 300, f);
-            detail.DrawString("Zero Steel Stress", regularFont, Brushes.DarkRed, 90, 320, f);
-            detail.DrawString("Steel Stress = 0.5 fy", regularFont, Brushes.DarkRed, 90, 340, f);
-            detail.DrawString("Balanced Condition", regularFont, Brushes.DarkRed, 90, 360, f);
+            detail.DrawString("Pure Compression", regularFont, Brushes.DarkRed, 90, 280, centerFormat);
+            detail.DrawString("Max. Usable Axial", regularFont, Brushes.DarkRed, 90, 300, centerFormat);
+            detail.DrawString("Zero Steel Stress", regularFont, Brushes.DarkRed, 90, 320, centerFormat);
+            detail.DrawString("Steel Stress = 0.5 fy", regularFont, Brushes.DarkRed, 90, 340, centerFormat);
+            detail.DrawString("Balanced Condition", regularFont, Brushes.DarkRed, 90, 360, centerFormat);
             // Only the exact string "ACI 318-19" selects the fy / Es + 0.003 label. Every other
             // code shows 0.005.
             if (_shearWallModel.CriteriaVariables.ConcreteCode == "ACI 318-19")
             {
-                detail.DrawString("Steel Strain = fy / Es + 0.003", regularFont, Brushes.DarkRed, 90, 380, f);
+                detail.DrawString("Steel Strain = fy / Es + 0.003", regularFont, Brushes.DarkRed, 90, 380, centerFormat);
             }
             else
             {
-                detail.DrawString("Steel Strain = 0.005", regularFont, Brushes.DarkRed, 90, 380, f);
+                detail.DrawString("Steel Strain = 0.005", regularFont, Brushes.DarkRed, 90, 380, centerFormat);
             }
-            detail.DrawString("Pure Bending", regularFont, Brushes.DarkRed, 90, 400, f);
-            detail.DrawString("Pure Tension", regularFont, Brushes.DarkRed, 90, 420, f);
+            detail.DrawString("Pure Bending", regularFont, Brushes.DarkRed, 90, 400, centerFormat);
+            detail.DrawString("Pure Tension", regularFont, Brushes.DarkRed, 90, 420, centerFormat);
 
-            detail.DrawString("k =", regularFont, Brushes.DarkRed, 185, 243, f);
-            detail.DrawString("c/d", regularFont, Brushes.DarkRed, 185, 257, f);
-            detail.DrawString("Inf.", regularFont, Brushes.Black, 185, 280, f);
-            detail.DrawString(_shearWallModel.OutputVariables.K_P08.ToString("F2"), regularFont, Brushes.Black, 185, 300, f);
-            detail.DrawString(_shearWallModel.OutputVariables.K_fs0.ToString("F2"), regularFont, Brushes.Black, 185, 320, f);
-            detail.DrawString(_shearWallModel.OutputVariables.K_fs05.ToString("F2"), regularFont, Brushes.Black, 185, 340, f);
-            detail.DrawString(_shearWallModel.OutputVariables.K_Balanced.ToString("F2"), regularFont, Brushes.Black, 185, 360, f);
-            detail.DrawString(_shearWallModel.OutputVariables.K_Es005.ToString("F2"), regularFont, Brushes.Black, 185, 380, f);
-            detail.DrawString(_shearWallModel.OutputVariables.K_P0.ToString("F2"), regularFont, Brushes.Black, 185, 400, f);
-            detail.DrawString(0.ToString("F2"), regularFont, Brushes.Black, 185, 420, f);
+            detail.DrawString("k =", regularFont, Brushes.DarkRed, 185, 243, centerFormat);
+            detail.DrawString("c/d", regularFont, Brushes.DarkRed, 185, 257, centerFormat);
+            detail.DrawString("Inf.", regularFont, Brushes.Black, 185, 280, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.K_P08.ToString("F2"), regularFont, Brushes.Black, 185, 300, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.K_fs0.ToString("F2"), regularFont, Brushes.Black, 185, 320, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.K_fs05.ToString("F2"), regularFont, Brushes.Black, 185, 340, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.K_Balanced.ToString("F2"), regularFont, Brushes.Black, 185, 360, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.K_Es005.ToString("F2"), regularFont, Brushes.Black, 185, 380, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.K_P0.ToString("F2"), regularFont, Brushes.Black, 185, 400, centerFormat);
+            detail.DrawString(0.ToString("F2"), regularFont, Brushes.Black, 185, 420, centerFormat);
 
-            detail.DrawString("Steel Fs", regularFont, Brushes.DarkRed, 230, 243, f);
-            detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 230, 256, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fs_Po.ToString("F1"), regularFont, Brushes.Black, 230, 280, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fs_P08.ToString("F1"), regularFont, Brushes.Black, 230, 300, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fs_fs0.ToString("F1"), regularFont, Brushes.Black, 230, 320, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fs_fs05.ToString("F1"), regularFont, Brushes.Black, 230, 340, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fs_Balanced.ToString("F1"), regularFont, Brushes.Black, 230, 360, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fs_Es005.ToString("F1"), regularFont, Brushes.Black, 230, 380, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 230, 400, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Pn_tension.ToString("F1"), regularFont, Brushes.Black, 230, 420, f);
+            detail.DrawString("Steel Fs", regularFont, Brushes.DarkRed, 230, 243, centerFormat);
+            detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 230, 256, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fs_Po.ToString("F1"), regularFont, Brushes.Black, 230, 280, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fs_P08.ToString("F1"), regularFont, Brushes.Black, 230, 300, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fs_fs0.ToString("F1"), regularFont, Brushes.Black, 230, 320, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fs_fs05.ToString("F1"), regularFont, Brushes.Black, 230, 340, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fs_Balanced.ToString("F1"), regularFont, Brushes.Black, 230, 360, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fs_Es005.ToString("F1"), regularFont, Brushes.Black, 230, 380, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 230, 400, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Pn_tension.ToString("F1"), regularFont, Brushes.Black, 230, 420, centerFormat);
 
-            detail.DrawString("Steel Ms", regularFont, Brushes.DarkRed, 290, 243, f);
-            detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 290, 256, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 290, 280, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Ms_P08.ToString("F1"), regularFont, Brushes.Black, 290, 300, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Ms_fs0.ToString("F1"), regularFont, Brushes.Black, 290, 320, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Ms_fs05.ToString("F1"), regularFont, Brushes.Black, 290, 340, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Ms_Balanced.ToString("F1"), regularFont, Brushes.Black, 290, 360, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Ms_Es005.ToString("F1"), regularFont, Brushes.Black, 290, 380, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Ms_P0.ToString("F1"), regularFont, Brushes.Black, 290, 400, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 290, 420, f);
+            detail.DrawString("Steel Ms", regularFont, Brushes.DarkRed, 290, 243, centerFormat);
+            detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 290, 256, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 290, 280, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Ms_P08.ToString("F1"), regularFont, Brushes.Black, 290, 300, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Ms_fs0.ToString("F1"), regularFont, Brushes.Black, 290, 320, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Ms_fs05.ToString("F1"), regularFont, Brushes.Black, 290, 340, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Ms_Balanced.ToString("F1"), regularFont, Brushes.Black, 290, 360, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Ms_Es005.ToString("F1"), regularFont, Brushes.Black, 290, 380, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Ms_P0.ToString("F1"), regularFont, Brushes.Black, 290, 400, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 290, 420, centerFormat);
 
-            detail.DrawString("Conc Fc", regularFont, Brushes.DarkRed, 350, 243, f);
-            detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 350, 256, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fc_Po.ToString("F1"), regularFont, Brushes.Black, 350, 280, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fc_P08.ToString("F1"), regularFont, Brushes.Black, 350, 300, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fc_fs0.ToString("F1"), regularFont, Brushes.Black, 350, 320, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fc_fs05.ToString("F1"), regularFont, Brushes.Black, 350, 340, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fc_Balanced.ToString("F1"), regularFont, Brushes.Black, 350, 360, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Fc_Es005.ToString("F1"), regularFont, Brushes.Black, 350, 380, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 350, 400, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 350, 420, f);
+            detail.DrawString("Conc Fc", regularFont, Brushes.DarkRed, 350, 243, centerFormat);
+            detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 350, 256, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fc_Po.ToString("F1"), regularFont, Brushes.Black, 350, 280, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fc_P08.ToString("F1"), regularFont, Brushes.Black, 350, 300, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fc_fs0.ToString("F1"), regularFont, Brushes.Black, 350, 320, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fc_fs05.ToString("F1"), regularFont, Brushes.Black, 350, 340, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fc_Balanced.ToString("F1"), regularFont, Brushes.Black, 350, 360, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Fc_Es005.ToString("F1"), regularFont, Brushes.Black, 350, 380, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 350, 400, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 350, 420, centerFormat);
 
-            detail.DrawString("Conc Mc", regularFont, Brushes.DarkRed, 415, 243, f);
-            detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 415, 256, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 415, 280, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mc_P08.ToString("F1"), regularFont, Brushes.Black, 415, 300, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mc_fs0.ToString("F1"), regularFont, Brushes.Black, 415, 320, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mc_fs05.ToString("F1"), regularFont, Brushes.Black, 415, 340, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mc_Balanced.ToString("F1"), regularFont, Brushes.Black, 415, 360, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mc_Es005.ToString("F1"), regularFont, Brushes.Black, 415, 380, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mc_P0.ToString("F1"), regularFont, Brushes.Black, 415, 400, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 415, 420, f);
+            detail.DrawString("Conc Mc", regularFont, Brushes.DarkRed, 415, 243, centerFormat);
+            detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 415, 256, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 415, 280, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mc_P08.ToString("F1"), regularFont, Brushes.Black, 415, 300, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mc_fs0.ToString("F1"), regularFont, Brushes.Black, 415, 320, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mc_fs05.ToString("F1"), regularFont, Brushes.Black, 415, 340, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mc_Balanced.ToString("F1"), regularFont, Brushes.Black, 415, 360, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mc_Es005.ToString("F1"), regularFont, Brushes.Black, 415, 380, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mc_P0.ToString("F1"), regularFont, Brushes.Black, 415, 400, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 415, 420, centerFormat);
 
-            detail.DrawString("Pn", regularFont, Brushes.DarkRed, 480, 243, f);
-            detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 480, 256, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Po.ToString("F1"), regularFont, Brushes.Black, 480, 280, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Pn_P08.ToString("F1"), regularFont, Brushes.Black, 480, 300, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Pn_fs0.ToString("F1"), regularFont, Brushes.Black, 480, 320, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Pn_fs05.ToString("F1"), regularFont, Brushes.Black, 480, 340, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Pn_Balanced.ToString("F1"), regularFont, Brushes.Black, 480, 360, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Pn_Es005.ToString("F1"), regularFont, Brushes.Black, 480, 380, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 480, 400, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Pn_tension.ToString("F1"), regularFont, Brushes.Black, 480, 420, f);
+            detail.DrawString("Pn", regularFont, Brushes.DarkRed, 480, 243, centerFormat);
+            detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 480, 256, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Po.ToString("F1"), regularFont, Brushes.Black, 480, 280, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Pn_P08.ToString("F1"), regularFont, Brushes.Black, 480, 300, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Pn_fs0.ToString("F1"), regularFont, Brushes.Black, 480, 320, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Pn_fs05.ToString("F1"), regularFont, Brushes.Black, 480, 340, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Pn_Balanced.ToString("F1"), regularFont, Brushes.Black, 480, 360, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Pn_Es005.ToString("F1"), regularFont, Brushes.Black, 480, 380, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 480, 400, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Pn_tension.ToString("F1"), regularFont, Brushes.Black, 480, 420, centerFormat);
 
-            detail.DrawString("Mn", regularFont, Brushes.DarkRed, 545, 243, f);
-            detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 545, 256, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 545, 280, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mn_P08.ToString("F1"), regularFont, Brushes.Black, 545, 300, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mn_fs0.ToString("F1"), regularFont, Brushes.Black, 545, 320, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mn_fs05.ToString("F1"), regularFont, Brushes.Black, 545, 340, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mn_Balanced.ToString("F1"), regularFont, Brushes.Black, 545, 360, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mn_Es005.ToString("F1"), regularFont, Brushes.Black, 545, 380, f);
-            detail.DrawString(_shearWallModel.OutputVariables.Mn_P0.ToString("F1"), regularFont, Brushes.Black, 545, 400, f);
-            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 545, 420, f);
+            detail.DrawString("Mn", regularFont, Brushes.DarkRed, 545, 243, centerFormat);
+            detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 545, 256, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 545, 280, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mn_P08.ToString("F1"), regularFont, Brushes.Black, 545, 300, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mn_fs0.ToString("F1"), regularFont, Brushes.Black, 545, 320, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mn_fs05.ToString("F1"), regularFont, Brushes.Black, 545, 340, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mn_Balanced.ToString("F1"), regularFont, Brushes.Black, 545, 360, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mn_Es005.ToString("F1"), regularFont, Brushes.Black, 545, 380, centerFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Mn_P0.ToString("F1"), regularFont, Brushes.Black, 545, 400, centerFormat);
+            detail.DrawString(0.ToString("F1"), regularFont, Brushes.Black, 545, 420, centerFormat);
 
             if (_shearWallModel.Loads.PreCombined == "n")
             {
                 // The net shift of +240 from this line and the next places the column headers,
                 // drawn at y = 243–256, under the "WALL STRENGTH" rule.
                 detail.TranslateTransform(0, 440);
-                detail.DrawString("WALL STRENGTH", boldFont, Brushes.Green, 290, 20, f);
+                detail.DrawString("WALL STRENGTH", boldFont, Brushes.Green, 290, 20, centerFormat);
                 detail.DrawLine(Pens.Black, new Point(20, 35), new Point(560, 35));
                 detail.DrawLine(Pens.Black, new Point(20, 37), new Point(560, 37));
                 // The table is moved 5 px left and is restored after the loop by the +5 below.
                 detail.TranslateTransform(-5, -200);
-                detail.DrawString("Comb", regularFont, Brushes.DarkRed, 40, 250, f);
-                detail.DrawString("Pu", regularFont, Brushes.DarkRed, 80, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 80, 256, f);
-                detail.DrawString("Mu", regularFont, Brushes.DarkRed, 127, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 127, 256, f);
-                detail.DrawString("k =", regularFont, Brushes.DarkRed, 172, 243, f);
-                detail.DrawString("c/d", regularFont, Brushes.DarkRed, 172, 257, f);
-                detail.DrawString("Steel Fs", regularFont, Brushes.DarkRed, 217, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 217, 256, f);
-                detail.DrawString("Steel Ms", regularFont, Brushes.DarkRed, 267, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 267, 256, f);
-                detail.DrawString("Conc Fc", regularFont, Brushes.DarkRed, 317, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 317, 256, f);
-                detail.DrawString("Conc Mc", regularFont, Brushes.DarkRed, 367, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 367, 256, f);
-                detail.DrawString("ϕ", regularFont, Brushes.DarkRed, 412, 243, f);
-                detail.DrawString("Factor", regularFont, Brushes.DarkRed, 412, 256, f);
-                detail.DrawString("ϕPn", regularFont, Brushes.DarkRed, 452, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 452, 256, f);
-                detail.DrawString("ϕMn", regularFont, Brushes.DarkRed, 502, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 502, 256, f);
-                detail.DrawString("Mu/ϕMn", regularFont, Brushes.DarkRed, 552, 243, f);
-                detail.DrawString("Ratio", regularFont, Brushes.DarkRed, 552, 256, f);
+                detail.DrawString("Comb", regularFont, Brushes.DarkRed, 40, 250, centerFormat);
+                detail.DrawString("Pu", regularFont, Brushes.DarkRed, 80, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 80, 256, centerFormat);
+                detail.DrawString("Mu", regularFont, Brushes.DarkRed, 127, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 127, 256, centerFormat);
+                detail.DrawString("k =", regularFont, Brushes.DarkRed, 172, 243, centerFormat);
+                detail.DrawString("c/d", regularFont, Brushes.DarkRed, 172, 257, centerFormat);
+                detail.DrawString("Steel Fs", regularFont, Brushes.DarkRed, 217, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 217, 256, centerFormat);
+                detail.DrawString("Steel Ms", regularFont, Brushes.DarkRed, 267, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 267, 256, centerFormat);
+                detail.DrawString("Conc Fc", regularFont, Brushes.DarkRed, 317, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 317, 256, centerFormat);
+                detail.DrawString("Conc Mc", regularFont, Brushes.DarkRed, 367, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 367, 256, centerFormat);
+                detail.DrawString("ϕ", regularFont, Brushes.DarkRed, 412, 243, centerFormat);
+                detail.DrawString("Factor", regularFont, Brushes.DarkRed, 412, 256, centerFormat);
+                detail.DrawString("ϕPn", regularFont, Brushes.DarkRed, 452, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 452, 256, centerFormat);
+                detail.DrawString("ϕMn", regularFont, Brushes.DarkRed, 502, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 502, 256, centerFormat);
+                detail.DrawString("Mu/ϕMn", regularFont, Brushes.DarkRed, 552, 243, centerFormat);
+                detail.DrawString("Ratio", regularFont, Brushes.DarkRed, 552, 256, centerFormat);
                 detail.DrawLine(Pens.Black, new Point(25, 275), new Point(565, 275));
                 // Combination rows run from 1 to NumberOfCombs inclusive. Index 0 is read only by
                 // the pre-combined branch. Every row is drawn at y = 280, and the
@@ -388,23 +388,23 @@ namespace ShearWallManager.Services
                     // drawn above.
                     if (i < 10)
                     {
-                        detail.DrawString(i.ToString(), shortFont, Brushes.DarkRed, 40, 280, f);
+                        detail.DrawString(i.ToString(), shortFont, Brushes.DarkRed, 40, 280, centerFormat);
                     }
                     else
                     {
-                        detail.DrawString(i.ToString(), shortFont, Brushes.DarkRed, 39, 280, f);
+                        detail.DrawString(i.ToString(), shortFont, Brushes.DarkRed, 39, 280, centerFormat);
                     }
-                    detail.DrawString(_shearWallModel.OutputVariables.Pu[i, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Black, 80, 280, f);
-                    detail.DrawString(_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Black, 127, 280, f);
-                    detail.DrawString(_shearWallModel.OutputVariables.K_atPu[i].ToString("F2"), regularFont, Brushes.Black, 172, 280, f);
-                    detail.DrawString(_shearWallModel.OutputVariables.Fs_atPu[i].ToString("F1"), regularFont, Brushes.Black, 217, 280, f);
-                    detail.DrawString(_shearWallModel.OutputVariables.Ms_atPu[i].ToString("F0"), regularFont, Brushes.Black, 267, 280, f);
-                    detail.DrawString(_shearWallModel.OutputVariables.Fc_atPu[i].ToString("F1"), regularFont, Brushes.Black, 317, 280, f);
-                    detail.DrawString(_shearWallModel.OutputVariables.Mc_atPu[i].ToString("F0"), regularFont, Brushes.Black, 367, 280, f);
-                    detail.DrawString(_shearWallModel.OutputVariables.Phi_atPu[i].ToString("F2"), regularFont, Brushes.Black, 412, 280, f);
-                    detail.DrawString((_shearWallModel.OutputVariables.Pn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i]).ToString("F1"), regularFont, Brushes.Black, 452, 280, f);
-                    detail.DrawString((_shearWallModel.OutputVariables.Mn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i]).ToString("F0"), regularFont, Brushes.Black, 505, 280, f);
-                    detail.DrawString((_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i])).ToString("F2"), regularFont, Brushes.Black, 554, 280, f);
+                    detail.DrawString(_shearWallModel.OutputVariables.Pu[i, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Black, 80, 280, centerFormat);
+                    detail.DrawString(_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Black, 127, 280, centerFormat);
+                    detail.DrawString(_shearWallModel.OutputVariables.K_atPu[i].ToString("F2"), regularFont, Brushes.Black, 172, 280, centerFormat);
+                    detail.DrawString(_shearWallModel.OutputVariables.Fs_atPu[i].ToString("F1"), regularFont, Brushes.Black, 217, 280, centerFormat);
+                    detail.DrawString(_shearWallModel.OutputVariables.Ms_atPu[i].ToString("F0"), regularFont, Brushes.Black, 267, 280, centerFormat);
+                    detail.DrawString(_shearWallModel.OutputVariables.Fc_atPu[i].ToString("F1"), regularFont, Brushes.Black, 317, 280, centerFormat);
+                    detail.DrawString(_shearWallModel.OutputVariables.Mc_atPu[i].ToString("F0"), regularFont, Brushes.Black, 367, 280, centerFormat);
+                    detail.DrawString(_shearWallModel.OutputVariables.Phi_atPu[i].ToString("F2"), regularFont, Brushes.Black, 412, 280, centerFormat);
+                    detail.DrawString((_shearWallModel.OutputVariables.Pn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i]).ToString("F1"), regularFont, Brushes.Black, 452, 280, centerFormat);
+                    detail.DrawString((_shearWallModel.OutputVariables.Mn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i]).ToString("F0"), regularFont, Brushes.Black, 505, 280, centerFormat);
+                    detail.DrawString((_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i])).ToString("F2"), regularFont, Brushes.Black, 554, 280, centerFormat);
                     // The check compares Mux / ϕ with Mn instead of reading the printed ratio.
                     // With ϕ > 0 both tests agree, and a ratio of exactly 1 shows OK.
                     if (_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[i] > _shearWallModel.OutputVariables.Mn_atPu[i])
@@ -422,52 +422,52 @@ namespace ShearWallManager.Services
             else
             {
                 detail.TranslateTransform(0, 440);
-                detail.DrawString("WALL STRENGTH", boldFont, Brushes.Green, 280, 20, f);
+                detail.DrawString("WALL STRENGTH", boldFont, Brushes.Green, 280, 20, centerFormat);
                 detail.DrawLine(Pens.Black, new Point(20, 35), new Point(555, 35));
                 detail.DrawLine(Pens.Black, new Point(20, 37), new Point(555, 37));
                 detail.TranslateTransform(-5, -200);
-                detail.DrawString("comb", regularFont, Brushes.DarkRed, 40, 250, f);
+                detail.DrawString("comb", regularFont, Brushes.DarkRed, 40, 250, centerFormat);
                 detail.DrawLine(Pens.Black, new Point(25, 275), new Point(560, 275));
-                detail.DrawString("User", regularFont, Brushes.Black, 40, 280, f);
+                detail.DrawString("User", regularFont, Brushes.Black, 40, 280, centerFormat);
                 // In the single-row layout each column is nudged left with small translations, and
                 // the Mu/ϕMn column is then pushed 35 px right. These offsets add up, so changing
                 // one moves every column drawn after it.
                 detail.TranslateTransform(-5, 0);
-                detail.DrawString("Pu", regularFont, Brushes.DarkRed, 85, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 85, 256, f);
-                detail.DrawString(_shearWallModel.OutputVariables.Pu[0, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Black, 85, 280, f);
+                detail.DrawString("Pu", regularFont, Brushes.DarkRed, 85, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 85, 256, centerFormat);
+                detail.DrawString(_shearWallModel.OutputVariables.Pu[0, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), regularFont, Brushes.Black, 85, 280, centerFormat);
                 detail.TranslateTransform(-3, 0);
-                detail.DrawString("Mu", regularFont, Brushes.DarkRed, 135, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 135, 256, f);
-                detail.DrawString(_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep].ToString("F0"), regularFont, Brushes.Black, 135, 280, f);
-                detail.DrawString("k =", regularFont, Brushes.DarkRed, 180, 243, f);
-                detail.DrawString("c/d", regularFont, Brushes.DarkRed, 180, 257, f);
-                detail.DrawString(_shearWallModel.OutputVariables.K_atPu[0].ToString("F2"), regularFont, Brushes.Black, 180, 280, f);
-                detail.DrawString("Steel Fs", regularFont, Brushes.DarkRed, 225, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 225, 256, f);
-                detail.DrawString(_shearWallModel.OutputVariables.Fs_atPu[0].ToString("F1"), regularFont, Brushes.Black, 225, 280, f);
-                detail.DrawString("Steel Ms", regularFont, Brushes.DarkRed, 275, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 275, 256, f);
-                detail.DrawString(_shearWallModel.OutputVariables.Ms_atPu[0].ToString("F0"), regularFont, Brushes.Black, 275, 280, f);
-                detail.DrawString("Conc Fc", regularFont, Brushes.DarkRed, 325, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 325, 256, f);
-                detail.DrawString(_shearWallModel.OutputVariables.Fc_atPu[0].ToString("F1"), regularFont, Brushes.Black, 325, 280, f);
-                detail.DrawString("Conc Mc", regularFont, Brushes.DarkRed, 375, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 375, 256, f);
-                detail.DrawString(_shearWallModel.OutputVariables.Mc_atPu[0].ToString("F0"), regularFont, Brushes.Black, 375, 280, f);
-                detail.DrawString("ϕ", regularFont, Brushes.DarkRed, 420, 243, f);
-                detail.DrawString("Factor", regularFont, Brushes.DarkRed, 420, 256, f);
-                detail.DrawString(_shearWallModel.OutputVariables.Phi_atPu[0].ToString("F2"), regularFont, Brushes.Black, 420, 280, f);
-                detail.DrawString("ϕPn", regularFont, Brushes.DarkRed, 460, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 460, 256, f);
-                detail.DrawString((_shearWallModel.OutputVariables.Pn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F1"), regularFont, Brushes.Black, 460, 280, f);
-                detail.DrawString("ϕMn", regularFont, Brushes.DarkRed, 505, 243, f);
-                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 505, 256, f);
-                detail.DrawString((_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F0"), regularFont, Brushes.Black, 508, 280, f);
+                detail.DrawString("Mu", regularFont, Brushes.DarkRed, 135, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 135, 256, centerFormat);
+                detail.DrawString(_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep].ToString("F0"), regularFont, Brushes.Black, 135, 280, centerFormat);
+                detail.DrawString("k =", regularFont, Brushes.DarkRed, 180, 243, centerFormat);
+                detail.DrawString("c/d", regularFont, Brushes.DarkRed, 180, 257, centerFormat);
+                detail.DrawString(_shearWallModel.OutputVariables.K_atPu[0].ToString("F2"), regularFont, Brushes.Black, 180, 280, centerFormat);
+                detail.DrawString("Steel Fs", regularFont, Brushes.DarkRed, 225, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 225, 256, centerFormat);
+                detail.DrawString(_shearWallModel.OutputVariables.Fs_atPu[0].ToString("F1"), regularFont, Brushes.Black, 225, 280, centerFormat);
+                detail.DrawString("Steel Ms", regularFont, Brushes.DarkRed, 275, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 275, 256, centerFormat);
+                detail.DrawString(_shearWallModel.OutputVariables.Ms_atPu[0].ToString("F0"), regularFont, Brushes.Black, 275, 280, centerFormat);
+                detail.DrawString("Conc Fc", regularFont, Brushes.DarkRed, 325, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 325, 256, centerFormat);
+                detail.DrawString(_shearWallModel.OutputVariables.Fc_atPu[0].ToString("F1"), regularFont, Brushes.Black, 325, 280, centerFormat);
+                detail.DrawString("Conc Mc", regularFont, Brushes.DarkRed, 375, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 375, 256, centerFormat);
+                detail.DrawString(_shearWallModel.OutputVariables.Mc_atPu[0].ToString("F0"), regularFont, Brushes.Black, 375, 280, centerFormat);
+                detail.DrawString("ϕ", regularFont, Brushes.DarkRed, 420, 243, centerFormat);
+                detail.DrawString("Factor", regularFont, Brushes.DarkRed, 420, 256, centerFormat);
+                detail.DrawString(_shearWallModel.OutputVariables.Phi_atPu[0].ToString("F2"), regularFont, Brushes.Black, 420, 280, centerFormat);
+                detail.DrawString("ϕPn", regularFont, Brushes.DarkRed, 460, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", regularFont, Brushes.DarkRed, 460, 256, centerFormat);
+                detail.DrawString((_shearWallModel.OutputVariables.Pn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F1"), regularFont, Brushes.Black, 460, 280, centerFormat);
+                detail.DrawString("ϕMn", regularFont, Brushes.DarkRed, 505, 243, centerFormat);
+                detail.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", regularFont, Brushes.DarkRed, 505, 256, centerFormat);
+                detail.DrawString((_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F0"), regularFont, Brushes.Black, 508, 280, centerFormat);
                 detail.TranslateTransform(35, 0);
-                detail.DrawString("Mu/ϕMn", regularFont, Brushes.DarkRed, 515, 243, f);
-                detail.DrawString("Ratio", regularFont, Brushes.DarkRed, 515, 256, f);
-                detail.DrawString((_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0])).ToString("F2"), regularFont, Brushes.Black, 517, 280, f);
+                detail.DrawString("Mu/ϕMn", regularFont, Brushes.DarkRed, 515, 243, centerFormat);
+                detail.DrawString("Ratio", regularFont, Brushes.DarkRed, 515, 256, centerFormat);
+                detail.DrawString((_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0])).ToString("F2"), regularFont, Brushes.Black, 517, 280, centerFormat);
                 if (_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[0] > _shearWallModel.OutputVariables.Mn_atPu[0])
                 {
                     detail.DrawString("NG", regularFont, Brushes.Red, 540, 280);
@@ -483,7 +483,7 @@ namespace ShearWallManager.Services
 
             //SHEAR STRENGTH
             detail.TranslateTransform(-280, 280);
-            detail.DrawString("SHEAR STRENGTH", boldFont, Brushes.Green, 420, 20, f);
+            detail.DrawString("SHEAR STRENGTH", boldFont, Brushes.Green, 420, 20, centerFormat);
             detail.DrawLine(Pens.Black, new Point(300, 35), new Point(540, 35));
             detail.DrawLine(Pens.Black, new Point(300, 37), new Point(540, 37));
 
@@ -494,15 +494,15 @@ namespace ShearWallManager.Services
             detail.DrawString("Design Shear Strength  ϕVn  ......", regularFont, Brushes.Black, 300, 120);
             detail.DrawString("Shear Design Ratio  Ve/ϕVn  .....", regularFont, Brushes.Black, 300, 140);
 
-            detail.DrawString(_shearWallModel.Calculations.W_v.ToString("F2"), regularFont, Brushes.Black, 530, 40, f1);
-            detail.DrawString(_shearWallModel.OutputVariables.Omega_v[_shearWallModel.Calculations.ShearIndex].ToString("F2"), regularFont, Brushes.Black, 530, 60, f1);
-            detail.DrawString(_shearWallModel.OutputVariables.Ve[_shearWallModel.Calculations.ShearIndex].ToString("F1"), regularFont, Brushes.Black, 510, 80, f1);
+            detail.DrawString(_shearWallModel.Calculations.W_v.ToString("F2"), regularFont, Brushes.Black, 530, 40, rightFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Omega_v[_shearWallModel.Calculations.ShearIndex].ToString("F2"), regularFont, Brushes.Black, 530, 60, rightFormat);
+            detail.DrawString(_shearWallModel.OutputVariables.Ve[_shearWallModel.Calculations.ShearIndex].ToString("F1"), regularFont, Brushes.Black, 510, 80, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Kip, regularFont, Brushes.Black, 520, 80);
-            detail.DrawString(_shearWallModel.Calculations.Vn.ToString("F1"), regularFont, Brushes.Black, 510, 100, f1);
+            detail.DrawString(_shearWallModel.Calculations.Vn.ToString("F1"), regularFont, Brushes.Black, 510, 100, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Kip, regularFont, Brushes.Black, 520, 100);
-            detail.DrawString((_shearWallModel.Calculations.Phi_shear * _shearWallModel.Calculations.Vn).ToString("F1"), regularFont, Brushes.Black, 510, 120, f1);
+            detail.DrawString((_shearWallModel.Calculations.Phi_shear * _shearWallModel.Calculations.Vn).ToString("F1"), regularFont, Brushes.Black, 510, 120, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Kip, regularFont, Brushes.Black, 520, 120);
-            detail.DrawString((_shearWallModel.OutputVariables.Ve[_shearWallModel.Calculations.ShearIndex] / (_shearWallModel.Calculations.Phi_shear * _shearWallModel.Calculations.Vn)).ToString("F2"), regularFont, Brushes.Black, 510, 140, f1);
+            detail.DrawString((_shearWallModel.OutputVariables.Ve[_shearWallModel.Calculations.ShearIndex] / (_shearWallModel.Calculations.Phi_shear * _shearWallModel.Calculations.Vn)).ToString("F2"), regularFont, Brushes.Black, 510, 140, rightFormat);
             // The design ratio is NG only when it is strictly greater than 1. A ratio of exactly
             // 1.00 shows OK.
             if (_shearWallModel.OutputVariables.Ve[_shearWallModel.Calculations.ShearIndex] / (_shearWallModel.Calculations.Phi_shear * _shearWallModel.Calculations.Vn) > 1)
@@ -515,7 +515,7 @@ namespace ShearWallManager.Services
             }
 
             detail.TranslateTransform(0, 160);
-            detail.DrawString("DESIGN CODES", boldFont, Brushes.Green, 420, 20, f);
+            detail.DrawString("DESIGN CODES", boldFont, Brushes.Green, 420, 20, centerFormat);
             detail.DrawLine(Pens.Black, new Point(300, 35), new Point(540, 35));
             detail.DrawLine(Pens.Black, new Point(300, 37), new Point(540, 37));
 
@@ -560,7 +560,7 @@ namespace ShearWallManager.Services
 
             //BOUNDARY MEMBERS
             detail.TranslateTransform(580, -160);
-            detail.DrawString("BOUNDARY MEMBERS", boldFont, Brushes.Green, 140, 20, f);
+            detail.DrawString("BOUNDARY MEMBERS", boldFont, Brushes.Green, 140, 20, centerFormat);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(260, 35));
             detail.DrawLine(Pens.Black, new Point(20, 37), new Point(260, 37));
 
@@ -753,16 +753,16 @@ namespace ShearWallManager.Services
             }
 
             detail.TranslateTransform(0, 80);
-            detail.DrawString("MATERIALS", boldFont, Brushes.Green, 140, 20, f);
+            detail.DrawString("MATERIALS", boldFont, Brushes.Green, 140, 20, centerFormat);
             detail.DrawLine(Pens.Black, new Point(20, 35), new Point(260, 35));
             detail.DrawLine(Pens.Black, new Point(20, 37), new Point(260, 37));
             detail.DrawString("Concrete Strength  f'c  .............", regularFont, Brushes.Black, 20, 40);
             detail.DrawString("Rebar Steel Strength  fy  .........", regularFont, Brushes.Black, 20, 60);
             detail.DrawString("Compression Strain Limit  ........", regularFont, Brushes.Black, 20, 80);
-            detail.DrawString(_shearWallModel.Materials.Fc.ToString("F1"), regularFont, Brushes.Blue, 218, 40, f1);
-            detail.DrawString(_shearWallModel.Materials.Fy.ToString("F1"), regularFont, Brushes.Blue, 218, 60, f1);
+            detail.DrawString(_shearWallModel.Materials.Fc.ToString("F1"), regularFont, Brushes.Blue, 218, 40, rightFormat);
+            detail.DrawString(_shearWallModel.Materials.Fy.ToString("F1"), regularFont, Brushes.Blue, 218, 60, rightFormat);
             // The strain limit is printed with default formatting and no unit.
-            detail.DrawString(_shearWallModel.Materials.ConcreteStrainLimit.ToString(), regularFont, Brushes.Blue, 218, 80, f1);
+            detail.DrawString(_shearWallModel.Materials.ConcreteStrainLimit.ToString(), regularFont, Brushes.Blue, 218, 80, rightFormat);
             detail.DrawString(_shearWallModel.UnitsVariables.Ksi, regularFont, Brushes.Black, 228, 40);
             detail.DrawString(_shearWallModel.UnitsVariables.Ksi, regularFont, Brushes.Black, 228, 60);
 

@@ -27,7 +27,7 @@ namespace ShearWallManager.Services
             StringFormat stringFormatFar = new StringFormat();
             stringFormatFar.Alignment = StringAlignment.Far;
             Font plainFont = new Font("Arial", 10);
-            Font arialFont = new Font("Arial", 10, FontStyle.Bold);
+            Font boldFont = new Font("Arial", 10, FontStyle.Bold);
             Font italicFont = new Font("Arial", 10, FontStyle.Italic);
             Font chkFont = new Font("WingDings", 12);
             Font underLineFont = new Font("Arial", 10, FontStyle.Underline);
@@ -44,7 +44,7 @@ namespace ShearWallManager.Services
 
             //--------------------------WALL--------------------------------
             //Header
-            e.Graphics.DrawString("GEOMETRY", arialFont, Brushes.Green, (float)(20 + rightMargin) / 2, 20, stringFormatCenter);
+            e.Graphics.DrawString("GEOMETRY", boldFont, Brushes.Green, (float)(20 + rightMargin) / 2, 20, stringFormatCenter);
             // The two lines, 2 units apart, form the double rule under each section header. Every
             // header on these pages uses the same pattern.
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(rightMargin, 35));
@@ -140,7 +140,7 @@ namespace ShearWallManager.Services
                 e.Graphics.TranslateTransform(0, -80);
                 // Both load branches shift the origin up 80 first. The y values near 240 therefore
                 // print about 80 units higher than written.
-                e.Graphics.DrawString("FACTORED LOADS", arialFont, Brushes.Green, 170, 240, stringFormatCenter);
+                e.Graphics.DrawString("FACTORED LOADS", boldFont, Brushes.Green, 170, 240, stringFormatCenter);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(320, 255));
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 257), new Point(320, 257));
 
@@ -169,7 +169,7 @@ namespace ShearWallManager.Services
                 e.Graphics.TranslateTransform(0, -80);
                 // The unfactored table spans the full width (20 to 640), so its title is centred
                 // at 330 rather than 170.
-                e.Graphics.DrawString("UNFACTORED LOADS", arialFont, Brushes.Green, 330, 240, stringFormatCenter);
+                e.Graphics.DrawString("UNFACTORED LOADS", boldFont, Brushes.Green, 330, 240, stringFormatCenter);
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 255), new Point(640, 255));
                 e.Graphics.DrawLine(Pens.Black, new Point(20, 257), new Point(640, 257));
                 // Column headers are right-aligned at the same x positions as the values under
@@ -280,7 +280,7 @@ namespace ShearWallManager.Services
             //CRITERIA
             e.Graphics.TranslateTransform(-280, 0);
             // The block is drawn at x 300 to 600 after the origin moved 280 to the left.
-            e.Graphics.DrawString("DESIGN CODES", arialFont, Brushes.Green, 450, 20, stringFormatCenter);
+            e.Graphics.DrawString("DESIGN CODES", boldFont, Brushes.Green, 450, 20, stringFormatCenter);
             e.Graphics.DrawLine(Pens.Black, new Point(300, 35), new Point(600, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(300, 37), new Point(600, 37));
             e.Graphics.DrawString("Concrete Design  ..................", plainFont, Brushes.Black, 300, 40);
@@ -326,7 +326,7 @@ namespace ShearWallManager.Services
             //-----------------------------------------------------
             e.Graphics.ResetTransform();
             // From here on, "plain" and "italic" text use the 8.25 pt Microsoft Sans Serif fonts,
-            // which carry the Greek letters. arialFont is still used for headers.
+            // which carry the Greek letters. boldFont is still used for headers.
             plainFont = greekRomanFont;
             italicFont = greekItalicFont;
             // After the reset, pre-combined layouts move up 20, because the factored table ends 20
@@ -344,7 +344,7 @@ namespace ShearWallManager.Services
             e.Graphics.TranslateTransform(80, 180);
 
             //WALL PROPERTIES
-            e.Graphics.DrawString("WALL PROPERTIES", arialFont, Brushes.Green, (float)(20 + rightMargin) / 2, 280, stringFormatCenter);
+            e.Graphics.DrawString("WALL PROPERTIES", boldFont, Brushes.Green, (float)(20 + rightMargin) / 2, 280, stringFormatCenter);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 295), new Point(rightMargin, 295));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 297), new Point(rightMargin, 297));
             e.Graphics.DrawString("Concrete f'c = ", plainFont, Brushes.Black, 20, 300);
@@ -788,7 +788,7 @@ namespace ShearWallManager.Services
             StringFormat stringFormatFar = new StringFormat();
             stringFormatFar.Alignment = StringAlignment.Far;
             Font plainFont = new Font("Arial", 10);
-            Font arialFont = new Font("Arial", 10, FontStyle.Bold);
+            Font boldFont = new Font("Arial", 10, FontStyle.Bold);
             Font italicFont = new Font("Arial", 10, FontStyle.Italic);
             Font chkFont = new Font("WingDings", 12);
             Font underLineFont = new Font("Arial", 10, FontStyle.Underline);
@@ -806,7 +806,7 @@ namespace ShearWallManager.Services
 
             //--------------------------WALL--------------------------------
             //Header
-            e.Graphics.DrawString("FLEXURAL STRENGTH", arialFont, Brushes.Green, (float)(20 + rightMargin) / 2, 20, stringFormatCenter);
+            e.Graphics.DrawString("FLEXURAL STRENGTH", boldFont, Brushes.Green, (float)(20 + rightMargin) / 2, 20, stringFormatCenter);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(rightMargin, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(rightMargin, 37));
 
@@ -936,7 +936,7 @@ namespace ShearWallManager.Services
                 e.Graphics.DrawString("ACI 4.4.4", plainFont, Brushes.DarkRed, rightMargin, 540, stringFormatFar);
 
             }
-            e.Graphics.DrawString("SHEAR STRENGTH", arialFont, Brushes.Green, (float)(20 + rightMargin) / 2, 580, stringFormatCenter);
+            e.Graphics.DrawString("SHEAR STRENGTH", boldFont, Brushes.Green, (float)(20 + rightMargin) / 2, 580, stringFormatCenter);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 595), new Point(rightMargin, 595));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 597), new Point(rightMargin, 597));
 
@@ -1176,7 +1176,7 @@ namespace ShearWallManager.Services
             e.Graphics.TranslateTransform(0, 720);
 
             //Header
-            e.Graphics.DrawString("MATERIALS", arialFont, Brushes.Green, 170, 20, stringFormatCenter);
+            e.Graphics.DrawString("MATERIALS", boldFont, Brushes.Green, 170, 20, stringFormatCenter);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(320, 35));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(320, 37));
 
@@ -1197,7 +1197,7 @@ namespace ShearWallManager.Services
                 // Moves 80 right so the codes block, drawn at x = 300 and beyond, sits to the
                 // right of the materials column.
                 e.Graphics.TranslateTransform(80, 0);
-                e.Graphics.DrawString("DESIGN CODES", arialFont, Brushes.Green, 450, 20, stringFormatCenter);
+                e.Graphics.DrawString("DESIGN CODES", boldFont, Brushes.Green, 450, 20, stringFormatCenter);
                 e.Graphics.DrawLine(Pens.Black, new Point(300, 35), new Point(600, 35));
                 e.Graphics.DrawLine(Pens.Black, new Point(300, 37), new Point(600, 37));
                 e.Graphics.DrawString("Concrete Design  ..................", plainFont, Brushes.Black, 300, 40);
@@ -1258,7 +1258,7 @@ namespace ShearWallManager.Services
             StringFormat stringFormatFar = new StringFormat();
             stringFormatFar.Alignment = StringAlignment.Far;
             Font plainFont = new Font("Arial", 10);
-            Font arialFont = new Font("Arial", 10, FontStyle.Bold);
+            Font boldFont = new Font("Arial", 10, FontStyle.Bold);
             Font italicFont = new Font("Arial", 10, FontStyle.Italic);
             Font chkFont = new Font("WingDings", 12);
             Font underLineFont = new Font("Arial", 10, FontStyle.Underline);
@@ -1275,7 +1275,7 @@ namespace ShearWallManager.Services
             e.Graphics.TranslateTransform(80, 180 + (-720));
 
             //BOUNDARY MEMBERS
-            e.Graphics.DrawString("BOUNDARY MEMBERS", arialFont, Brushes.Green, (float)(20 + rightMargin) / 2, 20 + 720, stringFormatCenter);
+            e.Graphics.DrawString("BOUNDARY MEMBERS", boldFont, Brushes.Green, (float)(20 + rightMargin) / 2, 20 + 720, stringFormatCenter);
             e.Graphics.DrawLine(Pens.Black, new Point(20, 35 + 720), new Point(rightMargin, 35 + 720));
             e.Graphics.DrawLine(Pens.Black, new Point(20, 37 + 720), new Point(rightMargin, 37 + 720));
 
