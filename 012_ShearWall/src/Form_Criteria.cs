@@ -25,7 +25,7 @@ namespace ShearWall
 
             // 792/DPI gives 8.25 pt at 96 DPI and 6.6 pt at 120 DPI. One Font instance is shared
             // by the tab control and both buttons.
-            this.tabControl1.Font = OKbutton.Font = Cancelbutton.Font = new Font("Microsoft Sans Serif", (float)((float)792 / (float)currentDPI));
+            this.tabControl1.Font = OKbutton.Font = Cancelbutton.Font = new Font("Microsoft Sans Serif", 792f / currentDPI);
 
 
         }

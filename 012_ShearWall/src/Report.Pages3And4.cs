@@ -24,13 +24,13 @@ namespace ShearWall
 			StringFormat sfRight = new StringFormat();
 			sfRight.Alignment = StringAlignment.Far;
 
-			Font fBigBold = new Font("Arial", (float)10, FontStyle.Bold);
-			Font fBigItal = new Font("Arial", (float)10, FontStyle.Italic);
-			Font fMediumBig = new Font("Arial", (float)10);
-			Font fMedium = new Font("Arial", (float)8);
-			Font fWing = new Font("Wingdings", (float)10);
-			Font f70 = new Font("Microsoft Sans Serif", (float)7);
-			Font f70b = new Font("Microsoft Sans Serif", (float)7, FontStyle.Bold);
+			Font fBigBold = new Font("Arial", 10, FontStyle.Bold);
+			Font fBigItal = new Font("Arial", 10, FontStyle.Italic);
+			Font fMediumBig = new Font("Arial", 10);
+			Font fMedium = new Font("Arial", 8);
+			Font fWing = new Font("Wingdings", 10);
+			Font f70 = new Font("Microsoft Sans Serif", 7);
+			Font f70b = new Font("Microsoft Sans Serif", 7, FontStyle.Bold);
 			Pen blackPen = new Pen(Color.Black);
 
 			// Shifts everything on this page 10 units left. In the image branch, only the first
@@ -55,7 +55,7 @@ namespace ShearWall
 						e.Graphics.TranslateTransform(0, 180);
 					}
 
-					e.Graphics.DrawString("COLUMN STRENGTH", fBigBold, Brushes.Green, (float)435, (float)20, sfCenter);
+					e.Graphics.DrawString("COLUMN STRENGTH", fBigBold, Brushes.Green, 435, 20, sfCenter);
 					e.Graphics.DrawLine(Pens.Black, new Point(100, 35), new Point(765, 35));
 					e.Graphics.DrawLine(Pens.Black, new Point(100, 37), new Point(765, 37));
 
@@ -64,39 +64,39 @@ namespace ShearWall
 					// just below the title rules.
 					e.Graphics.TranslateTransform(0, -200);
 
-					e.Graphics.DrawString("Comb", fMediumBig, Brushes.DarkRed, (float)120, (float)250, sfCenter);
-					e.Graphics.DrawString("Pu", fMediumBig, Brushes.DarkRed, (float)170, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, (float)170, (float)256, sfCenter);
+					e.Graphics.DrawString("Comb", fMediumBig, Brushes.DarkRed, 120, 250, sfCenter);
+					e.Graphics.DrawString("Pu", fMediumBig, Brushes.DarkRed, 170, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 170, 256, sfCenter);
 
-					e.Graphics.DrawString("Mu", fMediumBig, Brushes.DarkRed, (float)230, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, (float)230, (float)256, sfCenter);
+					e.Graphics.DrawString("Mu", fMediumBig, Brushes.DarkRed, 230, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 230, 256, sfCenter);
 
-					e.Graphics.DrawString("k =", fMediumBig, Brushes.DarkRed, (float)285, (float)240, sfCenter);
-					e.Graphics.DrawString("c/d", fMediumBig, Brushes.DarkRed, (float)285, (float)257, sfCenter);
+					e.Graphics.DrawString("k =", fMediumBig, Brushes.DarkRed, 285, 240, sfCenter);
+					e.Graphics.DrawString("c/d", fMediumBig, Brushes.DarkRed, 285, 257, sfCenter);
 
-					e.Graphics.DrawString("Steel Fs", fMediumBig, Brushes.DarkRed, (float)345, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, (float)345, (float)256, sfCenter);
+					e.Graphics.DrawString("Steel Fs", fMediumBig, Brushes.DarkRed, 345, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 345, 256, sfCenter);
 
-					e.Graphics.DrawString("Steel Ms", fMediumBig, Brushes.DarkRed, (float)405, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, (float)405, (float)256, sfCenter);
+					e.Graphics.DrawString("Steel Ms", fMediumBig, Brushes.DarkRed, 405, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 405, 256, sfCenter);
 
-					e.Graphics.DrawString("Conc Fc", fMediumBig, Brushes.DarkRed, (float)465, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, (float)465, (float)256, sfCenter);
+					e.Graphics.DrawString("Conc Fc", fMediumBig, Brushes.DarkRed, 465, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 465, 256, sfCenter);
 
-					e.Graphics.DrawString("Conc Mc", fMediumBig, Brushes.DarkRed, (float)525, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, (float)525, (float)256, sfCenter);
+					e.Graphics.DrawString("Conc Mc", fMediumBig, Brushes.DarkRed, 525, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 525, 256, sfCenter);
 
-					e.Graphics.DrawString("ϕ", fMediumBig, Brushes.DarkRed, (float)580, (float)240, sfCenter);
-					e.Graphics.DrawString("Factor", fMediumBig, Brushes.DarkRed, (float)580, (float)256, sfCenter);
+					e.Graphics.DrawString("ϕ", fMediumBig, Brushes.DarkRed, 580, 240, sfCenter);
+					e.Graphics.DrawString("Factor", fMediumBig, Brushes.DarkRed, 580, 256, sfCenter);
 
-					e.Graphics.DrawString("ϕPn", fMediumBig, Brushes.DarkRed, (float)635, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, (float)635, (float)256, sfCenter);
+					e.Graphics.DrawString("ϕPn", fMediumBig, Brushes.DarkRed, 635, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 635, 256, sfCenter);
 
-					e.Graphics.DrawString("ϕMn", fMediumBig, Brushes.DarkRed, (float)690, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, (float)690, (float)256, sfCenter);
+					e.Graphics.DrawString("ϕMn", fMediumBig, Brushes.DarkRed, 690, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 690, 256, sfCenter);
 
-					e.Graphics.DrawString("Mu/ϕMn", fMediumBig, Brushes.DarkRed, (float)740, (float)240, sfCenter);
-					e.Graphics.DrawString("Ratio", fMediumBig, Brushes.DarkRed, (float)740, (float)256, sfCenter);
+					e.Graphics.DrawString("Mu/ϕMn", fMediumBig, Brushes.DarkRed, 740, 240, sfCenter);
+					e.Graphics.DrawString("Ratio", fMediumBig, Brushes.DarkRed, 740, 256, sfCenter);
 
 					e.Graphics.DrawLine(Pens.Black, new Point(100, 275), new Point(765, 275));
 
@@ -109,36 +109,36 @@ namespace ShearWall
 						// the end of the loop moves it down. For example, the third combination
 						// draws at 280 + 2 × 20 = 320 before the -20 offset.
 						e.Graphics.DrawEllipse(blackPen, 112, 278, 16, 16);
-						e.Graphics.DrawString(i.ToString(), f70, Brushes.DarkRed, (float)120, (float)280, sfCenter);
+						e.Graphics.DrawString(i.ToString(), f70, Brushes.DarkRed, 120, 280, sfCenter);
 						// Pu and Mux are read at the column MomentStep, so every row shows the
 						// same load step.
-						e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[i, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, (float)170, (float)280, sfCenter);
-						e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, (float)230, (float)280, sfCenter);
-						e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[i].ToString("F2"), fMediumBig, Brushes.Black, (float)285, (float)280, sfCenter);
+						e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[i, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, 170, 280, sfCenter);
+						e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, 230, 280, sfCenter);
+						e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[i].ToString("F2"), fMediumBig, Brushes.Black, 285, 280, sfCenter);
 
-						e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[i].ToString("F1"), fMediumBig, Brushes.Black, (float)345, (float)280, sfCenter);
-						e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[i].ToString("F1"), fMediumBig, Brushes.Black, (float)405, (float)280, sfCenter);
-						e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[i].ToString("F1"), fMediumBig, Brushes.Black, (float)465, (float)280, sfCenter);
-						e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[i].ToString("F1"), fMediumBig, Brushes.Black, (float)525, (float)280, sfCenter);
+						e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[i].ToString("F1"), fMediumBig, Brushes.Black, 345, 280, sfCenter);
+						e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[i].ToString("F1"), fMediumBig, Brushes.Black, 405, 280, sfCenter);
+						e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[i].ToString("F1"), fMediumBig, Brushes.Black, 465, 280, sfCenter);
+						e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[i].ToString("F1"), fMediumBig, Brushes.Black, 525, 280, sfCenter);
 
-						e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[i].ToString("F2"), fMediumBig, Brushes.Black, (float)580, (float)280, sfCenter);
+						e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[i].ToString("F2"), fMediumBig, Brushes.Black, 580, 280, sfCenter);
 						// The strength columns show design values, which are the nominal value
 						// times ϕ. For example, Pn = 500 with ϕ = 0.65 prints 325.0.
-						e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i]).ToString("F1"), fMediumBig, Brushes.Black, (float)635, (float)280, sfCenter);
-						e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i]).ToString("F1"), fMediumBig, Brushes.Black, (float)690, (float)280, sfCenter);
+						e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i]).ToString("F1"), fMediumBig, Brushes.Black, 635, 280, sfCenter);
+						e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i]).ToString("F1"), fMediumBig, Brushes.Black, 690, 280, sfCenter);
 						// The ratio divides by ϕMn. The pass mark below is tested separately and
 						// does not use this printed value.
-						e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i])).ToString("F2"), fMediumBig, Brushes.Black, (float)740, (float)280, sfCenter);
+						e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[i] * _shearWallModel.OutputVariables.Phi_atPu[i])).ToString("F2"), fMediumBig, Brushes.Black, 740, 280, sfCenter);
 
 						// Mux / ϕ > Mn is the same test as Mu/ϕMn > 1 when ϕ is positive. A ratio
 						// of exactly 1.00 is marked OK.
 						if (_shearWallModel.OutputVariables.Mux[i, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[i] > _shearWallModel.OutputVariables.Mn_atPu[i])
 						{
-							e.Graphics.DrawString("NG", fMediumBig, Brushes.Red, (float)765, (float)280);
+							e.Graphics.DrawString("NG", fMediumBig, Brushes.Red, 765, 280);
 						}
 						else
 						{
-							e.Graphics.DrawString("OK", fMediumBig, Brushes.Green, (float)765, (float)280);
+							e.Graphics.DrawString("OK", fMediumBig, Brushes.Green, 765, 280);
 						}
 
 						// Moves the next row 20 units down. The shifts accumulate until the reset,
@@ -158,7 +158,7 @@ namespace ShearWall
 						e.Graphics.TranslateTransform(0, -60);
 					}
 
-					e.Graphics.DrawString("COLUMN STRENGTH", fBigBold, Brushes.Green, (float)425, (float)20, sfCenter);
+					e.Graphics.DrawString("COLUMN STRENGTH", fBigBold, Brushes.Green, 425, 20, sfCenter);
 					e.Graphics.DrawLine(Pens.Black, new Point(100, 35), new Point(765, 35));
 					e.Graphics.DrawLine(Pens.Black, new Point(100, 37), new Point(765, 37));
 
@@ -166,69 +166,69 @@ namespace ShearWall
 					// index 1. The repeated small left shifts narrow the column spacing as the row
 					// is drawn.
 					e.Graphics.TranslateTransform(-5, -200);
-					e.Graphics.DrawString("Comb", fMediumBig, Brushes.DarkRed, (float)125, (float)250, sfCenter);
+					e.Graphics.DrawString("Comb", fMediumBig, Brushes.DarkRed, 125, 250, sfCenter);
 
 					e.Graphics.DrawLine(Pens.Black, new Point(105, 275), new Point(770, 275));
-					e.Graphics.DrawString("User", fMediumBig, Brushes.Black, (float)125, (float)280, sfCenter);
+					e.Graphics.DrawString("User", fMediumBig, Brushes.Black, 125, 280, sfCenter);
 					e.Graphics.TranslateTransform(-5, 0);
 
-					e.Graphics.DrawString("Pu", fMediumBig, Brushes.DarkRed, (float)180, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, (float)180, (float)256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, (float)180, (float)280, sfCenter);
+					e.Graphics.DrawString("Pu", fMediumBig, Brushes.DarkRed, 180, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 180, 256, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, 180, 280, sfCenter);
 
-					e.Graphics.DrawString("Mu", fMediumBig, Brushes.DarkRed, (float)240, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, (float)240, (float)256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, (float)240, (float)280, sfCenter);
+					e.Graphics.DrawString("Mu", fMediumBig, Brushes.DarkRed, 240, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 240, 256, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, 240, 280, sfCenter);
 					e.Graphics.TranslateTransform(-5, 0);
 
-					e.Graphics.DrawString("k =", fMediumBig, Brushes.DarkRed, (float)300, (float)240, sfCenter);
-					e.Graphics.DrawString("c/d", fMediumBig, Brushes.DarkRed, (float)300, (float)257, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[1].ToString("F2"), fMediumBig, Brushes.Black, (float)300, (float)280, sfCenter);
+					e.Graphics.DrawString("k =", fMediumBig, Brushes.DarkRed, 300, 240, sfCenter);
+					e.Graphics.DrawString("c/d", fMediumBig, Brushes.DarkRed, 300, 257, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[1].ToString("F2"), fMediumBig, Brushes.Black, 300, 280, sfCenter);
 					e.Graphics.TranslateTransform(-5, 0);
 
-					e.Graphics.DrawString("Steel Fs", fMediumBig, Brushes.DarkRed, (float)360, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, (float)360, (float)256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, (float)360, (float)280, sfCenter);
+					e.Graphics.DrawString("Steel Fs", fMediumBig, Brushes.DarkRed, 360, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 360, 256, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, 360, 280, sfCenter);
 
-					e.Graphics.DrawString("Steel Ms", fMediumBig, Brushes.DarkRed, (float)420, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, (float)420, (float)256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, (float)420, (float)280, sfCenter);
+					e.Graphics.DrawString("Steel Ms", fMediumBig, Brushes.DarkRed, 420, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 420, 256, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, 420, 280, sfCenter);
 
-					e.Graphics.DrawString("Conc Fc", fMediumBig, Brushes.DarkRed, (float)480, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, (float)480, (float)256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, (float)480, (float)280, sfCenter);
+					e.Graphics.DrawString("Conc Fc", fMediumBig, Brushes.DarkRed, 480, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 480, 256, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, 480, 280, sfCenter);
 
-					e.Graphics.DrawString("Conc Mc", fMediumBig, Brushes.DarkRed, (float)540, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, (float)540, (float)256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, (float)540, (float)280, sfCenter);
+					e.Graphics.DrawString("Conc Mc", fMediumBig, Brushes.DarkRed, 540, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 540, 256, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, 540, 280, sfCenter);
 
-					e.Graphics.DrawString("ϕ", fMediumBig, Brushes.DarkRed, (float)595, (float)240, sfCenter);
-					e.Graphics.DrawString("Factor", fMediumBig, Brushes.DarkRed, (float)595, (float)256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[1].ToString("F2"), fMediumBig, Brushes.Black, (float)595, (float)280, sfCenter);
+					e.Graphics.DrawString("ϕ", fMediumBig, Brushes.DarkRed, 595, 240, sfCenter);
+					e.Graphics.DrawString("Factor", fMediumBig, Brushes.DarkRed, 595, 256, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[1].ToString("F2"), fMediumBig, Brushes.Black, 595, 280, sfCenter);
 
-					e.Graphics.DrawString("ϕPn", fMediumBig, Brushes.DarkRed, (float)650, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, (float)650, (float)256, sfCenter);
-					e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), fMediumBig, Brushes.Black, (float)650, (float)280, sfCenter);
+					e.Graphics.DrawString("ϕPn", fMediumBig, Brushes.DarkRed, 650, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 650, 256, sfCenter);
+					e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), fMediumBig, Brushes.Black, 650, 280, sfCenter);
 
-					e.Graphics.DrawString("ϕMn", fMediumBig, Brushes.DarkRed, (float)705, (float)240, sfCenter);
-					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, (float)705, (float)256, sfCenter);
-					e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), fMediumBig, Brushes.Black, (float)708, (float)280, sfCenter);
+					e.Graphics.DrawString("ϕMn", fMediumBig, Brushes.DarkRed, 705, 240, sfCenter);
+					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 705, 256, sfCenter);
+					e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), fMediumBig, Brushes.Black, 708, 280, sfCenter);
 
 					// The four 5-unit left shifts before this point plus this 45-unit right shift
 					// give a net +25. The ratio column therefore prints at the same place as in
 					// the table layout, 710 + 25 = 735.
 					e.Graphics.TranslateTransform(45, 0);
-					e.Graphics.DrawString("Mu/ϕMn", fMediumBig, Brushes.DarkRed, (float)710, (float)240, sfCenter);
-					e.Graphics.DrawString("Ratio", fMediumBig, Brushes.DarkRed, (float)710, (float)256, sfCenter);
-					e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1])).ToString("F2"), fMediumBig, Brushes.Black, (float)710, (float)280, sfCenter);
+					e.Graphics.DrawString("Mu/ϕMn", fMediumBig, Brushes.DarkRed, 710, 240, sfCenter);
+					e.Graphics.DrawString("Ratio", fMediumBig, Brushes.DarkRed, 710, 256, sfCenter);
+					e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1])).ToString("F2"), fMediumBig, Brushes.Black, 710, 280, sfCenter);
 
 					if (_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[1] > _shearWallModel.OutputVariables.Mn_atPu[1])
 					{
-						e.Graphics.DrawString("NG", fMediumBig, Brushes.Red, (float)735, (float)280);
+						e.Graphics.DrawString("NG", fMediumBig, Brushes.Red, 735, 280);
 					}
 					else
 					{
-						e.Graphics.DrawString("OK", fMediumBig, Brushes.Green, (float)735, (float)280);
+						e.Graphics.DrawString("OK", fMediumBig, Brushes.Green, 735, 280);
 					}
 				}
 				// Clears all the accumulated shifts so that the footer is drawn in page
@@ -278,7 +278,7 @@ namespace ShearWall
 						new Rectangle(0, 0, _shearWallModel.GraphImages.GraphImage3a.Width, _shearWallModel.GraphImages.GraphImage3a.Height),
 						GraphicsUnit.Pixel);
 
-					e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", fMedium, Brushes.Black, (float)200, (float)970);
+					e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", fMedium, Brushes.Black, 200, 970);
 				}
 
 			}
@@ -323,11 +323,11 @@ namespace ShearWall
 			StringFormat sfCenter = new StringFormat();
 			sfCenter.Alignment = StringAlignment.Center;
 
-			Font f825 = new Font("Microsoft Sans Serif", (float)8.25);
-			Font f825b = new Font("Microsoft Sans Serif", (float)8.25, FontStyle.Bold);
-			Font f825i = new Font("Microsoft Sans Serif", (float)8.25, FontStyle.Italic);
-			Font fwing = new Font("Wingdings", (float)8.25);
-			Font f70b = new Font("Microsoft Sans Serif", (float)7, FontStyle.Bold);
+			Font f825 = new Font("Microsoft Sans Serif", 8.25f);
+			Font f825b = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold);
+			Font f825i = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Italic);
+			Font fwing = new Font("Wingdings", 8.25f);
+			Font f70b = new Font("Microsoft Sans Serif", 7, FontStyle.Bold);
 
 			Pen blackPen = new Pen(Color.Black);
 
@@ -372,7 +372,7 @@ namespace ShearWall
 
 				// This caption uses a 7-point bold font, while the third page uses 8-point
 				// regular.
-				e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", f70b, Brushes.Black, (float)200, (float)970);
+				e.Graphics.DrawString("BIAXIAL INTERACTION DIAGRAM", f70b, Brushes.Black, 200, 970);
 			}
 
 			Footer(e);
