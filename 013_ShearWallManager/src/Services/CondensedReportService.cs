@@ -328,8 +328,8 @@ namespace ShearWallManager.Services
                 e.Graphics.TranslateTransform(0, 440);
 
                 e.Graphics.DrawString("WALL STRENGTH", arial10Bold, Brushes.Green, 345, 20, CenterAlign);
-                e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(670, 35));
-                e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(670, 37));
+                e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(rightMargin, 35));
+                e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(rightMargin, 37));
 
                 e.Graphics.TranslateTransform(-5, -200);
                 e.Graphics.DrawString("Comb", arial10, Brushes.DarkRed, 40, 250, CenterAlign);
@@ -411,8 +411,8 @@ namespace ShearWallManager.Services
                 e.Graphics.TranslateTransform(0, 440);
 
                 e.Graphics.DrawString("WALL STRENGTH", arial10Bold, Brushes.Green, 345, 20, CenterAlign);
-                e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(670, 35));
-                e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(670, 37));
+                e.Graphics.DrawLine(Pens.Black, new Point(20, 35), new Point(rightMargin, 35));
+                e.Graphics.DrawLine(Pens.Black, new Point(20, 37), new Point(rightMargin, 37));
 
                 // These small x shifts (-5, -5, -3, +35) add up, so the columns in the single-row
                 // table sit slightly off from those in the per-combination table.
