@@ -39,15 +39,15 @@ namespace Wall
         /// </summary>
         Amplified_ns amplifiedDlg_ns = new Amplified_ns();
 
-        // Interaction point of the strain-compatibility routines (Wall.5.cs)
+        // Interaction point of the strain-compatibility routines (Wall.StrainCompatibility.cs)
         double force, moment, phiFactor;
         double steelForceSum, steelMomentSum, concForceSum, concMomentSum;
 
-        // Span tested by the shear and moment diagrams (Wall.11.cs)
+        // Span tested by the shear and moment diagrams (Wall.ShearAndMomentDiagrams.cs)
         int spanTest;
         double spanTestLength;
 
-        // Opening editor on the canvas (Wall.14.cs to Wall.16.cs)
+        // Opening editor on the canvas (Wall.LoadBoxesAndCanvas.cs, Wall.ElementTablesAndMouseDown.cs and Wall.CanvasMouseMove.cs)
         Rectangle aRectangle;
         int exPrevious, eyPrevious;
 
