@@ -25,11 +25,11 @@ namespace WallManager.Services
             var sformat_right = new StringFormat();
             sformat_right.Alignment = StringAlignment.Far;
 
-            var font1 = new Font("Arial", 10);
-            var font1_bold = new Font("Arial", 10, FontStyle.Bold);
-            var font1_italic = new Font("Arial", 10, FontStyle.Italic);
+            var arial10 = new Font("Arial", 10);
+            var arial10Bold = new Font("Arial", 10, FontStyle.Bold);
+            var arial10Italic = new Font("Arial", 10, FontStyle.Italic);
 
-            var font1_wingdings = new Font("Wingdings", 10);
+            var wingdings10 = new Font("Wingdings", 10);
             var font_small = new Font("Arial", 8);
             var font_micro = new Font("Microsoft Sans Serif", 7);
             var pen = new Pen(Color.Black);
@@ -80,7 +80,7 @@ namespace WallManager.Services
 
             //label
             e.Graphics.DrawString("Comb (" + _wallModel.CombinationsVariables.Combo[_wallModel.OutputVariables.CombInGraphIndex] + ")",
-                    font1, Brushes.Black, 420, 210, sformat_center);
+                    arial10, Brushes.Black, 420, 210, sformat_center);
 
             // This adds to the earlier shift rather than replacing it. Later drawing is moved by
             // (60, -160) in total, so the cracked-section box at (60, 770) prints at (120, 610) on

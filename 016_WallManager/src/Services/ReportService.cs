@@ -19,27 +19,25 @@ namespace WallManager.Services
         /// </summary>
         public void Header(PrintPageEventArgs e, WallModel _wallModel)
         {
-            // The names are swapped: "right" centers text and "center" right-aligns it at the
-            // given x.
-            StringFormat right = new StringFormat();
-            right.Alignment = StringAlignment.Center;
-            StringFormat center = new StringFormat();
-            center.Alignment = StringAlignment.Far;
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
+            StringFormat rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
             // FitBlackBox lets glyphs overhang the company name rectangle instead of being
             // clipped.
-            StringFormat rectangle = new StringFormat(StringFormatFlags.FitBlackBox);
+            StringFormat fitBlackBox = new StringFormat(StringFormatFlags.FitBlackBox);
 
             // Labels at top of page
-            Font plexR10 = new Font("Arial", 10);
-            Font plexB10 = new Font("Arial", 10, FontStyle.Bold);
-            Font plexB9 = new Font("Arial", 9, FontStyle.Bold);
-            Font plexB8 = new Font("Arial", 8, FontStyle.Bold);
+            Font arial10 = new Font("Arial", 10);
+            Font arial10Bold = new Font("Arial", 10, FontStyle.Bold);
+            Font arial9Bold = new Font("Arial", 9, FontStyle.Bold);
+            Font arial8Bold = new Font("Arial", 8, FontStyle.Bold);
             SizeF compSize;
             // Both widths are measured up front so the name can step down from 10 to 9 to 8 point
             // until it fits its rectangle.
-            compSize = e.Graphics.MeasureString(_wallModel.GlobalVariables.CompanyName, plexB10);
+            compSize = e.Graphics.MeasureString(_wallModel.GlobalVariables.CompanyName, arial10Bold);
             SizeF compSize9;
-            compSize9 = e.Graphics.MeasureString(_wallModel.GlobalVariables.CompanyName, plexB9);
+            compSize9 = e.Graphics.MeasureString(_wallModel.GlobalVariables.CompanyName, arial9Bold);
 
             // The flags are compared to the literal "y"; any other value, including null, falls
             // through to the text-only header.
@@ -61,17 +59,17 @@ namespace WallManager.Services
                             {
                                 // Fits at 10 point; otherwise 9 point is tried, and 8 point is
                                 // drawn even if it still overflows.
-                                e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, plexB10, Brushes.Green, rectCompanyName, rectangle);
+                                e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, arial10Bold, Brushes.Green, rectCompanyName, fitBlackBox);
                             }
                             else
                             {
                                 if (compSize9.Width < rectCompanyName.Width)
                                 {
-                                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, plexB9, Brushes.Green, rectCompanyName, rectangle);
+                                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, arial9Bold, Brushes.Green, rectCompanyName, fitBlackBox);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, plexB8, Brushes.Green, rectCompanyName, rectangle);
+                                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, arial8Bold, Brushes.Green, rectCompanyName, fitBlackBox);
                                 }
                             }
                         }
@@ -81,12 +79,12 @@ namespace WallManager.Services
                         // Without the company name the wide logo may use 50 units of height.
                         ratioX = (float)Math.Min((50.0f / _wallModel.GlobalVariables.Logo.Height), (240.0f / _wallModel.GlobalVariables.Logo.Width));
                     }
-                    e.Graphics.DrawString("Project:", plexR10, Brushes.Black, 360, 100);
-                    e.Graphics.DrawString("Engineer:", plexR10, Brushes.Black, 360, 120);
-                    e.Graphics.DrawString("Descrip:", plexR10, Brushes.Black, 360, 140);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Project, plexR10, Brushes.Black, 425, 100);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Engineer, plexR10, Brushes.Black, 425, 120);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Description, plexR10, Brushes.Black, 425, 140);
+                    e.Graphics.DrawString("Project:", arial10, Brushes.Black, 360, 100);
+                    e.Graphics.DrawString("Engineer:", arial10, Brushes.Black, 360, 120);
+                    e.Graphics.DrawString("Descrip:", arial10, Brushes.Black, 360, 140);
+                    e.Graphics.DrawString(_wallModel.GlobalVariables.Project, arial10, Brushes.Black, 425, 100);
+                    e.Graphics.DrawString(_wallModel.GlobalVariables.Engineer, arial10, Brushes.Black, 425, 120);
+                    e.Graphics.DrawString(_wallModel.GlobalVariables.Description, arial10, Brushes.Black, 425, 140);
                 }
                 else
                 {
@@ -100,29 +98,29 @@ namespace WallManager.Services
                             Rectangle rectCompanyName = new Rectangle(160, 100, 215, 15);
                             if (compSize.Width < rectCompanyName.Width)
                             {
-                                e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, plexB10, Brushes.Green, rectCompanyName, rectangle);
+                                e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, arial10Bold, Brushes.Green, rectCompanyName, fitBlackBox);
                             }
                             else
                             {
                                 if (compSize9.Width < rectCompanyName.Width)
                                 {
-                                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, plexB9, Brushes.Green, rectCompanyName, rectangle);
+                                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, arial9Bold, Brushes.Green, rectCompanyName, fitBlackBox);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, plexB8, Brushes.Green, rectCompanyName, rectangle);
+                                    e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, arial8Bold, Brushes.Green, rectCompanyName, fitBlackBox);
                                 }
                             }
                         }
-                        e.Graphics.DrawString(_wallModel.GlobalVariables.Address, plexR10, Brushes.Green, 160, 120);
-                        e.Graphics.DrawString(_wallModel.GlobalVariables.City, plexR10, Brushes.Green, 160, 140);
+                        e.Graphics.DrawString(_wallModel.GlobalVariables.Address, arial10, Brushes.Green, 160, 120);
+                        e.Graphics.DrawString(_wallModel.GlobalVariables.City, arial10, Brushes.Green, 160, 140);
                     }
-                    e.Graphics.DrawString("Project:", plexR10, Brushes.Black, 385, 100);
-                    e.Graphics.DrawString("Engineer:", plexR10, Brushes.Black, 385, 120);
-                    e.Graphics.DrawString("Descrip:", plexR10, Brushes.Black, 385, 140);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Project, plexR10, Brushes.Black, 450, 100);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Engineer, plexR10, Brushes.Black, 450, 120);
-                    e.Graphics.DrawString(_wallModel.GlobalVariables.Description, plexR10, Brushes.Black, 450, 140);
+                    e.Graphics.DrawString("Project:", arial10, Brushes.Black, 385, 100);
+                    e.Graphics.DrawString("Engineer:", arial10, Brushes.Black, 385, 120);
+                    e.Graphics.DrawString("Descrip:", arial10, Brushes.Black, 385, 140);
+                    e.Graphics.DrawString(_wallModel.GlobalVariables.Project, arial10, Brushes.Black, 450, 100);
+                    e.Graphics.DrawString(_wallModel.GlobalVariables.Engineer, arial10, Brushes.Black, 450, 120);
+                    e.Graphics.DrawString(_wallModel.GlobalVariables.Description, arial10, Brushes.Black, 450, 140);
                 }
                 // Clamped to at least 1 so a tiny logo never yields a zero-size rectangle.
                 int destWidth = (int)Math.Max(_wallModel.GlobalVariables.Logo.Width * ratioX, 1);
@@ -141,32 +139,32 @@ namespace WallManager.Services
                     Rectangle rectCompanyName = new Rectangle(100, 100, 250, 15);
                     if (compSize.Width < rectCompanyName.Width)
                     {
-                        e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, plexB10, Brushes.Green, rectCompanyName, rectangle);
+                        e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, arial10Bold, Brushes.Green, rectCompanyName, fitBlackBox);
                     }
                     else
                     {
                         if (compSize9.Width < rectCompanyName.Width)
                         {
-                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, plexB9, Brushes.Green, rectCompanyName, rectangle);
+                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, arial9Bold, Brushes.Green, rectCompanyName, fitBlackBox);
                         }
                         else
                         {
-                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, plexB8, Brushes.Green, rectCompanyName, rectangle);
+                            e.Graphics.DrawString(_wallModel.GlobalVariables.CompanyName, arial8Bold, Brushes.Green, rectCompanyName, fitBlackBox);
                         }
                     }
                 }
-                e.Graphics.DrawString(_wallModel.GlobalVariables.Address, plexR10, Brushes.Green, 100, 120);
-                e.Graphics.DrawString(_wallModel.GlobalVariables.City, plexR10, Brushes.Green, 100, 140);
-                e.Graphics.DrawString("Project:", plexR10, Brushes.Black, 360, 100);
-                e.Graphics.DrawString("Engineer:", plexR10, Brushes.Black, 360, 120);
-                e.Graphics.DrawString("Descrip:", plexR10, Brushes.Black, 360, 140);
-                e.Graphics.DrawString(_wallModel.GlobalVariables.Project, plexR10, Brushes.Black, 425, 100);
-                e.Graphics.DrawString(_wallModel.GlobalVariables.Engineer, plexR10, Brushes.Black, 425, 120);
-                e.Graphics.DrawString(_wallModel.GlobalVariables.Description, plexR10, Brushes.Black, 425, 140);
+                e.Graphics.DrawString(_wallModel.GlobalVariables.Address, arial10, Brushes.Green, 100, 120);
+                e.Graphics.DrawString(_wallModel.GlobalVariables.City, arial10, Brushes.Green, 100, 140);
+                e.Graphics.DrawString("Project:", arial10, Brushes.Black, 360, 100);
+                e.Graphics.DrawString("Engineer:", arial10, Brushes.Black, 360, 120);
+                e.Graphics.DrawString("Descrip:", arial10, Brushes.Black, 360, 140);
+                e.Graphics.DrawString(_wallModel.GlobalVariables.Project, arial10, Brushes.Black, 425, 100);
+                e.Graphics.DrawString(_wallModel.GlobalVariables.Engineer, arial10, Brushes.Black, 425, 120);
+                e.Graphics.DrawString(_wallModel.GlobalVariables.Description, arial10, Brushes.Black, 425, 140);
             }
             // The page number is a blank to fill in by hand; the footer prints the real count.
-            e.Graphics.DrawString("Page # ___", plexR10, Brushes.Black, 750, 100, center);
-            e.Graphics.DrawString(DateTime.Today.ToShortDateString(), plexR10, Brushes.Black, 750, 120, center);
+            e.Graphics.DrawString("Page # ___", arial10, Brushes.Black, 750, 100, rightFormat);
+            e.Graphics.DrawString(DateTime.Today.ToShortDateString(), arial10, Brushes.Black, 750, 120, rightFormat);
             // Paired lines two units apart form the double rule under the header block.
             e.Graphics.DrawLine(Pens.Black, new Point(100, 156), new Point(750, 156));
             e.Graphics.DrawLine(Pens.Black, new Point(100, 158), new Point(750, 158));
@@ -177,14 +175,14 @@ namespace WallManager.Services
             // Any material other than exactly "Concrete" is titled as masonry.
             if (_wallModel.Materials.WallMaterial == "Concrete")
             {
-                e.Graphics.DrawString("CONCRETE WALL DESIGN", new Font("Arial", 12, FontStyle.Bold), Brushes.Red, 425, 159, right);
+                e.Graphics.DrawString("CONCRETE WALL DESIGN", new Font("Arial", 12, FontStyle.Bold), Brushes.Red, 425, 159, centerFormat);
             }
             else
             {
-                e.Graphics.DrawString("MASONRY WALL DESIGN", new Font("Arial", 12, FontStyle.Bold), Brushes.Red, 425, 159, right);           
+                e.Graphics.DrawString("MASONRY WALL DESIGN", new Font("Arial", 12, FontStyle.Bold), Brushes.Red, 425, 159, centerFormat);           
             }
 
-            e.Graphics.DrawString("www.wallsoft.example", new Font("Arial", 10, FontStyle.Italic), Brushes.Red, 750, 160, center);
+            e.Graphics.DrawString("www.wallsoft.example", new Font("Arial", 10, FontStyle.Italic), Brushes.Red, 750, 160, rightFormat);
 
             e.Graphics.DrawLine(Pens.Black, new Point(100, 178), new Point(750, 178));
             e.Graphics.DrawLine(Pens.Black, new Point(100, 180), new Point(750, 180));
@@ -196,11 +194,11 @@ namespace WallManager.Services
         /// </summary>
         public void Footer(PrintPageEventArgs e, WallModel _wallModel, ref int page)
         {
-            StringFormat center = new StringFormat();
-            center.Alignment = StringAlignment.Far;
+            StringFormat rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
             e.Graphics.ResetTransform();
             // Shows the page as "n of TotalPages", right-aligned at x 750.
-            e.Graphics.DrawString(page + " of " + _wallModel.OutputVariables.TotalPages, new Font("Arial", 8), Brushes.Black, 750, 1000, center);
+            e.Graphics.DrawString(page + " of " + _wallModel.OutputVariables.TotalPages, new Font("Arial", 8), Brushes.Black, 750, 1000, rightFormat);
 
             // The demo watermark is drawn 1.5 times its pixel size over the body.
             if (_wallModel.GlobalVariables.Demo == "y")
