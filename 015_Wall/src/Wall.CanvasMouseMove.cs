@@ -340,8 +340,8 @@ namespace Wall
             }
             else
             {
-                int movingPoint22;
-                if (MouseIsOverEdge(gridMouseLocation, out polygon, out movingPoint, out movingPoint22))
+                int edgePoint2;
+                if (MouseIsOverEdge(gridMouseLocation, out polygon, out movingPoint, out edgePoint2))
                 {
                     newCursor = _wallModel.Openings.AddPointCursor;
                 }

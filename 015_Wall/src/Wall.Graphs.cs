@@ -24,13 +24,13 @@ namespace Wall
             Pen p3 = new Pen(Color.Black, 3);
             Pen p4 = new Pen(Color.Blue, 3);
             Pen p5 = new Pen(Color.Red, 2);
-            Font nF = new Font("Microsoft Sans Serif", 8);
-            SolidBrush mcr = new SolidBrush(Color.LightBlue);
-            SolidBrush mor = new SolidBrush(Color.LightGreen);
-            SolidBrush sr = new SolidBrush(Color.White);
-            SolidBrush sb = new SolidBrush(Color.Red);
-            SolidBrush br = new SolidBrush(Color.SandyBrown);
-            SolidBrush cr = new SolidBrush(Color.Black);
+            Font smallFont = new Font("Microsoft Sans Serif", 8);
+            SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
+            SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
+            SolidBrush whiteBrush = new SolidBrush(Color.White);
+            SolidBrush redBrush = new SolidBrush(Color.Red);
+            SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
+            SolidBrush blackBrush = new SolidBrush(Color.Black);
 
             //objects
             Rectangle plate = new Rectangle(50, leftSpace, 7, bottomSpace - leftSpace);
@@ -57,13 +57,13 @@ namespace Wall
             System.Drawing.Drawing2D.GraphicsPath reference = new System.Drawing.Drawing2D.GraphicsPath(referencePoints, referenceTypes);
 
             //plate
-            g.FillRectangle(br, plate); g.DrawRectangle(p1, plate);
+            g.FillRectangle(sandyBrush, plate); g.DrawRectangle(p1, plate);
 
             //base of plate
-            g.FillRectangle(br, bottomBase); g.DrawRectangle(p1, bottomBase);
+            g.FillRectangle(sandyBrush, bottomBase); g.DrawRectangle(p1, bottomBase);
 
             //bracket at top of plate
-            g.FillPath(br, dirView); g.DrawPath(p1, dirView);
+            g.FillPath(sandyBrush, dirView); g.DrawPath(p1, dirView);
 
             //load arrow
             g.TranslateTransform(7, 29);
@@ -77,7 +77,7 @@ namespace Wall
             // the tip (35, 20) maps to (-20 + 77, 35 + 16) = (57, 51), which is the plate's right
             // face (plate.Right = 57).
             g.RotateTransform(90);
-            g.FillPath(mcr, reference); g.DrawPath(p1, reference);
+            g.FillPath(lightBlueBrush, reference); g.DrawPath(p1, reference);
             // Resetting here keeps the next bracket's offset absolute rather than stacked on the
             // rotation.
             g.ResetTransform();
@@ -86,7 +86,7 @@ namespace Wall
             g.TranslateTransform(0, 140);
             // Second bracket, arrow and marker: the same three drawings as the first set, moved
             // 140 pixels down.
-            g.FillPath(br, dirView); g.DrawPath(p1, dirView);
+            g.FillPath(sandyBrush, dirView); g.DrawPath(p1, dirView);
 
             //load arrow 2
             g.TranslateTransform(7, 29);
@@ -95,7 +95,7 @@ namespace Wall
             //reference2
             g.TranslateTransform(70, leftSpace - 33);
             g.RotateTransform(90);
-            g.FillPath(mcr, reference); g.DrawPath(p1, reference);
+            g.FillPath(lightBlueBrush, reference); g.DrawPath(p1, reference);
             g.ResetTransform();
 
 
@@ -153,14 +153,14 @@ namespace Wall
             g.DrawLine(p1, plate.Left + plate.Width / 2 - 3, plate.Top - 5 - 5 + 3, plate.Left + plate.Width / 2 + 3, plate.Top - 5 - 5 - 3);
 
             //dimension text
-            g.DrawString("P, w", nF, Brushes.Red, 5, 25);
-            g.DrawString("P, w", nF, Brushes.Red, 5, 165);
+            g.DrawString("P, w", smallFont, Brushes.Red, 5, 25);
+            g.DrawString("P, w", smallFont, Brushes.Red, 5, 165);
             // At y -2 this label sits partly above the top of the bitmap.
-            g.DrawString("Eccentricity", nF, Brushes.Black, plate.Right + 5, -2);
+            g.DrawString("Eccentricity", smallFont, Brushes.Black, plate.Right + 5, -2);
             // Under the -90 rotation, (-220, 120) maps to device (120, 220), so the text reads
             // bottom to top beside the wind arrows.
             g.RotateTransform(-90);
-            g.DrawString("Wind Pressure", nF, Brushes.Red, -220, 120);
+            g.DrawString("Wind Pressure", smallFont, Brushes.Red, -220, 120);
             g.ResetTransform();
 
             // The Graphics is disposed before the image is returned, so every drawing step must
@@ -170,11 +170,11 @@ namespace Wall
             p2.Dispose();
             p3.Dispose();
             p4.Dispose();
-            nF.Dispose();
-            mcr.Dispose();
-            mor.Dispose();
-            sr.Dispose();
-            sb.Dispose();
+            smallFont.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
+            whiteBrush.Dispose();
+            redBrush.Dispose();
 
             return img;
         }
@@ -194,13 +194,13 @@ namespace Wall
             Pen p3 = new Pen(Color.Black, 3);
             Pen p4 = new Pen(Color.Blue, 3);
             Pen p5 = new Pen(Color.Red, 2);
-            Font nF = new Font("Microsoft Sans Serif", 8);
-            SolidBrush mcr = new SolidBrush(Color.LightBlue);
-            SolidBrush mor = new SolidBrush(Color.LightGreen);
-            SolidBrush sr = new SolidBrush(Color.White);
-            SolidBrush sb = new SolidBrush(Color.Red);
-            SolidBrush br = new SolidBrush(Color.SandyBrown);
-            SolidBrush cr = new SolidBrush(Color.Black);
+            Font smallFont = new Font("Microsoft Sans Serif", 8);
+            SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
+            SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
+            SolidBrush whiteBrush = new SolidBrush(Color.White);
+            SolidBrush redBrush = new SolidBrush(Color.Red);
+            SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
+            SolidBrush blackBrush = new SolidBrush(Color.Black);
 
             //objects
             Rectangle wall = new Rectangle(10, 70, 240, bottomSpace - leftSpace);
@@ -215,7 +215,7 @@ namespace Wall
             Byte[] arrowTypes = { (byte)System.Drawing.Drawing2D.PathPointType.Start, (byte)System.Drawing.Drawing2D.PathPointType.Line, (byte)System.Drawing.Drawing2D.PathPointType.Line, (byte)System.Drawing.Drawing2D.PathPointType.Line, (byte)System.Drawing.Drawing2D.PathPointType.Line };
             System.Drawing.Drawing2D.GraphicsPath arrow = new System.Drawing.Drawing2D.GraphicsPath(arrowPoints, arrowTypes);
 
-            g.FillRectangle(br, wall);
+            g.FillRectangle(sandyBrush, wall);
             g.DrawPath(p1, wallPath);
             // Shifting by wall.Width (240) puts the second copy on the right end at x 250.
             g.TranslateTransform(wall.Width, 0);
@@ -254,23 +254,23 @@ namespace Wall
             g.DrawLine(p1, 157, wall.Top - 40 - 10 + 3, 163, wall.Top - 40 - 10 - 3);
 
             // Labels sit 60 pixels apart, keeping each one beside its arrow.
-            g.DrawString("P", nF, Brushes.Red, 23, 35);
-            g.DrawString("P", nF, Brushes.Red, 83, 35);
-            g.DrawString("P", nF, Brushes.Red, 143, 35);
-            g.DrawString("P", nF, Brushes.Red, 203, 35);
-            g.DrawString("Spacing", nF, Brushes.Black, 108, wall.Top - 40 - 25);
-            g.DrawString("Wall", nF, Brushes.Black, 115, wall.Top + 40);
+            g.DrawString("P", smallFont, Brushes.Red, 23, 35);
+            g.DrawString("P", smallFont, Brushes.Red, 83, 35);
+            g.DrawString("P", smallFont, Brushes.Red, 143, 35);
+            g.DrawString("P", smallFont, Brushes.Red, 203, 35);
+            g.DrawString("Spacing", smallFont, Brushes.Black, 108, wall.Top - 40 - 25);
+            g.DrawString("Wall", smallFont, Brushes.Black, 115, wall.Top + 40);
 
             g.Dispose();
             p1.Dispose();
             p2.Dispose();
             p3.Dispose();
             p4.Dispose();
-            nF.Dispose();
-            mcr.Dispose();
-            mor.Dispose();
-            sr.Dispose();
-            sb.Dispose();
+            smallFont.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
+            whiteBrush.Dispose();
+            redBrush.Dispose();
 
             return img;
         }
@@ -290,13 +290,13 @@ namespace Wall
             Pen p3 = new Pen(Color.Black, 3);
             Pen p4 = new Pen(Color.Blue, 3);
             Pen p5 = new Pen(Color.Red, 1);
-            Font nF = new Font("Microsoft Sans Serif", 8);
-            SolidBrush mcr = new SolidBrush(Color.LightBlue);
-            SolidBrush mor = new SolidBrush(Color.LightGreen);
-            SolidBrush sr = new SolidBrush(Color.White);
-            SolidBrush sb = new SolidBrush(Color.Red);
-            SolidBrush br = new SolidBrush(Color.SandyBrown);
-            SolidBrush cr = new SolidBrush(Color.Black);
+            Font smallFont = new Font("Microsoft Sans Serif", 8);
+            SolidBrush lightBlueBrush = new SolidBrush(Color.LightBlue);
+            SolidBrush lightGreenBrush = new SolidBrush(Color.LightGreen);
+            SolidBrush whiteBrush = new SolidBrush(Color.White);
+            SolidBrush redBrush = new SolidBrush(Color.Red);
+            SolidBrush sandyBrush = new SolidBrush(Color.SandyBrown);
+            SolidBrush blackBrush = new SolidBrush(Color.Black);
 
             //objects
             Rectangle plate = new Rectangle(10, leftSpace, 4, 50);
@@ -314,10 +314,10 @@ namespace Wall
             (byte)System.Drawing.Drawing2D.PathPointType.Line, (byte)System.Drawing.Drawing2D.PathPointType.Line, (byte)System.Drawing.Drawing2D.PathPointType.Line, (byte)System.Drawing.Drawing2D.PathPointType.Line}; System.Drawing.Drawing2D.GraphicsPath hangerPath = new System.Drawing.Drawing2D.GraphicsPath(plate_hanger, hanger_types);
 
             //plate with hanger
-            g.FillPath(br, hangerPath); g.DrawPath(p1, hangerPath);
+            g.FillPath(sandyBrush, hangerPath); g.DrawPath(p1, hangerPath);
 
             //base of plate
-            g.FillRectangle(br, reference); g.DrawRectangle(p1, reference);
+            g.FillRectangle(sandyBrush, reference); g.DrawRectangle(p1, reference);
 
             //arrow
             Point[] arrowPoints = { new Point(plate.Left - 4 - 2, reference_hanger.Bottom - 3), new Point(plate.Left - 4, reference_hanger.Bottom), new Point(plate.Left - 4 + 2,
@@ -349,18 +349,18 @@ namespace Wall
             //reference
             Point[] referencePoints = { new Point(plate.Right, reference_hanger.Bottom), new Point(plate.Right + 4, reference_hanger.Bottom - 3), new Point(plate.Right + 4, reference_hanger.Bottom + 3), new Point(plate.Right, reference_hanger.Bottom) };
             Byte[] refTypes = { (byte)System.Drawing.Drawing2D.PathPointType.Start, (byte)System.Drawing.Drawing2D.PathPointType.Line, (byte)System.Drawing.Drawing2D.PathPointType.Line, (byte)System.Drawing.Drawing2D.PathPointType.Line }; System.Drawing.Drawing2D.GraphicsPath referencePath = new
-            System.Drawing.Drawing2D.GraphicsPath(referencePoints, refTypes); g.FillPath(mcr, referencePath); g.DrawPath(p1, referencePath);
+            System.Drawing.Drawing2D.GraphicsPath(referencePoints, refTypes); g.FillPath(lightBlueBrush, referencePath); g.DrawPath(p1, referencePath);
 
             g.Dispose();
             p1.Dispose();
             p2.Dispose();
             p3.Dispose();
             p4.Dispose();
-            nF.Dispose();
-            mcr.Dispose();
-            mor.Dispose();
-            sr.Dispose();
-            sb.Dispose();
+            smallFont.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
+            whiteBrush.Dispose();
+            redBrush.Dispose();
             return img;
         }
         /// <summary>

@@ -32,8 +32,8 @@ namespace Wall
             // and 300 - 300 = 0 at the top. The tension region and the title are drawn below
             // YZero. If the ratio Pn_tension / Po is large, the tension end can fall past the
             // bottom edge at 450 and will be clipped.
-            Image image1 = new Bitmap(350, 450, PixelFormat.Format24bppRgb);
-            Graphics g = Graphics.FromImage(image1);
+            Image image = new Bitmap(350, 450, PixelFormat.Format24bppRgb);
+            Graphics g = Graphics.FromImage(image);
             g.Clear(Color.White);
             Pen p1 = new Pen(Color.Black, 1f);
             Pen p2 = new Pen(Color.Black, 2f);
@@ -44,26 +44,26 @@ namespace Wall
             pFactored.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             // The font size is divided by the screen DPI so that text keeps the same pixel height
             // on the fixed-size bitmap. At 96 DPI this gives 792 / 96 = 8.25 points.
-            Font fnt1 = new Font("Microsoft Sans Serif", (float)(792d / currentDPI));
-            Font fnt2 = new Font("Arial", 960 / currentDPI, FontStyle.Bold);
-            SolidBrush b1 = new SolidBrush(Color.MediumBlue);
-            SolidBrush b2 = new SolidBrush(Color.Green);
-            SolidBrush b3 = new SolidBrush(Color.Black);
-            SolidBrush b4 = new SolidBrush(Color.Red);
-            SolidBrush b5 = new SolidBrush(Color.Coral);
-            SolidBrush b7 = new SolidBrush(Color.Cyan);
-            SolidBrush b8 = new SolidBrush(Color.Pink);
-            SolidBrush b9 = new SolidBrush(Color.Salmon);
-            SolidBrush b10 = new SolidBrush(Color.Yellow);
-            SolidBrush b11 = new SolidBrush(Color.LightSlateGray);
-            SolidBrush b12 = new SolidBrush(Color.Magenta);
-            SolidBrush b13 = new SolidBrush(Color.MediumTurquoise);
-            SolidBrush b14 = new SolidBrush(Color.Orange);
+            Font axisFont = new Font("Microsoft Sans Serif", (float)(792d / currentDPI));
+            Font titleFont = new Font("Arial", 960 / currentDPI, FontStyle.Bold);
+            SolidBrush mediumBlueBrush = new SolidBrush(Color.MediumBlue);
+            SolidBrush greenBrush = new SolidBrush(Color.Green);
+            SolidBrush blackBrush = new SolidBrush(Color.Black);
+            SolidBrush redBrush = new SolidBrush(Color.Red);
+            SolidBrush coralBrush = new SolidBrush(Color.Coral);
+            SolidBrush cyanBrush = new SolidBrush(Color.Cyan);
+            SolidBrush pinkBrush = new SolidBrush(Color.Pink);
+            SolidBrush salmonBrush = new SolidBrush(Color.Salmon);
+            SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
+            SolidBrush lightSlateGrayBrush = new SolidBrush(Color.LightSlateGray);
+            SolidBrush magentaBrush = new SolidBrush(Color.Magenta);
+            SolidBrush mediumTurquoiseBrush = new SolidBrush(Color.MediumTurquoise);
+            SolidBrush orangeBrush = new SolidBrush(Color.Orange);
 
-            StringFormat fmt1 = new StringFormat();
-            fmt1.Alignment = StringAlignment.Far;
-            StringFormat fmt2 = new StringFormat();
-            fmt2.Alignment = StringAlignment.Center;
+            StringFormat rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
+            StringFormat centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
 
             // Po and PhiPo are raised to at least 0.01 because every vertical position below
             // divides by one of them. A zero or negative value would otherwise give an infinite or
@@ -189,14 +189,14 @@ namespace Wall
             // The translate places the tip at the top end of the load axis, 120 percent or 300
             // pixels above YZero.
             g.TranslateTransform(XZero, YZero - Convert.ToInt32(120 * Scale));
-            g.FillPath(b3, Arrow);
+            g.FillPath(blackBrush, Arrow);
             // Reset the transform after each arrow. Without this, every later line and string
             // would be drawn shifted and rotated.
             g.ResetTransform();
             g.TranslateTransform(XZero + Convert.ToInt32(120 * Scale), YZero);
             // A 90 degree clockwise turn makes the upward arrow point right along the moment axis.
             g.RotateTransform(90f);
-            g.FillPath(b3, Arrow);
+            g.FillPath(blackBrush, Arrow);
             g.ResetTransform();
 
             // The design curve, meaning capacity times Phi at each point, is drawn only when the
@@ -252,20 +252,20 @@ namespace Wall
             }
 
             // Tick values
-            g.DrawString(" (" + _wallModel.UnitsVariables.K_in_per_ft + ")", fnt1, Brushes.Black, XZero + Convert.ToInt32(100d * Scale), YZero - 17);
+            g.DrawString(" (" + _wallModel.UnitsVariables.K_in_per_ft + ")", axisFont, Brushes.Black, XZero + Convert.ToInt32(100d * Scale), YZero - 17);
             // Moment tick labels are fractions of the moment scale. In nominal mode they come from
             // mn. In factored mode MnMax now holds PhiMnMax, so these labels show design moment.
             // For example, MnMax = 250 gives labels 50, 100, 150, 200 and 250. "F0" rounds to
             // whole units.
             if (_wallModel.GraphVariables.ShowNominal == "y")
             {
-                // fmt2 centres each label under its tick, and the label sits 5 pixels below the
-                // axis.
-                g.DrawString((0.2 * mn).ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(20d * Scale), YZero + 5, fmt2);
-                g.DrawString((0.4 * mn).ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(40d * Scale), YZero + 5, fmt2);
-                g.DrawString((0.6 * mn).ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(60d * Scale), YZero + 5, fmt2);
-                g.DrawString((0.8 * mn).ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(80d * Scale), YZero + 5, fmt2);
-                g.DrawString(mn.ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(100d * Scale), YZero + 5, fmt2);
+                // centerFormat centres each label under its tick, and the label sits 5 pixels below
+                // the axis.
+                g.DrawString((0.2 * mn).ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(20d * Scale), YZero + 5, centerFormat);
+                g.DrawString((0.4 * mn).ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(40d * Scale), YZero + 5, centerFormat);
+                g.DrawString((0.6 * mn).ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(60d * Scale), YZero + 5, centerFormat);
+                g.DrawString((0.8 * mn).ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(80d * Scale), YZero + 5, centerFormat);
+                g.DrawString(mn.ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(100d * Scale), YZero + 5, centerFormat);
                 // The Mbal caption is drawn rotated 90 degrees counter-clockwise, reading upward,
                 // near the 100 percent moment gridline. The transform is reset straight after so
                 // later text is not rotated.
@@ -273,173 +273,173 @@ namespace Wall
                 g.RotateTransform(-90f);
                 // The caption is written only when the wall material is exactly "Concrete". Any
                 // other value leaves it out.
-                if (_wallModel.Materials.WallMaterial == "Concrete") g.DrawString("Mbal", fnt1, Brushes.Black, 0f, 0f);
+                if (_wallModel.Materials.WallMaterial == "Concrete") g.DrawString("Mbal", axisFont, Brushes.Black, 0f, 0f);
                 g.ResetTransform();
-                g.DrawString("Pn (" + _wallModel.UnitsVariables.K_per_ft + ")", fnt1, Brushes.Black, XZero + 7, YZero - Convert.ToInt32(117 * Scale));
-                g.DrawString("Mn", fnt1, Brushes.Black, XZero + Convert.ToInt32(105 * Scale), YZero - 29);
+                g.DrawString("Pn (" + _wallModel.UnitsVariables.K_per_ft + ")", axisFont, Brushes.Black, XZero + 7, YZero - Convert.ToInt32(117 * Scale));
+                g.DrawString("Mn", axisFont, Brushes.Black, XZero + Convert.ToInt32(105 * Scale), YZero - 29);
             }
             else
             {
                 // This branch reads MnMax after the factored overwrite, so it labels with
                 // PhiMnMax. The value in mn, the nominal moment, is not shown in this mode.
-                g.DrawString((0.2 * _wallModel.OutputVariables.MnMax).ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(20d * Scale), YZero + 5, fmt2);
-                g.DrawString((0.4 * _wallModel.OutputVariables.MnMax).ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(40d * Scale), YZero + 5, fmt2);
-                g.DrawString((0.6 * _wallModel.OutputVariables.MnMax).ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(60d * Scale), YZero + 5, fmt2);
-                g.DrawString((0.8 * _wallModel.OutputVariables.MnMax).ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(80d * Scale), YZero + 5, fmt2);
-                g.DrawString(_wallModel.OutputVariables.MnMax.ToString("F0"), fnt1, Brushes.Black, XZero + Convert.ToInt32(100d * Scale), YZero + 5, fmt2);
-                g.DrawString("ϕPn (" + _wallModel.UnitsVariables.K_per_ft + ")", fnt1, Brushes.Black, XZero + 7, YZero - Convert.ToInt32(117 * Scale));
-                g.DrawString("ϕMn", fnt1, Brushes.Black, XZero + Convert.ToInt32(105 * Scale), YZero - 29);
+                g.DrawString((0.2 * _wallModel.OutputVariables.MnMax).ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(20d * Scale), YZero + 5, centerFormat);
+                g.DrawString((0.4 * _wallModel.OutputVariables.MnMax).ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(40d * Scale), YZero + 5, centerFormat);
+                g.DrawString((0.6 * _wallModel.OutputVariables.MnMax).ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(60d * Scale), YZero + 5, centerFormat);
+                g.DrawString((0.8 * _wallModel.OutputVariables.MnMax).ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(80d * Scale), YZero + 5, centerFormat);
+                g.DrawString(_wallModel.OutputVariables.MnMax.ToString("F0"), axisFont, Brushes.Black, XZero + Convert.ToInt32(100d * Scale), YZero + 5, centerFormat);
+                g.DrawString("ϕPn (" + _wallModel.UnitsVariables.K_per_ft + ")", axisFont, Brushes.Black, XZero + 7, YZero - Convert.ToInt32(117 * Scale));
+                g.DrawString("ϕMn", axisFont, Brushes.Black, XZero + Convert.ToInt32(105 * Scale), YZero - 29);
             }
 
-            // The tension label is right-aligned by fmt1, so it ends 5 pixels left of the axis. It
-            // is raised 5 pixels so the text sits centred on its tick. Its value and depth both
-            // use Pn_tension, which is factored in factored mode.
-            g.DrawString(_wallModel.OutputVariables.Pn_tension.ToString("F0"), fnt1, Brushes.Black, XZero - 5, YZero + Convert.ToInt32(_wallModel.OutputVariables.Pn_tension / _wallModel.OutputVariables.Po * 100d * Scale) - 5, fmt1);
-            if (0.2 * _wallModel.OutputVariables.Po < 0.9 * _wallModel.OutputVariables.Pn_tension) g.DrawString((0.2 * _wallModel.OutputVariables.Po).ToString("F0"), fnt1, Brushes.Black, XZero - 5, YZero + Convert.ToInt32(20d * Scale) - 5, fmt1);
+            // The tension label is right-aligned by rightFormat, so it ends 5 pixels left of the
+            // axis. It is raised 5 pixels so the text sits centred on its tick. Its value and depth
+            // both use Pn_tension, which is factored in factored mode.
+            g.DrawString(_wallModel.OutputVariables.Pn_tension.ToString("F0"), axisFont, Brushes.Black, XZero - 5, YZero + Convert.ToInt32(_wallModel.OutputVariables.Pn_tension / _wallModel.OutputVariables.Po * 100d * Scale) - 5, rightFormat);
+            if (0.2 * _wallModel.OutputVariables.Po < 0.9 * _wallModel.OutputVariables.Pn_tension) g.DrawString((0.2 * _wallModel.OutputVariables.Po).ToString("F0"), axisFont, Brushes.Black, XZero - 5, YZero + Convert.ToInt32(20d * Scale) - 5, rightFormat);
             // The zero label is pulled 2 pixels further left than the others so it clears the
             // moment axis line running through it.
-            g.DrawString("0", fnt1, Brushes.Black, XZero - 7, YZero - 5, fmt1);
+            g.DrawString("0", axisFont, Brushes.Black, XZero - 7, YZero - 5, rightFormat);
             // Load tick labels are fractions of the Po scale, which is PhiPo in factored mode. For
             // example, Po = 1000 gives 200, 400, 600 and 800 at 50 pixel steps.
-            g.DrawString((0.2 * _wallModel.OutputVariables.Po).ToString("F0"), fnt1, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(20d * Scale) - 5, fmt1);
-            g.DrawString((0.4 * _wallModel.OutputVariables.Po).ToString("F0"), fnt1, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(40d * Scale) - 5, fmt1);
-            g.DrawString((0.6 * _wallModel.OutputVariables.Po).ToString("F0"), fnt1, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(60d * Scale) - 5, fmt1);
-            g.DrawString((0.8 * _wallModel.OutputVariables.Po).ToString("F0"), fnt1, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(80d * Scale) - 5, fmt1);
+            g.DrawString((0.2 * _wallModel.OutputVariables.Po).ToString("F0"), axisFont, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(20d * Scale) - 5, rightFormat);
+            g.DrawString((0.4 * _wallModel.OutputVariables.Po).ToString("F0"), axisFont, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(40d * Scale) - 5, rightFormat);
+            g.DrawString((0.6 * _wallModel.OutputVariables.Po).ToString("F0"), axisFont, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(60d * Scale) - 5, rightFormat);
+            g.DrawString((0.8 * _wallModel.OutputVariables.Po).ToString("F0"), axisFont, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(80d * Scale) - 5, rightFormat);
             // The P0_Factor label is placed at the fraction P0_Factor of full height. For example,
             // 0.8 puts it 200 pixels up with the value 0.8 * Po. When P0_Factor matches a 20
             // percent step, it is drawn on top of that step's label.
-            g.DrawString((_wallModel.OutputVariables.P0_Factor * _wallModel.OutputVariables.Po).ToString("F0"), fnt1, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(_wallModel.OutputVariables.P0_Factor * 100d * Scale) - 5, fmt1);
-            g.DrawString(_wallModel.OutputVariables.Po.ToString("F0"), fnt1, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(100d * Scale) - 5, fmt1);
+            g.DrawString((_wallModel.OutputVariables.P0_Factor * _wallModel.OutputVariables.Po).ToString("F0"), axisFont, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(_wallModel.OutputVariables.P0_Factor * 100d * Scale) - 5, rightFormat);
+            g.DrawString(_wallModel.OutputVariables.Po.ToString("F0"), axisFont, Brushes.Black, XZero - 5, YZero - Convert.ToInt32(100d * Scale) - 5, rightFormat);
             // The text caption for P0_Factor is drawn to the right of the axis and 14 pixels
             // higher so it does not overlap the numeric label on the left.
-            g.DrawString(_wallModel.OutputVariables.P0_Factor.ToString() + " Po", fnt1, Brushes.Black, XZero + 6, YZero - Convert.ToInt32(_wallModel.OutputVariables.P0_Factor * 100d * Scale) - 14);
-            g.DrawString("Po", fnt1, Brushes.Black, XZero + 6, YZero - Convert.ToInt32(100d * Scale) - 14);
+            g.DrawString(_wallModel.OutputVariables.P0_Factor.ToString() + " Po", axisFont, Brushes.Black, XZero + 6, YZero - Convert.ToInt32(_wallModel.OutputVariables.P0_Factor * 100d * Scale) - 14);
+            g.DrawString("Po", axisFont, Brushes.Black, XZero + 6, YZero - Convert.ToInt32(100d * Scale) - 14);
 
             // title
-            g.DrawString("INTERACTION DIAGRAM", fnt2, Brushes.Black, XZero + 60, YZero + 30);
+            g.DrawString("INTERACTION DIAGRAM", titleFont, Brushes.Black, XZero + 60, YZero + 30);
 
             // Load points
             if (_wallModel.GraphVariables.ShowLoads == "y")
             {
                 // First story
-                g.FillRectangle(b7, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[1] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[1] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                g.FillRectangle(cyanBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[1] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[1] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[1] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[1] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 // Each combination has a fixed fill colour: cyan, red, blue, coral, turquoise,
                 // yellow, slate gray, green, magenta, orange, pink, then salmon. Changing the
                 // order breaks the match with any legend that uses these colours.
                 if (_wallModel.Calculations.NumberOfCombs > 1)
                 {
-                    g.FillRectangle(b4, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[2] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[2] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(redBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[2] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[2] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[2] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[2] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 2)
                 {
-                    g.FillRectangle(b1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[3] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[3] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(mediumBlueBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[3] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[3] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[3] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[3] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 3)
                 {
-                    g.FillRectangle(b5, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[4] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[4] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(coralBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[4] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[4] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[4] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[4] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 4)
                 {
-                    g.FillRectangle(b13, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[5] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[5] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(mediumTurquoiseBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[5] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[5] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[5] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[5] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 5)
                 {
-                    g.FillRectangle(b10, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[6] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[6] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(yellowBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[6] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[6] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[6] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[6] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 6)
                 {
-                    g.FillRectangle(b11, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[7] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[7] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(lightSlateGrayBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[7] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[7] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[7] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[7] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 7)
                 {
-                    g.FillRectangle(b2, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[8] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[8] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(greenBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[8] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[8] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[8] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[8] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 8)
                 {
-                    g.FillRectangle(b12, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[9] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[9] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(magentaBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[9] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[9] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[9] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[9] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 9)
                 {
-                    g.FillRectangle(b14, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[10] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[10] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(orangeBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[10] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[10] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[10] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[10] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 10)
                 {
-                    g.FillRectangle(b8, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[11] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[11] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(pinkBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[11] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[11] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[11] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[11] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 if (_wallModel.Calculations.NumberOfCombs > 11)
                 {
-                    g.FillRectangle(b9, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[12] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[12] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(salmonBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[12] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[12] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx[12] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu[12] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                 }
                 // Second story
                 if (_wallModel.Geometry.TwoStory == "y")
                 {
-                    g.FillRectangle(b7, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[1] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[1] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                    g.FillRectangle(cyanBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[1] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[1] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[1] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[1] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     if (_wallModel.Calculations.NumberOfCombs > 1)
                     {
-                        g.FillRectangle(b4, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[2] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[2] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(redBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[2] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[2] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[2] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[2] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 2)
                     {
-                        g.FillRectangle(b1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[3] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[3] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(mediumBlueBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[3] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[3] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[3] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[3] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 3)
                     {
-                        g.FillRectangle(b5, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[4] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[4] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(coralBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[4] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[4] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[4] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[4] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 4)
                     {
-                        g.FillRectangle(b13, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[5] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[5] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(mediumTurquoiseBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[5] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[5] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[5] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[5] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 5)
                     {
-                        g.FillRectangle(b10, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[6] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[6] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(yellowBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[6] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[6] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[6] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[6] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 6)
                     {
-                        g.FillRectangle(b11, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[7] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[7] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(lightSlateGrayBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[7] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[7] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[7] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[7] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 7)
                     {
-                        g.FillRectangle(b2, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[8] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[8] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(greenBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[8] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[8] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[8] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[8] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 8)
                     {
-                        g.FillRectangle(b12, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[9] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[9] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(magentaBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[9] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[9] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[9] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[9] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 9)
                     {
-                        g.FillRectangle(b14, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[10] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[10] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(orangeBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[10] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[10] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[10] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[10] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 10)
                     {
-                        g.FillRectangle(b8, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[11] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[11] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(pinkBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[11] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[11] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[11] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[11] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                     if (_wallModel.Calculations.NumberOfCombs > 11)
                     {
-                        g.FillRectangle(b9, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[12] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[12] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
+                        g.FillRectangle(salmonBrush, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[12] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[12] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                         g.DrawRectangle(p1, XZero + Convert.ToInt32(_wallModel.AmplifiedVariables.Mcx_Second[12] / _wallModel.OutputVariables.MnMax * 100 * Scale) - 2, YZero - Convert.ToInt32(_wallModel.AmplifiedVariables.Pu_Second[12] / _wallModel.OutputVariables.Po * 100 * Scale) - 2, 4, 4);
                     }
                 }
@@ -452,15 +452,15 @@ namespace Wall
             p2.Dispose();
             p3.Dispose();
             pen_nominal.Dispose();
-            fnt1.Dispose();
-            b1.Dispose();
-            b2.Dispose();
-            b3.Dispose();
-            b4.Dispose();
+            axisFont.Dispose();
+            mediumBlueBrush.Dispose();
+            greenBrush.Dispose();
+            blackBrush.Dispose();
+            redBrush.Dispose();
             _wallModel.OutputVariables.MnMax = mn;
             _wallModel.OutputVariables.Po = savedPo;
             _wallModel.OutputVariables.Pn_tension = savedPn_tension;
-            return image1;
+            return image;
         }
     }
 

@@ -20,7 +20,7 @@ namespace Wall
             Pen blackPen3 = new Pen(Color.Black, 3);
             Pen bluePen3 = new Pen(Color.Blue, 3);
 
-            Font my_font = new Font("Microsoft Sans Serif", 8);
+            Font smallFont = new Font("Microsoft Sans Serif", 8);
 
             SolidBrush solidBrushBlue = new SolidBrush(Color.LightBlue); //Light Blue
             SolidBrush solidBrushGreen = new SolidBrush(Color.LightGreen); //Light Green
@@ -277,21 +277,21 @@ namespace Wall
             {
                 // The label source depends on units. US uses the stored block size; metric uses
                 // the text shown in the CMU thickness combo box.
-                g.DrawString(_wallModel.Geometry.BlockSize + " CMU", my_font, Brushes.Black, rec1.Left + 110, rec1.Top - 21);
+                g.DrawString(_wallModel.Geometry.BlockSize + " CMU", smallFont, Brushes.Black, rec1.Left + 110, rec1.Top - 21);
             }
             else
             {
-                g.DrawString(comboBox_CMUThickness.SelectedItem + " CMU", my_font, Brushes.Black, rec1.Left + 110, rec1.Top - 21);
+                g.DrawString(comboBox_CMUThickness.SelectedItem + " CMU", smallFont, Brushes.Black, rec1.Left + 110, rec1.Top - 21);
             }
             // The spacing is shown with one decimal, for example "16.0", followed by the unit text
             // from UnitsVariables.Inches.
-            g.DrawString(_wallModel.Geometry.VertBarSize_Masonry + " @ " + _wallModel.Geometry.VertBarSpacing_Masonry.ToString("F1") + " " + _wallModel.UnitsVariables.Inches, my_font, Brushes.Black, rec1.Left + 40, rec1.Bottom + 9);
+            g.DrawString(_wallModel.Geometry.VertBarSize_Masonry + " @ " + _wallModel.Geometry.VertBarSpacing_Masonry.ToString("F1") + " " + _wallModel.UnitsVariables.Inches, smallFont, Brushes.Black, rec1.Left + 40, rec1.Bottom + 9);
             g.Dispose();
             blackPen1.Dispose();
             blackPen2.Dispose();
             blackPen3.Dispose();
             bluePen3.Dispose();
-            my_font.Dispose();
+            smallFont.Dispose();
             solidBrushBlue.Dispose();
             solidBrushGreen.Dispose();
             solidBrushWhite.Dispose();
@@ -313,7 +313,7 @@ namespace Wall
             Pen blackPen3 = new Pen(Color.Black, 3);
             Pen bluePen3 = new Pen(Color.Blue, 3);
 
-            Font my_font = new Font("Microsoft Sans Serif", 8);
+            Font smallFont = new Font("Microsoft Sans Serif", 8);
 
             SolidBrush solidBrushBlue = new SolidBrush(Color.LightBlue); //Light Blue
             SolidBrush solidBrushGreen = new SolidBrush(Color.LightGreen); //Light Green
@@ -376,16 +376,16 @@ namespace Wall
             g.DrawLine(blackPen1, rec1.Left + 190, rec1.Bottom - 2, rec1.Left + 190 + 8, rec1.Bottom + 15);
             g.DrawLine(blackPen1, rec1.Left + 190 + 8, rec1.Bottom + 15, rec1.Left + 190 + 15, rec1.Bottom + 15);
 
-            g.DrawString("Wall Thickness", my_font, Brushes.Black, rec1.Left + 50, rec1.Top - 21);
-            g.DrawString("Horizontal Bars", my_font, Brushes.Black, rec1.Left + 215 + 15 + 5, rec1.Top - 21);
-            g.DrawString("Vertical Bars", my_font, Brushes.Black, rec1.Left + 190 + 15 + 5, rec1.Bottom + 9);
+            g.DrawString("Wall Thickness", smallFont, Brushes.Black, rec1.Left + 50, rec1.Top - 21);
+            g.DrawString("Horizontal Bars", smallFont, Brushes.Black, rec1.Left + 215 + 15 + 5, rec1.Top - 21);
+            g.DrawString("Vertical Bars", smallFont, Brushes.Black, rec1.Left + 190 + 15 + 5, rec1.Bottom + 9);
 
             g.Dispose();
             blackPen1.Dispose();
             blackPen2.Dispose();
             blackPen3.Dispose();
             bluePen3.Dispose();
-            my_font.Dispose();
+            smallFont.Dispose();
             solidBrushBlue.Dispose();
             solidBrushGreen.Dispose();
             solidBrushWhite.Dispose();

@@ -52,16 +52,16 @@ namespace Wall
 
             // Dividing by the current DPI keeps the text the same pixel size on scaled displays.
             // At 96 DPI this gives 8.25 pt.
-            var f9 = new Font("Microsoft Sans Serif", (float)792 / currentDPI);
-            var f12 = new Font("Arial", (float)792 / currentDPI, FontStyle.Bold);
-            var format = new StringFormat();
-            format.Alignment = StringAlignment.Center;
-            var format2 = new StringFormat();
-            format2.Alignment = StringAlignment.Far;
-            var c1 = new SolidBrush(Color.LightBlue);
-            var c2 = new SolidBrush(Color.LightGreen);
-            var b1 = new SolidBrush(Color.White);
-            var c4 = new SolidBrush(Color.Red);
+            var labelFont = new Font("Microsoft Sans Serif", (float)792 / currentDPI);
+            var titleFont = new Font("Arial", (float)792 / currentDPI, FontStyle.Bold);
+            var centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
+            var rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
+            var lightBlueBrush = new SolidBrush(Color.LightBlue);
+            var lightGreenBrush = new SolidBrush(Color.LightGreen);
+            var whiteBrush = new SolidBrush(Color.White);
+            var redBrush = new SolidBrush(Color.Red);
 
             var vuPositive = _wallModel.Calculations.Vu_MaxPos[_wallModel.OutputVariables.CombInGraphIndex];
             var vuNegative = Math.Abs(_wallModel.Calculations.Vu_MaxNeg[_wallModel.OutputVariables.CombInGraphIndex]);
@@ -112,7 +112,7 @@ namespace Wall
                 spanTest = 1;
                 spanTestLength = _wallModel.Geometry.WallHeight;
                 shearDiagramPath = ShearDiagram(factor, factorV, ref box, zeroLine);
-                graphic.FillPath(c4, shearDiagramPath);
+                graphic.FillPath(redBrush, shearDiagramPath);
                 graphic.DrawPath(p1, shearDiagramPath);
                 spanTest = 3;
                 spanTestLength = _wallModel.Geometry.ParapetHeight;
@@ -121,7 +121,7 @@ namespace Wall
                 // directly above the wall segment.
                 graphic.TranslateTransform(0, -Convert.ToInt32(_wallModel.Geometry.WallHeight * factor));
                 shearDiagramPath = ShearDiagram(factor, factorV, ref box, zeroLine);
-                graphic.FillPath(c4, shearDiagramPath);
+                graphic.FillPath(redBrush, shearDiagramPath);
                 graphic.DrawPath(p1, shearDiagramPath);
             }
             else
@@ -129,13 +129,13 @@ namespace Wall
                 spanTest = 1;
                 spanTestLength = _wallModel.Geometry.FirstStoryHeight;
                 shearDiagramPath = ShearDiagram(factor, factorV, ref box, zeroLine);
-                graphic.FillPath(c4, shearDiagramPath);
+                graphic.FillPath(redBrush, shearDiagramPath);
                 graphic.DrawPath(p1, shearDiagramPath);
                 spanTest = 2;
                 spanTestLength = _wallModel.Geometry.SecondStoryHeight;
                 graphic.TranslateTransform(0, -Convert.ToInt32(_wallModel.Geometry.FirstStoryHeight * factor));
                 shearDiagramPath = ShearDiagram(factor, factorV, ref box, zeroLine);
-                graphic.FillPath(c4, shearDiagramPath);
+                graphic.FillPath(redBrush, shearDiagramPath);
                 graphic.DrawPath(p1, shearDiagramPath);
                 spanTest = 3;
                 spanTestLength = _wallModel.Geometry.ParapetHeight;
@@ -143,7 +143,7 @@ namespace Wall
                 // first-story height plus the second-story height measured from box.Bottom.
                 graphic.TranslateTransform(0, -Convert.ToInt32(_wallModel.Geometry.SecondStoryHeight * factor));
                 shearDiagramPath = ShearDiagram(factor, factorV, ref box, zeroLine);
-                graphic.FillPath(c4, shearDiagramPath);
+                graphic.FillPath(redBrush, shearDiagramPath);
                 graphic.DrawPath(p1, shearDiagramPath);
             }
 
@@ -151,10 +151,10 @@ namespace Wall
             // and not shifted upward with the last span.
             graphic.ResetTransform();
             // The positive maximum is labelled on the left because positive shear plots leftward.
-            graphic.DrawString(vuPositive.ToString("F1"), f9, Brushes.Black, box.Left, box.Bottom + 5);
-            graphic.DrawString(vuNegative.ToString("F1"), f9, Brushes.Black, box.Right, box.Bottom + 5, format2);
+            graphic.DrawString(vuPositive.ToString("F1"), labelFont, Brushes.Black, box.Left, box.Bottom + 5);
+            graphic.DrawString(vuNegative.ToString("F1"), labelFont, Brushes.Black, box.Right, box.Bottom + 5, rightFormat);
 
-            graphic.DrawString("SHEAR (" + _wallModel.UnitsVariables.K_per_ft + ")", f12, Brushes.Black, box.Left + box.Width / 2, box.Bottom + 25, format);
+            graphic.DrawString("SHEAR (" + _wallModel.UnitsVariables.K_per_ft + ")", titleFont, Brushes.Black, box.Left + box.Width / 2, box.Bottom + 25, centerFormat);
 
 
             graphic.Dispose();
@@ -162,11 +162,11 @@ namespace Wall
             p2.Dispose();
             p3.Dispose();
             p4.Dispose();
-            f9.Dispose();
-            c1.Dispose();
-            c2.Dispose();
-            b1.Dispose();
-            c4.Dispose();
+            labelFont.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
+            whiteBrush.Dispose();
+            redBrush.Dispose();
             return bitmap;
         }
 
@@ -250,16 +250,16 @@ namespace Wall
             var p5 = new Pen(Color.LightGray, 1);
             var p6 = new Pen(Color.Red, 2);
 
-            var f9 = new Font("Microsoft Sans Serif", (float)792 / currentDPI);
-            var f12 = new Font("Arial", (float)792 / currentDPI, FontStyle.Bold);
-            var format = new StringFormat();
-            format.Alignment = StringAlignment.Center;
-            var format2 = new StringFormat();
-            format2.Alignment = StringAlignment.Far;
-            var c1 = new SolidBrush(Color.LightBlue);
-            var c2 = new SolidBrush(Color.LightGreen);
-            var b1 = new SolidBrush(Color.White);
-            var c4 = new SolidBrush(Color.Red);
+            var labelFont = new Font("Microsoft Sans Serif", (float)792 / currentDPI);
+            var titleFont = new Font("Arial", (float)792 / currentDPI, FontStyle.Bold);
+            var centerFormat = new StringFormat();
+            centerFormat.Alignment = StringAlignment.Center;
+            var rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
+            var lightBlueBrush = new SolidBrush(Color.LightBlue);
+            var lightGreenBrush = new SolidBrush(Color.LightGreen);
+            var whiteBrush = new SolidBrush(Color.White);
+            var redBrush = new SolidBrush(Color.Red);
 
             var muPositive = _wallModel.Calculations.Mu_MaxPos[_wallModel.OutputVariables.CombInGraphIndex];
             var muNegative = Math.Abs(_wallModel.Calculations.Mu_MaxNeg[_wallModel.OutputVariables.CombInGraphIndex]);
@@ -299,13 +299,13 @@ namespace Wall
                 spanTest = 1;
                 spanTestLength = _wallModel.Geometry.WallHeight;
                 momentDiagramPath = MomentDiagram(factor, -factorM, ref box, zeroLine);
-                graphic.FillPath(c4, momentDiagramPath);
+                graphic.FillPath(redBrush, momentDiagramPath);
                 graphic.DrawPath(p1, momentDiagramPath);
                 spanTest = 3;
                 spanTestLength = _wallModel.Geometry.ParapetHeight;
                 graphic.TranslateTransform(0, -Convert.ToInt32(_wallModel.Geometry.WallHeight * factor));
                 momentDiagramPath = MomentDiagram(factor, -factorM, ref box, zeroLine);
-                graphic.FillPath(c4, momentDiagramPath);
+                graphic.FillPath(redBrush, momentDiagramPath);
                 graphic.DrawPath(p1, momentDiagramPath);
             }
             else
@@ -313,13 +313,13 @@ namespace Wall
                 spanTest = 1;
                 spanTestLength = _wallModel.Geometry.FirstStoryHeight;
                 momentDiagramPath = MomentDiagram(factor, -factorM, ref box, zeroLine);
-                graphic.FillPath(c4, momentDiagramPath);
+                graphic.FillPath(redBrush, momentDiagramPath);
                 graphic.DrawPath(p1, momentDiagramPath);
                 spanTest = 2;
                 spanTestLength = _wallModel.Geometry.SecondStoryHeight;
                 graphic.TranslateTransform(0, -Convert.ToInt32(_wallModel.Geometry.FirstStoryHeight * factor));
                 momentDiagramPath = MomentDiagram(factor, -factorM, ref box, zeroLine);
-                graphic.FillPath(c4, momentDiagramPath);
+                graphic.FillPath(redBrush, momentDiagramPath);
                 graphic.DrawPath(p1, momentDiagramPath);
                 spanTest = 3;
                 spanTestLength = _wallModel.Geometry.ParapetHeight;
@@ -327,18 +327,18 @@ namespace Wall
                 // stories, as in the shear diagram.
                 graphic.TranslateTransform(0, -Convert.ToInt32(_wallModel.Geometry.SecondStoryHeight * factor));
                 momentDiagramPath = MomentDiagram(factor, -factorM, ref box, zeroLine);
-                graphic.FillPath(c4, momentDiagramPath);
+                graphic.FillPath(redBrush, momentDiagramPath);
                 graphic.DrawPath(p1, momentDiagramPath);
             }
 
             graphic.ResetTransform();
             // The labels follow the mirrored layout: the negative maximum sits under the left edge
             // and the positive maximum under the right.
-            graphic.DrawString(muNegative.ToString("F1"), f9, Brushes.Black, box.Left, box.Bottom + 5);
+            graphic.DrawString(muNegative.ToString("F1"), labelFont, Brushes.Black, box.Left, box.Bottom + 5);
 
-            graphic.DrawString(muPositive.ToString("F1"), f9, Brushes.Black, box.Right, box.Bottom + 5, format2);
+            graphic.DrawString(muPositive.ToString("F1"), labelFont, Brushes.Black, box.Right, box.Bottom + 5, rightFormat);
 
-            graphic.DrawString("MOMENT (" + _wallModel.UnitsVariables.K_in + ")", f12, Brushes.Black, box.Left + box.Width / 2 + 2, box.Bottom + 25, format);
+            graphic.DrawString("MOMENT (" + _wallModel.UnitsVariables.K_in + ")", titleFont, Brushes.Black, box.Left + box.Width / 2 + 2, box.Bottom + 25, centerFormat);
 
             // Besides drawing, this method also retitles and repositions label_Title for the
             // selected combination, so calling it changes the form.
@@ -351,11 +351,11 @@ namespace Wall
             p2.Dispose();
             p3.Dispose();
             p4.Dispose();
-            f9.Dispose();
-            c1.Dispose();
-            c2.Dispose();
-            b1.Dispose();
-            c4.Dispose();
+            labelFont.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
+            whiteBrush.Dispose();
+            redBrush.Dispose();
 
             return bitmap;
         }
@@ -422,17 +422,17 @@ namespace Wall
             var p3 = new Pen(Color.Black, 3);
             var p4 = new Pen(Color.Blue, 3);
 
-            var f9 = new Font("Microsoft Sans Serif", (float)792 / currentDPI);
+            var labelFont = new Font("Microsoft Sans Serif", (float)792 / currentDPI);
 
-            var format1 = new StringFormat();
-            format1.Alignment = StringAlignment.Far;
+            var rightFormat = new StringFormat();
+            rightFormat.Alignment = StringAlignment.Far;
 
-            var c1 = new SolidBrush(Color.LightBlue);
-            var c2 = new SolidBrush(Color.LightGreen);
-            var b1 = new SolidBrush(Color.White);
-            var c4 = new SolidBrush(Color.Red);
-            var c5 = new SolidBrush(Color.SandyBrown);
-            var c7 = new SolidBrush(Color.Black);
+            var lightBlueBrush = new SolidBrush(Color.LightBlue);
+            var lightGreenBrush = new SolidBrush(Color.LightGreen);
+            var whiteBrush = new SolidBrush(Color.White);
+            var redBrush = new SolidBrush(Color.Red);
+            var sandyBrush = new SolidBrush(Color.SandyBrown);
+            var blackBrush = new SolidBrush(Color.Black);
             // The band height is clamped to 20..30 px so very thin or very thick walls still fit
             // the 110 px image. For example, a thickness of 8 gives 32, which becomes 30.
             var box = new Rectangle(10, 25, 175, Convert.ToInt32(Math.Max(Math.Min(_wallModel.Geometry.WallThickness * Factor, 30), 20)));
@@ -458,7 +458,7 @@ namespace Wall
                     (byte) PathPointType.Line
                 });
 
-            graphic.FillRectangle(c5, box);
+            graphic.FillRectangle(sandyBrush, box);
             graphic.DrawLine(p1, box.Left, box.Top, box.Right, box.Top);
             graphic.DrawLine(p1, box.Left, box.Bottom, box.Right, box.Bottom);
             graphic.DrawPath(p1, curtainPath);
@@ -476,8 +476,8 @@ namespace Wall
                 for (var i = 0; i < 5; i++)
                 {
                     // The dots mark bar positions at box.Left + 15 + 65*i, i.e. 65 px apart.
-                    graphic.FillEllipse(c7, Convert.ToInt32(box.Left + 15 + 65 * i), Convert.ToInt32(box.Top + 3), 5, 5);
-                    graphic.FillEllipse(c7, Convert.ToInt32(box.Left + 15 + 65 * i), Convert.ToInt32(box.Bottom - 8), 5, 5);
+                    graphic.FillEllipse(blackBrush, Convert.ToInt32(box.Left + 15 + 65 * i), Convert.ToInt32(box.Top + 3), 5, 5);
+                    graphic.FillEllipse(blackBrush, Convert.ToInt32(box.Left + 15 + 65 * i), Convert.ToInt32(box.Bottom - 8), 5, 5);
                 }
             }
             else
@@ -485,7 +485,7 @@ namespace Wall
                 graphic.DrawLine(p2, box.Left, box.Top + box.Height / 2 + 2, box.Right, box.Top + box.Height / 2 + 2);
                 for (var i = 0; i < 5; i++)
                 {
-                    graphic.FillEllipse(c7, Convert.ToInt32(box.Left + 15 + 65 * i), Convert.ToInt32(box.Top + box.Height / 2 - 4), 5, 5);
+                    graphic.FillEllipse(blackBrush, Convert.ToInt32(box.Left + 15 + 65 * i), Convert.ToInt32(box.Top + box.Height / 2 - 4), 5, 5);
                 }
             }
 
@@ -517,11 +517,11 @@ namespace Wall
 
             // The thickness text sits above the band next to the dimension line. The horizontal
             // bar callout is placed at the end of the first leader.
-            graphic.DrawString(_wallModel.Geometry.WallThickness.ToString("F1") + " " + _wallModel.UnitsVariables.Inches, f9, Brushes.Black, box.Left + 15, box.Top - 23);
-            graphic.DrawString(_wallModel.Geometry.HorBarSize + "@" + _wallModel.Geometry.HorBarSpacing.ToString("F1") + " " + _wallModel.UnitsVariables.Inches, f9, Brushes.Black, box.Left + 85, box.Top - 23);
+            graphic.DrawString(_wallModel.Geometry.WallThickness.ToString("F1") + " " + _wallModel.UnitsVariables.Inches, labelFont, Brushes.Black, box.Left + 15, box.Top - 23);
+            graphic.DrawString(_wallModel.Geometry.HorBarSize + "@" + _wallModel.Geometry.HorBarSpacing.ToString("F1") + " " + _wallModel.UnitsVariables.Inches, labelFont, Brushes.Black, box.Left + 85, box.Top - 23);
             // Right-aligned so the vertical bar callout ends just left of the second leader's
             // tail.
-            graphic.DrawString(_wallModel.Geometry.VertBarSize + "@" + _wallModel.Geometry.VertBarSpacing.ToString("F1") + " " + _wallModel.UnitsVariables.Inches, f9, Brushes.Black, box.Left + 144 - 22, box.Bottom + 11, format1);
+            graphic.DrawString(_wallModel.Geometry.VertBarSize + "@" + _wallModel.Geometry.VertBarSpacing.ToString("F1") + " " + _wallModel.UnitsVariables.Inches, labelFont, Brushes.Black, box.Left + 144 - 22, box.Bottom + 11, rightFormat);
 
             graphic.Dispose();
             p1.Dispose();
@@ -529,12 +529,12 @@ namespace Wall
             p3.Dispose();
             p4.Dispose();
 
-            f9.Dispose();
+            labelFont.Dispose();
 
-            c1.Dispose();
-            c2.Dispose();
-            b1.Dispose();
-            c4.Dispose();
+            lightBlueBrush.Dispose();
+            lightGreenBrush.Dispose();
+            whiteBrush.Dispose();
+            redBrush.Dispose();
 
             return image;
         }

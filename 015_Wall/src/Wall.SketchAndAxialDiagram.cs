@@ -39,7 +39,7 @@ namespace Wall
             }
 
             // The 370 px height leaves room below the tallest case (h = 350) for the bottom bond
-            // beam, which is drawn under obj.Bottom.
+            // beam, which is drawn under wallRect.Bottom.
             Image image = new Bitmap(130, 370, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image);
             g.Clear(Color.White);
@@ -67,29 +67,29 @@ namespace Wall
             SolidBrush slBrush3 = new SolidBrush(Color.NavajoWhite);
 
             //Draw System:
-            Rectangle obj;                    //objeto principal(wall)
+            Rectangle wallRect;               //objeto principal(wall)
             Rectangle parape;                 //parape
             Rectangle bond, botBond;
             Rectangle buzon;                  //buzón
             if (_wallModel.Geometry.TwoStory == "n") //sistema de una o dos plantas
             {
-                obj = new Rectangle(80, b, 9, h - b);
+                wallRect = new Rectangle(80, b, 9, h - b);
                 // The top is moved down by the parapet height and then up by the parapet box's own
-                // 30 px. This places parape.Bottom exactly at the roof level, obj.Top +
+                // 30 px. This places parape.Bottom exactly at the roof level, wallRect.Top +
                 // ParapetHeight * fact. The bond beam and the arrow are hung from that level.
-                parape = new Rectangle(obj.Left - 70, obj.Top + Convert.ToInt32(_wallModel.Geometry.ParapetHeight * fact) - 30, 67, 30);
+                parape = new Rectangle(wallRect.Left - 70, wallRect.Top + Convert.ToInt32(_wallModel.Geometry.ParapetHeight * fact) - 30, 67, 30);
                 buzon = new Rectangle(parape.Left, parape.Top, parape.Width, 5);
-                botBond = new Rectangle(obj.Left - 14, obj.Bottom, 39, 14);
+                botBond = new Rectangle(wallRect.Left - 14, wallRect.Bottom, 39, 14);
             }
             else
             {
-                obj = new Rectangle(80, b, 7, h - b);
+                wallRect = new Rectangle(80, b, 7, h - b);
                 // The two-storey box is 20 px tall instead of 30, so the same offset keeps
                 // parape.Bottom at roof level. The DrawLine offsets of 4 and 20 further down must
                 // match this height.
-                parape = new Rectangle(obj.Left - 70, obj.Top + Convert.ToInt32(_wallModel.Geometry.ParapetHeight * fact) - 20, 67, 20);
+                parape = new Rectangle(wallRect.Left - 70, wallRect.Top + Convert.ToInt32(_wallModel.Geometry.ParapetHeight * fact) - 20, 67, 20);
                 buzon = new Rectangle(parape.Left, parape.Top, parape.Width, 4);
-                botBond = new Rectangle(obj.Left - 15, obj.Bottom, 38, 10);
+                botBond = new Rectangle(wallRect.Left - 15, wallRect.Bottom, 38, 10);
             }
 
             System.Drawing.Drawing2D.GraphicsPath bondLines;
@@ -101,11 +101,11 @@ namespace Wall
                 // The polygon starts at the wall face at roof level and steps out 14 px, so the
                 // bond beam juts out toward the parapet side. The last point repeats the first to
                 // close the outline.
-                bondLines = new System.Drawing.Drawing2D.GraphicsPath(new Point[] { new Point(obj.Left, parape.Bottom), 
-                                                                                new Point(obj.Left - 14, parape.Bottom),
-                                                                                new Point(obj.Left - 14, parape.Bottom + 7), 
-                                                                                new Point(obj.Left, parape.Bottom + 15), 
-                                                                                new Point(obj.Left, parape.Bottom)},
+                bondLines = new System.Drawing.Drawing2D.GraphicsPath(new Point[] { new Point(wallRect.Left, parape.Bottom), 
+                                                                                new Point(wallRect.Left - 14, parape.Bottom),
+                                                                                new Point(wallRect.Left - 14, parape.Bottom + 7), 
+                                                                                new Point(wallRect.Left, parape.Bottom + 15), 
+                                                                                new Point(wallRect.Left, parape.Bottom)},
                                                                                 new byte[] { 0, 1, 1, 1, 1 });
 
                 paraLines = new System.Drawing.Drawing2D.GraphicsPath(new Point[] { new Point(parape.Left, parape.Top - 7), 
@@ -118,11 +118,11 @@ namespace Wall
             }
             else
             {
-                bondLines = new System.Drawing.Drawing2D.GraphicsPath(new Point[] { new Point(obj.Left, parape.Bottom), 
-                                                                                new Point(obj.Left - 10, parape.Bottom),
-                                                                                new Point(obj.Left - 10, parape.Bottom + 5), 
-                                                                                new Point(obj.Left, parape.Bottom + 10), 
-                                                                                new Point(obj.Left, parape.Bottom) },
+                bondLines = new System.Drawing.Drawing2D.GraphicsPath(new Point[] { new Point(wallRect.Left, parape.Bottom), 
+                                                                                new Point(wallRect.Left - 10, parape.Bottom),
+                                                                                new Point(wallRect.Left - 10, parape.Bottom + 5), 
+                                                                                new Point(wallRect.Left, parape.Bottom + 10), 
+                                                                                new Point(wallRect.Left, parape.Bottom) },
                                                                                new byte[] { 0, 1, 1, 1, 1 });
 
                 paraLines = new System.Drawing.Drawing2D.GraphicsPath(new Point[] { new Point(parape.Left, parape.Top - 7), 
@@ -148,8 +148,8 @@ namespace Wall
             if (_wallModel.Geometry.TwoStory == "n") //sistema de una o dos plantas
             {
                 //draw rigid diaphragm
-                g.FillRectangle(slBrush, obj);
-                g.DrawRectangle(pen1, obj);
+                g.FillRectangle(slBrush, wallRect);
+                g.DrawRectangle(pen1, wallRect);
 
                 //draw bond beam
                 g.FillPath(slBrush, bondLines);
@@ -162,14 +162,14 @@ namespace Wall
                 g.FillRectangle(slBrush3, buzon);
                 // These offsets (-3, 5, 30) repeat the parapet box's width gap, its buzon height
                 // and its 30 px height. They must change together with the rectangles above.
-                g.DrawLine(pen1, obj.Left - 3, parape.Top, obj.Left - 70, parape.Top);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top, obj.Left - 3, parape.Top + 30);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top + 5, obj.Left - 70, parape.Top + 5);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top + 30, obj.Left - 70, parape.Top + 30);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top, wallRect.Left - 70, parape.Top);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top, wallRect.Left - 3, parape.Top + 30);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top + 5, wallRect.Left - 70, parape.Top + 5);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top + 30, wallRect.Left - 70, parape.Top + 30);
                 g.DrawPath(pen1, paraLines);
 
                 //draw force vectors of cantilever parapet
-                g.TranslateTransform(obj.Right, parape.Bottom);
+                g.TranslateTransform(wallRect.Right, parape.Bottom);
                 g.RotateTransform(90);
                 g.FillPath(brightblue, flecha);
                 g.DrawPath(pen1, flecha);
@@ -178,18 +178,18 @@ namespace Wall
                 g.ResetTransform();
 
                 //string of lines for heigths:
-                g.DrawLine(pen1, obj.Right + 20, obj.Bottom, obj.Right + 40, obj.Bottom);
-                g.DrawLine(pen1, obj.Right + 20, parape.Bottom, obj.Right + 40, parape.Bottom);
-                g.DrawLine(pen1, obj.Right + 20, obj.Top, obj.Right + 40, obj.Top);
-                g.DrawLine(pen1, obj.Right + 35, obj.Bottom + 7, obj.Right + 35, obj.Top - 7);
+                g.DrawLine(pen1, wallRect.Right + 20, wallRect.Bottom, wallRect.Right + 40, wallRect.Bottom);
+                g.DrawLine(pen1, wallRect.Right + 20, parape.Bottom, wallRect.Right + 40, parape.Bottom);
+                g.DrawLine(pen1, wallRect.Right + 20, wallRect.Top, wallRect.Right + 40, wallRect.Top);
+                g.DrawLine(pen1, wallRect.Right + 35, wallRect.Bottom + 7, wallRect.Right + 35, wallRect.Top - 7);
                 // These short diagonal ticks mark the dimension ends at the base, at roof level
                 // and at the parapet top.
-                g.DrawLine(pen1, obj.Right + 35 - 4, obj.Bottom + 4, obj.Right + 35 + 4, obj.Bottom - 4);
-                g.DrawLine(pen1, obj.Right + 35 - 4, parape.Bottom + 4, obj.Right + 35 + 4, parape.Bottom - 4);
-                g.DrawLine(pen1, obj.Right + 35 - 4, obj.Top + 4, obj.Right + 35 + 4, obj.Top - 4);
+                g.DrawLine(pen1, wallRect.Right + 35 - 4, wallRect.Bottom + 4, wallRect.Right + 35 + 4, wallRect.Bottom - 4);
+                g.DrawLine(pen1, wallRect.Right + 35 - 4, parape.Bottom + 4, wallRect.Right + 35 + 4, parape.Bottom - 4);
+                g.DrawLine(pen1, wallRect.Right + 35 - 4, wallRect.Top + 4, wallRect.Right + 35 + 4, wallRect.Top - 4);
 
                 //strings with text of heights
-                g.TranslateTransform(obj.Right + 20, obj.Height);
+                g.TranslateTransform(wallRect.Right + 20, wallRect.Height);
                 g.RotateTransform(-90);
                 g.DrawString(_wallModel.Geometry.WallHeight.ToString("F2") + " " + _wallModel.UnitsVariables.Feet, font, Brushes.Black,
                     Convert.ToInt32(_wallModel.Geometry.WallHeight * fact / 2), 0, stringFormat);
@@ -198,15 +198,15 @@ namespace Wall
                 if (_wallModel.Geometry.ParapetHeight != 0 )
                 {
                     g.DrawString(_wallModel.Geometry.ParapetHeight.ToString("F2") + " " + _wallModel.UnitsVariables.Feet, font, Brushes.Black,
-                              obj.Height - Convert.ToInt32(_wallModel.Geometry.ParapetHeight * fact / 2), 0, stringFormat);
+                              wallRect.Height - Convert.ToInt32(_wallModel.Geometry.ParapetHeight * fact / 2), 0, stringFormat);
                 }
                 g.ResetTransform();
             }
             else //sistema de dos pisos!
             {
                 //draw rigid diaphragm
-                g.FillRectangle(slBrush, obj);
-                g.DrawRectangle(pen1, obj);
+                g.FillRectangle(slBrush, wallRect);
+                g.DrawRectangle(pen1, wallRect);
 
                 //draw bond beam
                 g.FillPath(slBrush, bondLines);
@@ -217,14 +217,14 @@ namespace Wall
                 //draw parapet
                 g.FillRectangle(slBrush2, parape);
                 g.FillRectangle(slBrush3, buzon);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top, obj.Left - 70, parape.Top);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top, obj.Left - 3, parape.Top + 20);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top + 4, obj.Left - 70, parape.Top + 4);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top + 20, obj.Left - 70, parape.Top + 20);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top, wallRect.Left - 70, parape.Top);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top, wallRect.Left - 3, parape.Top + 20);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top + 4, wallRect.Left - 70, parape.Top + 4);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top + 20, wallRect.Left - 70, parape.Top + 20);
                 g.DrawPath(pen1, paraLines);
 
                 //draw force vectors of cantilever parapet
-                g.TranslateTransform(obj.Right, parape.Bottom);
+                g.TranslateTransform(wallRect.Right, parape.Bottom);
                 g.RotateTransform(90);
                 g.FillPath(brightblue, flecha);
                 g.DrawPath(pen1, flecha);
@@ -241,41 +241,41 @@ namespace Wall
                 //draw parapet
                 g.FillRectangle(slBrush2, parape);
                 g.FillRectangle(slBrush3, buzon);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top, obj.Left - 70, parape.Top);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top, obj.Left - 3, parape.Top + 20);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top + 4, obj.Left - 70, parape.Top + 4);
-                g.DrawLine(pen1, obj.Left - 3, parape.Top + 20, obj.Left - 70, parape.Top + 20);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top, wallRect.Left - 70, parape.Top);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top, wallRect.Left - 3, parape.Top + 20);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top + 4, wallRect.Left - 70, parape.Top + 4);
+                g.DrawLine(pen1, wallRect.Left - 3, parape.Top + 20, wallRect.Left - 70, parape.Top + 20);
                 g.DrawPath(pen1, paraLines);
 
                 //draw force vectors of cantilever parapet
-                g.TranslateTransform(obj.Right, parape.Bottom);
+                g.TranslateTransform(wallRect.Right, parape.Bottom);
                 g.RotateTransform(90);
                 g.FillPath(brightblue, flecha);
                 g.DrawPath(pen1, flecha);
                 g.ResetTransform();
 
                 //string of lines for heigths:
-                g.DrawLine(pen1, obj.Right + 20, obj.Bottom, obj.Right + 35, obj.Bottom);
+                g.DrawLine(pen1, wallRect.Right + 20, wallRect.Bottom, wallRect.Right + 35, wallRect.Bottom);
                 // The second tick is placed by hand at the floor level, because this line is drawn
                 // after the translation was reset.
-                g.DrawLine(pen1, obj.Right + 20, 
+                g.DrawLine(pen1, wallRect.Right + 20, 
                                  parape.Bottom + Convert.ToInt32(_wallModel.Geometry.SecondStoryHeight * fact), 
-                                 obj.Right + 35, 
+                                 wallRect.Right + 35, 
                                  parape.Bottom + Convert.ToInt32(_wallModel.Geometry.SecondStoryHeight * fact));
-                g.DrawLine(pen1, obj.Right + 20, parape.Bottom, obj.Right + 35, parape.Bottom);
-                g.DrawLine(pen1, obj.Right + 20, obj.Top, obj.Right + 35, obj.Top);
-                g.DrawLine(pen1, obj.Right + 30, obj.Bottom + 5, obj.Right + 30, obj.Top - 5);
-                g.DrawLine(pen1, obj.Right + 30 - 3, obj.Bottom + 3, obj.Right + 30 + 3, obj.Bottom - 3);
-                g.DrawLine(pen1, obj.Right + 30 - 3, 
+                g.DrawLine(pen1, wallRect.Right + 20, parape.Bottom, wallRect.Right + 35, parape.Bottom);
+                g.DrawLine(pen1, wallRect.Right + 20, wallRect.Top, wallRect.Right + 35, wallRect.Top);
+                g.DrawLine(pen1, wallRect.Right + 30, wallRect.Bottom + 5, wallRect.Right + 30, wallRect.Top - 5);
+                g.DrawLine(pen1, wallRect.Right + 30 - 3, wallRect.Bottom + 3, wallRect.Right + 30 + 3, wallRect.Bottom - 3);
+                g.DrawLine(pen1, wallRect.Right + 30 - 3, 
                                  parape.Bottom + Convert.ToInt32(_wallModel.Geometry.SecondStoryHeight * fact) + 3, 
-                                 obj.Right + 30 + 3, 
+                                 wallRect.Right + 30 + 3, 
                                  parape.Bottom + Convert.ToInt32(_wallModel.Geometry.SecondStoryHeight * fact)-3);
-                g.DrawLine(pen1, obj.Right + 30 - 3, parape.Bottom + 3, obj.Right + 30 + 3, parape.Bottom - 3);
-                g.DrawLine(pen1, obj.Right + 30 - 3, obj.Top + 3, obj.Right + 30 + 3, obj.Top - 3);
+                g.DrawLine(pen1, wallRect.Right + 30 - 3, parape.Bottom + 3, wallRect.Right + 30 + 3, parape.Bottom - 3);
+                g.DrawLine(pen1, wallRect.Right + 30 - 3, wallRect.Top + 3, wallRect.Right + 30 + 3, wallRect.Top - 3);
 
 
                 //strings with text of heights
-                g.TranslateTransform(obj.Right + 15, obj.Height);
+                g.TranslateTransform(wallRect.Right + 15, wallRect.Height);
                 g.RotateTransform(-90);
                 g.DrawString(_wallModel.Geometry.FirstStoryHeight.ToString("F2") + " " + _wallModel.UnitsVariables.Feet, font, Brushes.Black,
                    Convert.ToInt32(_wallModel.Geometry.FirstStoryHeight * fact / 2), 0, stringFormat);
@@ -284,7 +284,7 @@ namespace Wall
                 if (_wallModel.Geometry.ParapetHeight != 0 )
                 {
                     g.DrawString(_wallModel.Geometry.ParapetHeight.ToString("F2") + " " + _wallModel.UnitsVariables.Feet, font, Brushes.Black,
-                              obj.Height - Convert.ToInt32(_wallModel.Geometry.ParapetHeight * fact / 2), 0, stringFormat);
+                              wallRect.Height - Convert.ToInt32(_wallModel.Geometry.ParapetHeight * fact / 2), 0, stringFormat);
                 }
                 g.ResetTransform();
             }

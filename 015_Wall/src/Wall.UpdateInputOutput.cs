@@ -443,7 +443,7 @@ namespace Wall
         {
             // Font sizes are scaled by currentDPI, so the text shrinks as DPI rises. At 96 DPI the
             // first font is 12 × 66 / 96 = 8.25 pt.
-            Font font1 = new Font("Microsoft Sans Serif", (float)(12.0 * 66 / currentDPI));
+            Font textFont = new Font("Microsoft Sans Serif", (float)(12.0 * 66 / currentDPI));
             Font fontWingdings = new Font("Wingdings", (float)(16 * 72 / currentDPI));
             Graphics graphPanel2 = panel2.CreateGraphics();
             Graphics graphPanel11 = panel11.CreateGraphics();
@@ -512,7 +512,7 @@ namespace Wall
             {
                 label_tensionStrain.Text = "Steel Strain 0.005";
             }
-            font1.Dispose();
+            textFont.Dispose();
             fontWingdings.Dispose();
             graphPanel2.Dispose();
             graphPanel11.Dispose();
