@@ -52,7 +52,7 @@ namespace WallManager.Services
                     {
                         // Scales to fit 30 high by 240 wide, leaving room for the name at y 135; a
                         // 600x100 logo gives min(0.3, 0.4) = 0.3, drawn 180x30.
-                        ratioX = (float)Math.Min((30.0f / _wallModel.GlobalVariables.Logo.Height), (240.0f / _wallModel.GlobalVariables.Logo.Width));
+                        ratioX = Math.Min((30.0f / _wallModel.GlobalVariables.Logo.Height), (240.0f / _wallModel.GlobalVariables.Logo.Width));
                         {
                             Rectangle rectCompanyName = new Rectangle(100, 135, 250, 15);
                             if (compSize.Width < rectCompanyName.Width)
@@ -77,7 +77,7 @@ namespace WallManager.Services
                     else
                     {
                         // Without the company name the wide logo may use 50 units of height.
-                        ratioX = (float)Math.Min((50.0f / _wallModel.GlobalVariables.Logo.Height), (240.0f / _wallModel.GlobalVariables.Logo.Width));
+                        ratioX = Math.Min((50.0f / _wallModel.GlobalVariables.Logo.Height), (240.0f / _wallModel.GlobalVariables.Logo.Width));
                     }
                     e.Graphics.DrawString("Project:", arial10, Brushes.Black, 360, 100);
                     e.Graphics.DrawString("Engineer:", arial10, Brushes.Black, 360, 120);
