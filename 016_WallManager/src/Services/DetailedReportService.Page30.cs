@@ -212,10 +212,9 @@ namespace WallManager.Services
 				//Csa Phi
 				if (_wallModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
 				{
-					// For CSA the resistance factors 0.65 and 0.85 are written as literals. This
-					// text does not read them from the model.
-					e.Graphics.DrawString("Concrete ϕc = " + 0.65.ToString(), regularFont, Brushes.Black, 20, 460);
-					e.Graphics.DrawString("Steel ϕs = " + 0.85.ToString(), regularFont, Brushes.Black, 220, 460);
+					// For CSA the resistance factors are the fixed Phi_c (0.65) and Phi_s (0.85).
+					e.Graphics.DrawString("Concrete ϕc = " + OutputVariables.Phi_c.ToString(), regularFont, Brushes.Black, 20, 460);
+					e.Graphics.DrawString("Steel ϕs = " + OutputVariables.Phi_s.ToString(), regularFont, Brushes.Black, 220, 460);
 					e.Graphics.DrawString("CSA 8.4.2 & 3", regularFont, Brushes.DarkRed, endCoord, 460, oFormat);
 					// The CSA factor row takes y = 460, so everything after it moves down 20. The
 					// concrete CSA branch below undoes this with -20.
