@@ -2386,7 +2386,7 @@ namespace Wall
                     else
                     {
                         _wallModel.Openings.LintelArching[i] = "n";
-                        _wallModel.Openings.LintelWallweight[i] = _wallModel.Calculations.WallSelfweight * ((_wallModel.Openings.Lintels[i][0].Y + 4 * (double)_wallModel.UnitsVariables.UnitDividerInches + _wallModel.Geometry.ParapetHeight * _wallModel.UnitsVariables.UnitDivider) - _wallModel.Openings.LintelHeight[i]) / _wallModel.UnitsVariables.UnitDivider;
+                        _wallModel.Openings.LintelWallweight[i] = _wallModel.Calculations.WallSelfweight * ((_wallModel.Openings.Lintels[i][0].Y + 4 * _wallModel.UnitsVariables.UnitDividerInches + _wallModel.Geometry.ParapetHeight * _wallModel.UnitsVariables.UnitDivider) - _wallModel.Openings.LintelHeight[i]) / _wallModel.UnitsVariables.UnitDivider;
                         _wallModel.Openings.LintelSuperimposed[i, 1] = _wallModel.Calculations.Uniform_Dead_Roof;
                         _wallModel.Openings.LintelSuperimposed[i, 2] = _wallModel.Calculations.Uniform_Live_Roof;
                         _wallModel.Openings.LintelSuperimposed[i, 3] = _wallModel.Calculations.Uniform_RoofLive_Roof;

@@ -142,25 +142,25 @@ namespace Wall
             centerFormat.Alignment = StringAlignment.Center;  // centered
 
             // draw axies
-            g.DrawLine(p1, x0, y0 + 10, x0, y0 - Convert.ToInt32((double)120.0 * stressScale));
+            g.DrawLine(p1, x0, y0 + 10, x0, y0 - Convert.ToInt32(120.0 * stressScale));
             // Convert.ToInt32 on a double rounds half to even. An infinite or NaN value, such as a
             // zero modulus further down, throws OverflowException instead of drawing.
-            g.DrawLine(p1, x0 - 5, y0, x0 + Convert.ToInt32((double)120.0 * strainScale), y0);
+            g.DrawLine(p1, x0 - 5, y0, x0 + Convert.ToInt32(120.0 * strainScale), y0);
             // These gridlines mark 20%, 40%, 60%, 80% and 100% of the full-scale stress. The tick
             // labels further down depend on that spacing.
-            g.DrawLine(p5, x0, y0 - Convert.ToInt32((double)20.0 * stressScale), x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - Convert.ToInt32((double)20.0 * stressScale));
-            g.DrawLine(p5, x0, y0 - Convert.ToInt32((double)40.0 * stressScale), x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - Convert.ToInt32((double)40.0 * stressScale));
-            g.DrawLine(p5, x0, y0 - Convert.ToInt32((double)60.0 * stressScale), x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - Convert.ToInt32((double)60.0 * stressScale));
-            g.DrawLine(p5, x0, y0 - Convert.ToInt32((double)80.0 * stressScale), x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - Convert.ToInt32((double)80.0 * stressScale));
-            g.DrawLine(p5, x0, y0 - Convert.ToInt32((double)100.0 * stressScale), x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - Convert.ToInt32((double)100.0 * stressScale));
-            g.DrawLine(p5, x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - Convert.ToInt32((double)100.0 * stressScale), x0 + Convert.ToInt32((double)100.0 * strainScale), y0);
+            g.DrawLine(p5, x0, y0 - Convert.ToInt32(20.0 * stressScale), x0 + Convert.ToInt32(100.0 * strainScale), y0 - Convert.ToInt32(20.0 * stressScale));
+            g.DrawLine(p5, x0, y0 - Convert.ToInt32(40.0 * stressScale), x0 + Convert.ToInt32(100.0 * strainScale), y0 - Convert.ToInt32(40.0 * stressScale));
+            g.DrawLine(p5, x0, y0 - Convert.ToInt32(60.0 * stressScale), x0 + Convert.ToInt32(100.0 * strainScale), y0 - Convert.ToInt32(60.0 * stressScale));
+            g.DrawLine(p5, x0, y0 - Convert.ToInt32(80.0 * stressScale), x0 + Convert.ToInt32(100.0 * strainScale), y0 - Convert.ToInt32(80.0 * stressScale));
+            g.DrawLine(p5, x0, y0 - Convert.ToInt32(100.0 * stressScale), x0 + Convert.ToInt32(100.0 * strainScale), y0 - Convert.ToInt32(100.0 * stressScale));
+            g.DrawLine(p5, x0 + Convert.ToInt32(100.0 * strainScale), y0 - Convert.ToInt32(100.0 * stressScale), x0 + Convert.ToInt32(100.0 * strainScale), y0);
 
-            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32((double)20.0 * stressScale), x0 + 3, y0 - Convert.ToInt32((double)20.0 * stressScale));
-            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32((double)40.0 * stressScale), x0 + 3, y0 - Convert.ToInt32((double)40.0 * stressScale));
-            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32((double)60.0 * stressScale), x0 + 3, y0 - Convert.ToInt32((double)60.0 * stressScale));
-            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32((double)80.0 * stressScale), x0 + 3, y0 - Convert.ToInt32((double)80.0 * stressScale));
-            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32((double)100.0 * stressScale), x0 + 3, y0 - Convert.ToInt32((double)100.0 * stressScale));
-            g.DrawLine(p1, x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - 3, x0 + Convert.ToInt32((double)100.0 * strainScale), y0 + 3);
+            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32(20.0 * stressScale), x0 + 3, y0 - Convert.ToInt32(20.0 * stressScale));
+            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32(40.0 * stressScale), x0 + 3, y0 - Convert.ToInt32(40.0 * stressScale));
+            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32(60.0 * stressScale), x0 + 3, y0 - Convert.ToInt32(60.0 * stressScale));
+            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32(80.0 * stressScale), x0 + 3, y0 - Convert.ToInt32(80.0 * stressScale));
+            g.DrawLine(p1, x0 - 3, y0 - Convert.ToInt32(100.0 * stressScale), x0 + 3, y0 - Convert.ToInt32(100.0 * stressScale));
+            g.DrawLine(p1, x0 + Convert.ToInt32(100.0 * strainScale), y0 - 3, x0 + Convert.ToInt32(100.0 * strainScale), y0 + 3);
 
 
             Stresses.Stresses stress1 = new Stresses.Stresses();
@@ -188,7 +188,7 @@ namespace Wall
             {
                 // This is the gridline at the peak strain, matching the "1.6 f'c/Ec=" label drawn
                 // below it.
-                g.DrawLine(p5, x0 + Convert.ToInt32(1.62 * fn / En / 0.0038 * 100.0 * strainScale), y0 - Convert.ToInt32((double)100.0 * stressScale), x0 + Convert.ToInt32(1.62 * fn / En / 0.0038 * 100.0 * strainScale), y0); //1.6f'c/Ec
+                g.DrawLine(p5, x0 + Convert.ToInt32(1.62 * fn / En / 0.0038 * 100.0 * strainScale), y0 - Convert.ToInt32(100.0 * stressScale), x0 + Convert.ToInt32(1.62 * fn / En / 0.0038 * 100.0 * strainScale), y0); //1.6f'c/Ec
                 g.DrawLine(p1, x0 + Convert.ToInt32(1.62 * fn / En / 0.0038 * 100.0 * strainScale), y0 - 3, x0 + Convert.ToInt32(1.62 * fn / En / 0.0038 * 100.0 * strainScale), y0 + 3); //1.6f'c/Ec
 
                 g.DrawLine(p6, x0, y0, x0 + Convert.ToInt32(1.62 * fn / En / 10.0 / 0.0038 * 100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(1.62 * fn / En * 1.0 / 10.0, _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, 1, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / (0.9 * _wallModel.Materials.Fc) * 100.0 * stressScale));
@@ -211,7 +211,7 @@ namespace Wall
                 g.DrawLine(p6, x0 + Convert.ToInt32(1.62 * fn / En * 9.0 / 10.0 / 0.0038 * 100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(1.62 * fn / En * 9.0 / 10.0, _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, 1, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / (0.9 * _wallModel.Materials.Fc) * 100.0 * stressScale),
                     x0 + Convert.ToInt32(1.62 * fn / En / 0.0038 * 100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(1.62 * fn / En, _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, 1, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / (0.9 * _wallModel.Materials.Fc) * 100.0 * stressScale));
                 g.DrawLine(p6, x0 + Convert.ToInt32(1.62 * fn / En / 0.0038 * 100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(1.62 * fn / En, _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, 1, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / (0.9 * _wallModel.Materials.Fc) * 100.0 * stressScale),
-                    x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(0.0038, _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, 1, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / (0.9 * _wallModel.Materials.Fc) * 100.0 * stressScale));
+                    x0 + Convert.ToInt32(100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(0.0038, _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, 1, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / (0.9 * _wallModel.Materials.Fc) * 100.0 * stressScale));
             }
             else
             {
@@ -224,8 +224,8 @@ namespace Wall
                 // a rise at Strain0, a line to strainLimit, and a drop back to the axis.
                 g.DrawLine(p1, x0 + Convert.ToInt32(stress1.Strain0 / strainLimit * 100.0 * strainScale), y0 - 3, x0 + Convert.ToInt32(stress1.Strain0 / strainLimit * 100.0 * strainScale), y0 + 3);
                 g.DrawLine(p6, x0 + Convert.ToInt32(stress1.Strain0 / strainLimit * 100.0 * strainScale), y0, x0 + Convert.ToInt32(stress1.Strain0 / strainLimit * 100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(stress1.Strain0, fn, En, strainLimit, 2, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / stress1.fc * 100.0 * stressScale));
-                g.DrawLine(p6, x0 + Convert.ToInt32(stress1.Strain0 / strainLimit * 100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(stress1.Strain0, fn, En, strainLimit, 2, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / stress1.fc * 100.0 * stressScale), x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(strainLimit, fn, En, strainLimit, 2, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / stress1.fc * 100.0 * stressScale));
-                g.DrawLine(p6, x0 + Convert.ToInt32((double)100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(strainLimit, fn, En, strainLimit, 2, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / stress1.fc * 100.0 * stressScale), x0 + Convert.ToInt32((double)100.0 * strainScale), y0);
+                g.DrawLine(p6, x0 + Convert.ToInt32(stress1.Strain0 / strainLimit * 100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(stress1.Strain0, fn, En, strainLimit, 2, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / stress1.fc * 100.0 * stressScale), x0 + Convert.ToInt32(100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(strainLimit, fn, En, strainLimit, 2, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / stress1.fc * 100.0 * stressScale));
+                g.DrawLine(p6, x0 + Convert.ToInt32(100.0 * strainScale), y0 - Convert.ToInt32(stress1.ConcreteStress(strainLimit, fn, En, strainLimit, 2, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial) / stress1.fc * 100.0 * stressScale), x0 + Convert.ToInt32(100.0 * strainScale), y0);
             }
 
             //draw axis arrow
@@ -243,49 +243,49 @@ namespace Wall
             (byte)PathPointType.Line,
             (byte)PathPointType.Line
             });
-            g.TranslateTransform(x0, y0 - Convert.ToInt32((double)120.0 * stressScale));
+            g.TranslateTransform(x0, y0 - Convert.ToInt32(120.0 * stressScale));
             g.FillPath(blackBrush, arrowPath1);
             // The transform is reset so the second arrow and the text are not shifted by the first
             // translation.
             g.ResetTransform();
             //draw axis arrow
-            g.TranslateTransform(x0 + Convert.ToInt32((double)120.0 * strainScale), y0);
+            g.TranslateTransform(x0 + Convert.ToInt32(120.0 * strainScale), y0);
             // The rotation is applied after the translation, so the arrow turns about the end of
             // the strain axis.
             g.RotateTransform(90);
             g.FillPath(blackBrush, arrowPath1);
             g.ResetTransform();
 
-            g.DrawString("Stress (" + _wallModel.UnitsVariables.Ksi + ")", labelFont, Brushes.Black, x0 - 15, y0 - Convert.ToInt32((double)132.0 * stressScale));
-            g.DrawString("Strain", labelFont, Brushes.Black, x0 + Convert.ToInt32((double)108.0 * strainScale), y0 - 18);
+            g.DrawString("Stress (" + _wallModel.UnitsVariables.Ksi + ")", labelFont, Brushes.Black, x0 - 15, y0 - Convert.ToInt32(132.0 * stressScale));
+            g.DrawString("Strain", labelFont, Brushes.Black, x0 + Convert.ToInt32(108.0 * strainScale), y0 - 18);
 
             if (_wallModel.Materials.ConcDistribution == 1)
             {
                 // The peak strain label is centred under its tick with four decimals.
                 g.DrawString((1.62 * fn / En).ToString("F4"), labelFont, Brushes.Black, x0 + Convert.ToInt32(1.62 * fn / En / 0.0038 * 100.0 * strainScale), y0 + 5, centerFormat);
-                g.DrawString("0.0038", labelFont, Brushes.Black, x0 + Convert.ToInt32((double)100.0 * strainScale), y0 + 5, centerFormat);
+                g.DrawString("0.0038", labelFont, Brushes.Black, x0 + Convert.ToInt32(100.0 * strainScale), y0 + 5, centerFormat);
 
                 // The labels are 0.9*fn times 20%..100%, matching the gridlines at 20..100 units.
                 // They are right-aligned 5 px left of the axis.
-                g.DrawString((0.18 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)20.0 * stressScale) - 5, rightFormat);
-                g.DrawString((0.36 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)40.0 * stressScale) - 5, rightFormat);
-                g.DrawString((0.54 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)60.0 * stressScale) - 5, rightFormat);
-                g.DrawString((0.72 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)80.0 * stressScale) - 5, rightFormat);
-                g.DrawString((0.9 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)100.0 * stressScale) - 5, rightFormat);
+                g.DrawString((0.18 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(20.0 * stressScale) - 5, rightFormat);
+                g.DrawString((0.36 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(40.0 * stressScale) - 5, rightFormat);
+                g.DrawString((0.54 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(60.0 * stressScale) - 5, rightFormat);
+                g.DrawString((0.72 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(80.0 * stressScale) - 5, rightFormat);
+                g.DrawString((0.9 * fn).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(100.0 * stressScale) - 5, rightFormat);
 
                 if (_wallModel.Materials.WallMaterial == "Concrete")
                 {
-                    g.DrawString("0.90 f'c", labelFont, Brushes.Black, x0 + 15, y0 - Convert.ToInt32((double)100.0 * stressScale) - 14);
+                    g.DrawString("0.90 f'c", labelFont, Brushes.Black, x0 + 15, y0 - Convert.ToInt32(100.0 * stressScale) - 14);
                     // This label sits at 103/91 units, beside the end of the curve at 0.0038.
-                    g.DrawString("0.77 f'c", labelFont, Brushes.Black, x0 + Convert.ToInt32((double)103.0 * strainScale), y0 - Convert.ToInt32((double)91.0 * stressScale));
+                    g.DrawString("0.77 f'c", labelFont, Brushes.Black, x0 + Convert.ToInt32(103.0 * strainScale), y0 - Convert.ToInt32(91.0 * stressScale));
                     // The label is right-aligned 15 px left of the peak tick, so it reads into the
                     // value centred under that tick.
                     g.DrawString("1.6 f'c/Ec=", labelFont, Brushes.Black, x0 + Convert.ToInt32(1.62 * _wallModel.Materials.Fc / _wallModel.OutputVariables.Ec / 0.0038 * 100.0 * strainScale) - 15, y0 + 5, rightFormat);
                 }
                 else
                 {
-                    g.DrawString("0.90 f'm", labelFont, Brushes.Black, x0 + 15, y0 - Convert.ToInt32((double)100.0 * stressScale) - 14);
-                    g.DrawString("0.77 f'm", labelFont, Brushes.Black, x0 + Convert.ToInt32((double)103.0 * strainScale), y0 - Convert.ToInt32((double)91.0 * stressScale));
+                    g.DrawString("0.90 f'm", labelFont, Brushes.Black, x0 + 15, y0 - Convert.ToInt32(100.0 * stressScale) - 14);
+                    g.DrawString("0.77 f'm", labelFont, Brushes.Black, x0 + Convert.ToInt32(103.0 * strainScale), y0 - Convert.ToInt32(91.0 * stressScale));
                     g.DrawString("1.6 f'm/Em=", labelFont, Brushes.Black, x0 + Convert.ToInt32(1.62 * _wallModel.Materials.Fm / _wallModel.OutputVariables.Em / 0.0038 * 100.0 * strainScale) - 15, y0 + 5, rightFormat);
                 }
             }
@@ -293,24 +293,24 @@ namespace Wall
             {
                 // Strain0 is the value set by the mode-2 call above. It is centred under its tick.
                 g.DrawString(stress1.Strain0.ToString("F4"), labelFont, Brushes.Black, x0 + Convert.ToInt32(stress1.Strain0 / strainLimit * 100.0 * strainScale), y0 + 5, centerFormat);
-                g.DrawString(strainLimit.ToString("F4"), labelFont, Brushes.Black, x0 + Convert.ToInt32((double)100.0 * strainScale), y0 + 5, centerFormat);
+                g.DrawString(strainLimit.ToString("F4"), labelFont, Brushes.Black, x0 + Convert.ToInt32(100.0 * strainScale), y0 + 5, centerFormat);
 
                 // Here the stress labels are plain 20%..100% of stress1.fc, without the 0.9 factor
                 // used in the other branch.
-                g.DrawString((0.2 * stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)20.0 * stressScale) - 5, rightFormat);
-                g.DrawString((0.4 * stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)40.0 * stressScale) - 5, rightFormat);
-                g.DrawString((0.6 * stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)60.0 * stressScale) - 5, rightFormat);
-                g.DrawString((0.8 * stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)80.0 * stressScale) - 5, rightFormat);
-                g.DrawString((stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32((double)100.0 * stressScale) - 5, rightFormat);
+                g.DrawString((0.2 * stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(20.0 * stressScale) - 5, rightFormat);
+                g.DrawString((0.4 * stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(40.0 * stressScale) - 5, rightFormat);
+                g.DrawString((0.6 * stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(60.0 * stressScale) - 5, rightFormat);
+                g.DrawString((0.8 * stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(80.0 * stressScale) - 5, rightFormat);
+                g.DrawString((stress1.fc).ToString("F1"), labelFont, Brushes.Black, x0 - 5, y0 - Convert.ToInt32(100.0 * stressScale) - 5, rightFormat);
 
                 if (_wallModel.Materials.WallMaterial == "Concrete")
                 {
                     // Alpha1 also comes from the mode-2 call and is shown to two decimals.
-                    g.DrawString(stress1.Alpha1.ToString("F2") + " f'c", labelFont, Brushes.Black, x0 + 15, y0 - Convert.ToInt32((double)100.0 * stressScale) - 14);
+                    g.DrawString(stress1.Alpha1.ToString("F2") + " f'c", labelFont, Brushes.Black, x0 + 15, y0 - Convert.ToInt32(100.0 * stressScale) - 14);
                 }
                 else
                 {
-                    g.DrawString(stress1.Alpha1.ToString("F2") + " f'm", labelFont, Brushes.Black, x0 + 15, y0 - Convert.ToInt32((double)100.0 * stressScale) - 14);
+                    g.DrawString(stress1.Alpha1.ToString("F2") + " f'm", labelFont, Brushes.Black, x0 + 15, y0 - Convert.ToInt32(100.0 * stressScale) - 14);
                 }
             }
             // Only the drawing surface and drawing resources are released here. The bitmap must
