@@ -4,6 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
 using CoreModel;
+using WallManager.Models;
 
 namespace Wall
 {
@@ -1419,7 +1420,7 @@ namespace Wall
                     // The masonry strength reduction factor is fixed at 0.9. Pu/φ is converted
                     // from per unit width to per bar spacing because PnMn works on one spacing
                     // width.
-                    _wallModel.OutputVariables.Phi_atPu[j] = 0.9;
+                    _wallModel.OutputVariables.Phi_atPu[j] = Calculations.Phi_Masonry;
                     theblock.PnMn(_wallModel.AmplifiedVariables.Pu[j] / _wallModel.OutputVariables.Phi_atPu[j] * _wallModel.Geometry.VertBarSpacing_Masonry / _wallModel.UnitsVariables.UnitDivider, _wallModel.OutputVariables.VertBarArea_Masonry, _wallModel.Geometry.VertBarSpacing_Masonry, _wallModel.OutputVariables.Bw, _wallModel.OutputVariables.FaceShell, _wallModel.OutputVariables.BarDepth_Masonry, _wallModel.Materials.Fm, _wallModel.Materials.Fy, _wallModel.Geometry.SolidGrouted);
                     _wallModel.Calculations.C_Masonry[j] = theblock.a / 0.8;
 
@@ -1711,11 +1712,11 @@ namespace Wall
                 {
                     if (_wallModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                     {
-                        _wallModel.Calculations.ConcStressPo = stresses.ConcreteStress(_wallModel.Materials.ConcreteStrainLimit, 0.65 * _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, _wallModel.Materials.ConcDistribution, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial);
-                        _wallModel.OutputVariables.Po = _wallModel.Calculations.ConcStressPo * _wallModel.OutputVariables.WallArea + (0.85 * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) * _wallModel.OutputVariables.VertWallAs;
-                        _wallModel.OutputVariables.Fs_Po = (0.85 * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) * _wallModel.OutputVariables.VertWallAs;
+                        _wallModel.Calculations.ConcStressPo = stresses.ConcreteStress(_wallModel.Materials.ConcreteStrainLimit, OutputVariables.Phi_c * _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, _wallModel.Materials.ConcDistribution, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial);
+                        _wallModel.OutputVariables.Po = _wallModel.Calculations.ConcStressPo * _wallModel.OutputVariables.WallArea + (OutputVariables.Phi_s * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) * _wallModel.OutputVariables.VertWallAs;
+                        _wallModel.OutputVariables.Fs_Po = (OutputVariables.Phi_s * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) * _wallModel.OutputVariables.VertWallAs;
                         _wallModel.OutputVariables.Fc_Po = _wallModel.Calculations.ConcStressPo * _wallModel.OutputVariables.WallArea;
-                        _wallModel.OutputVariables.Pn_tension = _wallModel.OutputVariables.VertWallAs * 0.85 * _wallModel.Materials.Fy;
+                        _wallModel.OutputVariables.Pn_tension = _wallModel.OutputVariables.VertWallAs * OutputVariables.Phi_s * _wallModel.Materials.Fy;
                     }
                     else
                     {
@@ -1730,11 +1731,11 @@ namespace Wall
                 {
                     if (_wallModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                     {
-                        _wallModel.Calculations.ConcStressPo = stresses.ConcreteStress(_wallModel.Materials.ConcreteStrainLimit, 0.65 * _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, _wallModel.Materials.ConcDistribution, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial);
-                        _wallModel.OutputVariables.Po = Math.Max(0.1, _wallModel.Calculations.ConcStressPo / 10 * _wallModel.OutputVariables.WallArea + (0.85 * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) / 10 * _wallModel.OutputVariables.VertWallAs);
-                        _wallModel.OutputVariables.Fs_Po = (0.85 * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) / 10 * _wallModel.OutputVariables.VertWallAs;
+                        _wallModel.Calculations.ConcStressPo = stresses.ConcreteStress(_wallModel.Materials.ConcreteStrainLimit, OutputVariables.Phi_c * _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, _wallModel.Materials.ConcDistribution, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial);
+                        _wallModel.OutputVariables.Po = Math.Max(0.1, _wallModel.Calculations.ConcStressPo / 10 * _wallModel.OutputVariables.WallArea + (OutputVariables.Phi_s * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) / 10 * _wallModel.OutputVariables.VertWallAs);
+                        _wallModel.OutputVariables.Fs_Po = (OutputVariables.Phi_s * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) / 10 * _wallModel.OutputVariables.VertWallAs;
                         _wallModel.OutputVariables.Fc_Po = _wallModel.Calculations.ConcStressPo / 10 * _wallModel.OutputVariables.WallArea;
-                        _wallModel.OutputVariables.Pn_tension = _wallModel.OutputVariables.VertWallAs * 0.85 * _wallModel.Materials.Fy / 10;
+                        _wallModel.OutputVariables.Pn_tension = _wallModel.OutputVariables.VertWallAs * OutputVariables.Phi_s * _wallModel.Materials.Fy / 10;
                     }
                     else
                     {
@@ -1749,11 +1750,11 @@ namespace Wall
                 {
                     if (_wallModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
                     {
-                        _wallModel.Calculations.ConcStressPo = stresses.ConcreteStress(_wallModel.Materials.ConcreteStrainLimit, 0.65 * _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, _wallModel.Materials.ConcDistribution, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial);
-                        _wallModel.OutputVariables.Po = Math.Max(0.1, _wallModel.Calculations.ConcStressPo / 1000 * _wallModel.OutputVariables.WallArea + (0.85 * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) / 1000 * _wallModel.OutputVariables.VertWallAs);
-                        _wallModel.OutputVariables.Fs_Po = (0.85 * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) / 1000 * _wallModel.OutputVariables.VertWallAs;
+                        _wallModel.Calculations.ConcStressPo = stresses.ConcreteStress(_wallModel.Materials.ConcreteStrainLimit, OutputVariables.Phi_c * _wallModel.Materials.Fc, _wallModel.OutputVariables.Ec, _wallModel.Materials.ConcreteStrainLimit, _wallModel.Materials.ConcDistribution, _wallModel.UnitsVariables.Units, _wallModel.Materials.WallMaterial);
+                        _wallModel.OutputVariables.Po = Math.Max(0.1, _wallModel.Calculations.ConcStressPo / 1000 * _wallModel.OutputVariables.WallArea + (OutputVariables.Phi_s * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) / 1000 * _wallModel.OutputVariables.VertWallAs);
+                        _wallModel.OutputVariables.Fs_Po = (OutputVariables.Phi_s * _wallModel.Materials.Fy - _wallModel.Calculations.ConcStressPo) / 1000 * _wallModel.OutputVariables.VertWallAs;
                         _wallModel.OutputVariables.Fc_Po = _wallModel.Calculations.ConcStressPo / 1000 * _wallModel.OutputVariables.WallArea;
-                        _wallModel.OutputVariables.Pn_tension = _wallModel.OutputVariables.VertWallAs * 0.85 * _wallModel.Materials.Fy / 1000;
+                        _wallModel.OutputVariables.Pn_tension = _wallModel.OutputVariables.VertWallAs * OutputVariables.Phi_s * _wallModel.Materials.Fy / 1000;
                     }
                     else
                     {
@@ -1802,7 +1803,7 @@ namespace Wall
                 _wallModel.OutputVariables.Mn_fs05 = moment;
 
                 if (_wallModel.CriteriaVariables.ConcreteCode == "CSA A23.3-19")
-                    steelStrain = 0.85 * _wallModel.Materials.Fy / _wallModel.OutputVariables.Es;
+                    steelStrain = OutputVariables.Phi_s * _wallModel.Materials.Fy / _wallModel.OutputVariables.Es;
                 else
                     steelStrain = _wallModel.Materials.Fy / _wallModel.OutputVariables.Es;
                 // For the balanced point the steel is at yield strain. For example, 60/29000 =
@@ -2152,17 +2153,17 @@ namespace Wall
 
                     _wallModel.OutputVariables.Mn[j] = theblock.Mn;
                     _wallModel.OutputVariables.Pn[j] = theblock.Pn;
-                    _wallModel.OutputVariables.Phi[j] = 0.9;
+                    _wallModel.OutputVariables.Phi[j] = Calculations.Phi_Masonry;
 
                     if (_wallModel.OutputVariables.MnMax < _wallModel.OutputVariables.Mn[j])
                         _wallModel.OutputVariables.MnMax = _wallModel.OutputVariables.Mn[j];
-                    if (_wallModel.OutputVariables.PhiMnMax < 0.9 * _wallModel.OutputVariables.Mn[j])
-                        _wallModel.OutputVariables.PhiMnMax = 0.9 * _wallModel.OutputVariables.Mn[j];
+                    if (_wallModel.OutputVariables.PhiMnMax < Calculations.Phi_Masonry * _wallModel.OutputVariables.Mn[j])
+                        _wallModel.OutputVariables.PhiMnMax = Calculations.Phi_Masonry * _wallModel.OutputVariables.Mn[j];
                     _wallModel.OutputVariables.MnMax = Math.Max(0.1, _wallModel.OutputVariables.MnMax);
                     _wallModel.OutputVariables.PhiMnMax = Math.Max(0.1, _wallModel.OutputVariables.PhiMnMax);
                 }
-                _wallModel.OutputVariables.PhiPo = 0.9 * _wallModel.OutputVariables.Po;
-                _wallModel.OutputVariables.PhiPn_tension = 0.9 * _wallModel.OutputVariables.Pn_tension;
+                _wallModel.OutputVariables.PhiPo = Calculations.Phi_Masonry * _wallModel.OutputVariables.Po;
+                _wallModel.OutputVariables.PhiPn_tension = Calculations.Phi_Masonry * _wallModel.OutputVariables.Pn_tension;
             }
 
             double maxRatio = 0;
@@ -2233,7 +2234,7 @@ namespace Wall
                 }
                 else
                 {
-                    _wallModel.OutputVariables.Phi_atPu[j] = 0.9;
+                    _wallModel.OutputVariables.Phi_atPu[j] = Calculations.Phi_Masonry;
 
                     theblock.PnMn(_wallModel.AmplifiedVariables.Pu[j] / _wallModel.OutputVariables.Phi_atPu[j] * _wallModel.Geometry.VertBarSpacing_Masonry / _wallModel.UnitsVariables.UnitDivider, _wallModel.OutputVariables.VertBarArea_Masonry, _wallModel.Geometry.VertBarSpacing_Masonry, _wallModel.OutputVariables.Bw, _wallModel.OutputVariables.FaceShell, _wallModel.OutputVariables.BarDepth_Masonry, _wallModel.Materials.Fm, _wallModel.Materials.Fy, _wallModel.Geometry.SolidGrouted);
                     _wallModel.OutputVariables.Mn_atPu[j] = theblock.Mn;
@@ -2313,7 +2314,7 @@ namespace Wall
                     }
                     else
                     {
-                        _wallModel.OutputVariables.Phi_atPu_Second[j] = 0.9;
+                        _wallModel.OutputVariables.Phi_atPu_Second[j] = Calculations.Phi_Masonry;
                         theblock.PnMn(_wallModel.AmplifiedVariables.Pu_Second[j] / _wallModel.OutputVariables.Phi_atPu_Second[j] * _wallModel.Geometry.VertBarSpacing_Masonry / _wallModel.UnitsVariables.UnitDivider, _wallModel.OutputVariables.VertBarArea_Masonry, _wallModel.Geometry.VertBarSpacing_Masonry, _wallModel.OutputVariables.Bw, _wallModel.OutputVariables.FaceShell, _wallModel.OutputVariables.BarDepth_Masonry, _wallModel.Materials.Fm, _wallModel.Materials.Fy, _wallModel.Geometry.SolidGrouted);
                         _wallModel.OutputVariables.Mn_atPu_Second[j] = theblock.Mn;
 
@@ -2629,7 +2630,7 @@ namespace Wall
                     // capacity is scaled by the number of cells and converted to the moment units
                     // used for the lintels and jambs.
                     theblock.PnMn(0, thebars.barArea, 8 * _wallModel.UnitsVariables.UnitDividerInches, _wallModel.OutputVariables.Bw_Solid, _wallModel.OutputVariables.FaceShell, _wallModel.OutputVariables.BarDepth_Masonry, _wallModel.Materials.Fm, _wallModel.Materials.Fy, "y");
-                    _wallModel.Openings.JambLateralPhiMn[i] = 0.9 * theblock.Mn * _wallModel.Openings.JambCells[i] * 8 * _wallModel.UnitsVariables.UnitDividerInches / _wallModel.UnitsVariables.UnitDivider / _wallModel.UnitsVariables.UnitDivider;
+                    _wallModel.Openings.JambLateralPhiMn[i] = Calculations.Phi_Masonry * theblock.Mn * _wallModel.Openings.JambCells[i] * 8 * _wallModel.UnitsVariables.UnitDividerInches / _wallModel.UnitsVariables.UnitDivider / _wallModel.UnitsVariables.UnitDivider;
                 }
 
                 for (int j = 1; j <= _wallModel.Calculations.NumberOfCombs; j++)

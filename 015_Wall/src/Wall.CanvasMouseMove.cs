@@ -238,8 +238,8 @@ namespace Wall
             // Rounds the delta to a multiple of 8, so an on-grid shape stays on grid. For example,
             // 13 gives 16 and 3 gives 0. Math.Round rounds halves to even, so 4 gives 0 and 12
             // gives 16.
-            pxGrid = 8 * (int)Math.Round(pxGrid / 8f);
-            pyGrid = 8 * (int)Math.Round(pyGrid / 8f);
+            pxGrid = GRID_SPACING * (int)Math.Round(pxGrid / (float)GRID_SPACING);
+            pyGrid = GRID_SPACING * (int)Math.Round(pyGrid / (float)GRID_SPACING);
             // Skipping zero moves avoids needless repaints. It also leaves exPrevious-based
             // direction logic unaffected by sub-grid jitter.
             if ((pxGrid == 0) && (pyGrid == 0))

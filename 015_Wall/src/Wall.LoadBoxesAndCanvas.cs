@@ -5,6 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using Analysis;
+using WallManager.Models;
 
 namespace Wall
 {
@@ -575,26 +576,26 @@ namespace Wall
                         // height a multiple of the grid pitch. Convert.ToInt16 rounds halves to
                         // even: 100/8 = 12.5 gives 12, so 96 pixels, not 104. A result above 32767
                         // throws OverflowException.
-                        picCanvas.Height = System.Convert.ToInt16(_wallModel.Geometry.FirstStoryHeight * _wallModel.UnitsVariables.UnitDivider / 8) * 8;
+                        picCanvas.Height = System.Convert.ToInt16(_wallModel.Geometry.FirstStoryHeight * _wallModel.UnitsVariables.UnitDivider / GRID_SPACING) * GRID_SPACING;
                     }
                     else
                     {
                         // Same multiple-of-8 sizing, but metric heights are also divided by
                         // UnitDividerInches before the grid rounding.
                         picCanvas.Height = System.Convert.ToInt16(_wallModel.Geometry.FirstStoryHeight * _wallModel.UnitsVariables.UnitDivider /
-                            _wallModel.UnitsVariables.UnitDividerInches / 8) * 8;
+                            _wallModel.UnitsVariables.UnitDividerInches / GRID_SPACING) * GRID_SPACING;
                     }
                 }
                 else
                 {
                     if (_wallModel.UnitsVariables.Units == "us")
                     {
-                        picCanvas.Height = System.Convert.ToInt16(_wallModel.Geometry.SecondStoryHeight * _wallModel.UnitsVariables.UnitDivider / 8) * 8;
+                        picCanvas.Height = System.Convert.ToInt16(_wallModel.Geometry.SecondStoryHeight * _wallModel.UnitsVariables.UnitDivider / GRID_SPACING) * GRID_SPACING;
                     }
                     else
                     {
                         picCanvas.Height = System.Convert.ToInt16(_wallModel.Geometry.SecondStoryHeight * _wallModel.UnitsVariables.UnitDivider /
-                            _wallModel.UnitsVariables.UnitDividerInches / 8) * 8;
+                            _wallModel.UnitsVariables.UnitDividerInches / GRID_SPACING) * GRID_SPACING;
                     }
                 }
             }
@@ -602,12 +603,12 @@ namespace Wall
             {
                 if (_wallModel.UnitsVariables.Units == "us")
                 {
-                    picCanvas.Height = System.Convert.ToInt16(_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider / 8) * 8;
+                    picCanvas.Height = System.Convert.ToInt16(_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider / GRID_SPACING) * GRID_SPACING;
                 }
                 else
                 {
                     picCanvas.Height = System.Convert.ToInt16(_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider /
-                        _wallModel.UnitsVariables.UnitDividerInches / 8) * 8;
+                        _wallModel.UnitsVariables.UnitDividerInches / GRID_SPACING) * GRID_SPACING;
                 }
             }
 
@@ -624,7 +625,7 @@ namespace Wall
                 for (int j = 0; j < polygon.Count; j++)
                 {
                     // Strictly less than 9, so a point exactly 3 pixels away is not a hit.
-                    if (FindDistanceToPointSquared(polygon[j], mouse_pt) < 3 * 3)
+                    if (FindDistanceToPointSquared(polygon[j], mouse_pt) < Openings.Over_dist_squared)
                     {
                         hit_polygon = polygon;
                         hit_pt = j;
@@ -658,7 +659,7 @@ namespace Wall
                         mouse_pt, polygon[j], polygon[k], out var closest);
                     // Squared distances are compared with 3 squared, a 3-pixel pick tolerance,
                     // which avoids a square root.
-                    if (dist < 3.0 * 3.0)
+                    if (dist < Openings.Over_dist_squared)
                     {
                         hit_polygon = polygon;
                         hit_pt1 = j;

@@ -1,6 +1,7 @@
 using Combinations;
 using System;
 using System.Windows.Forms;
+using WallManager.Models;
 
 namespace Wall
 {
@@ -138,14 +139,14 @@ namespace Wall
                     // so the concrete displaced by the bar is not counted twice.
                     _wallModel.OutputVariables.ConcStress1 =
                         stress.ConcreteStress(_wallModel.OutputVariables.SteelStrain1,
-                                              0.65 * _wallModel.Materials.Fc,
+                                              OutputVariables.Phi_c * _wallModel.Materials.Fc,
                                               _wallModel.OutputVariables.Ec,
                                               _wallModel.Materials.ConcreteStrainLimit,
                                               _wallModel.Materials.ConcDistribution,
                                               _wallModel.UnitsVariables.Units,
                                               _wallModel.Materials.WallMaterial);
                     _wallModel.OutputVariables.ConcStress2 =
-                        stress.ConcreteStress(steelStrain2, 0.65 * _wallModel.Materials.Fc,
+                        stress.ConcreteStress(steelStrain2, OutputVariables.Phi_c * _wallModel.Materials.Fc,
                                               _wallModel.OutputVariables.Ec,
                                               _wallModel.Materials.ConcreteStrainLimit,
                                               _wallModel.Materials.ConcDistribution,
@@ -153,11 +154,11 @@ namespace Wall
                                               _wallModel.Materials.WallMaterial);
                     _wallModel.OutputVariables.SteelStress1 =
                         stress.SteelStress(_wallModel.OutputVariables.SteelStrain1,
-                                           0.85 * _wallModel.Materials.Fy,
+                                           OutputVariables.Phi_s * _wallModel.Materials.Fy,
                                            _wallModel.OutputVariables.Es,
                                            _wallModel.Materials.SteelDistribution);
                     _wallModel.OutputVariables.SteelStress2 = stress.SteelStress(steelStrain2,
-                                                                                 0.85 *
+                                                                                 OutputVariables.Phi_s *
                                                                                  _wallModel.Materials.Fy,
                                                                                  _wallModel.OutputVariables.Es,
                                                                                  _wallModel.Materials.SteelDistribution);
@@ -196,14 +197,14 @@ namespace Wall
                 {
                     _wallModel.OutputVariables.ConcStress1 =
                         stress.ConcreteStress(_wallModel.OutputVariables.SteelStrain1,
-                                              0.65 * _wallModel.Materials.Fc,
+                                              OutputVariables.Phi_c * _wallModel.Materials.Fc,
                                               _wallModel.OutputVariables.Ec,
                                               _wallModel.Materials.ConcreteStrainLimit,
                                               _wallModel.Materials.ConcDistribution,
                                               _wallModel.UnitsVariables.Units,
                                               _wallModel.Materials.WallMaterial) / 10.0;
                     _wallModel.OutputVariables.ConcStress2 =
-                        stress.ConcreteStress(steelStrain2, 0.65 * _wallModel.Materials.Fc,
+                        stress.ConcreteStress(steelStrain2, OutputVariables.Phi_c * _wallModel.Materials.Fc,
                                               _wallModel.OutputVariables.Ec,
                                               _wallModel.Materials.ConcreteStrainLimit,
                                               _wallModel.Materials.ConcDistribution,
@@ -211,11 +212,11 @@ namespace Wall
                                               _wallModel.Materials.WallMaterial) / 10.0;
                     _wallModel.OutputVariables.SteelStress1 =
                         stress.SteelStress(_wallModel.OutputVariables.SteelStrain1,
-                                           0.85 * _wallModel.Materials.Fy,
+                                           OutputVariables.Phi_s * _wallModel.Materials.Fy,
                                            _wallModel.OutputVariables.Es,
                                            _wallModel.Materials.SteelDistribution) / 10.0;
                     _wallModel.OutputVariables.SteelStress2 = stress.SteelStress(steelStrain2,
-                                                                                 0.85 *
+                                                                                 OutputVariables.Phi_s *
                                                                                  _wallModel.Materials.Fy,
                                                                                  _wallModel.OutputVariables.Es,
                                                                                  _wallModel.Materials.SteelDistribution) / 10.0;
@@ -251,14 +252,14 @@ namespace Wall
             {
                 _wallModel.OutputVariables.ConcStress1 =
                     stress.ConcreteStress(_wallModel.OutputVariables.SteelStrain1,
-                                          0.65 * _wallModel.Materials.Fc,
+                                          OutputVariables.Phi_c * _wallModel.Materials.Fc,
                                           _wallModel.OutputVariables.Ec,
                                           _wallModel.Materials.ConcreteStrainLimit,
                                           _wallModel.Materials.ConcDistribution,
                                           _wallModel.UnitsVariables.Units,
                                           _wallModel.Materials.WallMaterial) / 1000.0;
                 _wallModel.OutputVariables.ConcStress2 =
-                    stress.ConcreteStress(steelStrain2, 0.65 * _wallModel.Materials.Fc,
+                    stress.ConcreteStress(steelStrain2, OutputVariables.Phi_c * _wallModel.Materials.Fc,
                                           _wallModel.OutputVariables.Ec,
                                           _wallModel.Materials.ConcreteStrainLimit,
                                           _wallModel.Materials.ConcDistribution,
@@ -266,11 +267,11 @@ namespace Wall
                                           _wallModel.Materials.WallMaterial) / 1000.0;
                 _wallModel.OutputVariables.SteelStress1 =
                     stress.SteelStress(_wallModel.OutputVariables.SteelStrain1,
-                                       0.85 * _wallModel.Materials.Fy,
+                                       OutputVariables.Phi_s * _wallModel.Materials.Fy,
                                        _wallModel.OutputVariables.Es,
                                        _wallModel.Materials.SteelDistribution) / 1000.0;
                 _wallModel.OutputVariables.SteelStress2 = stress.SteelStress(steelStrain2,
-                                                                             0.85 * _wallModel.Materials.Fy,
+                                                                             OutputVariables.Phi_s * _wallModel.Materials.Fy,
                                                                              _wallModel.OutputVariables.Es,
                                                                              _wallModel.Materials.SteelDistribution) / 1000.0;
             }
@@ -385,7 +386,7 @@ namespace Wall
                     if (_wallModel.UnitsVariables.Units == "us")
                     {
                         stretchStress[i] =
-                            stress.ConcreteStress(stressConc[i], 0.65 * _wallModel.Materials.Fc,
+                            stress.ConcreteStress(stressConc[i], OutputVariables.Phi_c * _wallModel.Materials.Fc,
                                                   _wallModel.OutputVariables.Ec,
                                                   _wallModel.Materials.ConcreteStrainLimit,
                                                   _wallModel.Materials.ConcDistribution,
@@ -395,7 +396,7 @@ namespace Wall
                     else if (_wallModel.UnitsVariables.Units == "si")
                     {
                         stretchStress[i] =
-                            stress.ConcreteStress(stressConc[i], 0.65 * _wallModel.Materials.Fc,
+                            stress.ConcreteStress(stressConc[i], OutputVariables.Phi_c * _wallModel.Materials.Fc,
                                                   _wallModel.OutputVariables.Ec,
                                                   _wallModel.Materials.ConcreteStrainLimit,
                                                   _wallModel.Materials.ConcDistribution,
@@ -405,7 +406,7 @@ namespace Wall
                     else
                     {
                         stretchStress[i] =
-                            stress.ConcreteStress(stressConc[i], 0.65 * _wallModel.Materials.Fc,
+                            stress.ConcreteStress(stressConc[i], OutputVariables.Phi_c * _wallModel.Materials.Fc,
                                                   _wallModel.OutputVariables.Ec,
                                                   _wallModel.Materials.ConcreteStrainLimit,
                                                   _wallModel.Materials.ConcDistribution,
