@@ -2,7 +2,7 @@
 # Builds and starts the program (under Xvfb when no display is present).
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build 006_EntryPage/EntryPage.csproj -nologo -v q
+dotnet build EntryPage/EntryPage.csproj -nologo -v q
 export MONO_IOMAP=all
-if [ -n "${DISPLAY:-}" ]; then exec mono 006_EntryPage/bin/Debug/EntryPage.exe; fi
-exec xvfb-run -a mono 006_EntryPage/bin/Debug/EntryPage.exe
+if [ -n "${DISPLAY:-}" ]; then exec mono EntryPage/bin/Debug/EntryPage.exe; fi
+exec xvfb-run -a mono EntryPage/bin/Debug/EntryPage.exe

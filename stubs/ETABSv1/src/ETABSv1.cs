@@ -1,5 +1,5 @@
 // Stand-in for the ETABS host program's API assembly ETABSv1 (not the vendor's code). It holds only
-// the members that 007_ETABSApi's ETABS_Provider calls, with the same shapes, and answers them from
+// the members that ETABSApi's ETABS_Provider calls, with the same shapes, and answers them from
 // a model file in this stand-in's own plain text format (example.txt beside this folder's csproj):
 // one record per line, words split by blanks, '#' starts a comment.
 //   units FORCE LENGTH TEMP            database units, e.g. "units kip inch F" (eForce/eLength/eTemperature names)

@@ -1,5 +1,5 @@
 // Stand-in for the AsDataSet() extension of the ExcelDataReader.DataSet package, which is not served
-// (own code, written from its caller 003_BusinessManager ExcelUtility.ReadExcelData). Only the call
+// (own code, written from its caller BusinessManager ExcelUtility.ReadExcelData). Only the call
 // without a configuration: every sheet becomes a table named after the sheet, every row a data row
 // (the first row too, no header row), columns Column0, Column1, ..., empty cells DBNull.
 using System;
