@@ -488,11 +488,10 @@ namespace Wall
 				Min = 70.0;
 			}
 			
-			double fy;
-			if (double.TryParse(textBox_Fy.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out fy))
+			if (IsParsable(textBox_Fy.Text, NumberStyles.Number))
 			{
 				// Text that does not parse, including an empty box, is handled by the else branch.
-				if (fy < Min)
+				if (double.Parse(textBox_Fy.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < Min)
 				{
 					textBox_Fy.Text = Min.ToString();
 				}
@@ -569,10 +568,9 @@ namespace Wall
 				Min = 70.0;
 			}
 			
-			double fc;
-			if (double.TryParse(textBox_fc.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out fc))
+			if (IsParsable(textBox_fc.Text, NumberStyles.Number))
 			{
-				if (fc < Min)
+				if (double.Parse(textBox_fc.Text, NumberStyles.Number, CultureInfo.CurrentCulture) < Min)
 				{
 					textBox_fc.Text = Min.ToString();
 				}
@@ -621,11 +619,10 @@ namespace Wall
 
 		private void textBox12_Leave(object sender, EventArgs e)
 		{
-			double h;
-			if (double.TryParse(textBox_H.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out h))
+			if (IsParsable(textBox_H.Text, NumberStyles.Float | NumberStyles.AllowThousands))
 			{
 				// Runs on Leave; text that does not parse is handled like an empty box.
-				if (h < 1)
+				if (Convert.ToDouble(textBox_H.Text) < 1)
 				{
 					textBox_H.Text = 1.ToString("F2");
 				}
