@@ -666,7 +666,7 @@ namespace BeamManager.Services
         {
             // Параметры поперечного сечения
             int et, b, h, tf, bfl; // см
-            b = 24; h = 36; tf = 8; bfl = 60; et = 9;
+            b = 24; h = 36; tf = 8; bfl = 42; et = 9;
 
             Image image = new Bitmap(width: 65, height: 65, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics graph = Graphics.FromImage(image);
@@ -691,7 +691,7 @@ namespace BeamManager.Services
             Rectangle rec1 = new Rectangle(22 - b / 2, 44 - h / 2, b, h);
             // The flange top is placed by its own constant (40 - h / 2 = 22), 4 px above the web
             // top at 26. The path never uses rec1.Top, so the drawn section runs from y = 22 down
-            // to the web bottom at 62, and the flange reaches x = 70.
+            // to the web bottom at 62, and the flange reaches x = 52.
             Rectangle rec2 = new Rectangle(22 - b / 2, (40 - h / 2) - 0, bfl, tf);
 
             Point[] graphPoint = new Point[]

@@ -194,5 +194,18 @@ namespace Tests.BeamServices
             Assert.Equal(2.5 * 12.0, model.Calculations.Bt_Pos, 6);
             Assert.Equal(12.0, model.Calculations.Bt_Neg, 6);
         }
+
+        [Fact]
+        public void Graph3b_FlangeEndsInsideThePicture()
+        {
+            using (System.Drawing.Bitmap image = (System.Drawing.Bitmap)new GraphServices().Graph3b())
+            {
+                // Through the flange (y 22..30), the row ends in background after the flange edge.
+                int edge = image.Width - 1;
+                while (edge > 0 && image.GetPixel(edge, 26).ToArgb() == System.Drawing.Color.WhiteSmoke.ToArgb()) edge--;
+                Assert.True(edge < image.Width - 1, "the flange runs off the right edge");
+                Assert.Equal(System.Drawing.Color.Black.ToArgb(), image.GetPixel(edge, 26).ToArgb());
+            }
+        }
     }
 }
