@@ -29,14 +29,14 @@ namespace ETABS_Api
         private readonly string ETABSFolder = direcCommon + @"\ASDIP Structural Software\ETABS\Analysis";
         /// <summary>
         /// Unit system of the caller; read by GetLengthMultiplicationFactor to scale lengths and
-        /// moments. This constructor leaves it at "US", which matches the kip_ft_F units it sets.
+        /// moments. This constructor leaves it at "US", which matches the kip_in_F units it sets.
         /// </summary>
         private readonly string m_ALNORIO_Unit = "US";
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         #endregion
         #region Constructor 
         /// <summary>
-        /// Attaches to ETABS through the host-based helper, opens the file in kip-ft units and
+        /// Attaches to ETABS through the host-based helper, opens the file in kip-in units and
         /// builds the analysis model without running any analysis. Results are read only if they
         /// already exist in the file.
         /// </summary>
@@ -52,6 +52,7 @@ namespace ETABS_Api
             // the opened file then replaces the empty model.
             SapModel.InitializeNewModel(eUnits.kip_ft_F);
             SapModel.File.OpenFile(etabsFilePath);
+            SapModel.SetPresentUnits(eUnits.kip_in_F);
             SapModel.Analyze.CreateAnalysisModel();
             AnalysisResults = SapModel.Results;
         }

@@ -121,5 +121,22 @@ namespace Tests.Batch
             Assert.Equal("Column columnResult.length cannot be greater than 12.0 ft in the trial version", row.Message);
             Assert.Null(row.Bars);
         }
+
+        [Fact]
+        public void EtabsProviderOnPathOnly_GivesKipFtAndFeetLikeUsUnits()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "batch_provider_path_only.txt");
+            // A beam of a model saved in kip and ft, with results.
+            File.WriteAllText(path, string.Join("\n",
+                "units kip ft F", "story Base 0", "story Story1 12", "point 1 0 0 12", "point 2 20 0 12",
+                "material C4 Concrete 576", "section B24 Rectangle C4 2 1.5 Beam", "frame 1 B1 1 2 B24",
+                "case Dead Dead", "force 1 Dead 0 0 -20 0 0 0 -75", "force 1 Dead 20 0 20 0 0 0 -75"));
+
+            using (ETABS_Api.ETABS_Provider provider = new ETABS_Api.ETABS_Provider(path))
+            {
+                ETABS_Api.Models.FrameForce end = Assert.Single(provider.GetBeamFrameForce()).FrameForces.Last();
+                Assert.Equal(new[] { 20.0, -75 }, new[] { end.ElementStation, end.M3 });
+            }
+        }
     }
 }
