@@ -746,9 +746,7 @@ namespace Column
             #region Lateral Loads
 
             #region Wind Loads
-            // All 12 imported wind entries are scaled here, while the seismic loop below scales
-            // only the first 6 of its 12-slot arrays; entries 6 to 11 keep their US values after
-            // conversion.
+            // All 12 imported wind entries are scaled here, like the 12 seismic entries below.
             for (int i = 0; i < 12; i++)
             {
                 // Imported forces use the rounded factor 4.448 rather than the 4.448221615322161
@@ -769,8 +767,7 @@ namespace Column
             #endregion
 
             #region Seismic Loads
-            // Only indices 0 to 5 are converted here; the arrays hold 12 values.
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 12; i++)
             {
                 p_SeismicImport[i] *= 4.448;
                 botMx_SeismicImport[i] *= 1.356;
@@ -965,7 +962,7 @@ namespace Column
             #endregion
 
             #region Seismic Loads
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 12; i++)
             {
                 p_SeismicImport[i] *= 0.45359237;
                 botMx_SeismicImport[i] *= 0.1384;

@@ -104,9 +104,9 @@ namespace Column
                 _columnModel.Loads.TopVy_WindImport[i] /= 0.45359237;
             }
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 12; i++)
             {
-                // The seismic arrays must hold at least 6 entries for the same reason.
+                // The seismic arrays must hold at least 12 entries for the same reason.
                 _columnModel.Loads.P_SeismicImport[i] /= 0.45359237;
                 _columnModel.Loads.BotMx_SeismicImport[i] /= 0.1384;
                 _columnModel.Loads.TopMx_SeismicImport[i] /= 0.1384;
@@ -248,9 +248,9 @@ namespace Column
                 _columnModel.Loads.TopVy_WindImport[i] /= 0.102;
             }
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 12; i++)
             {
-                // The arrays need at least 6 entries here as well.
+                // The arrays need at least 12 entries here as well.
                 _columnModel.Loads.P_SeismicImport[i] /= 0.102;
                 _columnModel.Loads.BotMx_SeismicImport[i] /= 0.102;
                 _columnModel.Loads.TopMx_SeismicImport[i] /= 0.102;

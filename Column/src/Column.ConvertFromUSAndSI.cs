@@ -149,9 +149,9 @@ namespace Column
 
             //Seismic
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 12; i++)
             {
-                // The loop assumes each seismic array holds at least 6 entries, for the same
+                // The loop assumes each seismic array holds at least 12 entries, for the same
                 // reason as the wind loop.
                 _columnModel.Loads.P_SeismicImport[i] *= 4.448;
 
@@ -375,7 +375,7 @@ namespace Column
 
             //Seismic
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 12; i++)
             {
                 _columnModel.Loads.P_SeismicImport[i] *= 0.45359237;
 
@@ -647,9 +647,9 @@ namespace Column
             //   Importing seismic
             //==================
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 12; i++)
             {
-                // Seismic arrays need at least 6 entries, the same as on the way in.
+                // Seismic arrays need at least 12 entries, the same as on the way in.
                 _columnModel.Loads.P_SeismicImport[i] /= 4.448;
 
                 _columnModel.Loads.BotMx_SeismicImport[i] /= 1.356;
@@ -903,9 +903,9 @@ namespace Column
             //   Importing seismic
             //==================
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 12; i++)
             {
-                // The seismic loop has the same 6-entry length requirement as the other paths.
+                // The seismic loop has the same 12-entry length requirement as the other paths.
                 _columnModel.Loads.P_SeismicImport[i] *= 0.102;
 
                 _columnModel.Loads.BotMx_SeismicImport[i] *= 0.102;

@@ -155,6 +155,20 @@ namespace Tests.ColumnForm
         }
 
         [Fact]
+        public void UnitConversionScalesAllTwelveSeismicSteps()
+        {
+            // Seismic step 8 (index 7): 100 kip = 444.8 kN on the form, 45.36 tonf in a metric record.
+            form.Model.Loads.P_SeismicImport[7] = 100;
+            Call("ConvertUStoSI");
+            Assert.Equal(444.8, form.Model.Loads.P_SeismicImport[7], 6);
+
+            var record = new global::Column.CalculationResult();
+            record.P_SeismicImport[7] = 100;
+            record.ConvertUStoME();
+            Assert.Equal(45.359237, record.P_SeismicImport[7], 6);
+        }
+
+        [Fact]
         public void TrialCapsLengthAndBlocksPrintingButPreviewRendersTheDetailedReport()
         {
             // The trial shows a message box when the length is capped; close it as a user would.
