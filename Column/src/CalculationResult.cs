@@ -629,11 +629,29 @@ namespace Column
         /// <returns>A new copy.</returns>
         public object Clone()
         {
-            // Shallow copy: every array field, such as the import arrays and the per-combination
-            // arrays Pu, M1x and the rest, is shared with the clone. Calling a unit conversion on
-            // the copy therefore also rescales those arrays in the original, while plain numeric
-            // fields are converted only in the copy.
-            return this.MemberwiseClone();
+            // Shallow copy, except for the import arrays, which the unit conversions rescale in
+            // place: they are copied so that converting the clone leaves the original unchanged.
+            // The per-combination arrays Pu, M1x and the rest are still shared with the clone.
+            CalculationResult copy = (CalculationResult)this.MemberwiseClone();
+            copy.p_WindImport = (double[])p_WindImport.Clone();
+            copy.botMx_WindImport = (double[])botMx_WindImport.Clone();
+            copy.topMx_WindImport = (double[])topMx_WindImport.Clone();
+            copy.botMy_WindImport = (double[])botMy_WindImport.Clone();
+            copy.topMy_WindImport = (double[])topMy_WindImport.Clone();
+            copy.botVx_WindImport = (double[])botVx_WindImport.Clone();
+            copy.topVx_WindImport = (double[])topVx_WindImport.Clone();
+            copy.botVy_WindImport = (double[])botVy_WindImport.Clone();
+            copy.topVy_WindImport = (double[])topVy_WindImport.Clone();
+            copy.p_SeismicImport = (double[])p_SeismicImport.Clone();
+            copy.botMx_SeismicImport = (double[])botMx_SeismicImport.Clone();
+            copy.topMx_SeismicImport = (double[])topMx_SeismicImport.Clone();
+            copy.botMy_SeismicImport = (double[])botMy_SeismicImport.Clone();
+            copy.topMy_SeismicImport = (double[])topMy_SeismicImport.Clone();
+            copy.botVx_SeismicImport = (double[])botVx_SeismicImport.Clone();
+            copy.topVx_SeismicImport = (double[])topVx_SeismicImport.Clone();
+            copy.botVy_SeismicImport = (double[])botVy_SeismicImport.Clone();
+            copy.topVy_SeismicImport = (double[])topVy_SeismicImport.Clone();
+            return copy;
         }
 
         /// <summary>

@@ -169,6 +169,17 @@ namespace Tests.ColumnForm
         }
 
         [Fact]
+        public void ConvertingACopyOfARecordLeavesTheOriginalInUSUnits()
+        {
+            var record = new global::Column.CalculationResult();
+            record.P_WindImport[0] = 100;
+            var copy = (global::Column.CalculationResult)record.Clone();
+            copy.ConvertUStoSI();
+            Assert.Equal(444.8, copy.P_WindImport[0], 6);
+            Assert.Equal(100, record.P_WindImport[0]);
+        }
+
+        [Fact]
         public void TrialCapsLengthAndBlocksPrintingButPreviewRendersTheDetailedReport()
         {
             // The trial shows a message box when the length is capped; close it as a user would.
