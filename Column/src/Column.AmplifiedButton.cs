@@ -145,6 +145,7 @@ namespace Column
                 // The magnifier method is kept on Amplified_s in both sway branches. A choice made
                 // in one sway dialog carries over into the other.
                 amplifiedDlg_s_single.magnifierMethod = _columnModel.Amplified_s.MagnifierMethod;
+                amplifiedDlg_s_single.concreteCode = _columnModel.CriteriaVariables.ConcreteCode;
 
                 //Se envía la condición de carga para calcular los Slenderess individualmente a la caja de diálogo
                 amplifiedDlg_s_single.secondOrder = _columnModel.Loads.SecondOrder;
