@@ -68,11 +68,10 @@ namespace Wall
                     // keeps their Y values. Then only the end touching the corner takes the new Y.
                     for (int ii = 0; ii < 4; ii++) _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][ii] = new Point(_wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].X - 4, _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][ii].Y);
                     _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][2] = new Point(_wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].X - 4, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
-                    // The opposite jamb is only adjusted when a same-side jamb was found, because
-                    // it sits inside that check.
-                    if (_wallModel.Openings.JambIndex2 != -1)
-                        _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][2] = new Point(_wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][2].X, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
                 }
+                // The opposite jamb is adjusted whether or not a same-side jamb was found.
+                if (_wallModel.Openings.JambIndex2 != -1)
+                    _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][2] = new Point(_wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][2].X, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
                 // Other lintels whose left end shared the corner's old X follow it horizontally
                 // but keep their own Y. The attached lintel is skipped here and placed fully
                 // below.
@@ -107,9 +106,9 @@ namespace Wall
                 {
                     for (int ii = 0; ii < 4; ii++) _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][ii] = new Point(_wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].X + 4, _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][ii].Y);
                     _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][2] = new Point(_wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].X + 4, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
-                    if (_wallModel.Openings.JambIndex2 != -1)
-                        _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][2] = new Point(_wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][2].X, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
                 }
+                if (_wallModel.Openings.JambIndex2 != -1)
+                    _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][2] = new Point(_wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][2].X, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
                 // Lintels track the right end (index 1) for corners on the right edge, and the
                 // left end (index 0) for corners on the left edge.
                 for (int ii = 0; ii < _wallModel.Openings.Lintels.Count; ii++)
@@ -141,9 +140,9 @@ namespace Wall
                 {
                     for (int ii = 0; ii < 4; ii++) _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][ii] = new Point(_wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].X + 4, _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][ii].Y);
                     _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][1] = new Point(_wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].X + 4, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
-                    if (_wallModel.Openings.JambIndex2 != -1)
-                        _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][1] = new Point(_wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][1].X, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
                 }
+                if (_wallModel.Openings.JambIndex2 != -1)
+                    _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][1] = new Point(_wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][1].X, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
                 for (int ii = 0; ii < _wallModel.Openings.Lintels.Count; ii++)
                 {
                     if (_wallModel.Openings.Lintels[ii][1].X == movingPoint.X && ii != _wallModel.Openings.LintelIndex)
@@ -173,9 +172,9 @@ namespace Wall
                 {
                     for (int ii = 0; ii < 4; ii++) _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][ii] = new Point(_wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].X - 4, _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][ii].Y);
                     _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex][1] = new Point(_wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].X - 4, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
-                    if (_wallModel.Openings.JambIndex2 != -1)
-                        _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][1] = new Point(_wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][1].X, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
                 }
+                if (_wallModel.Openings.JambIndex2 != -1)
+                    _wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][1] = new Point(_wallModel.Openings.Jambs[_wallModel.Openings.JambIndex2][1].X, _wallModel.Openings.MovingPolygon[_wallModel.Openings.MovingPoint].Y);
                 for (int ii = 0; ii < _wallModel.Openings.Lintels.Count; ii++)
                 {
                     if (_wallModel.Openings.Lintels[ii][0].X == movingPoint.X && ii != _wallModel.Openings.LintelIndex)
