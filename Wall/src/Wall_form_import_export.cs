@@ -362,9 +362,9 @@ namespace Wall
         //! Refreshes the program when the mouse leaves some textbox
         private void textBox6_Leave(object sender, System.EventArgs e)
         {
-            // An empty strain limit is refused and focus is sent back, so the user cannot leave
-            // the box blank.
-            if (textBox_StrainLimit_Concrete.Text != "")
+            // An empty or unparsable strain limit is refused and focus is sent back, so the user
+            // cannot leave the box blank.
+            if (IsParsable(textBox_StrainLimit_Concrete.Text, System.Globalization.NumberStyles.Number))
             {
                 // The value is clamped to the range 0.002 to 0.005; for example 0.001 becomes
                 // 0.002 and 0.008 becomes 0.005. Parsing uses the current culture, so ',' or '.'
@@ -1050,7 +1050,7 @@ namespace Wall
         //! Refreshes the program when the mouse leaves the thickness textbox
         private void textBox8_Leave(object sender, System.EventArgs e)
         {
-            if (textBox_Thickness.Text != "")
+            if (IsParsable(textBox_Thickness.Text, System.Globalization.NumberStyles.Number))
             {
                 double minThickness;
                 // The minimum thickness depends on the unit system: 4 in for "us", 10 cm
@@ -1062,8 +1062,6 @@ namespace Wall
                 else
                 { minThickness = 10; } //cm
 
-                // Text that is not empty but cannot be parsed throws a FormatException here. This
-                // handler has no try/catch, unlike the KeyPress handler.
                 if (Double.Parse(textBox_Thickness.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture) < minThickness)
                 {
                     textBox_Thickness.Text = minThickness.ToString();
