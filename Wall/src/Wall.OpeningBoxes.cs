@@ -631,8 +631,8 @@ namespace Wall
 		}
 
 		/// <summary>
-		/// Combos 2 and 3 set all four materials at once but do not call Refreshing, so the design
-		/// is not recalculated until some later change.
+		/// Combos 2 and 3 set all four materials at once and move combo 0 (which moves combo 1) and
+		/// each other to match.
 		/// </summary>
 		private void comboBox_JambMaterial_2_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -642,6 +642,8 @@ namespace Wall
 				_wallModel.Openings.JambMaterial[1] = "Concrete";
 				_wallModel.Openings.JambMaterial[2] = "Concrete";
 				_wallModel.Openings.JambMaterial[3] = "Concrete";
+				comboBox_JambMaterial_0.SelectedIndex = 0;
+				comboBox_JambMaterial_3.SelectedIndex = 0;
 			}
 
 			else
@@ -650,7 +652,10 @@ namespace Wall
 				_wallModel.Openings.JambMaterial[1] = "Masonry";
 				_wallModel.Openings.JambMaterial[2] = "Masonry";
 				_wallModel.Openings.JambMaterial[3] = "Masonry";
+				comboBox_JambMaterial_0.SelectedIndex = 1;
+				comboBox_JambMaterial_3.SelectedIndex = 1;
 			}
+			Refreshing();
 		}
 
 		private void comboBox_JambMaterial_3_SelectedIndexChanged(object sender, EventArgs e)
@@ -661,6 +666,8 @@ namespace Wall
 				_wallModel.Openings.JambMaterial[1] = "Concrete";
 				_wallModel.Openings.JambMaterial[2] = "Concrete";
 				_wallModel.Openings.JambMaterial[3] = "Concrete";
+				comboBox_JambMaterial_0.SelectedIndex = 0;
+				comboBox_JambMaterial_2.SelectedIndex = 0;
 			}
 
 			else
@@ -669,7 +676,10 @@ namespace Wall
 				_wallModel.Openings.JambMaterial[1] = "Masonry";
 				_wallModel.Openings.JambMaterial[2] = "Masonry";
 				_wallModel.Openings.JambMaterial[3] = "Masonry";
+				comboBox_JambMaterial_0.SelectedIndex = 1;
+				comboBox_JambMaterial_2.SelectedIndex = 1;
 			}
+			Refreshing();
 		}
 
 		/// <summary>
