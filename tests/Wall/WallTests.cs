@@ -205,5 +205,63 @@ namespace Tests.Wall
                 Assert.InRange(Model(form).AmplifiedVariables.M1m2x[1], 0.499, 0.501);
             }
         }
+
+        [Fact]
+        public void CornerDragCarriesAJambOnTheOppositeEdge()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y" }))
+            {
+                Get<ComboBox>(form, "comboBox_WallMaterial").SelectedIndex = 1;
+                Control canvas = Get<Control>(form, "picCanvas");
+                Click(form, "picCanvas", 96, 40);
+                Raise(canvas, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 200, 112, 0));
+                Click(form, "picCanvas", 200, 112);
+                // A jamb on the right edge only, then the top-left corner is dragged up by 16 px.
+                Click(form, "picCanvas", 200, 80);
+                Click(form, "picCanvas", 96, 40);
+                Raise(canvas, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 96, 24, 0));
+                Raise(canvas, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 96, 24, 0));
+                Openings openings = Model(form).Openings;
+                Assert.Equal(24, openings.Polygons[0][1].Y);
+                Assert.Single(openings.Jambs);
+                Assert.Equal(new System.Drawing.Point(204, 24), openings.Jambs[0][2]);
+            }
+        }
+
+        [Fact]
+        public void UnparsableThicknessIsRefusedOnLeaving()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y" }))
+            using (FormInput.Answer(open => open.Text == "Message", open => open.Close()))
+            {
+                Enter(form, "textBox_Thickness", "8..5");
+                Assert.Equal(6.5, Model(form).Geometry.WallThickness);
+            }
+        }
+
+        [Fact]
+        public void ThirdJambMaterialIsDesignedAndShownInTheFirstCombos()
+        {
+            System.Collections.Generic.List<System.Drawing.Point> Points(params int[] xy) => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(System.Linq.Enumerable.Range(0, xy.Length / 2), i => new System.Drawing.Point(xy[2 * i], xy[2 * i + 1])));
+            global::Wall.CalculationResult record = new global::Wall.CalculationResult
+            {
+                demo = "y",
+                Polygons = new System.Collections.Generic.List<System.Collections.Generic.List<System.Drawing.Point>> { Points(96, 40, 200, 40, 200, 112, 96, 112) },
+                // A saved wall with a third jamb, left over on the right edge at an older height.
+                Jambs = new System.Collections.Generic.List<System.Collections.Generic.List<System.Drawing.Point>> { Points(92, 200, 92, 112, 92, 40, 92, 0), Points(204, 200, 204, 112, 204, 40, 204, 0), Points(204, 200, 204, 112, 204, 24, 204, 0) },
+                Lintels = new System.Collections.Generic.List<System.Collections.Generic.List<System.Drawing.Point>>()
+            };
+            using (global::Wall.Wall form = Open(record))
+            {
+                Get<ComboBox>(form, "comboBox_WallMaterial").SelectedIndex = 1;
+                Openings openings = Model(form).Openings;
+                double concrete = openings.JambLateralPhiMn[0];
+                Get<ComboBox>(form, "comboBox_JambMaterial_2").SelectedIndex = 1;
+                Assert.Equal("Masonry", openings.JambMaterial[0]);
+                Assert.Equal(1, Get<ComboBox>(form, "comboBox_JambMaterial_0").SelectedIndex);
+                Assert.Equal(1, Get<ComboBox>(form, "comboBox_JambMaterial_1").SelectedIndex);
+                Assert.NotEqual(concrete, openings.JambLateralPhiMn[0]);
+            }
+        }
     }
 }
