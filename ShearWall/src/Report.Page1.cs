@@ -79,10 +79,9 @@ namespace ShearWall
                     // Pu is right-aligned at 340 and its unit is drawn at 350, which leaves a
                     // 10-unit gap between the number and the unit.
                     e.Graphics.DrawString(_shearWallModel.Loads.P_Factored.ToString("F1"), font, Brushes.Blue, 340, 260, f_Right);
-                    // The gravity row at y=300 carries a unit but no value; the bottom and top
-                    // values are drawn only on the lateral row at y=320.
+                    // The gravity row at y=300 carries a unit but no value; the wall has no top
+                    // moment, so only the bottom value is drawn, on the lateral row at y=320.
                     e.Graphics.DrawString(_shearWallModel.Loads.BotMx_Factored.ToString("F1"), font, Brushes.Blue, 295, 320, f_Right);
-                    e.Graphics.DrawString(_shearWallModel.Loads.BotVy_Factored.ToString("F1"), font, Brushes.Blue, 360, 320, f_Right);
 
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.Kip, font, Brushes.Black, 350, 260);
                     e.Graphics.DrawString(_shearWallModel.UnitsVariables.K_ft, font, Brushes.Black, 370, 300);

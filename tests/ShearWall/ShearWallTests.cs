@@ -172,6 +172,31 @@ namespace Tests.ShearWall
             }
         }
 
+        // Pre-combined, uniaxial: the condensed report's first page has no top moment to print,
+        // so the factored shear must not show up there (it printed under "Top" with k-ft).
+        [Fact]
+        public void PreCombinedReportPage_PrintsNoShearInTheTopMomentColumn()
+        {
+            Record r = PlainWall();
+            r.PreCombined = "y";
+            r.P_Factored = 500;
+            r.BotMx_Gravity_Factored = 2000;
+            using (ShearWallForm f = Open(r))
+            {
+                byte[] FirstPage(double vu)
+                {
+                    r.BotVy_Factored = vu;
+                    f.Refreshing();
+                    f.PrepareReport(true, true);
+                    var controller = new PreviewPrintController();
+                    f.printDocument1.PrintController = controller;
+                    f.printDocument1.Print();
+                    return Png(controller.GetPreviewPageInfo()[0].Image);
+                }
+                Assert.True(FirstPage(40).AsSpan().SequenceEqual(FirstPage(90)));
+            }
+        }
+
         static byte[] Png(Image image)
         {
             using (var stream = new MemoryStream())
