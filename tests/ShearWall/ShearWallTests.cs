@@ -197,6 +197,36 @@ namespace Tests.ShearWall
             }
         }
 
+        // A biaxial record: the on-screen detailed report keeps its wall properties below the
+        // geometry, so the geometry block at the top looks as it does for a uniaxial one.
+        [Fact]
+        public void BiaxialDetailedView_WallPropertiesStayOffTheGeometry()
+        {
+            foreach (string preCombined in new[] { "y", "n" })
+            {
+                Record r = PlainWall();
+                r.PreCombined = preCombined;
+                r.P_Factored = 500;
+                r.P_Dead = 500;
+                using (ShearWallForm f = Open(r))
+                {
+                    Bitmap Top(string biaxial)
+                    {
+                        r.BiaxialColumn = biaxial;
+                        f.Refreshing();
+                        using (var screen = new Bitmap(800, 3000))
+                        using (Graphics g = Graphics.FromImage(screen))
+                        {
+                            new ShearWallManager.Services.DetailedService().Detailed(f._shearWallModel, g, 0, 0, 96);
+                            return screen.Clone(new Rectangle(0, 0, 800, 150), screen.PixelFormat);
+                        }
+                    }
+                    using (Bitmap uniaxial = Top("n"), biaxial = Top("y"))
+                        Assert.True(Png(uniaxial).AsSpan().SequenceEqual(Png(biaxial)), "PreCombined " + preCombined);
+                }
+            }
+        }
+
         static byte[] Png(Image image)
         {
             using (var stream = new MemoryStream())

@@ -304,9 +304,12 @@ namespace ShearWallManager.Services {
                 else
                     detail.TranslateTransform( 0, 240 );
             }
+            else
+                detail.TranslateTransform( 0, 300 );
 
             // This pairs with the offsets above. Uniaxial, unfactored gives a net 0. Uniaxial,
-            // pre-combined gives a net -20. Biaxial gives a net -260.
+            // pre-combined gives a net -20. Biaxial, whose load tables run 40 or 60 lower, gives a
+            // net 40.
             detail.TranslateTransform( 0, -260 );
 
             detail.DrawString( "WALL PROPERTIES", boldFont, Brushes.Green, (20 + rightMargin) / 2, 280, _center );
