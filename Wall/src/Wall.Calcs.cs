@@ -1858,14 +1858,14 @@ namespace Wall
                         if (Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider / _wallModel.Calculations.RadiusGyration <= 99)
                             _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm * _wallModel.OutputVariables.An * (1 - Math.Pow((Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider) / (140 * _wallModel.Calculations.RadiusGyration), 2));
                         else
-                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm * _wallModel.OutputVariables.An * (1 - Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider), 2));
+                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm * _wallModel.OutputVariables.An * Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider), 2);
                     }
                     else
                     {
                         if (_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider / _wallModel.Calculations.RadiusGyration <= 99)
                             _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm * _wallModel.OutputVariables.An * (1 - Math.Pow((_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider) / (140 * _wallModel.Calculations.RadiusGyration), 2));
                         else
-                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm * _wallModel.OutputVariables.An * (1 - Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider), 2));
+                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm * _wallModel.OutputVariables.An * Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider), 2);
                     }
                     _wallModel.OutputVariables.Fs_fs05 = -_wallModel.OutputVariables.VertBarArea_Masonry * 0.5 * _wallModel.Materials.Fy * 12 / _wallModel.Geometry.VertBarSpacing_Masonry;
                     _wallModel.OutputVariables.Fs_Balanced = -_wallModel.OutputVariables.VertBarArea_Masonry * _wallModel.Materials.Fy * 12 / _wallModel.Geometry.VertBarSpacing_Masonry;
@@ -1879,14 +1879,14 @@ namespace Wall
                         if (Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider / _wallModel.Calculations.RadiusGyration <= 99)
                             _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 10 * _wallModel.OutputVariables.An * (1 - Math.Pow((Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider) / (140 * _wallModel.Calculations.RadiusGyration), 2));
                         else
-                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 10 * _wallModel.OutputVariables.An * (1 - Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider), 2));
+                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 10 * _wallModel.OutputVariables.An * Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider), 2);
                     }
                     else
                     {
                         if (_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider / _wallModel.Calculations.RadiusGyration <= 99)
                             _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 10 * _wallModel.OutputVariables.An * (1 - Math.Pow((_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider) / (140 * _wallModel.Calculations.RadiusGyration), 2));
                         else
-                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 10 * _wallModel.OutputVariables.An * (1 - Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider), 2));
+                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 10 * _wallModel.OutputVariables.An * Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider), 2);
                     }
                     _wallModel.OutputVariables.Fs_fs05 = _wallModel.OutputVariables.VertBarArea_Masonry * 0.5 * _wallModel.Materials.Fy / 10 * 100 / _wallModel.Geometry.VertBarSpacing_Masonry;
                     _wallModel.OutputVariables.Fs_Balanced = _wallModel.OutputVariables.VertBarArea_Masonry * _wallModel.Materials.Fy / 10 * 100 / _wallModel.Geometry.VertBarSpacing_Masonry;
@@ -1900,14 +1900,14 @@ namespace Wall
                         if (Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider / _wallModel.Calculations.RadiusGyration <= 99)
                             _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 1000 * _wallModel.OutputVariables.An * (1 - Math.Pow((Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider) / (140 * _wallModel.Calculations.RadiusGyration), 2));
                         else
-                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 1000 * _wallModel.OutputVariables.An * (1 - Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider), 2));
+                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 1000 * _wallModel.OutputVariables.An * Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (Math.Max(_wallModel.Geometry.FirstStoryHeight, _wallModel.Geometry.SecondStoryHeight) * _wallModel.UnitsVariables.UnitDivider), 2);
                     }
                     else
                     {
                         if (_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider / _wallModel.Calculations.RadiusGyration <= 99)
                             _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 1000 * _wallModel.OutputVariables.An * (1 - Math.Pow((_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider) / (140 * _wallModel.Calculations.RadiusGyration), 2));
                         else
-                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 1000 * _wallModel.OutputVariables.An * (1 - Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider), 2));
+                            _wallModel.OutputVariables.Po = 0.8 * _wallModel.Materials.Fm / 1000 * _wallModel.OutputVariables.An * Math.Pow(70 * _wallModel.Calculations.RadiusGyration / (_wallModel.Geometry.WallHeight * _wallModel.UnitsVariables.UnitDivider), 2);
                     }
                     _wallModel.OutputVariables.Fs_fs05 = _wallModel.OutputVariables.VertBarArea_Masonry * 0.5 * _wallModel.Materials.Fy / 1000 * 100 / _wallModel.Geometry.VertBarSpacing_Masonry;
                     _wallModel.OutputVariables.Fs_Balanced = _wallModel.OutputVariables.VertBarArea_Masonry * _wallModel.Materials.Fy / 1000 * 100 / _wallModel.Geometry.VertBarSpacing_Masonry;

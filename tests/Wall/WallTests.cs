@@ -45,6 +45,23 @@ namespace Tests.Wall
         }
 
         [Fact]
+        public void SlenderMasonryWallTakesTheReducedAxialStrength()
+        {
+            using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y" }))
+            {
+                Get<ComboBox>(form, "comboBox_WallMaterial").SelectedIndex = 1;
+                ComboBox block = Get<ComboBox>(form, "comboBox_CMUThickness");
+                block.SelectedIndex = 0;
+                Raise(block, "OnSelectionChangeCommitted", EventArgs.Empty);
+                // 4 in CMU (3.625 in): r = 1.046 in, 10 ft wall gives h/r = 114.7 > 99, so Po = 0.8 f'm An (70 r / h)²
+                // = 0.8 * 1.5 * An * 0.3725 per 16 in bar spacing, times 12 / 16 per foot
+                OutputVariables output = Model(form).OutputVariables;
+                Assert.InRange(120 / Model(form).Calculations.RadiusGyration, 114.6, 114.8);
+                Assert.InRange(output.Po / (0.8 * 1.5 * output.An * 12 / 16), 0.372, 0.373);
+            }
+        }
+
+        [Fact]
         public void EditedConcreteWallIsRecalculatedWithItsAxialStrength()
         {
             using (global::Wall.Wall form = Open(new global::Wall.CalculationResult { demo = "y", concDistribution = 2 }))
