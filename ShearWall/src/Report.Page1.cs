@@ -752,7 +752,7 @@ namespace ShearWall
 
 
             // For unfactored loads, one strength row is listed per combination. For pre-combined
-            // loads there is a single row labelled "User" that reads combination index 1.
+            // loads there is a single row labelled "User" that reads row 0, the user loads.
             if (_shearWallModel.Loads.PreCombined == "n")
             {
                 if (_shearWallModel.Geometry.Sway_X == "n")
@@ -855,46 +855,46 @@ namespace ShearWall
                 e.Graphics.TranslateTransform(-5, 0);
                 e.Graphics.DrawString("Pu", font, Brushes.DarkRed, 180, 240, f_Center);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", font, Brushes.DarkRed, 180, 256, f_Center);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), font, Brushes.Black, 180, 280, f_Center);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[0, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), font, Brushes.Black, 180, 280, f_Center);
                 e.Graphics.DrawString("Mu", font, Brushes.DarkRed, 240, 240, f_Center);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", font, Brushes.DarkRed, 240, 256, f_Center);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), font, Brushes.Black, 240, 280, f_Center);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), font, Brushes.Black, 240, 280, f_Center);
 
                 e.Graphics.TranslateTransform(-5, 0);
                 e.Graphics.DrawString("k =", font, Brushes.DarkRed, 300, 240, f_Center);
                 e.Graphics.DrawString("c/d", font, Brushes.DarkRed, 300, 257, f_Center);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[1].ToString("F2"), font, Brushes.Black, 300, 280, f_Center);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[0].ToString("F2"), font, Brushes.Black, 300, 280, f_Center);
 
                 e.Graphics.TranslateTransform(-5, 0);
                 e.Graphics.DrawString("Steel Fs", font, Brushes.DarkRed, 360, 240, f_Center);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", font, Brushes.DarkRed, 360, 256, f_Center);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[1].ToString("F1"), font, Brushes.Black, 360, 280, f_Center);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[0].ToString("F1"), font, Brushes.Black, 360, 280, f_Center);
                 e.Graphics.DrawString("Steel Ms", font, Brushes.DarkRed, 420, 240, f_Center);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", font, Brushes.DarkRed, 420, 256, f_Center);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[1].ToString("F1"), font, Brushes.Black, 420, 280, f_Center);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[0].ToString("F1"), font, Brushes.Black, 420, 280, f_Center);
                 e.Graphics.DrawString("Conc Fc", font, Brushes.DarkRed, 480, 240, f_Center);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", font, Brushes.DarkRed, 480, 256, f_Center);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[1].ToString("F1"), font, Brushes.Black, 480, 280, f_Center);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[0].ToString("F1"), font, Brushes.Black, 480, 280, f_Center);
                 e.Graphics.DrawString("Conc Mc", font, Brushes.DarkRed, 540, 240, f_Center);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", font, Brushes.DarkRed, 540, 256, f_Center);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[1].ToString("F1"), font, Brushes.Black, 540, 280, f_Center);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[0].ToString("F1"), font, Brushes.Black, 540, 280, f_Center);
 
                 e.Graphics.DrawString("ϕ", font, Brushes.DarkRed, 595, 240, f_Center);
                 e.Graphics.DrawString("Factor", font, Brushes.DarkRed, 595, 256, f_Center);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[1].ToString("F2"), font, Brushes.Black, 595, 280, f_Center);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[0].ToString("F2"), font, Brushes.Black, 595, 280, f_Center);
                 e.Graphics.DrawString("ϕPn", font, Brushes.DarkRed, 650, 240, f_Center);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", font, Brushes.DarkRed, 650, 256, f_Center);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), font, Brushes.Black, 650, 280, f_Center);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F1"), font, Brushes.Black, 650, 280, f_Center);
                 e.Graphics.DrawString("ϕMn", font, Brushes.DarkRed, 705, 240, f_Center);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", font, Brushes.DarkRed, 705, 256, f_Center);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), font, Brushes.Black, 708, 280, f_Center);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F1"), font, Brushes.Black, 708, 280, f_Center);
                 e.Graphics.TranslateTransform(45, 0);
                 e.Graphics.DrawString("Mu/ϕMn", font, Brushes.DarkRed, 710, 240, f_Center);
                 e.Graphics.DrawString("Ratio", font, Brushes.DarkRed, 710, 256, f_Center);
                 // In this branch the ratio and the OK/NG check read Mux at MomentStep, the same
                 // value as the Mu cell above.
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1])).ToString("F2"), font, Brushes.Black, 710, 280, f_Center);
-                if (_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[1] > _shearWallModel.OutputVariables.Mn_atPu[1]) e.Graphics.DrawString("NG", font, Brushes.Red, 735, 280); else e.Graphics.DrawString("OK", font, Brushes.Green, 735, 280);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0])).ToString("F2"), font, Brushes.Black, 710, 280, f_Center);
+                if (_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[0] > _shearWallModel.OutputVariables.Mn_atPu[0]) e.Graphics.DrawString("NG", font, Brushes.Red, 735, 280); else e.Graphics.DrawString("OK", font, Brushes.Green, 735, 280);
             }
 
             e.Graphics.ResetTransform();

@@ -195,7 +195,7 @@ namespace ShearWall
             }
 
             // When loads are not precombined, one row is printed per load combination; otherwise
-            // the single user load is printed from index 1.
+            // the single user load is printed from index 0.
             if (_shearWallModel.Loads.PreCombined == "n")
             {
                 if (_shearWallModel.Geometry.Sway_X == "n") e.Graphics.TranslateTransform(0, 180);
@@ -308,48 +308,48 @@ namespace ShearWall
 
                 e.Graphics.DrawString("Pu", drawFontArial10, Brushes.DarkRed, 180, 240, drawFormatCenter);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", drawFontArial10, Brushes.DarkRed, 180, 256, drawFormatCenter);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), drawFontArial10, Brushes.Black, 180, 280, drawFormatCenter);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[0, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), drawFontArial10, Brushes.Black, 180, 280, drawFormatCenter);
 
                 e.Graphics.DrawString("Mu", drawFontArial10, Brushes.DarkRed, 240, 240, drawFormatCenter);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", drawFontArial10, Brushes.DarkRed, 240, 256, drawFormatCenter);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), drawFontArial10, Brushes.Black, 240, 280, drawFormatCenter);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), drawFontArial10, Brushes.Black, 240, 280, drawFormatCenter);
 
                 e.Graphics.TranslateTransform(-5, 0);
 
                 e.Graphics.DrawString("k =", drawFontArial10, Brushes.DarkRed, 300, 240, drawFormatCenter);
                 e.Graphics.DrawString("c/d", drawFontArial10, Brushes.DarkRed, 300, 257, drawFormatCenter);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[1].ToString("F2"), drawFontArial10, Brushes.Black, 300, 280, drawFormatCenter);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[0].ToString("F2"), drawFontArial10, Brushes.Black, 300, 280, drawFormatCenter);
 
                 e.Graphics.TranslateTransform(-5, 0);
 
                 e.Graphics.DrawString("Steel Fs", drawFontArial10, Brushes.DarkRed, 360, 240, drawFormatCenter);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", drawFontArial10, Brushes.DarkRed, 360, 256, drawFormatCenter);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[1].ToString("F1"), drawFontArial10, Brushes.Black, 360, 280, drawFormatCenter);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[0].ToString("F1"), drawFontArial10, Brushes.Black, 360, 280, drawFormatCenter);
 
                 e.Graphics.DrawString("Steel Ms", drawFontArial10, Brushes.DarkRed, 420, 240, drawFormatCenter);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", drawFontArial10, Brushes.DarkRed, 420, 256, drawFormatCenter);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[1].ToString("F1"), drawFontArial10, Brushes.Black, 420, 280, drawFormatCenter);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[0].ToString("F1"), drawFontArial10, Brushes.Black, 420, 280, drawFormatCenter);
 
                 e.Graphics.DrawString("Conc Fc", drawFontArial10, Brushes.DarkRed, 480, 240, drawFormatCenter);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", drawFontArial10, Brushes.DarkRed, 480, 256, drawFormatCenter);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[1].ToString("F1"), drawFontArial10, Brushes.Black, 480, 280, drawFormatCenter);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[0].ToString("F1"), drawFontArial10, Brushes.Black, 480, 280, drawFormatCenter);
 
                 e.Graphics.DrawString("Conc Mc", drawFontArial10, Brushes.DarkRed, 540, 240, drawFormatCenter);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", drawFontArial10, Brushes.DarkRed, 540, 256, drawFormatCenter);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[1].ToString("F1"), drawFontArial10, Brushes.Black, 540, 280, drawFormatCenter);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[0].ToString("F1"), drawFontArial10, Brushes.Black, 540, 280, drawFormatCenter);
 
                 e.Graphics.DrawString("ϕ", drawFontArial10, Brushes.DarkRed, 595, 240, drawFormatCenter);
                 e.Graphics.DrawString("Factor", drawFontArial10, Brushes.DarkRed, 595, 256, drawFormatCenter);
-                e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[1].ToString("F2"), drawFontArial10, Brushes.Black, 595, 280, drawFormatCenter);
+                e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[0].ToString("F2"), drawFontArial10, Brushes.Black, 595, 280, drawFormatCenter);
 
 
                 e.Graphics.DrawString("ϕPn", drawFontArial10, Brushes.DarkRed, 650, 240, drawFormatCenter);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", drawFontArial10, Brushes.DarkRed, 650, 256, drawFormatCenter);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), drawFontArial10, Brushes.Black, 650, 280, drawFormatCenter);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F1"), drawFontArial10, Brushes.Black, 650, 280, drawFormatCenter);
 
                 e.Graphics.DrawString("ϕMn", drawFontArial10, Brushes.DarkRed, 705, 240, drawFormatCenter);
                 e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", drawFontArial10, Brushes.DarkRed, 705, 256, drawFormatCenter);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), drawFontArial10, Brushes.Black, 708, 280, drawFormatCenter);
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F1"), drawFontArial10, Brushes.Black, 708, 280, drawFormatCenter);
 
                 // This shift of 45 moves the ratio and verdict to the right of ϕMn; the ratio then
                 // lands at 710 plus the accumulated offset of 30, which is 740.
@@ -357,8 +357,8 @@ namespace ShearWall
 
                 e.Graphics.DrawString("Mu/ϕMn", drawFontArial10, Brushes.DarkRed, 710, 240, drawFormatCenter);
                 e.Graphics.DrawString("Ratio", drawFontArial10, Brushes.DarkRed, 710, 256, drawFormatCenter);
-                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1])).ToString("F2"), drawFontArial10, Brushes.Black, 710, 280, drawFormatCenter);
-                if (_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[1] > _shearWallModel.OutputVariables.Mn_atPu[1])
+                e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0])).ToString("F2"), drawFontArial10, Brushes.Black, 710, 280, drawFormatCenter);
+                if (_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[0] > _shearWallModel.OutputVariables.Mn_atPu[0])
                 {
                     e.Graphics.DrawString("NG", drawFontArial10, Brushes.Red, 735, 280);
                 }

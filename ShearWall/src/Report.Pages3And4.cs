@@ -163,7 +163,7 @@ namespace ShearWall
 					e.Graphics.DrawLine(Pens.Black, new Point(100, 37), new Point(765, 37));
 
 					// This layout has a single row labelled "User", and every value comes from
-					// index 1. The repeated small left shifts narrow the column spacing as the row
+					// index 0. The repeated small left shifts narrow the column spacing as the row
 					// is drawn.
 					e.Graphics.TranslateTransform(-5, -200);
 					e.Graphics.DrawString("Comb", fMediumBig, Brushes.DarkRed, 125, 250, sfCenter);
@@ -174,45 +174,45 @@ namespace ShearWall
 
 					e.Graphics.DrawString("Pu", fMediumBig, Brushes.DarkRed, 180, 240, sfCenter);
 					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 180, 256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, 180, 280, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Pu[0, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, 180, 280, sfCenter);
 
 					e.Graphics.DrawString("Mu", fMediumBig, Brushes.DarkRed, 240, 240, sfCenter);
 					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 240, 256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, 240, 280, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep].ToString("F1"), fMediumBig, Brushes.Black, 240, 280, sfCenter);
 					e.Graphics.TranslateTransform(-5, 0);
 
 					e.Graphics.DrawString("k =", fMediumBig, Brushes.DarkRed, 300, 240, sfCenter);
 					e.Graphics.DrawString("c/d", fMediumBig, Brushes.DarkRed, 300, 257, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[1].ToString("F2"), fMediumBig, Brushes.Black, 300, 280, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.K_atPu[0].ToString("F2"), fMediumBig, Brushes.Black, 300, 280, sfCenter);
 					e.Graphics.TranslateTransform(-5, 0);
 
 					e.Graphics.DrawString("Steel Fs", fMediumBig, Brushes.DarkRed, 360, 240, sfCenter);
 					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 360, 256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, 360, 280, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Fs_atPu[0].ToString("F1"), fMediumBig, Brushes.Black, 360, 280, sfCenter);
 
 					e.Graphics.DrawString("Steel Ms", fMediumBig, Brushes.DarkRed, 420, 240, sfCenter);
 					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 420, 256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, 420, 280, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Ms_atPu[0].ToString("F1"), fMediumBig, Brushes.Black, 420, 280, sfCenter);
 
 					e.Graphics.DrawString("Conc Fc", fMediumBig, Brushes.DarkRed, 480, 240, sfCenter);
 					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 480, 256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, 480, 280, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Fc_atPu[0].ToString("F1"), fMediumBig, Brushes.Black, 480, 280, sfCenter);
 
 					e.Graphics.DrawString("Conc Mc", fMediumBig, Brushes.DarkRed, 540, 240, sfCenter);
 					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 540, 256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[1].ToString("F1"), fMediumBig, Brushes.Black, 540, 280, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Mc_atPu[0].ToString("F1"), fMediumBig, Brushes.Black, 540, 280, sfCenter);
 
 					e.Graphics.DrawString("ϕ", fMediumBig, Brushes.DarkRed, 595, 240, sfCenter);
 					e.Graphics.DrawString("Factor", fMediumBig, Brushes.DarkRed, 595, 256, sfCenter);
-					e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[1].ToString("F2"), fMediumBig, Brushes.Black, 595, 280, sfCenter);
+					e.Graphics.DrawString(_shearWallModel.OutputVariables.Phi_atPu[0].ToString("F2"), fMediumBig, Brushes.Black, 595, 280, sfCenter);
 
 					e.Graphics.DrawString("ϕPn", fMediumBig, Brushes.DarkRed, 650, 240, sfCenter);
 					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.Kip + ")", fMediumBig, Brushes.DarkRed, 650, 256, sfCenter);
-					e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), fMediumBig, Brushes.Black, 650, 280, sfCenter);
+					e.Graphics.DrawString((_shearWallModel.OutputVariables.Pn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F1"), fMediumBig, Brushes.Black, 650, 280, sfCenter);
 
 					e.Graphics.DrawString("ϕMn", fMediumBig, Brushes.DarkRed, 705, 240, sfCenter);
 					e.Graphics.DrawString("(" + _shearWallModel.UnitsVariables.K_ft + ")", fMediumBig, Brushes.DarkRed, 705, 256, sfCenter);
-					e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1]).ToString("F1"), fMediumBig, Brushes.Black, 708, 280, sfCenter);
+					e.Graphics.DrawString((_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0]).ToString("F1"), fMediumBig, Brushes.Black, 708, 280, sfCenter);
 
 					// The four 5-unit left shifts before this point plus this 45-unit right shift
 					// give a net +25. The ratio column therefore prints at the same place as in
@@ -220,9 +220,9 @@ namespace ShearWall
 					e.Graphics.TranslateTransform(45, 0);
 					e.Graphics.DrawString("Mu/ϕMn", fMediumBig, Brushes.DarkRed, 710, 240, sfCenter);
 					e.Graphics.DrawString("Ratio", fMediumBig, Brushes.DarkRed, 710, 256, sfCenter);
-					e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[1] * _shearWallModel.OutputVariables.Phi_atPu[1])).ToString("F2"), fMediumBig, Brushes.Black, 710, 280, sfCenter);
+					e.Graphics.DrawString((_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / (_shearWallModel.OutputVariables.Mn_atPu[0] * _shearWallModel.OutputVariables.Phi_atPu[0])).ToString("F2"), fMediumBig, Brushes.Black, 710, 280, sfCenter);
 
-					if (_shearWallModel.OutputVariables.Mux[1, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[1] > _shearWallModel.OutputVariables.Mn_atPu[1])
+					if (_shearWallModel.OutputVariables.Mux[0, _shearWallModel.OutputVariables.MomentStep] / _shearWallModel.OutputVariables.Phi_atPu[0] > _shearWallModel.OutputVariables.Mn_atPu[0])
 					{
 						e.Graphics.DrawString("NG", fMediumBig, Brushes.Red, 735, 280);
 					}

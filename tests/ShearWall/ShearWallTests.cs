@@ -197,6 +197,40 @@ namespace Tests.ShearWall
             }
         }
 
+        // Pre-combined: the report pages' "User" strength row prints the factored loads and their
+        // strength from row 0, as the results on screen do; service loads left in the record fill
+        // row 1 and must not change the printed pages.
+        [Fact]
+        public void PreCombinedReportPages_PrintTheUserRowNotCombinationOne()
+        {
+            Record r = PlainWall();
+            r.PreCombined = "y";
+            r.P_Factored = 500;
+            r.BotMx_Gravity_Factored = 2000;
+            using (ShearWallForm f = Open(r))
+            {
+                List<byte[]> Pages(double dead)
+                {
+                    r.P_Dead = dead;
+                    r.BotMx_Dead = dead;
+                    f.Refreshing();
+                    f.PrepareReport(true, true);
+                    var controller = new PreviewPrintController();
+                    f.printDocument1.PrintController = controller;
+                    f.printDocument1.Print();
+                    var pages = new List<byte[]>();
+                    foreach (PreviewPageInfo page in controller.GetPreviewPageInfo())
+                        pages.Add(Png(page.Image));
+                    return pages;
+                }
+                List<byte[]> none = Pages(0), some = Pages(800);
+                Assert.NotEqual(f._shearWallModel.OutputVariables.Pu[0, 0], f._shearWallModel.OutputVariables.Pu[1, 0]);
+                Assert.Equal(none.Count, some.Count);
+                for (int p = 0; p < none.Count; p++)
+                    Assert.True(none[p].AsSpan().SequenceEqual(some[p]), "page " + p);
+            }
+        }
+
         // A biaxial record: the on-screen detailed report keeps its wall properties below the
         // geometry, so the geometry block at the top looks as it does for a uniaxial one.
         [Fact]
