@@ -840,8 +840,9 @@ namespace BusinessManager
             (combDlg.FactoredFactors[11, 4] != 0 ? "+" + (combDlg.FactoredFactors[11, 4] == 1 ? "W" : combDlg.FactoredFactors[11, 4].ToString("0.0##") + "W") : "") +
             (combDlg.FactoredFactors[11, 5] != 0 ? "+" + (combDlg.FactoredFactors[11, 5] == 1 ? "E" : combDlg.FactoredFactors[11, 5].ToString("0.0##") + "E") : "");
 
-            // Only combinations with a non-zero dead factor count. numberOfCombs is not reset when
-            // row 0 has zero dead load, so on a repeated call the count keeps growing.
+            // Only combinations with a non-zero dead factor count; the count starts from 0 on
+            // every call.
+            numberOfCombs = 0;
             if (combDlg.FactoredFactors[0, 0] != 0)
             {
                 numberOfCombs = 1;

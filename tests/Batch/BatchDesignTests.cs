@@ -110,6 +110,22 @@ namespace Tests.Batch
         }
 
         [Fact]
+        public void AutomaticDesign_RunTwice_WithZeroDeadFirstCombination_GivesTheSameBars()
+        {
+            // User-defined factors: the first row is 1.6L alone, the other eleven 1.2D+1.6L.
+            Column.CalculationResult record = new Column.CalculationResult { demo = "y", combinationsCode = "User-defined", P_Dead1 = 100, P_Live1 = 30 };
+            record.factoredFactors_UserDefined[0, 1] = 1.6;
+            for (int i = 1; i < 12; i++) { record.factoredFactors_UserDefined[i, 0] = 1.2; record.factoredFactors_UserDefined[i, 1] = 1.6; }
+            record.ColumnBarArea = 0.79;
+            CalculationManager design = new CalculationManager();
+
+            Assert.Equal("", design.AutomaticDesign(record));
+            int bars = record.longBarCountTop + record.longBarCountRight;
+            Assert.Equal("", design.AutomaticDesign(record));
+            Assert.Equal(bars, record.longBarCountTop + record.longBarCountRight);
+        }
+
+        [Fact]
         public void TrialCapOnLength_GivesTheMessageOfAutomaticDesign()
         {
             string path = WriteSheet("batch_trial",
