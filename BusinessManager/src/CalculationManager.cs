@@ -25,7 +25,7 @@ namespace BusinessManager
 
         /// <summary>
         /// Converts length to inches (feet times 12) in slenderness ratios and divides steel and
-        /// concrete moment sums; the same divider is used in every unit system.
+        /// concrete moment sums; in metric units it is 100 (metres to centimetres).
         /// </summary>
         private int unitDivider = 12;
         /// <summary>
@@ -222,12 +222,14 @@ namespace BusinessManager
             if (columnResult.units == "us")
             {
                 inchConverter = 1;
+                unitDivider = 12;
             }
             else
             {
                 // Metric inputs are in centimetres, so one inch is 2.54. The same factor scales
                 // the 1/8-inch allowance in bar spacing.
                 inchConverter = 25.4 / 10;
+                unitDivider = 100;
             }
 
             if (columnResult.colType == "Circular")
@@ -676,7 +678,7 @@ namespace BusinessManager
                 }
             }
 
-            // Slenderness kLu/r with length converted to inches by unitDivider.
+            // Slenderness kLu/r with length converted to inches or centimetres by unitDivider.
             slendernessRatio_X = columnResult.kx * columnResult.length * unitDivider / gyration_X;
             slendernessRatio_Y = columnResult.ky * columnResult.length * unitDivider / gyration_Y;
 

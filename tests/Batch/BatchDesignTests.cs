@@ -110,6 +110,23 @@ namespace Tests.Batch
         }
 
         [Fact]
+        public void ExcelSheet_SiColumnGetsTheBarsOfItsUsTwin()
+        {
+            // 16x16 in, 10 ft, fc 4 ksi, D = 50 kip, Mx = 100 kip-ft, and the same column in cm,
+            // m, MPa, kN and kN-m: both need 6 #8 bars and are slender (kL/r = 26 > 22).
+            string path = WriteSheet("batch_si_twin",
+                new object[] { "calcName", "units", "width", "height", "length", "fc", "P_Dead1", "BotMx_Dead", "TopMx_Dead" },
+                new object[] { "", "", "", "", "", "", "", "", "" },
+                new object[] { "US", "us", 16, 16, 10, 4, 50, 100, 100 },
+                new object[] { "SI", "si", 40.64, 40.64, 3.048, 27.579, 222.411, 135.6, 135.6 });
+
+            List<BatchDesign.Row> rows = Import(path, false, out _, out _);
+
+            Assert.Equal(new[] { "6-#8", "6-#8" }, rows.Select(r => r.Bars));
+            Assert.Equal(new[] { "n", "n" }, rows.Select(r => r.Result.secondOrder));
+        }
+
+        [Fact]
         public void AutomaticDesign_RunTwice_WithZeroDeadFirstCombination_GivesTheSameBars()
         {
             // User-defined factors: the first row is 1.6L alone, the other eleven 1.2D+1.6L.
