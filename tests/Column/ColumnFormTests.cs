@@ -233,6 +233,22 @@ namespace Tests.ColumnForm
         }
 
         [Fact]
+        public void UserDefinedFactorsWithNoDeadLoadInTheFirstRowKeepTheirCountOnEveryRecalculation()
+        {
+            // The first row is 1.6L alone, the other eleven 1.2D+1.6L: eleven rows carry dead load.
+            var record = new global::Column.CalculationResult { demo = "y", combinationsCode = "User-defined" };
+            record.factoredFactors_UserDefined[0, 1] = 1.6;
+            for (int i = 1; i < 12; i++) { record.factoredFactors_UserDefined[i, 0] = 1.2; record.factoredFactors_UserDefined[i, 1] = 1.6; }
+            var other = new ColumnUnderTest { calcResult = record };
+            other.Show();
+            other.Refreshing();
+            other.Refreshing();
+
+            Assert.Equal(11, other.Model.Calculations.NumberOfCombs);
+            other.Dispose();
+        }
+
+        [Fact]
         public void ClosingWritesTheEditedRecordBack()
         {
             FieldInfo pitch = typeof(global::Column.CalculationResult).GetField("spiralPitch", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -874,8 +874,9 @@ namespace ColumnManager.Services
 
 
             // A row is counted only when its dead-load factor is nonzero. Combination numbers
-            // therefore match row positions only when the zero-D rows come last. If row 0 has D =
-            // 0, the count continues from the value already stored.
+            // therefore match row positions only when the zero-D rows come last. The count starts
+            // from 0 on every call.
+            _columnModel.Calculations.NumberOfCombs = 0;
             if (_columnModel.Calculations.CombDlg.FactoredFactors[0, 0] != 0.0)
             {
                 _columnModel.Calculations.NumberOfCombs = 1;
