@@ -225,10 +225,10 @@ namespace OneWaySlab
             }
 
             // A missing distributed_PSF together with non-SI units causes the distributed loads to
-            // be scaled by 1000. Units is assigned from calcResult further down, so this test sees
-            // the units the model held before this load. Each qualifying load raises the values by
+            // be scaled by 1000. Units is assigned to the model further down, so this test reads
+            // the file's own units from calcResult. Each qualifying load raises the values by
             // a factor of 1000, for example 0.05 becomes 50.
-            if (this.calcResult.distributed_PSF == null && this._oneWaySlabModel.UnitsVariables.Units != "si")
+            if (this.calcResult.distributed_PSF == null && this.calcResult.Units != "si")
             {
                 // This scaling covers indices 0 through 6 for PSF and 0 through 7 for
                 // combinations, including index 0, unlike the copies above.
@@ -446,7 +446,7 @@ namespace OneWaySlab
             this._oneWaySlabModel.GlobalVariables.First = this.calcResult.first;
             this._oneWaySlabModel.GlobalVariables.UnitsGlobal = this.calcResult.unitsGlobal;
 
-            // Units is set only here, after the load scaling above has already tested it.
+            // Units is set only here; the load scaling above tests the file's units in calcResult.
             this._oneWaySlabModel.UnitsVariables.Units = this.calcResult.Units;
 
             this._oneWaySlabModel.GlobalVariables.Version = this.calcResult.version;

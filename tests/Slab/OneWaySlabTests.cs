@@ -246,6 +246,17 @@ namespace Tests.Slab
         }
 
         [Fact]
+        public void OldSIFile_DistributedLoadsAreNotScaled()
+        {
+            // A file from before distributed_PSF, saved in SI: its kN/m² loads are kept as they are.
+            var r = new Record { demo = "y", first = "n", unitsGlobal = "si", Units = "si", distributed_PSF = null, SlabThickness = 20 };
+            r.SpanLength[1] = 1.8;
+            r.Uniform[1, 1, 1] = 5;
+            using (SlabForm f = Open(r))
+                Assert.Equal(5, Model(f).Loads.Uniform[1, 1, 1], 6);
+        }
+
+        [Fact]
         public void UndoRedo_RestoresTheSlabThickness()
         {
             using (SlabForm f = Open(new Record { demo = "y" }))
