@@ -148,11 +148,7 @@ namespace Tests.ShearWall
                     foreach (bool condensed in new[] { true, false })
                     {
                         f.PrepareReport(condensed, false);
-                        var controller = new PreviewPrintController();
-                        f.printDocument1.PrintController = controller;
-                        f.printDocument1.Print();
-                        foreach (PreviewPageInfo page in controller.GetPreviewPageInfo())
-                            pages.Add(Png(page.Image));
+                        pages.AddRange(Printed(f));
                         using (var screen = new Bitmap(800, 3000))
                         using (Graphics g = Graphics.FromImage(screen))
                         {
@@ -188,10 +184,7 @@ namespace Tests.ShearWall
                     r.BotVy_Factored = vu;
                     f.Refreshing();
                     f.PrepareReport(true, true);
-                    var controller = new PreviewPrintController();
-                    f.printDocument1.PrintController = controller;
-                    f.printDocument1.Print();
-                    return Png(controller.GetPreviewPageInfo()[0].Image);
+                    return Printed(f)[0];
                 }
                 Assert.True(FirstPage(40).AsSpan().SequenceEqual(FirstPage(90)));
             }
@@ -215,13 +208,7 @@ namespace Tests.ShearWall
                     r.BotMx_Dead = dead;
                     f.Refreshing();
                     f.PrepareReport(true, true);
-                    var controller = new PreviewPrintController();
-                    f.printDocument1.PrintController = controller;
-                    f.printDocument1.Print();
-                    var pages = new List<byte[]>();
-                    foreach (PreviewPageInfo page in controller.GetPreviewPageInfo())
-                        pages.Add(Png(page.Image));
-                    return pages;
+                    return Printed(f);
                 }
                 List<byte[]> none = Pages(0), some = Pages(800);
                 Assert.NotEqual(f._shearWallModel.OutputVariables.Pu[0, 0], f._shearWallModel.OutputVariables.Pu[1, 0]);
@@ -259,6 +246,18 @@ namespace Tests.ShearWall
                         Assert.True(Png(uniaxial).AsSpan().SequenceEqual(Png(biaxial)), "PreCombined " + preCombined);
                 }
             }
+        }
+
+        // Prints the prepared report to a preview and returns each page as PNG bytes.
+        static List<byte[]> Printed(ShearWallForm f)
+        {
+            var controller = new PreviewPrintController();
+            f.printDocument1.PrintController = controller;
+            f.printDocument1.Print();
+            var pages = new List<byte[]>();
+            foreach (PreviewPageInfo page in controller.GetPreviewPageInfo())
+                pages.Add(Png(page.Image));
+            return pages;
         }
 
         static byte[] Png(Image image)

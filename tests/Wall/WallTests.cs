@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using WallManager.Models;
@@ -241,7 +244,7 @@ namespace Tests.Wall
                 Openings openings = Model(form).Openings;
                 Assert.Equal(24, openings.Polygons[0][1].Y);
                 Assert.Single(openings.Jambs);
-                Assert.Equal(new System.Drawing.Point(204, 24), openings.Jambs[0][2]);
+                Assert.Equal(new Point(204, 24), openings.Jambs[0][2]);
             }
         }
 
@@ -259,14 +262,14 @@ namespace Tests.Wall
         [Fact]
         public void ThirdJambMaterialIsDesignedAndShownInTheFirstCombos()
         {
-            System.Collections.Generic.List<System.Drawing.Point> Points(params int[] xy) => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(System.Linq.Enumerable.Range(0, xy.Length / 2), i => new System.Drawing.Point(xy[2 * i], xy[2 * i + 1])));
+            List<Point> Points(params int[] xy) => Enumerable.Range(0, xy.Length / 2).Select(i => new Point(xy[2 * i], xy[2 * i + 1])).ToList();
             global::Wall.CalculationResult record = new global::Wall.CalculationResult
             {
                 demo = "y",
-                Polygons = new System.Collections.Generic.List<System.Collections.Generic.List<System.Drawing.Point>> { Points(96, 40, 200, 40, 200, 112, 96, 112) },
+                Polygons = new List<List<Point>> { Points(96, 40, 200, 40, 200, 112, 96, 112) },
                 // A saved wall with a third jamb, left over on the right edge at an older height.
-                Jambs = new System.Collections.Generic.List<System.Collections.Generic.List<System.Drawing.Point>> { Points(92, 200, 92, 112, 92, 40, 92, 0), Points(204, 200, 204, 112, 204, 40, 204, 0), Points(204, 200, 204, 112, 204, 24, 204, 0) },
-                Lintels = new System.Collections.Generic.List<System.Collections.Generic.List<System.Drawing.Point>>()
+                Jambs = new List<List<Point>> { Points(92, 200, 92, 112, 92, 40, 92, 0), Points(204, 200, 204, 112, 204, 40, 204, 0), Points(204, 200, 204, 112, 204, 24, 204, 0) },
+                Lintels = new List<List<Point>>()
             };
             using (global::Wall.Wall form = Open(record))
             {
